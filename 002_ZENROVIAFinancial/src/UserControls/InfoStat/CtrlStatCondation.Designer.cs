@@ -1,0 +1,162 @@
+namespace ZENROVIA.Financial.UserControls.InfoStat
+{
+    partial class CtrlStatCondation
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gpcOperatePeriod = new DevExpress.XtraEditors.GroupControl();
+            this.imgcboQuarter = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.timeYears = new DevExpress.XtraEditors.TimeEdit();
+            this.timeMonths = new DevExpress.XtraEditors.TimeEdit();
+            this.lblMonth = new DevExpress.XtraEditors.LabelControl();
+            this.lblYear = new DevExpress.XtraEditors.LabelControl();
+            this.rdgTime = new DevExpress.XtraEditors.RadioGroup();
+            this.btnOperateDateOk = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gpcOperatePeriod)).BeginInit();
+            this.gpcOperatePeriod.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.imgcboQuarter.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeYears.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeMonths.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdgTime.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gpcOperatePeriod
+            // 
+            this.gpcOperatePeriod.Controls.Add(this.imgcboQuarter);
+            this.gpcOperatePeriod.Controls.Add(this.timeYears);
+            this.gpcOperatePeriod.Controls.Add(this.timeMonths);
+            this.gpcOperatePeriod.Controls.Add(this.lblMonth);
+            this.gpcOperatePeriod.Controls.Add(this.lblYear);
+            this.gpcOperatePeriod.Controls.Add(this.rdgTime);
+            this.gpcOperatePeriod.Controls.Add(this.btnOperateDateOk);
+            this.gpcOperatePeriod.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gpcOperatePeriod.Location = new System.Drawing.Point(0, 0);
+            this.gpcOperatePeriod.Name = "gpcOperatePeriod";
+            this.gpcOperatePeriod.Size = new System.Drawing.Size(500, 200);
+            this.gpcOperatePeriod.TabIndex = 1;
+            this.gpcOperatePeriod.Text = "数据操作期间选择";
+            // 
+            // imgcboQuarter
+            // 
+            this.imgcboQuarter.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.imgcboQuarter.EditValue = 0;
+            this.imgcboQuarter.Location = new System.Drawing.Point(234, 96);
+            this.imgcboQuarter.Name = "imgcboQuarter";
+            this.imgcboQuarter.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.imgcboQuarter.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("第一季度", 0, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("第二季度", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("第三季度", 2, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("第四季度", 3, -1)});
+            this.imgcboQuarter.Size = new System.Drawing.Size(75, 21);
+            this.imgcboQuarter.TabIndex = 34;
+            this.imgcboQuarter.Visible = false;
+            // 
+            // timeYears
+            // 
+            this.timeYears.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.timeYears.EditValue = null;
+            this.timeYears.Location = new System.Drawing.Point(234, 69);
+            this.timeYears.Name = "timeYears";
+            this.timeYears.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.SpinUp)});
+            this.timeYears.Properties.Mask.EditMask = "yyyy年";
+            this.timeYears.Size = new System.Drawing.Size(75, 21);
+            this.timeYears.TabIndex = 32;
+            // 
+            // timeMonths
+            // 
+            this.timeMonths.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.timeMonths.EditValue = null;
+            this.timeMonths.Location = new System.Drawing.Point(234, 96);
+            this.timeMonths.Name = "timeMonths";
+            this.timeMonths.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.SpinUp)});
+            this.timeMonths.Properties.Mask.EditMask = "MM月";
+            this.timeMonths.Size = new System.Drawing.Size(75, 21);
+            this.timeMonths.TabIndex = 33;
+            this.timeMonths.Visible = false;
+            // 
+            // lblMonth
+            // 
+            this.lblMonth.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.lblMonth.Location = new System.Drawing.Point(192, 99);
+            this.lblMonth.Name = "lblMonth";
+            this.lblMonth.Size = new System.Drawing.Size(36, 14);
+            this.lblMonth.TabIndex = 30;
+            this.lblMonth.Text = "月度：";
+            this.lblMonth.Visible = false;
+            // 
+            // lblYear
+            // 
+            this.lblYear.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.lblYear.Location = new System.Drawing.Point(192, 72);
+            this.lblYear.Name = "lblYear";
+            this.lblYear.Size = new System.Drawing.Size(36, 14);
+            this.lblYear.TabIndex = 31;
+            this.lblYear.Text = "年度：";
+            // 
+            // rdgTime
+            // 
+            this.rdgTime.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.rdgTime.EditValue = 0;
+            this.rdgTime.Location = new System.Drawing.Point(192, 29);
+            this.rdgTime.Name = "rdgTime";
+            this.rdgTime.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "月报"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "季报"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "年报")});
+            this.rdgTime.Size = new System.Drawing.Size(150, 34);
+            this.rdgTime.TabIndex = 29;
+            this.rdgTime.Visible = false;
+            this.rdgTime.SelectedIndexChanged += new System.EventHandler(this.rdgTime_SelectedIndexChanged);
+            // 
+            // btnOperateDateOk
+            // 
+            this.btnOperateDateOk.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.btnOperateDateOk.Location = new System.Drawing.Point(220, 135);
+            this.btnOperateDateOk.Name = "btnOperateDateOk";
+            this.btnOperateDateOk.Size = new System.Drawing.Size(60, 23);
+            this.btnOperateDateOk.TabIndex = 25;
+            this.btnOperateDateOk.Text = "确定";
+            this.btnOperateDateOk.Click += new System.EventHandler(this.btnOperateDateOk_Click);
+            // 
+            // CtrlStatCondation
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gpcOperatePeriod);
+            this.Name = "CtrlStatCondation";
+            this.Size = new System.Drawing.Size(500, 200);
+            ((System.ComponentModel.ISupportInitialize)(this.gpcOperatePeriod)).EndInit();
+            this.gpcOperatePeriod.ResumeLayout(false);
+            this.gpcOperatePeriod.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.imgcboQuarter.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeYears.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeMonths.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdgTime.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraEditors.GroupControl gpcOperatePeriod;
+        private DevExpress.XtraEditors.SimpleButton btnOperateDateOk;
+        private DevExpress.XtraEditors.ImageComboBoxEdit imgcboQuarter;
+        private DevExpress.XtraEditors.TimeEdit timeYears;
+        private DevExpress.XtraEditors.TimeEdit timeMonths;
+        private DevExpress.XtraEditors.LabelControl lblMonth;
+        private DevExpress.XtraEditors.LabelControl lblYear;
+        private DevExpress.XtraEditors.RadioGroup rdgTime;
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using ZENROVIA.Financial.Common;
+using ZENROVIA.Comm.SysEnum;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Model;
+using ZENROVIA.Plover.Forms.MessageBox;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
+{
+    [ToolboxItem(false)]
+    public partial class CtrlCentralizedPurchasing : UserControl, IExit
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
+{
+    partial class CtrlPlanWaitReported
+    {
+    }
+}
