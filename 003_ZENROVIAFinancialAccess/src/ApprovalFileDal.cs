@@ -1,7 +1,6 @@
 using ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Comm;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -243,7 +243,7 @@ namespace ZENROVIA.Financial.Access
         /// <param name="endDate">结束日期</param>
         /// <param name="PurUnitId">采购单位</param>
         /// <returns></returns>
-        private static StringBuilder SelectDetailSql(int Role, StringBuilder sbSql, string type,
+        private StringBuilder SelectDetailSql(int Role, StringBuilder sbSql, string type,
             DateTime? startDate, DateTime? endDate, string PurUnitId, SysEnum.PayKind payKind, SysEnum.ReportType reportType,
             int Type, bool isProject)
         {
@@ -469,7 +469,7 @@ namespace ZENROVIA.Financial.Access
         /// <param name="endDate">结束日期</param>
         /// <param name="PurUnitId">采购单位</param>
         /// <returns></returns>
-        private static StringBuilder SelectDetailSql(int Role, StringBuilder sbSql, string type,
+        private StringBuilder SelectDetailSql(int Role, StringBuilder sbSql, string type,
             DateTime? startDate, DateTime? endDate, string PurUnitId, SysEnum.PayKind payKind, SysEnum.ReportType reportType, int Type)
         {
             // Detail SELECT for the first SelectReportData. It has no 采购申请名称, 资金性质 or project

@@ -10,10 +10,9 @@ namespace ZENROVIA.Financial.Access
     /// <summary>
     /// 采购计划信息数据访问层
     /// </summary>
-    public class PurchasePlanDal:DalBase
+    public partial class PurchasePlanDal:DalBase
     {
         #region 初始化属性
-        private const string TableName = "PURCHASE_PLAN";
         #endregion
 
         #region 获取采购计划总金额

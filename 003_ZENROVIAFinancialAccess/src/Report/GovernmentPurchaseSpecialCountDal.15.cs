@@ -6,18 +6,8 @@ using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
 namespace ZENROVIA.Financial.Access.Report
 {
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
-        /// <summary>
-        /// Single quotes are doubled so the value stays inside its SQL string literal, for example
-        /// O'Neil becomes O''Neil. null stays null, and string concatenation turns it into an empty
-        /// string.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 根据报表编号，统计开始日期，统计结束日期，显示数据表头和数据内容
         /// </summary>

@@ -474,14 +474,5 @@ namespace ZENROVIA.Financial.Access.Report
             }
 
         }
-
-        /// <summary>
-        /// Doubling single quotes keeps a value inside its quoted SQL literal; null is passed
-        /// through and formats as an empty string in AppendFormat.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -13,7 +13,7 @@ namespace ZENROVIA.Financial.Access.Report
     /// UNION ALL query. Each item is a separate SELECT that differs only in its literal 项目 value
     /// and its PROJECT_NAME filter.
     /// </summary>
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
         /// <summary>
         /// 政府采购统计表查询数据
@@ -391,16 +391,5 @@ namespace ZENROVIA.Financial.Access.Report
             return dt;
         }
         #endregion
-
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubling each single quote keeps the value inside its SQL string literal, so O'Brien
-            // becomes O''Brien. Null stays null, and String.Format then inserts it as an empty
-            // string, so the filter compares with ''.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -299,15 +299,6 @@ namespace ZENROVIA.Financial.Access.Report
         }
 
         /// <summary>
-        /// Null passes through unchanged. Equals is then called on execType, so a null execType
-        /// throws NullReferenceException.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 插入2015年新版中央政府采购统计表数据
         /// </summary>
         public bool Add2015AllGovernmentPurchaseSpecialCountServiceItemData(String purStatisticsCode, String period, String year, int? type, PurchaseUnitModel pUnit, string role, string execType, bool isAll)

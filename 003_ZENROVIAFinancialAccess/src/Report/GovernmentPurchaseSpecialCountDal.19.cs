@@ -14,15 +14,6 @@ namespace ZENROVIA.Financial.Access.Report
     /// </summary>
     public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
-        /// <summary>
-        /// Doubles each single quote so the value stays inside its quoted SQL literal. A null
-        /// passes through as null, which string.Format writes as an empty string, giving ''.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         #region  T_1:从数据库查询政府购买服务预算执行情况统计表服务项目相关数据
         /// <summary>
         /// 从数据库查询政府购买服务预算执行情况统计表服务项目相关数据

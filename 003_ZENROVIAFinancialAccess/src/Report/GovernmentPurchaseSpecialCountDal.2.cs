@@ -7,7 +7,7 @@ using ZENROVIA.Financial.Model;
 
 namespace ZENROVIA.Financial.Access.Report
 {
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
          /// <summary>
         ///  2015台账报告返回给自己单位品牌计算机明细表信息

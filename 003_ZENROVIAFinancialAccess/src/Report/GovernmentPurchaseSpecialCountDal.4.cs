@@ -12,16 +12,6 @@ namespace ZENROVIA.Financial.Access.Report
     public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
         /// <summary>
-        /// Doubles every single quote so a value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null passes through, and string.Format then writes it as nothing, so
-        /// the clause compares against ''.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 查询政府采购特殊品目统计表(台式机、便携式计算机、服务器、小型机)
         /// </summary>
         /// <returns>统计表数据</returns>

@@ -8,7 +8,7 @@ namespace ZENROVIA.Financial.Access.Report
     /// <summary>
     /// pur_item_code='A02030502'(政府采购执行申报_一拖三_车辆)
     /// </summary>
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
         /// <summary>
         /// pur_item_code='A02030502'(政府采购执行申报_一拖三_车辆)
@@ -474,7 +474,7 @@ namespace ZENROVIA.Financial.Access.Report
             // returns null rather than throwing.
             try
             {
-                table = ZENROVIA.Financial.DBUtility.DataAccess.ExecuteDataset(sb.ToString()).Tables[0];
+                table = DataAccess.ExecuteDataset(sb.ToString()).Tables[0];
             }
             catch (Exception ex)
             {

@@ -10,7 +10,7 @@ namespace ZENROVIA.Financial.Access.Report
 	/// <summary>
 	/// 政府集中采购分类统计表
 	/// </summary>
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
         public DataTable Select2015AllGovernmentPurchaseSpecialCountCarData(string pReportIndex,DateTime? startDate, DateTime? endDate, string signUnitCode, string role, string execType)
         {

@@ -15,7 +15,7 @@ namespace ZENROVIA.Financial.Access.Report
     /// and splits each category into "0" (vehTypeNewEnergy) and "1" (vehTypeOthers) quantity and
     /// amount columns.
     /// </summary>
-    public class GovernmentPurchaseSpecialCountDal:DalBase
+    public partial class GovernmentPurchaseSpecialCountDal:DalBase
     {
 
 
@@ -720,15 +720,6 @@ namespace ZENROVIA.Financial.Access.Report
                 return table;
 
           
-        }
-
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a '...' SQL literal. Null is returned
-        /// as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
     }      

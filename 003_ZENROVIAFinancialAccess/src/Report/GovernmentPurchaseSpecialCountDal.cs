@@ -14,7 +14,7 @@ namespace ZENROVIA.Financial.Access.Report
     /// Data access for the special procurement statistics report, which totals computer purchases
     /// by brand from the Pro_Con_Info, Item_ProcInfo, ContractInfo and ExecuteSituation tables.
     /// </summary>
-    public class GovernmentPurchaseSpecialCountDal : DalBase
+    public partial class GovernmentPurchaseSpecialCountDal : DalBase
     {
         public GovernmentPurchaseSpecialCountDal(IDataAccess pDataaccess)
             : base(pDataaccess)

@@ -389,16 +389,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         }
 
         /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling single quotes keeps the values inside their SQL string literals. Null
-            // passes through as null, and concatenating it into the SQL produces an empty literal.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 添加政府采购统计信息(新增)
         /// </summary>
         /// <param name="purStatisticsCode">数据包标识</param>

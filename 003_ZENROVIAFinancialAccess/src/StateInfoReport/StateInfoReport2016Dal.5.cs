@@ -288,16 +288,5 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 return dt;
             }
         }
-
-        /// <summary>
-        /// 转义SQL字符串常量中的单引号
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubles each single quote so the value stays inside its quoted SQL literal, for
-            // example O'Neil becomes O''Neil. Null is returned as null, and AppendFormat then
-            // writes it as an empty string.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Financial.Common;
 
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Financial.Model.StateInfoReport.Execute;
 
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {
@@ -311,16 +310,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             }
             return dt;
-        }
-
-        /// <summary>
-        /// Doubles single quotes so that values placed inside quoted SQL literals cannot end the
-        /// literal early. A null input stays null, and appending it adds nothing, so the literal
-        /// becomes ''.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

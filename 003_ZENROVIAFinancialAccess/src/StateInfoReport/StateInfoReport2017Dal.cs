@@ -3,12 +3,11 @@ using System.Text;
 using System.Data;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.TypeCast;
 using ZENROVIA.Comm;
 
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {
-    public class StateInfoReport2017Dal:DalBase
+    public partial class StateInfoReport2017Dal:DalBase
     {
         public StateInfoReport2017Dal()
         { }

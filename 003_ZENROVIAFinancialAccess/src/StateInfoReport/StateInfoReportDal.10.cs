@@ -12,13 +12,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 {
     public partial class StateInfoReportDal : DalBase
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling single quotes lets a value sit inside a '...' SQL literal. Null stays null,
-            // and string.Format then writes it as empty.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         //新表：2014、2015政府采购上报（一）、（二）和分类情况的数据获取
         public DataTable SelectGovMainInfo(string level, string pReportIndex, string period, string year, int? type, string unitCode, string role, string code, string execType)
         {

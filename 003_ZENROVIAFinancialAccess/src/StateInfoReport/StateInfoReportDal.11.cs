@@ -7,7 +7,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
     /// <summary>
     /// 政府采购完成情况统计数据多表查询类。
     /// </summary>
-    public class StateInfoReportDal : DalBase {
+    public partial class StateInfoReportDal : DalBase {
 
         /// <summary>
         /// 查询按照2015新政府采购统计表统计数据

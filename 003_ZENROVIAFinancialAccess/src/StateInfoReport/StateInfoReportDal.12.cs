@@ -9,7 +9,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
     /// <summary>
     /// Data access for the state information procurement report, built on DalBase.
     /// </summary>
-    public class StateInfoReportDal : DalBase
+    public partial class StateInfoReportDal : DalBase
     {
         /// <summary>
         /// 按地区查询政府采购合同信息
@@ -439,15 +439,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
             }
             return tbl;
-        }
-
-        /// <summary>
-        /// Doubles each single quote for use inside a Jet string literal and passes null through
-        /// unchanged.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
     }

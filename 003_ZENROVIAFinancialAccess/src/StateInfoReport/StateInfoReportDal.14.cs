@@ -13,7 +13,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
     /// Data access for the procurement statistics tables. Each method returns one DataTable holding
     /// the origin rows followed by the supplier-size rows.
     /// </summary>
-    public class StateInfoReportDal : DalBase
+    public partial class StateInfoReportDal : DalBase
     {
         /// <summary>
         /// 中央下级（政府采购合同） 中、地市、县、乡采购统计
@@ -328,15 +328,5 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             return dt;
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value stays inside its quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null stays null, and AppendFormat writes it as empty text between the
-        /// quotes.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
- 
     }
 }

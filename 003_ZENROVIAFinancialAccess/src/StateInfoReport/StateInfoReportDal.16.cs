@@ -3,7 +3,7 @@ using System.Data;
 using ZENROVIA.Financial.DBUtility;
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {
-    public class StateInfoReportDal : DalBase
+    public partial class StateInfoReportDal : DalBase
     {
         /// <summary>
         /// 取得2015年政府采购重要产品数据<集中采购/部门集中采购/分散采购/公开招标/邀请招标/竞争性谈判/竞争性磋商/单一来源/询价/定点采购/协议供货/国内/进口> 已发布、已完成  <="reportEnum.getReportEnum("平台2015年政府采购重要产品情况统计表",leve);
@@ -133,13 +133,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
             }
             return dt;
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Single quotes are doubled so the value stays inside one SQL literal, so O'Neil
-            // becomes O''Neil. A null value is returned as null.
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

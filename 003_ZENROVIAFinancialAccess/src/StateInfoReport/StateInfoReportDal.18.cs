@@ -5,12 +5,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Financial.Model.Purchase;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Access.FormMaker;
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {
-    public class StateInfoReportDal : DalBase
+    public partial class StateInfoReportDal : DalBase
     {
     /// <summary>
     /// 查询2015年全部上报政府采购重点节能产品数据
@@ -151,15 +149,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 return dt;
             }
-        }
-
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal; null is
-        /// returned as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -4,11 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Comm;
-using ZENROVIA.BasicArchives.Model;
 using ZENROVIA.Financial.Model;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZENROVIA.Financial.Common;
 
 namespace ZENROVIA.Financial.Access.StateInfoReport
 {

@@ -12,15 +12,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
     public partial class StateInfoReportDal : DalBase
     {
         /// <summary>
-        /// Doubles each single quote so the value stays inside a SQL string literal; for example,
-        /// a'b becomes a''b. A null input returns null, which String.Format writes as empty text.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 重点采购人预报部分
         /// </summary>
         public DataTable SelectAllGovernmentPurchaseImportantItemsData(string pReportIndex, string period, string year, int? type, string unitCode, string role, string execType)

@@ -10,7 +10,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
     /// <summary>
     /// 局数据访问模块
     /// </summary>
-    public class StateInfoReportDal : DalBase
+    public partial class StateInfoReportDal : DalBase
     {     
 
         /// <summary>

@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using System.Text;
-using ZENROVIA.Financial.Access.Utility;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
 
@@ -514,17 +513,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             }
             return dt;
-        }
-
-        /// <summary>
-        /// 转义SQL字符串常量中的单引号
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Each single quote is doubled, so the value stays inside its '...' literal; for
-            // example, O'Neil becomes O''Neil. Null is returned as null, and AppendFormat then
-            // writes it as an empty string, which gives ''.
-            return value == null ? null : value.Replace("'", "''");
         }
 
     }

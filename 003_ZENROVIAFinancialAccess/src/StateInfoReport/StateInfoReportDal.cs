@@ -10,7 +10,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 	/// <summary>
 	/// 数据访问类
 	/// </summary>
-	public class StateInfoReportDal:DalBase
+	public partial class StateInfoReportDal:DalBase
     {
         #region 构造
 
