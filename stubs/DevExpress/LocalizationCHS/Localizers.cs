@@ -1,0 +1,20 @@
+// Stand-in for DevExpress (namespace DevExpress.LocalizationCHS), written for this project's calls:
+// the Chinese localizers the program sets at start (Program.Main) for editors, bars, layout and nav bar.
+namespace DevExpress.LocalizationCHS
+{
+    public class XtraEditorsLocalizer : DevExpress.XtraEditors.Controls.Localizer
+    {
+    }
+
+    public class XtraBarsLocalizer : DevExpress.XtraBars.Localization.BarLocalizer
+    {
+    }
+
+    public class XtraLayoutLocalizer : DevExpress.XtraLayout.Localization.LayoutLocalizer
+    {
+    }
+
+    public class XtraNavBarLocalizer : DevExpress.XtraNavBar.NavBarLocalizer
+    {
+    }
+}

@@ -1,0 +1,97 @@
+// Stand-in for DevExpress (namespace DevExpress.XtraEditors), written for this project's calls:
+// the label (over the Windows Forms Label; its Appearance gives colours, font and alignment;
+// AutoSizeMode sizes it to its text in width, in height at its width, or not at all) and the
+// button (over the Windows Forms Button).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    public enum ImageLocation { MiddleCenter, MiddleLeft, TopLeft }
+
+    public class LabelControl : Label
+    {
+        private LabelAutoSizeMode autoSizeMode;
+
+        public LabelControl()
+        {
+            base.AutoSize = true;
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate { ApplyAppearance(); };
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set
+            {
+                autoSizeMode = value;
+                base.AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                FitHeight();
+            }
+        }
+
+        public bool LineVisible { get; set; }
+
+        private void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (Appearance.Options.UseTextOptions) TextAlign = Appearance.ContentAlignment;
+        }
+
+        /// <summary>In Vertical mode the label keeps its width and takes the height its wrapped text needs.</summary>
+        private void FitHeight()
+        {
+            if (autoSizeMode != LabelAutoSizeMode.Vertical) return;
+            Size s = TextRenderer.MeasureText(Text, Font, new Size(Math.Max(1, Width), 0), TextFormatFlags.WordBreak);
+            if (Height != s.Height) Height = s.Height;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            FitHeight();
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        private static readonly ToolTip toolTips = new ToolTip();
+        private string toolTip;
+
+        public SimpleButton()
+        {
+            UseVisualStyleBackColor = true;
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate { Appearance.ApplyTo(this); };
+            LookAndFeel = new UserLookAndFeel();
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public UserLookAndFeel LookAndFeel { get; private set; }
+
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set
+            {
+                toolTip = value;
+                toolTips.SetToolTip(this, value);
+            }
+        }
+    }
+}
