@@ -29,7 +29,7 @@ namespace FarPoint.Win.Spread.CellType
         internal virtual object Parse(string text, IFormatProvider format)
         {
             double number;
-            if (double.TryParse(text, NumberStyles.Any, format ?? CultureInfo.CurrentCulture, out number))
+            if (double.TryParse(text, NumberStyles.Number | NumberStyles.AllowCurrencySymbol, format ?? CultureInfo.CurrentCulture, out number))
             {
                 return number;
             }
@@ -112,7 +112,7 @@ namespace FarPoint.Win.Spread.CellType
         {
             double number;
             string text = value as string;
-            if (text != null && double.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out number))
+            if (text != null && double.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number))
             {
                 return number;
             }
