@@ -1,7 +1,7 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors), written for this project's calls:
 // the label (over the Windows Forms Label; its Appearance gives colours, font and alignment;
-// AutoSizeMode sizes it to its text in width, in height at its width, or not at all) and the
-// button (over the Windows Forms Button).
+// AutoSizeMode sizes it to its text in width, in height at its width, or not at all), the
+// button (over the Windows Forms Button) and the toggle button (CheckButton).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -92,6 +92,28 @@ namespace DevExpress.XtraEditors
                 toolTip = value;
                 toolTips.SetToolTip(this, value);
             }
+        }
+    }
+
+    /// <summary>A button that stays down (Checked) after a click, until the next one.</summary>
+    public class CheckButton : SimpleButton
+    {
+        private bool isChecked;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            Checked = !Checked;
+            base.OnClick(e);
         }
     }
 }

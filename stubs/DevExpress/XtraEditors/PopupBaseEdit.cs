@@ -147,7 +147,7 @@ namespace DevExpress.XtraEditors
                 int i = SelectedIndex;
                 return i < 0 ? null : Properties.Items[i];
             }
-            set { SelectedIndex = Properties.Items.IndexOf(value); }
+            set { EditValue = value; }
         }
 
         public event EventHandler SelectedIndexChanged

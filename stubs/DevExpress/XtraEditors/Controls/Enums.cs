@@ -11,4 +11,7 @@ namespace DevExpress.XtraEditors.Controls
 
     /// <summary>Default: EditValueChanged at each change; Buffered: once the typing pauses or the editor is left.</summary>
     public enum EditValueChangedFiringMode { Default, Buffered }
+
+    /// <summary>Whether a click on an editor's text (where it cannot be typed) opens its drop-down.</summary>
+    public enum ShowDropDown { SingleClick, Never }
 }

@@ -107,8 +107,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum ShowDropDown { Never, SingleClick, DoubleClick }
-
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public RepositoryItemPopupBase()
