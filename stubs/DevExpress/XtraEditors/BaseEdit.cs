@@ -19,7 +19,7 @@ namespace DevExpress.XtraEditors
         private static readonly ToolTip toolTips = new ToolTip();
         private RepositoryItem properties;
         private object editValue;
-        private bool loaded, changedPending;
+        private bool loaded, changedPending, entered;
         private Timer bufferTimer;
         private string toolTip;
 
@@ -256,12 +256,17 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEnter(EventArgs e)
         {
+            // The focus passes on from the editor to its inner control: one Enter for both.
+            if (entered) return;
+            entered = true;
             base.OnEnter(e);
             properties.RaiseEnter(this, e);
         }
 
         protected override void OnLeave(EventArgs e)
         {
+            if (!entered) return;
+            entered = false;
             FlushEditValueChanged();
             base.OnLeave(e);
             properties.RaiseLeave(this, e);

@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
 {
     public class ButtonEdit : TextEdit
     {
-        private readonly List<Button> buttonControls = new List<Button>();
+        private readonly List<SimpleButton> buttonControls = new List<SimpleButton>();
         private string buttonsShown;
 
         internal override RepositoryItem CreateRepositoryItem()
@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
             }
             if (sig.ToString() == buttonsShown) return;
             buttonsShown = sig.ToString();
-            foreach (Button c in buttonControls)
+            foreach (SimpleButton c in buttonControls)
             {
                 Controls.Remove(c);
                 c.Dispose();
@@ -86,15 +86,15 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!ShowsButton(b)) continue;
-                Button c = CreateButtonControl(b);
+                SimpleButton c = CreateButtonControl(b);
                 buttonControls.Add(c);
                 Controls.Add(c);
             }
         }
 
-        private Button CreateButtonControl(EditorButton b)
+        private SimpleButton CreateButtonControl(EditorButton b)
         {
-            Button c = new Button();
+            SimpleButton c = new SimpleButton();
             c.TabStop = false;
             c.Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right;
             c.Enabled = b.Enabled;

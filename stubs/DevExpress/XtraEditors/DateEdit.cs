@@ -58,8 +58,8 @@ namespace DevExpress.XtraEditors
     {
         public TimeEdit()
         {
-            Button down = SpinButton("▼", -1);
-            Button up = SpinButton("▲", 1);
+            SimpleButton down = SpinButton("▼", -1);
+            SimpleButton up = SpinButton("▲", 1);
             Controls.Add(down);
             Controls.Add(up);
             MaskBox.KeyDown += (s, e) =>
@@ -92,9 +92,9 @@ namespace DevExpress.XtraEditors
             return false;
         }
 
-        private Button SpinButton(string text, int step)
+        private SimpleButton SpinButton(string text, int step)
         {
-            Button b = new Button { Text = text, Dock = DockStyle.Right, Width = 18, TabStop = false, Font = new Font(Font.FontFamily, 6f) };
+            SimpleButton b = new SimpleButton { Text = text, Dock = DockStyle.Right, Width = 18, TabStop = false, Font = new Font(Font.FontFamily, 6f) };
             b.Click += (s, e) => Spin(step);
             return b;
         }

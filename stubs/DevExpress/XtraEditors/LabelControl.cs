@@ -67,10 +67,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// The button draws its text itself, centred in the whole button, so that the text shows in
+    /// buttons lower than the Windows Forms button needs (Mono leaves it out below 23 pixels).
+    /// </summary>
     public class SimpleButton : Button
     {
         private static readonly ToolTip toolTips = new ToolTip();
         private string toolTip;
+        private bool painting;
 
         public SimpleButton()
         {
@@ -92,6 +97,32 @@ namespace DevExpress.XtraEditors
                 toolTip = value;
                 toolTips.SetToolTip(this, value);
             }
+        }
+
+        public override string Text
+        {
+            get { return painting ? string.Empty : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            painting = true;
+            try
+            {
+                base.OnPaint(pevent);
+            }
+            finally
+            {
+                painting = false;
+            }
+            string text = Text;
+            if (string.IsNullOrEmpty(text)) return;
+            Rectangle r = ClientRectangle;
+            r.Inflate(-2, -1);
+            if (Image != null) r = new Rectangle(r.X + Image.Width + 2, r.Y, Math.Max(1, r.Width - Image.Width - 2), r.Height);
+            TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
+            TextRenderer.DrawText(pevent.Graphics, text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
     }
 

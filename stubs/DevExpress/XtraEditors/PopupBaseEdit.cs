@@ -64,6 +64,8 @@ namespace DevExpress.XtraEditors
             dropDown.Items.Add(host);
             content.Visible = true;
             dropDown.Show(this, new Point(0, Height));
+            // A control may take its own size once shown (the calendar does): the drop-down follows it.
+            if (host.Size != content.Size) host.Size = content.Size;
             content.Focus();
         }
 
