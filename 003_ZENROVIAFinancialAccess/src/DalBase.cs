@@ -63,14 +63,14 @@ namespace ZENROVIA.Financial.Access
                 //取出配置中保存的数据库类型
                 string strDataBaseType = ZENROVIA.Comm.SysConfig.GetDafaultDataBase();
 
-                // Any configured type other than "SqlServer" is treated as Oracle.
+                // Any configured type other than "SqlServer" is the Access file, reached through OLE DB.
                 if (strDataBaseType == "SqlServer")
                 {
                     PersistenceProperty.DatabaseType = DatabaseType.SqlServer;
                 }
                 else
                 {
-                    PersistenceProperty.DatabaseType = DatabaseType.Oracle;//Oracle
+                    PersistenceProperty.DatabaseType = DatabaseType.OleDBSupported;
                 }
 
                 PersistenceProperty.ConnectionString = ZENROVIA.Comm.SysConfig.GetDataBaseConnString(strDataBaseType);//读取指定数据库的连接字符串

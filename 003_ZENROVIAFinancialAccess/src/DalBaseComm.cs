@@ -76,7 +76,7 @@ namespace ZENROVIA.Financial.Access
                 }
                 else
                 {
-                    PersistenceProperty.DatabaseType = DatabaseType.Oracle;
+                    PersistenceProperty.DatabaseType = DatabaseType.OleDBSupported;
                 }
                 PersistenceProperty.ConnectionStringComm = SysConfig.GetDataBaseConnString(database);
                 if (_log == null)

@@ -30,7 +30,7 @@ namespace ZENROVIA.Financial.DBUtility.OleDB
    IsLocalOpen = true;
   }
 
-  public OLEDBDataAccess(OleDbConnection conn)
+  internal OLEDBDataAccess(OleDbConnection conn)
   {
    IsLocalOpen = true;
 

@@ -1,0 +1,375 @@
+// Stands in for the Jet 4.0 engine behind System.Data.OleDb: reads the Access SQL this program sends
+// as Jet would and gives SQLite the same statement, then types the rows read back as Jet types them.
+// It translates only what the program's SQL uses: @name and ? markers (bound by position), #date#
+// literals, IsNull/Left/Right (keywords in SQLite), DISTINCTROW, "DELETE * FROM", string "+",
+// "[;database=...].TABLE" of a second file, and UPDATE over joined tables.
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    internal static class JetSql
+    {
+        private enum Kind { Space, Word, Text, Name, Date, Marker, Symbol }
+
+        private struct Token
+        {
+            public Kind Kind;
+            public string Text;
+        }
+
+        /// <summary>
+        /// Access functions whose names SQLite reads as keywords; JetFunctions holds them under these
+        /// names, and the other functions under their own.
+        /// </summary>
+        private static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "IsNull", "jet_isnull" }, { "Left", "jet_left" }, { "Right", "jet_right" },
+        };
+
+        private static readonly Regex InlineDatabase = new Regex(@"^\[;\s*database=([^;\]]*)", RegexOptions.IgnoreCase);
+
+        private static readonly Regex UpdateJoin = new Regex(
+            @"^\s*update\s+(?<from>\(*\s*(?<table>\w+)(?:\s+(?:as\s+)?(?!left\b|inner\b|right\b)(?<alias>\w+))?\s+(?:left|inner|right)\s+join\b.*?)\s+set\s+(?<set>.*?)(?:\s+where\s+(?<where>.*?))?\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        private static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "on", "left", "right", "inner", "outer", "join", "where", "group", "order", "union", "set", "having", "and", "or", "in", "select", "from",
+        };
+
+        internal static string Translate(string sql, Func<string, string> attach, out int markers)
+        {
+            List<Token> tokens = Lex(sql);
+            StringBuilder result = new StringBuilder(sql.Length + 16);
+            markers = 0;
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                Token token = tokens[i];
+                string text = token.Text;
+                switch (token.Kind)
+                {
+                    case Kind.Marker:
+                        markers++;
+                        text = "?";
+                        break;
+                    case Kind.Date:
+                        text = "'" + ParseDate(text.Trim('#')).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                        break;
+                    case Kind.Name:
+                        Match database = InlineDatabase.Match(text);
+                        if (database.Success)
+                        {
+                            text = attach(database.Groups[1].Value);
+                        }
+                        break;
+                    case Kind.Word:
+                        string renamed;
+                        if (Renamed.TryGetValue(text, out renamed) && Next(tokens, i, 1).Text == "(")
+                        {
+                            text = renamed;
+                        }
+                        else if (text.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase))
+                        {
+                            text = string.Empty;
+                        }
+                        else if (text.Equals("DELETE", StringComparison.OrdinalIgnoreCase) && Next(tokens, i, 1).Text == "*")
+                        {
+                            tokens[Skip(tokens, i, 1)] = new Token { Kind = Kind.Space, Text = string.Empty };
+                        }
+                        break;
+                    case Kind.Symbol:
+                        // Jet joins two strings with "+"; SQLite would add them as numbers.
+                        if (text == "+" && IsString(Next(tokens, i, -1)) && IsString(Next(tokens, i, 1)))
+                        {
+                            text = "||";
+                        }
+                        break;
+                }
+                result.Append(text);
+            }
+            return RewriteUpdateJoin(result.ToString());
+        }
+
+        /// <summary>
+        /// Jet updates a table through its joins ("UPDATE (A a LEFT JOIN B b ON ..) SET a.X = b.Y");
+        /// SQLite updates one table, so each value is taken from the same join, row by row.
+        /// </summary>
+        private static string RewriteUpdateJoin(string sql)
+        {
+            Match m = UpdateJoin.Match(sql);
+            if (!m.Success)
+            {
+                return sql;
+            }
+            string from = m.Groups["from"].Value;
+            string alias = m.Groups["alias"].Success ? m.Groups["alias"].Value : m.Groups["table"].Value;
+            StringBuilder result = new StringBuilder("UPDATE " + m.Groups["table"].Value + " AS jet_target SET ");
+            string[] assignments = m.Groups["set"].Value.Split(',');
+            for (int i = 0; i < assignments.Length; i++)
+            {
+                int eq = assignments[i].IndexOf('=');
+                string column = assignments[i].Substring(0, eq).Trim();
+                column = column.Substring(column.LastIndexOf('.') + 1);
+                result.Append(i > 0 ? ", " : string.Empty).Append(column).Append(" = (SELECT ").Append(assignments[i].Substring(eq + 1))
+                    .Append(" FROM ").Append(from).Append(" WHERE ").Append(alias).Append(".rowid = jet_target.rowid)");
+            }
+            result.Append(" WHERE jet_target.rowid IN (SELECT ").Append(alias).Append(".rowid FROM ").Append(from);
+            if (m.Groups["where"].Success)
+            {
+                result.Append(" WHERE ").Append(m.Groups["where"].Value);
+            }
+            return result.Append(")").ToString();
+        }
+
+        private static bool IsString(Token token)
+        {
+            return token.Kind == Kind.Text || token.Kind == Kind.Marker;
+        }
+
+        /// <summary>
+        /// Index of the next token that is not space, forward (step 1) or back (step -1).
+        /// </summary>
+        private static int Skip(List<Token> tokens, int i, int step)
+        {
+            for (i += step; i >= 0 && i < tokens.Count; i += step)
+            {
+                if (tokens[i].Kind != Kind.Space)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private static Token Next(List<Token> tokens, int i, int step)
+        {
+            int index = Skip(tokens, i, step);
+            return index < 0 ? new Token { Kind = Kind.Space, Text = string.Empty } : tokens[index];
+        }
+
+        private static List<Token> Lex(string sql)
+        {
+            List<Token> tokens = new List<Token>();
+            int i = 0;
+            while (i < sql.Length)
+            {
+                char c = sql[i];
+                int start = i;
+                Kind kind;
+                if (char.IsWhiteSpace(c))
+                {
+                    kind = Kind.Space;
+                    while (i < sql.Length && char.IsWhiteSpace(sql[i])) i++;
+                }
+                else if (c == '\'')
+                {
+                    kind = Kind.Text;
+                    for (i++; i < sql.Length; i++)
+                    {
+                        if (sql[i] == '\'')
+                        {
+                            if (i + 1 < sql.Length && sql[i + 1] == '\'') i++;
+                            else break;
+                        }
+                    }
+                    i = Math.Min(i + 1, sql.Length);
+                }
+                else if (c == '[' || c == '#')
+                {
+                    kind = c == '[' ? Kind.Name : Kind.Date;
+                    int end = sql.IndexOf(c == '[' ? ']' : '#', i + 1);
+                    i = end < 0 ? sql.Length : end + 1;
+                }
+                else if (c == '?' || (c == '@' && i + 1 < sql.Length && IsWordChar(sql[i + 1])))
+                {
+                    kind = Kind.Marker;
+                    for (i++; i < sql.Length && IsWordChar(sql[i]); i++) { }
+                }
+                else if (IsWordChar(c))
+                {
+                    kind = Kind.Word;
+                    while (i < sql.Length && IsWordChar(sql[i])) i++;
+                }
+                else
+                {
+                    kind = Kind.Symbol;
+                    i++;
+                }
+                tokens.Add(new Token { Kind = kind, Text = sql.Substring(start, i - start) });
+            }
+            return tokens;
+        }
+
+        private static bool IsWordChar(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_' || c > 127;
+        }
+
+        /// <summary>
+        /// A date as the program wrote it (DateTime.ToString in the current culture, or a fixed
+        /// format), read back in that culture first.
+        /// </summary>
+        internal static DateTime ParseDate(string text)
+        {
+            DateTime value;
+            if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out value)
+                || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out value))
+            {
+                return value;
+            }
+            throw new OleDbException("Syntax error in date in query expression '#" + text + "#'.", null);
+        }
+
+        /// <summary>
+        /// A parameter value as the file keeps it: dates as "yyyy-MM-dd HH:mm:ss" text, Yes/No as
+        /// 1/0, enums as their numbers, null as Null.
+        /// </summary>
+        internal static object ToSqlite(object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return DBNull.Value;
+            }
+            if (value is DateTime)
+            {
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
+            if (value is bool)
+            {
+                return (bool)value ? 1L : 0L;
+            }
+            if (value is Enum)
+            {
+                return Convert.ToInt64(value, CultureInfo.InvariantCulture);
+            }
+            if (value is decimal)
+            {
+                return (double)(decimal)value;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Reads the rows into a table. A column of the file keeps its declared type (DATETIME text in
+        /// another format is read as a date); an expression column is typed by its values, numbers as
+        /// Double. Names that occur twice are qualified as Jet qualifies them: "alias.COLUMN".
+        /// </summary>
+        internal static DataTable ReadTable(SqliteDataReader reader, string sql)
+        {
+            DataTable table = new DataTable();
+            int count = reader.FieldCount;
+            string[] names = ColumnNames(reader, sql);
+            Type[] types = new Type[count];
+            for (int i = 0; i < count; i++)
+            {
+                types[i] = string.IsNullOrEmpty(reader.GetDataTypeName(i)) ? null : reader.GetFieldType(i);
+            }
+            List<object[]> rows = new List<object[]>();
+            while (reader.Read())
+            {
+                object[] values = new object[count];
+                for (int i = 0; i < count; i++)
+                {
+                    values[i] = ReadValue(reader, i);
+                }
+                rows.Add(values);
+            }
+            for (int i = 0; i < count; i++)
+            {
+                Type type = types[i];
+                if (type == null || type == typeof(object))
+                {
+                    type = typeof(double);
+                    foreach (object[] values in rows)
+                    {
+                        if (values[i] is string) { type = typeof(string); break; }
+                        if (values[i] is byte[]) { type = typeof(byte[]); break; }
+                    }
+                }
+                table.Columns.Add(names[i], type);
+            }
+            table.BeginLoadData();
+            foreach (object[] values in rows)
+            {
+                table.LoadDataRow(values, true);
+            }
+            table.EndLoadData();
+            return table;
+        }
+
+        private static object ReadValue(SqliteDataReader reader, int i)
+        {
+            if (reader.IsDBNull(i))
+            {
+                return DBNull.Value;
+            }
+            try
+            {
+                return reader.GetValue(i);
+            }
+            catch (FormatException)
+            {
+                // DATETIME written as text in another format, as the program's own SQL may write it.
+                DateTime value;
+                return DateTime.TryParse(reader.GetString(i), out value) ? (object)value : DBNull.Value;
+            }
+        }
+
+        private static string[] ColumnNames(SqliteDataReader reader, string sql)
+        {
+            int count = reader.FieldCount;
+            string[] names = new string[count];
+            Dictionary<string, int> seen = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < count; i++)
+            {
+                names[i] = reader.GetName(i);
+                int n;
+                seen[names[i]] = seen.TryGetValue(names[i], out n) ? n + 1 : 1;
+            }
+            DataTable schema = null;
+            for (int i = 0; i < count; i++)
+            {
+                if (seen[names[i]] < 2)
+                {
+                    continue;
+                }
+                schema = schema ?? reader.GetSchemaTable();
+                string baseTable = schema.Rows[i]["BaseTableName"] as string;
+                if (!string.IsNullOrEmpty(baseTable))
+                {
+                    names[i] = AliasOf(baseTable, sql) + "." + names[i];
+                }
+            }
+            HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < count; i++)
+            {
+                string name = names[i];
+                for (int k = 1; !used.Add(name); k++)
+                {
+                    name = names[i] + k;
+                }
+                names[i] = name;
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// The name a table goes by in the query: its alias ("FROM PRO_CON_INFO PCI"), else itself.
+        /// </summary>
+        private static string AliasOf(string table, string sql)
+        {
+            foreach (Match m in Regex.Matches(sql, @"(?<![\w.])\[?" + Regex.Escape(table) + @"\]?\s+(?:as\s+)?\[?(\w+)", RegexOptions.IgnoreCase))
+            {
+                if (!NotAlias.Contains(m.Groups[1].Value))
+                {
+                    return m.Groups[1].Value;
+                }
+            }
+            return table;
+        }
+    }
+}
