@@ -1,0 +1,102 @@
+// Stand-in for DevExpress (namespace DevExpress.XtraGrid.Views.Base): the base of the grid's
+// views, written for this project's calls. A view is the part of a GridControl that knows the
+// columns and the rows; the control shows it.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        private GridControl gridControl;
+        private int initCount;
+        private int updateCount;
+
+        public string Name { get; set; }
+
+        /// <summary>The grid control that shows this view.</summary>
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                if (gridControl == value) return;
+                gridControl = value;
+                OnGridControlChanged();
+            }
+        }
+
+        public BorderStyles BorderStyle { get; set; }
+
+        /// <summary>The data the grid control shows.</summary>
+        public object DataSource
+        {
+            get { return gridControl != null && gridControl.MainView == this ? gridControl.DataSource : null; }
+        }
+
+        internal bool IsInitializing { get { return initCount > 0; } }
+        internal bool IsUpdateLocked { get { return updateCount > 0; } }
+
+        public void BeginInit() { initCount++; }
+
+        public void EndInit()
+        {
+            if (initCount > 0) initCount--;
+            if (initCount == 0) OnEndInit();
+        }
+
+        public void BeginUpdate() { updateCount++; }
+
+        public void EndUpdate()
+        {
+            if (updateCount > 0) updateCount--;
+            if (updateCount == 0) LayoutChanged();
+        }
+
+        /// <summary>Rebuilds what the control shows of this view.</summary>
+        public virtual void LayoutChanged()
+        {
+            if (gridControl != null && gridControl.MainView == this) gridControl.OnViewLayoutChanged();
+        }
+
+        public void Focus()
+        {
+            if (gridControl != null) gridControl.Focus();
+        }
+
+        public bool IsFocusedView
+        {
+            get { return gridControl != null && gridControl.MainView == this && gridControl.ContainsFocus; }
+        }
+
+        internal virtual void OnGridControlChanged() { }
+        internal virtual void OnEndInit() { LayoutChanged(); }
+        internal virtual void OnDataSourceChanged() { }
+
+        #region events raised from the control's mouse and keyboard input
+
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event KeyEventHandler KeyDown;
+        public event KeyPressEventHandler KeyPress;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler Layout;
+
+        internal void RaiseClick(MouseEventArgs e) { if (Click != null) Click(this, e); }
+        internal void RaiseDoubleClick(MouseEventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
+        internal void RaiseMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
+        internal void RaiseKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
+        internal void RaiseDataSourceChanged() { if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty); }
+        internal void RaiseLayout() { if (Layout != null) Layout(this, EventArgs.Empty); }
+
+        #endregion
+    }
+}
