@@ -44,7 +44,6 @@ namespace System.Data.OleDb
         internal static string Translate(string sql, Func<string, string> attach, out int markers)
         {
             List<Token> tokens = Lex(sql);
-            StringBuilder result = new StringBuilder(sql.Length + 16);
             markers = 0;
             for (int i = 0; i < tokens.Count; i++)
             {
@@ -89,9 +88,66 @@ namespace System.Data.OleDb
                         }
                         break;
                 }
-                result.Append(text);
+                tokens[i] = new Token { Kind = token.Kind, Text = text };
+            }
+            ExpandAliases(tokens);
+            StringBuilder result = new StringBuilder(sql.Length + 16);
+            foreach (Token token in tokens)
+            {
+                result.Append(token.Text);
             }
             return RewriteUpdateJoin(result.ToString());
+        }
+
+        /// <summary>
+        /// Jet lets a select list use a name given earlier in the same list ("SUM(A) AS X, X*2 AS Y");
+        /// SQLite does not, so such a name is replaced by the expression it stands for.
+        /// </summary>
+        private static void ExpandAliases(List<Token> tokens)
+        {
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if (!tokens[i].Text.Equals("SELECT", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                Dictionary<string, string> aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                int depth = 0;
+                int start = i + 1;
+                for (int j = i + 1; j < tokens.Count && depth >= 0; j++)
+                {
+                    string text = tokens[j].Text;
+                    if (text == "(" || text == ")")
+                    {
+                        depth += text == "(" ? 1 : -1;
+                    }
+                    else if (depth == 0 && (text == "," || text.Equals("FROM", StringComparison.OrdinalIgnoreCase)))
+                    {
+                        int name = Skip(tokens, j, -1);
+                        int keyword = Skip(tokens, name, -1);
+                        if (keyword > start && tokens[keyword].Text.Equals("AS", StringComparison.OrdinalIgnoreCase))
+                        {
+                            StringBuilder expression = new StringBuilder("(");
+                            for (int k = start; k < keyword; k++)
+                            {
+                                expression.Append(tokens[k].Text);
+                            }
+                            aliases[tokens[name].Text.Trim('[', ']')] = expression.Append(")").ToString();
+                        }
+                        start = j + 1;
+                        if (text != ",")
+                        {
+                            break;
+                        }
+                    }
+                    else if ((tokens[j].Kind == Kind.Word || tokens[j].Kind == Kind.Name) && aliases.ContainsKey(text.Trim('[', ']'))
+                        && Next(tokens, j, -1).Text != "." && Next(tokens, j, 1).Text != "(" && Next(tokens, j, 1).Text != "."
+                        && !Next(tokens, j, -1).Text.Equals("AS", StringComparison.OrdinalIgnoreCase))
+                    {
+                        tokens[j] = new Token { Kind = Kind.Word, Text = aliases[text.Trim('[', ']')] };
+                    }
+                }
+            }
         }
 
         /// <summary>
