@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (namespace DevExpress.LocalizationCHS), written for this project's calls:
-// the Chinese localizers the program sets at start (Program.Main) for editors, bars, layout and nav bar.
+// the Chinese localizers the program sets at start (Program.Main) for editors, bars, grid, layout,
+// nav bar and tree list.
 namespace DevExpress.LocalizationCHS
 {
     public class XtraEditorsLocalizer : DevExpress.XtraEditors.Controls.Localizer
@@ -7,6 +8,14 @@ namespace DevExpress.LocalizationCHS
     }
 
     public class XtraBarsLocalizer : DevExpress.XtraBars.Localization.BarLocalizer
+    {
+    }
+
+    public class XtraGridLocalizer : DevExpress.XtraGrid.Localization.GridLocalizer
+    {
+    }
+
+    public class XtraTreeListLocalizer : DevExpress.XtraTreeList.Localization.TreeListLocalizer
     {
     }
 

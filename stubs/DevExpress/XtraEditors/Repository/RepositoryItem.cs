@@ -44,6 +44,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool AllowFocused { get; set; }
 
+        /// <summary>The width a column showing this editor takes when fitted to its content; -1: as the content needs.</summary>
+        public int BestFitWidth { get; set; } = -1;
+
         public string AccessibleName { get; set; }
 
         public string AccessibleDescription { get; set; }
