@@ -1,5 +1,5 @@
 // Stands in for the Access (Jet 4.0) functions that the program's SQL calls and SQLite lacks:
-// IsNull, Left, Right, Len, Val, Int, Year, Month, First, Last, and Jet's LIKE (% and _ wildcards,
+// Jet's "+", IsNull, Left, Right, Len, Val, Int, Year, Month, First, Last, and Jet's LIKE (% and _ wildcards,
 // [...] character lists, no case). IIf, Sum, Count, Max, Min, Round, Trim and RTrim are SQLite's own.
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,7 +21,7 @@ namespace System.Data.OleDb
                 {
                     return;
                 }
-                foreach (Type type in new[] { typeof(JetIsNull), typeof(JetLeft), typeof(JetRight), typeof(JetLen), typeof(JetVal), typeof(JetInt), typeof(JetYear), typeof(JetMonth), typeof(JetFirst), typeof(JetLast), typeof(JetLike) })
+                foreach (Type type in new[] { typeof(JetAdd), typeof(JetIsNull), typeof(JetLeft), typeof(JetRight), typeof(JetLen), typeof(JetVal), typeof(JetInt), typeof(JetYear), typeof(JetMonth), typeof(JetFirst), typeof(JetLast), typeof(JetLike) })
                 {
                     SqliteFunction.RegisterFunction(type);
                 }
@@ -68,6 +68,36 @@ namespace System.Data.OleDb
                 return date;
             }
             return value is string ? null : (object)DateTime.FromOADate(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+        }
+    }
+
+    /// <summary>
+    /// Jet's "+": two strings are joined; otherwise both are numbers (a string read as one) and added.
+    /// </summary>
+    [SqliteFunction(Name = "jet_add", Arguments = 2, FuncType = FunctionType.Scalar)]
+    internal sealed class JetAdd : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (JetFunctions.IsNull(args[0]) || JetFunctions.IsNull(args[1]))
+            {
+                return null;
+            }
+            if (args[0] is string && args[1] is string)
+            {
+                return (string)args[0] + (string)args[1];
+            }
+            if (args[0] is long && args[1] is long)
+            {
+                return (long)args[0] + (long)args[1];
+            }
+            double a, b;
+            if (double.TryParse(JetFunctions.Text(args[0]), NumberStyles.Float, CultureInfo.InvariantCulture, out a)
+                && double.TryParse(JetFunctions.Text(args[1]), NumberStyles.Float, CultureInfo.InvariantCulture, out b))
+            {
+                return a + b;
+            }
+            return null;
         }
     }
 

@@ -1,7 +1,7 @@
 // Stands in for the Jet 4.0 engine behind System.Data.OleDb: reads the Access SQL this program sends
 // as Jet would and gives SQLite the same statement, then types the rows read back as Jet types them.
 // It translates only what the program's SQL uses: @name and ? markers (bound by position), #date#
-// literals, IsNull/Left/Right (keywords in SQLite), DISTINCTROW, "DELETE * FROM", string "+",
+// literals, IsNull/Left/Right (keywords in SQLite), DISTINCTROW, "DELETE * FROM", "+" (joins strings),
 // "[;database=...].TABLE" of a second file, and UPDATE over joined tables.
 using System.Collections.Generic;
 using System.Globalization;
@@ -80,17 +80,11 @@ namespace System.Data.OleDb
                             tokens[Skip(tokens, i, 1)] = new Token { Kind = Kind.Space, Text = string.Empty };
                         }
                         break;
-                    case Kind.Symbol:
-                        // Jet joins two strings with "+"; SQLite would add them as numbers.
-                        if (text == "+" && IsString(Next(tokens, i, -1)) && IsString(Next(tokens, i, 1)))
-                        {
-                            text = "||";
-                        }
-                        break;
                 }
                 tokens[i] = new Token { Kind = token.Kind, Text = text };
             }
             ExpandAliases(tokens);
+            RewriteAdditions(tokens);
             StringBuilder result = new StringBuilder(sql.Length + 16);
             foreach (Token token in tokens)
             {
@@ -111,12 +105,13 @@ namespace System.Data.OleDb
                 {
                     continue;
                 }
-                Dictionary<string, string> aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                Dictionary<string, List<Token>> aliases = new Dictionary<string, List<Token>>(StringComparer.OrdinalIgnoreCase);
                 int depth = 0;
                 int start = i + 1;
                 for (int j = i + 1; j < tokens.Count && depth >= 0; j++)
                 {
                     string text = tokens[j].Text;
+                    List<Token> expression;
                     if (text == "(" || text == ")")
                     {
                         depth += text == "(" ? 1 : -1;
@@ -127,12 +122,10 @@ namespace System.Data.OleDb
                         int keyword = Skip(tokens, name, -1);
                         if (keyword > start && tokens[keyword].Text.Equals("AS", StringComparison.OrdinalIgnoreCase))
                         {
-                            StringBuilder expression = new StringBuilder("(");
-                            for (int k = start; k < keyword; k++)
-                            {
-                                expression.Append(tokens[k].Text);
-                            }
-                            aliases[tokens[name].Text.Trim('[', ']')] = expression.Append(")").ToString();
+                            expression = tokens.GetRange(start, keyword - start);
+                            expression.Insert(0, new Token { Kind = Kind.Symbol, Text = "(" });
+                            expression.Add(new Token { Kind = Kind.Symbol, Text = ")" });
+                            aliases[tokens[name].Text.Trim('[', ']')] = expression;
                         }
                         start = j + 1;
                         if (text != ",")
@@ -140,11 +133,13 @@ namespace System.Data.OleDb
                             break;
                         }
                     }
-                    else if ((tokens[j].Kind == Kind.Word || tokens[j].Kind == Kind.Name) && aliases.ContainsKey(text.Trim('[', ']'))
+                    else if ((tokens[j].Kind == Kind.Word || tokens[j].Kind == Kind.Name) && aliases.TryGetValue(text.Trim('[', ']'), out expression)
                         && Next(tokens, j, -1).Text != "." && Next(tokens, j, 1).Text != "(" && Next(tokens, j, 1).Text != "."
                         && !Next(tokens, j, -1).Text.Equals("AS", StringComparison.OrdinalIgnoreCase))
                     {
-                        tokens[j] = new Token { Kind = Kind.Word, Text = aliases[text.Trim('[', ']')] };
+                        tokens.RemoveAt(j);
+                        tokens.InsertRange(j, expression);
+                        j += expression.Count - 1;
                     }
                 }
             }
@@ -181,9 +176,92 @@ namespace System.Data.OleDb
             return result.Append(")").ToString();
         }
 
-        private static bool IsString(Token token)
+        /// <summary>
+        /// Jet's "+" joins two strings and adds anything else; SQLite's only adds. Each "a + b" becomes
+        /// jet_add(a, b) (JetFunctions), the innermost first, "*" and "/" binding closer than "+".
+        /// </summary>
+        private static void RewriteAdditions(List<Token> tokens)
         {
-            return token.Kind == Kind.Text || token.Kind == Kind.Marker;
+            while (true)
+            {
+                int plus = -1;
+                int deepest = -1;
+                int depth = 0;
+                for (int i = 0; i < tokens.Count; i++)
+                {
+                    string text = tokens[i].Text;
+                    depth += text == "(" ? 1 : text == ")" ? -1 : 0;
+                    if (text == "+" && depth > deepest && IsOperandEnd(Next(tokens, i, -1)))
+                    {
+                        plus = i;
+                        deepest = depth;
+                    }
+                }
+                if (plus < 0)
+                {
+                    return;
+                }
+                int first = Operand(tokens, plus, -1);
+                int last = Operand(tokens, plus, 1);
+                StringBuilder call = new StringBuilder("jet_add(");
+                for (int k = first; k <= last; k++)
+                {
+                    call.Append(k == plus ? "," : tokens[k].Text);
+                }
+                tokens.RemoveRange(first + 1, last - first);
+                tokens[first] = new Token { Kind = Kind.Word, Text = call.Append(")").ToString() };
+            }
+        }
+
+        private static bool IsOperandEnd(Token token)
+        {
+            return token.Kind == Kind.Word && !Boundaries.Contains(token.Text) || token.Kind == Kind.Name || token.Kind == Kind.Text
+                || token.Kind == Kind.Marker || token.Kind == Kind.Date || token.Text == ")";
+        }
+
+        private static readonly HashSet<string> Boundaries = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "and", "or", "not", "like", "is", "in", "between", "select", "where", "when", "then", "else", "end", "case", "set", "on", "as",
+            "by", "having", "distinct", "from", "values", "into", "union", "join", "group", "order", "desc", "asc", "exists",
+            ",", "=", "<", ">", "&", "|", ";",
+        };
+
+        /// <summary>
+        /// The last token of the operand beside the "+" at plus, walking forward (step 1) or the first,
+        /// walking back (step -1): over names, calls, brackets, "*" and "/" (and "-" backward, which
+        /// Jet reads left to right with "+"), up to a keyword, comparison, comma or open bracket.
+        /// </summary>
+        private static int Operand(List<Token> tokens, int plus, int step)
+        {
+            int edge = plus;
+            int depth = 0;
+            for (int i = plus + step; i >= 0 && i < tokens.Count; i += step)
+            {
+                string text = tokens[i].Text;
+                if (tokens[i].Kind == Kind.Space && depth == 0)
+                {
+                    continue;
+                }
+                if (text == "(" || text == ")")
+                {
+                    depth += (text == "(") == (step > 0) ? 1 : -1;
+                    if (depth < 0)
+                    {
+                        break;
+                    }
+                }
+                else if (depth == 0)
+                {
+                    bool unary = step > 0 && edge == plus;
+                    if ((tokens[i].Kind == Kind.Word || tokens[i].Kind == Kind.Symbol) && Boundaries.Contains(text)
+                        || step > 0 && !unary && (text == "+" || text == "-"))
+                    {
+                        break;
+                    }
+                }
+                edge = i;
+            }
+            return edge;
         }
 
         /// <summary>
@@ -249,6 +327,11 @@ namespace System.Data.OleDb
                 {
                     kind = Kind.Word;
                     while (i < sql.Length && IsWordChar(sql[i])) i++;
+                    // A number in exponent form ("1E+20") stays one token.
+                    if (char.IsDigit(c) && (sql[i - 1] == 'E' || sql[i - 1] == 'e') && i + 1 < sql.Length && (sql[i] == '+' || sql[i] == '-') && char.IsDigit(sql[i + 1]))
+                    {
+                        for (i++; i < sql.Length && char.IsDigit(sql[i]); i++) { }
+                    }
                 }
                 else
                 {
