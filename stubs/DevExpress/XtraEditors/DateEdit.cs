@@ -42,15 +42,17 @@ namespace DevExpress.XtraEditors
                     ClosePopup();
                     EditValue = d;
                 };
-                calendar.KeyDown += (s, e) =>
-                {
-                    if (e.KeyCode == Keys.Escape) ClosePopup();
-                };
             }
             calendar.ShowToday = Properties.ShowToday;
             DateTime shown = EditValue is DateTime ? (DateTime)EditValue : DateTime.Today;
             if (shown >= calendar.MinDate && shown <= calendar.MaxDate) calendar.SetDate(shown);
             return calendar;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && calendar != null) calendar.Dispose();
         }
     }
 

@@ -1,7 +1,9 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors), written for this project's calls:
-// the editors with a drop-down. The drop-down (a ToolStripDropDown under the editor) opens from
-// the combo button, from F4 or Alt+Down, or from a click on a text that cannot be typed, and shows
-// what GetPopupContent gives; when it closes, CloseUp is raised.
+// the editors with a drop-down. The drop-down opens from the combo button, from F4 or Alt+Down,
+// or from a click on a text that cannot be typed, and shows what GetPopupContent gives, laid over
+// the editor's form just below the editor (above it where there is no room below), so that the
+// keyboard stays with the form; it closes when the focus leaves it, on Escape, or when a value is
+// chosen, and CloseUp is raised.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,7 +15,7 @@ namespace DevExpress.XtraEditors
 {
     public abstract class PopupBaseEdit : ButtonEdit
     {
-        private ToolStripDropDown dropDown;
+        private Control popup;
 
         protected PopupBaseEdit()
         {
@@ -45,33 +47,67 @@ namespace DevExpress.XtraEditors
 
         public bool IsPopupOpen
         {
-            get { return dropDown != null && dropDown.Visible; }
+            get { return popup != null; }
         }
 
         public void ShowPopup()
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled) return;
+            Form form = FindForm();
             Control content = GetPopupContent();
-            if (content == null) return;
-            if (dropDown == null)
-            {
-                dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
-                dropDown.Closed += (s, e) => OnPopupClosed();
-            }
-            dropDown.Items.Clear();
-            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            host.Size = content.Size;
-            dropDown.Items.Add(host);
+            if (form == null || content == null) return;
+            popup = content;
+            if (content.Parent != form) form.Controls.Add(content);
+            content.Location = PopupLocation(form, content.Size);
             content.Visible = true;
-            dropDown.Show(this, new Point(0, Height));
-            // A control may take its own size once shown (the calendar does): the drop-down follows it.
-            if (host.Size != content.Size) host.Size = content.Size;
+            content.BringToFront();
+            content.Leave += OnPopupLeave;
+            content.KeyDown += OnPopupKeyDown;
+            // A control may take its own size once shown (the calendar does).
+            content.Location = PopupLocation(form, content.Size);
             content.Focus();
+            if (!content.ContainsFocus) content.SelectNextControl(null, true, true, true, false);
         }
 
         public void ClosePopup()
         {
-            if (IsPopupOpen) dropDown.Close();
+            Control content = popup;
+            if (content == null) return;
+            popup = null;
+            content.Leave -= OnPopupLeave;
+            content.KeyDown -= OnPopupKeyDown;
+            bool hadFocus = content.ContainsFocus;
+            content.Visible = false;
+            if (hadFocus && MaskBox.CanFocus) MaskBox.Focus();
+            OnPopupClosed();
+        }
+
+        /// <summary>Below the editor, or above it where the form has no room below, kept inside the form.</summary>
+        private Point PopupLocation(Form form, Size size)
+        {
+            Point below = form.PointToClient(PointToScreen(new Point(0, Height)));
+            Size client = form.ClientSize;
+            if (below.Y + size.Height > client.Height)
+            {
+                int above = below.Y - Height - size.Height;
+                below.Y = above >= 0 ? above : Math.Max(0, client.Height - size.Height);
+            }
+            if (below.X + size.Width > client.Width) below.X = Math.Max(0, client.Width - size.Width);
+            return below;
+        }
+
+        private void OnPopupLeave(object sender, EventArgs e)
+        {
+            // The focus went elsewhere (the control the drop-down holds may move it on first).
+            if (IsHandleCreated) BeginInvoke(new MethodInvoker(() =>
+            {
+                if (popup != null && !popup.ContainsFocus) ClosePopup();
+            }));
+        }
+
+        private void OnPopupKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) ClosePopup();
         }
 
         /// <summary>The control the drop-down shows, sized as it should appear.</summary>
@@ -80,7 +116,6 @@ namespace DevExpress.XtraEditors
         internal virtual void OnPopupClosed()
         {
             Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue));
-            if (MaskBox.CanFocus) MaskBox.Focus();
         }
 
         /// <summary>Whether a button opens the drop-down (the combo arrow does).</summary>
@@ -101,11 +136,7 @@ namespace DevExpress.XtraEditors
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && dropDown != null)
-            {
-                dropDown.Items.Clear();
-                dropDown.Dispose();
-            }
+            if (disposing) ClosePopup();
             base.Dispose(disposing);
         }
     }
@@ -195,7 +226,6 @@ namespace DevExpress.XtraEditors
                 list.KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.Enter) ChooseFromList();
-                    else if (e.KeyCode == Keys.Escape) ClosePopup();
                 };
             }
             list.Font = Font;
@@ -215,6 +245,12 @@ namespace DevExpress.XtraEditors
             int index = list.SelectedIndex;
             ClosePopup();
             if (index >= 0) SelectedIndex = index;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && list != null) list.Dispose();
         }
     }
 

@@ -96,7 +96,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowText()
         {
-            SetBoxText(box.Focused ? Properties.GetEditText(EditValue) : Properties.GetDisplayText(EditValue));
+            SetBoxText(box.Focused && TextTypable ? Properties.GetEditText(EditValue) : Properties.GetDisplayText(EditValue));
         }
 
         private void BeginShowText()
