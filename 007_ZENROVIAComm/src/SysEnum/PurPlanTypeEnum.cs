@@ -1,0 +1,87 @@
+namespace ZENROVIA.Comm
+{
+    public static partial class SysEnum
+    {
+        /// <summary>
+        /// 采购计划类型（PUR_PLAN_TYPE）及编辑界面的打开方式
+        /// </summary>
+        /// <remarks>
+        /// 存入 PUR_PLAN_TYPE 的是数值：1 常规，3 追加（查询时“3”即追加单，追加单带 PRE_PURCHASE_PLAN_ID）。
+        /// 10 以后的成员只用来告诉编辑界面以哪种方式打开。
+        /// </remarks>
+        public enum PurPlanTypeEnum
+        {
+            /// <summary>常规采购计划（PUR_PLAN_TYPE “1”）。plan、PLAN、常规采购、New、临时预算、CG、原始采购计划、采购上报计划 与 Normal 含义相同，取同一值</summary>
+            Normal = 1,
+            plan = Normal,
+            PLAN = Normal,
+            常规采购 = Normal,
+            New = Normal,
+            临时预算 = Normal,
+            CG = Normal,
+            原始采购计划 = Normal,
+            采购上报计划 = Normal,
+            /// <summary>批量采购计划</summary>
+            Batch = 2,
+            /// <summary>追加（增减）采购计划（PUR_PLAN_TYPE “3”）。Add、追加采购、AddiMinus、临时补报、AddSubPurPlan、ADD_SUB、追加采购计划、采购增补计划、Subtraction、AddWithState、RepAddSub 与 Addition 含义相同，取同一值</summary>
+            Addition = 3,
+            Add = Addition,
+            追加采购 = Addition,
+            AddiMinus = Addition,
+            临时补报 = Addition,
+            AddSubPurPlan = Addition,
+            ADD_SUB = Addition,
+            追加采购计划 = Addition,
+            采购增补计划 = Addition,
+            Subtraction = Addition,
+            AddWithState = Addition,
+            RepAddSub = Addition,
+            /// <summary>预算项目计划</summary>
+            PreProject = 4,
+            物资与实施 = 5,
+            PurchasePlan = 10,
+            预算库计划 = 11,
+            /// <summary>项目采购</summary>
+            ProjectPur = 12,
+            BatchCentralized = 13,
+            BudgetRegister = 14,
+            TempPlan = 15,
+            CouldBuyAgain = 16,
+            Replace = 17,
+            UpdatedPurchase = 18,
+            ProxyBuy = 19,
+            GeneralApply = 20,
+            PurPlan = 21,
+            改变集中采购购物车 = 22,
+            Supplement = 23,
+            CommonPurPlan = 24,
+            IsNew = 25,
+            BacthCentralization = 26,
+            Centralized = 27,
+            Purchase = 28,
+            ZengJian = 29,
+            Existed = 30,
+            申报购买 = 31,
+            申报补助 = 32,
+            申报捐赠 = 33,
+            PreplanYet = 34,
+            NewAdd = 35,
+            非政府采购 = 36,
+            GovCentralization = 37,
+            修改收藏的采购计划 = 38,
+            BudgetAppend = 39,
+            TechnologyPurPlan = 40,
+            DevicePurPlan = 41,
+            Append = 42,
+            CaiGouBianGeng = 43,
+            AggregatedPur = 44,
+            ProjectBudgetSurplusAddPlan = 45,
+            指标下达 = 46,
+            PreAudit = 47,
+            EditPlan = 48,
+            Budgets = 49,
+            Entrust = 50,
+            轻工 = 51
+        }
+    }
+}
