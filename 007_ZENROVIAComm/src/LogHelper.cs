@@ -74,7 +74,7 @@ namespace ZENROVIA.Comm
                 Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
                 File.AppendAllText(_filePath,
                     string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}{3}", DateTime.Now, pLevel, pText, Environment.NewLine),
-                    Encoding.UTF8);
+                    new UTF8Encoding(false));
             }
         }
     }

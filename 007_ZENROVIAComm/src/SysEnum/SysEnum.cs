@@ -32,17 +32,20 @@ namespace ZENROVIA.Comm
         /// </summary>
         public static string GetLocationName(ImpExpType pImpExpType)
         {
-            string name = pImpExpType.ToString();
-            FieldInfo field = typeof(ImpExpType).GetField(name);
-            if (field != null)
+            // 同一值有几个名称时，中文名称记在其中第一个名称上
+            foreach (FieldInfo field in typeof(ImpExpType).GetFields(BindingFlags.Public | BindingFlags.Static))
             {
+                if ((ImpExpType)field.GetValue(null) != pImpExpType)
+                {
+                    continue;
+                }
                 DescriptionAttribute[] attrs = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
                 if (attrs.Length > 0)
                 {
                     return attrs[0].Description;
                 }
             }
-            return name;
+            return pImpExpType.ToString();
         }
 
         /// <summary>
