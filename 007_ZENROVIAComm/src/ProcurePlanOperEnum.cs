@@ -1,34 +1,38 @@
 namespace ZENROVIA.Comm
 {
     /// <summary>
-    /// 采购计划流程上的操作
+    /// 采购计划流程上的操作（ProcurePlanState 据此定下一个状态）
     /// </summary>
     public enum ProcurePlanOperEnum
     {
-        /// <summary>保存编辑</summary>
+        /// <summary>重新编辑（主管单位代编时为退回审核）</summary>
         EditingProcurePlans = 0,
-        /// <summary>上报。Report、上报、WaitReport、DeclareProcurePlans、BudgetReReport、BudgetReReported 与 Submit 含义相同，取同一值</summary>
-        Submit = 1,
-        Report = Submit,
-        上报 = Submit,
-        WaitReport = Submit,
-        DeclareProcurePlans = Submit,
-        BudgetReReport = Submit,
-        BudgetReReported = Submit,
-        /// <summary>审核通过。WaitApprovedForDeclare、ResetPass 与 Check 含义相同，取同一值</summary>
-        Check = 2,
-        WaitApprovedForDeclare = Check,
-        ResetPass = Check,
+        /// <summary>撤回审核</summary>
+        RetrialForEdit = 1,
+        /// <summary>送审：编制的送审核，审核通过的转待上报。Submit 与 WaitApprovedForDeclare 含义相同，取同一值</summary>
+        WaitApprovedForDeclare = 2,
+        Submit = WaitApprovedForDeclare,
+        /// <summary>重置为审核通过</summary>
+        ResetPass = 3,
+        /// <summary>审批申请上报上级</summary>
+        DeclareProcurePlans = 4,
+        /// <summary>导入批复</summary>
+        Import = 5,
+        /// <summary>编制完成，转待上报</summary>
+        WaitReport = 6,
+        /// <summary>上报：一级单位上报即审核通过，其余单位上报后待上级审核。Report、上报、BudgetReReport、BudgetReReported 与 Check 含义相同，取同一值</summary>
+        Check = 7,
+        Report = Check,
+        上报 = Check,
+        BudgetReReport = Check,
+        BudgetReReported = Check,
         /// <summary>退回。Sendback、Back、Goback、HandleRetreatBackAudit 与 Reject 含义相同，取同一值</summary>
-        Reject = 3,
+        Reject = 8,
         Sendback = Reject,
         Back = Reject,
         Goback = Reject,
         HandleRetreatBackAudit = Reject,
-        /// <summary>退回编辑。RetrialForEdit 与 HandleRetreatBackEdit 含义相同，取同一值</summary>
-        HandleRetreatBackEdit = 4,
-        RetrialForEdit = HandleRetreatBackEdit,
-        /// <summary>导入</summary>
-        Import = 5
+        /// <summary>退回编辑</summary>
+        HandleRetreatBackEdit = 9
     }
 }
