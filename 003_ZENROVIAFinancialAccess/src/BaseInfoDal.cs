@@ -5,6 +5,7 @@ using System.Text;
 using System.Data;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
+using ZENROVIA.Comm;
 
 namespace ZENROVIA.Financial.Access
 {

@@ -5,7 +5,7 @@ using System.Text;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Windows.Forms;
 
 namespace ZENROVIA.Financial.Access

@@ -1,6 +1,6 @@
 namespace ZENROVIA.Financial.Access
 {
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.DBUtility;
     using System;
     using System.Data;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 namespace ZENROVIA.Financial.Access
 {
     public class LocalizationPurchaseExecuteReport2017Dal : DalBase

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Access
 {

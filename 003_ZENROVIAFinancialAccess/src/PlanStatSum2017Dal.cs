@@ -4,7 +4,7 @@ using System.Data;
 
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access.Report;
 
 namespace ZENROVIA.Financial.Access

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Access
 {

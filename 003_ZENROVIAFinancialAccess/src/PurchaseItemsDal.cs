@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Access
 {

@@ -6,7 +6,7 @@ using System.Data;
 
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Access
 {

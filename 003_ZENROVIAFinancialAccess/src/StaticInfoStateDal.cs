@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Collections.Generic;
 using ZENROVIA.Comm;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
 namespace ZENROVIA.Financial.Access

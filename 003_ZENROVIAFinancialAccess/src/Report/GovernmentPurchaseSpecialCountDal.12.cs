@@ -5,7 +5,7 @@ using ZENROVIA.Financial.DBUtility;
 using System.Data;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Access.Report
 {

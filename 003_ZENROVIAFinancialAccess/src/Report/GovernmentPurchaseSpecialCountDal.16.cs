@@ -7,7 +7,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm;
 
 namespace ZENROVIA.Financial.Access.Report

@@ -1,4 +1,4 @@
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
 using System;
