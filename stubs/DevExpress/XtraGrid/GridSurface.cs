@@ -37,6 +37,7 @@ namespace DevExpress.XtraGrid
         private int bandRows;
         private bool syncing;
         private bool inCurrentCellChanged;
+        private bool downOnFocusedCell;
 
         public GridSurface(GridControl grid)
         {
@@ -391,7 +392,7 @@ namespace DevExpress.XtraGrid
             if (own.Options.UseFont) app.Font = own.Font;
             HorzAlignment align = Alignment(own, item != null ? Alignment(item.Appearance, HorzAlignment.Default) : HorzAlignment.Default);
             if (align == HorzAlignment.Default)
-                align = value is decimal || value is double || value is float || value is int || value is long || value is short ? HorzAlignment.Far : HorzAlignment.Near;
+                align = !(item is RepositoryItemComboBox) && value is decimal || value is double || value is float || value is int || value is long || value is short ? HorzAlignment.Far : HorzAlignment.Near;
             app.TextOptions.HAlignment = align;
             if (view.HasRowStyle) view.RaiseRowStyle(new RowStyleEventArgs(rowHandle, app));
 
@@ -485,6 +486,13 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (view != null && view.IsEditing && !view.CloseEditor()) return;
+            downOnFocusedCell = false;
+            if (view != null && CurrentCell != null)
+            {
+                HitTestInfo h = HitTest(e.X, e.Y);
+                downOnFocusedCell = h.Type == DataGridViewHitTestType.Cell && h.RowIndex == view.FocusedRowHandle
+                    && h.ColumnIndex < shown.Count && shown[h.ColumnIndex] == view.FocusedColumn;
+            }
             base.OnMouseDown(e);
             grid.SurfaceMouseDown(this, e);
         }
@@ -516,6 +524,10 @@ namespace DevExpress.XtraGrid
             MouseEventArgs me = grid.ToControl(this, new MouseEventArgs(e.Button, e.Clicks, cell.Left + e.X, cell.Top + e.Y, e.Delta));
             view.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, column, view.GetRowCellValue(e.RowIndex, column)));
             if (view.FocusedRowHandle != e.RowIndex || view.FocusedColumn != column) return;
+            // A check box toggles and a link opens at the first click; other editors open on a
+            // click in the cell that already had the focus (so a double click stays a double click).
+            RepositoryItem item = view.GetCellEdit(e.RowIndex, column);
+            if (!downOnFocusedCell && !(item is RepositoryItemCheckEdit) && !(item is RepositoryItemHyperLinkEdit)) return;
             ActivateCell(e.RowIndex, column);
             view.ClickEditor();
         }

@@ -123,7 +123,6 @@ namespace DevExpress.XtraTreeList
             node.SetData(nodeData);
             owner.Attach(node);
             node.ViewNode.Text = NodeText(node);
-            if (node.StateImageIndex >= 0) node.ViewNode.StateImageIndex = node.StateImageIndex;
             return node;
         }
 

@@ -14,16 +14,12 @@ namespace DevExpress.XtraTreeList.ViewInfo
         public TreeListGraphicsInfo GInfo { get; private set; }
     }
 
-    /// <summary>Counts the takers of the graphics used for measuring; text is measured without one.</summary>
+    /// <summary>The graphics used for measuring; this tree list measures text without one, so
+    /// taking and releasing it hold nothing.</summary>
     public class TreeListGraphicsInfo
     {
-        private int count;
+        public void AddGraphics(Graphics graphics) { }
 
-        public void AddGraphics(Graphics graphics) { count++; }
-
-        public void ReleaseGraphics()
-        {
-            if (count > 0) count--;
-        }
+        public void ReleaseGraphics() { }
     }
 }
