@@ -4,40 +4,40 @@ namespace ZENROVIA.Comm.Enums
     /// 采购执行情况状态（EXECUTESITUATION.STATE）
     /// </summary>
     /// <remarks>
+    /// 编辑列表的两种“完成”操作（towaitreported 与 YiShangBao，approved 与 CaigouYuanYinHuTi）在两个版本的编辑界面里一一对应。
     /// 状态“4”的执行情况各报表都排除，这里不用。
     /// </remarks>
     public enum ProcureExecuteState
     {
-        /// <summary>编辑中。Save、NewSave、Uncommited、未上报 与 Editing 含义相同，取同一值</summary>
+        /// <summary>编辑中（退回至编制、重新编辑已上报的也回到这里）。Save、NewSave、Uncommited、WaitEntry、Compiled、Reported 与 Editing 含义相同，取同一值</summary>
         Editing = 0,
         Save = Editing,
         NewSave = Editing,
         Uncommited = Editing,
-        未上报 = Editing,
-        /// <summary>编辑完成，待上报。WaitForReport、WaitingReport_BASIC、towaitreported、Compiled 与 EditFinished 含义相同，取同一值</summary>
+        WaitEntry = Editing,
+        Compiled = Editing,
+        Reported = Editing,
+        /// <summary>编辑完成，待上报。WaitForReport、WaitingReport_BASIC、towaitreported、YiShangBao、未上报 与 EditFinished 含义相同，取同一值</summary>
         EditFinished = 1,
         WaitForReport = EditFinished,
         WaitingReport_BASIC = EditFinished,
         towaitreported = EditFinished,
-        Compiled = EditFinished,
-        /// <summary>已上报，待上级处理。已上报、YiShangBao、Reported、二三级单位提交 与 WaitingReport 含义相同，取同一值</summary>
+        YiShangBao = EditFinished,
+        未上报 = EditFinished,
+        /// <summary>已上报，在上级单位。已上报 与 WaitingReport 含义相同，取同一值</summary>
         WaitingReport = 2,
         已上报 = WaitingReport,
-        YiShangBao = WaitingReport,
-        Reported = WaitingReport,
-        二三级单位提交 = WaitingReport,
-        /// <summary>一级单位已确认。approved、CaigouYuanYinHuTi、Examine 与 OneGradeConfirmed 含义相同，取同一值</summary>
+        /// <summary>一级主管单位已确认。二三级单位提交、approved、CaigouYuanYinHuTi、Examine 与 OneGradeConfirmed 含义相同，取同一值</summary>
         OneGradeConfirmed = 3,
+        二三级单位提交 = OneGradeConfirmed,
         approved = OneGradeConfirmed,
         CaigouYuanYinHuTi = OneGradeConfirmed,
         Examine = OneGradeConfirmed,
         /// <summary>已退回</summary>
         SendBack = 5,
-        /// <summary>待录入</summary>
-        WaitEntry = 6,
         /// <summary>延期考虑</summary>
         YQThinking = 7,
-        /// <summary>不可编辑（已生效）</summary>
+        /// <summary>不可编辑</summary>
         CantEdit = 8
     }
 }
