@@ -194,8 +194,7 @@ namespace DevExpress.XtraEditors
         internal virtual void RefreshView()
         {
             if (Inner == null) return;
-            bool readOnlyLook = properties.ReadOnly && properties.AppearanceReadOnly.Options.UseBackColor;
-            DevExpress.Utils.AppearanceObject look = !Enabled ? properties.AppearanceDisabled : readOnlyLook ? properties.AppearanceReadOnly : properties.Appearance;
+            DevExpress.Utils.AppearanceObject look = !Enabled ? properties.AppearanceDisabled : properties.ReadOnly ? properties.AppearanceReadOnly : properties.Appearance;
             Inner.BackColor = look.Options.UseBackColor && !look.BackColor.IsEmpty ? look.BackColor
                 : properties.Appearance.Options.UseBackColor && !properties.Appearance.BackColor.IsEmpty ? properties.Appearance.BackColor
                 : DefaultInnerBackColor;
