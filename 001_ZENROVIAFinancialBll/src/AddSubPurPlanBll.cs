@@ -8,7 +8,7 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
 
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm.Enums;
 using ZENROVIA.Financial.ImpExp.Model;
 

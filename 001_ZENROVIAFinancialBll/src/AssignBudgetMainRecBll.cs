@@ -1,5 +1,5 @@
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 using System;
@@ -167,9 +167,9 @@ namespace ZENROVIA.Financial.Bll
                         }
                         if (result)
                         {
-                            // Forward slashes become backslashes so the stored relative path joins
-                            // as a Windows path.
-                            string file = Path.Combine(t2AttachFiles.AppInfoCode, t2AttachFiles.FilePath).Replace("/", "\\");
+                            // Forward slashes are kept so the stored relative path joins
+                            // as a path.
+                            string file = Path.Combine(t2AttachFiles.AppInfoCode, t2AttachFiles.FilePath).Replace("/", "/");
                             string attachRoot = SysConfig.GetPurPlanSALT();
                             // The root is joined by plain concatenation, so it must end with a
                             // separator. GetFullPath resolves any ".." before the containment

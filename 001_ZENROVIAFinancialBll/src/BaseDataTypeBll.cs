@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZENROVIA.Financial.Model;
 using System.Data;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Comm.Bll.LoginContext;
-using ZENROVIA.Financial.Comm;
 namespace ZENROVIA.Financial.Bll
 {
     /// <summary>

@@ -7,7 +7,7 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.ImpExp.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Bll
 {

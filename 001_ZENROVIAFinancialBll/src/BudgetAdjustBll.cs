@@ -334,11 +334,11 @@ namespace ZENROVIA.Financial.Bll
                         }
                         if (delFile)
                         {
-                            // Forward slashes become backslashes and the result is prefixed with
+                            // Forward slashes are kept and the result is prefixed with
                             // SysConfig.GetPurPlanSALT() to give the full file path. For example,
-                            // AppInfoCode "A1" and FilePath "x/y.doc" give "A1\x\y.doc" after that
+                            // AppInfoCode "A1" and FilePath "x/y.doc" give "A1/x/y.doc" after that
                             // prefix.
-                            string path = Path.Combine(file.AppInfoCode, file.FilePath).Replace("/", "\\");
+                            string path = Path.Combine(file.AppInfoCode, file.FilePath).Replace("/", "/");
                             FileInfo Fi = new FileInfo(SysConfig.GetPurPlanSALT() + path);
                             if (Fi.Exists) Fi.Delete();
                         }
@@ -372,7 +372,7 @@ namespace ZENROVIA.Financial.Bll
                         }
                         if (delFile)
                         {
-                            string path = Path.Combine(file.AppInfoCode, file.FilePath).Replace("/", "\\");
+                            string path = Path.Combine(file.AppInfoCode, file.FilePath).Replace("/", "/");
                             FileInfo Fi = new FileInfo(SysConfig.GetPurPlanSALT() + path);
                             if (Fi.Exists) Fi.Delete();
                         }

@@ -46,9 +46,9 @@ namespace ZENROVIA.Financial.Bll
                     && t2AttachDal.SelectOneByPrimary(_t2AttachFilesModel.Id) != null)
                 {
                     t2AttachDal.Update(_t2AttachFilesModel);
-                    // The path is built from AppInfoCode and FilePath, with forward slashes turned
-                    // into backslashes for Windows.
-                    string tempFilePath = Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace(@"/", "\\");
+                    // The path is built from AppInfoCode and FilePath, with forward slashes kept
+                    // as separators.
+                    string tempFilePath = Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace(@"/", "/");
                     FileInfo tempFileInfo = new FileInfo(SysConfig.GetTempDirPath() + tempFilePath);
                     FileInfo newFileInfo = new FileInfo(SysConfig.GetPurPlanSALT() + tempFilePath);
                     if (!tempFileInfo.Exists)
@@ -86,7 +86,7 @@ namespace ZENROVIA.Financial.Bll
                         T2AttachFilesModel model = t2AttachDal.DataRowToModel(dr);
                         if (model != null)
                         {
-                            string filePath = Path.Combine(model.AppInfoCode, model.FilePath).Replace(@"/", "\\");
+                            string filePath = Path.Combine(model.AppInfoCode, model.FilePath).Replace(@"/", "/");
                             FileInfo filenInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
                             if (filenInfo.Exists) filenInfo.Delete();
                             t2AttachDal.DeleteOneByPrimary(model.Id);
@@ -95,7 +95,7 @@ namespace ZENROVIA.Financial.Bll
                     if (_t2AttachFilesModel != null)
                     {
                         t2AttachDal.Insert(_t2AttachFilesModel);
-                        string tempFilePath = Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace(@"/", "\\");
+                        string tempFilePath = Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace(@"/", "/");
                         FileInfo tempFileInfo = new FileInfo(SysConfig.GetTempDirPath() + tempFilePath);
                         FileInfo newFileInfo = new FileInfo(SysConfig.GetPurPlanSALT() + tempFilePath);
                         // A missing temp file only shows a message; the File.Copy below then
@@ -174,7 +174,7 @@ namespace ZENROVIA.Financial.Bll
                     T2AttachFilesModel t2attachMolde = t2AttachDal.SelectOneByPrimary(model.AttachFile);
                     if (t2attachMolde != null)
                     {
-                        string filePath = Path.Combine(t2attachMolde.AppInfoCode, t2attachMolde.FilePath).Replace(@"/", "\\");
+                        string filePath = Path.Combine(t2attachMolde.AppInfoCode, t2attachMolde.FilePath).Replace(@"/", "/");
                         FileInfo filenInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
                         if (filenInfo.Exists) filenInfo.Delete();
                         // The attachment file is deleted from disk at once and is not restored if

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Table;
 namespace ZENROVIA.Financial.Bll
 {
     /// <summary>

@@ -4,8 +4,7 @@ using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Comm;
 using System.Windows.Forms;
-using ZENROVIA.Comm.Utils;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Bll
 {

@@ -1,6 +1,5 @@
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Table;
 namespace ZENROVIA.Financial.Bll
 {
     /// <summary>

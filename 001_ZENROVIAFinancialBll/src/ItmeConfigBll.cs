@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZENROVIA.Financial.Model;
 using System.Data;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.DBUtility;
 
 namespace ZENROVIA.Financial.Bll

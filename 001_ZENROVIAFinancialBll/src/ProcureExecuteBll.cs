@@ -139,11 +139,11 @@ namespace ZENROVIA.Financial.Bll
                                 return false;
                             }
 
-                            // FilePath may use forward slashes. They are turned into Windows
+                            // FilePath may use forward slashes. They are kept as
                             // separators, and the first 7 characters are dropped before the rest
                             // is appended to the two base directories. FilePath must therefore be
                             // at least 7 characters long, or Substring throws.
-                            sFinalPath = tfm.FilePath.Replace("/", "\\");
+                            sFinalPath = tfm.FilePath.Replace("/", "/");
                             sFinalPath = sFinalPath.Substring(7, sFinalPath.Length - 7);
                             fiNew = new FileInfo(SysConfig.GetTempDirPath() + sFinalPath);
                             fiSource = new FileInfo(SysConfig.GetPurPlanSALT() + sFinalPath);
@@ -403,7 +403,7 @@ namespace ZENROVIA.Financial.Bll
                             // The path is built the same way as in Insert: separators are
                             // normalised and the first 7 characters are dropped. FilePath must be
                             // at least 7 characters long for every entry, including Deleted ones.
-                            sFinalPath = iter.Key.FilePath.Replace("/", "\\");
+                            sFinalPath = iter.Key.FilePath.Replace("/", "/");
                             sFinalPath = sFinalPath.Substring(7, sFinalPath.Length - 7);
                             fiNew = new FileInfo(SysConfig.GetTempDirPath() + sFinalPath);
                             fiSource = new FileInfo(SysConfig.GetPurPlanSALT() + sFinalPath);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using ZENROVIA.Comm;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.ImpExp.Model;

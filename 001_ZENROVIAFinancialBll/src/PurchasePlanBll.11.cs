@@ -6,9 +6,6 @@ using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Model.Common;
-using ZENROVIA.Plover.Common.ApprovalProcess.ProcHelper;
-using ZENROVIA.Plover.Common.EK.EKModel;
-using ZENROVIA.Plover.Common.ApprovalProcess.ProcEngine;
 
 namespace ZENROVIA.Financial.Bll
 {

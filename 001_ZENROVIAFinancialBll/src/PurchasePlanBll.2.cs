@@ -6,7 +6,7 @@ using System.Data;
 using System.Text;
 using Dotnet.Commons.IO;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;

@@ -1,22 +1,14 @@
 using System;
 using System.Collections.Generic;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Access.Common;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Data;
-using Plover;
 using ZENROVIA.Financial.Model.Common;
-using ZENROVIA.Financial.ImpExp.PurPlan;
 using System.Windows.Forms;
 using ZENROVIA.Comm;
 using System.Security.Cryptography;
-using ZENROVIA.Financial.Data.Config;
-using GALLAREN.Financial.Data.Config;
-using ZENROVIA.Financial.Plover;
-using ZENROVIA.Financial.Data.Common;
-using ZENROVIA.Financial.Bll.Common;
 
 namespace ZENROVIA.Financial.Bll
 {

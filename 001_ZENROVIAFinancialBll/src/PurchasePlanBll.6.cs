@@ -5,7 +5,7 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 
 

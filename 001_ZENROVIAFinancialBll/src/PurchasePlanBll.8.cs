@@ -7,9 +7,7 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.DBUtility;
 using ZENROVIA.Financial.Model.Common;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Bll.BLBaseData;
 using System.Windows.Forms;
-using ZENROVIA.Comm.Utils;
 
 namespace ZENROVIA.Financial.Bll
 {

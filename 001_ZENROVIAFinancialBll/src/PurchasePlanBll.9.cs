@@ -260,7 +260,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public DataTable GetAllProjectBudgetSurplusPurchasePlanByCondition(PurchasePlanModel purchasePlanInfo, DateTime? detBegin, DateTime? detEnd, String type, PurchaseUnitModel purUnit, DateTime? detReportBegin, DateTime? detReportEnd)
         {
-            return _purchasePlanDal.GetAllProjectBudgetSurplusByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd);
+            return _purchasePlanDal.GetAllProjectBudgetSurplusByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public DataTable GetAllProjectBudgetSurplusPurchasePlanByCondition(string reportState, PurchasePlanModel purchasePlanInfo, DateTime? detBegin, DateTime? detEnd, String type, PurchaseUnitModel purUnit, DateTime? detReportBegin, DateTime? detReportEnd)
         {
-            return _purchasePlanDal.GetAllProjectBudgetSurplusByCondition(reportState,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd);
+            return _purchasePlanDal.GetAllProjectBudgetSurplusByCondition(reportState,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public DataTable GetAllTempPurchasePlanByCondition(PurchasePlanModel purchasePlanInfo, DateTime? detBegin, DateTime? detEnd, String type, PurchaseUnitModel purUnit, DateTime? detReportBegin, DateTime? detReportEnd)
         {
-            return _purchasePlanDal.GetAllTempPurchasePlanByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd);
+            return _purchasePlanDal.GetAllTempPurchasePlanByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
         /// <summary>
         /// 根据条件获取预算信息 
@@ -289,7 +289,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public DataTable GetAllTempPurchasePlanByCondition(string reportState, PurchasePlanModel purchasePlanInfo, DateTime? detBegin, DateTime? detEnd, String type, PurchaseUnitModel purUnit, DateTime? detReportBegin, DateTime? detReportEnd)
         {
-            return _purchasePlanDal.GetAllTempPurchasePlanByCondition(reportState,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd);
+            return _purchasePlanDal.GetAllTempPurchasePlanByCondition(reportState,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public DataTable GetAllPurchasePlanByCondition(string grade, PurchasePlanModel purchasePlanInfo, DateTime? detBegin, DateTime? detEnd, String type, PurchaseUnitModel purUnit, DateTime? detReportBegin, DateTime? detReportEnd)
         {
-            return _purchasePlanDal.GetAllPurchasePlanByCondition(grade,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd);
+            return _purchasePlanDal.GetAllPurchasePlanByCondition(grade,purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
         /// <summary>
         /// 根据条件获取预算信息 

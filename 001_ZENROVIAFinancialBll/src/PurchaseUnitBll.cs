@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Table;
 using System.Data;
 using ZENROVIA.Comm;
 

@@ -1,6 +1,5 @@
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Comm;
 using System.Collections.Generic;
 namespace ZENROVIA.Financial.Bll
 {

@@ -1,5 +1,5 @@
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.ImpExp.Model;

@@ -5,7 +5,7 @@ using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.ImpExp.Model;
 using System.Data;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.DBUtility;
 using Dotnet.Commons.IO;
 using ZENROVIA.Plover;

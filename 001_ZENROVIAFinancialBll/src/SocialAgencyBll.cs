@@ -1,7 +1,6 @@
 using System;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Comm;
 using System.Data;
 using System.Collections.Generic;//Please add references
 namespace ZENROVIA.Financial.Bll

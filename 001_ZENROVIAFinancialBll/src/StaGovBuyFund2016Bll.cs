@@ -1,6 +1,5 @@
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Comm;
 using System.Collections.Generic;//Please add references
 namespace ZENROVIA.Financial.Bll
 {

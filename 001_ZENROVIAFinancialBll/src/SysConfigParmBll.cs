@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Bll
 {

@@ -10,7 +10,7 @@ using ZENROVIA.Financial.Model.Common;
 using ZENROVIA.Comm;
 using Dotnet.Commons.IO;
 using ZENROVIA.Financial.DBUtility;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Bll
 {

@@ -6,7 +6,7 @@ namespace ZENROVIA.Financial.Model
 	/// <summary>
 	/// 战采汇总计划
 	/// </summary>
-	public class GatPurPlanModel
+	public partial class GatPurPlanModel
 	{
 		/// <summary>
 		/// XmlSerializer needs this public parameterless constructor.

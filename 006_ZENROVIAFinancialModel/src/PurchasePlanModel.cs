@@ -6,7 +6,7 @@ namespace ZENROVIA.Financial.Model
     /// <summary>
     /// 采购计划表
     /// </summary>
-    public  class PurchasePlanModel
+    public partial class PurchasePlanModel
     {
         /// <summary>
         /// Every field maps one to one onto an XML element whose name is fixed in the attribute

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;

@@ -23,7 +23,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
         {
         }
 
-        protected override bool CheckHeaderOuter(ImpExp.Model.Header pHeader)
+        protected override bool CheckHeaderOuter(Header pHeader)
         {
             // Only defers to the base header check. No extra header rules apply to this import.
             return base.CheckHeaderOuter(pHeader);

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;

@@ -46,7 +46,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
 
             string attachPath = SysConfig.GetPurPlanAttachFilePath();
 
-            if (!System.IO.Directory.Exists(attachPath))
+            if (!global::System.IO.Directory.Exists(attachPath))
             {
                 return list;
             }
@@ -57,8 +57,8 @@ namespace ZENROVIA.Financial.Bll.ImpExp
                 // is skipped silently.
                 foreach (ReplyPurchasePlanModel item in pData.ReplyPurchasePlanList)
                 {
-                    workingDir = System.IO.Path.Combine(attachPath, item.PurchasePlanId);
-                    if (System.IO.Directory.Exists(workingDir))
+                    workingDir = global::System.IO.Path.Combine(attachPath, item.PurchasePlanId);
+                    if (global::System.IO.Directory.Exists(workingDir))
                     {
                         list.Add(workingDir);
                     }

@@ -1,4 +1,3 @@
-using ZENROVIA.Financial.Common.Constant;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Data;
 using ZENROVIA.Financial.Access;
 using System.Data.SqlClient;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Data;
 using ZENROVIA.Financial.Access;
 using System.Data.SqlClient;
@@ -71,7 +71,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             String InnerFilePath = ZENROVIA.Comm.SysConfig.GetPurPlanAttachFilePath();
             // If the attachment root is missing, an empty list is returned and the export goes on
             // with data only.
-            if (!System.IO.Directory.Exists(InnerFilePath))
+            if (!global::System.IO.Directory.Exists(InnerFilePath))
             {
                 return TheEnsure;
             }
@@ -79,8 +79,8 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             // One folder per application id under the root, for example root\A01 for id A01.
             foreach (T2ApplyMainModel item in pData.T2ApplyMainList)
             {
-                TheDirecotry = System.IO.Path.Combine(InnerFilePath, item.Id);
-                if (System.IO.Directory.Exists(TheDirecotry))
+                TheDirecotry = global::System.IO.Path.Combine(InnerFilePath, item.Id);
+                if (global::System.IO.Directory.Exists(TheDirecotry))
                 {
                     TheEnsure.Add(TheDirecotry);
                 }
@@ -90,8 +90,8 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             // null here.
             foreach (T2AttachFilesModel item in pData.T2AttachFilesList)
             {
-                TheDirecotry = System.IO.Path.Combine(InnerFilePath, item.AppInfoCode);
-                if (System.IO.Directory.Exists(TheDirecotry))
+                TheDirecotry = global::System.IO.Path.Combine(InnerFilePath, item.AppInfoCode);
+                if (global::System.IO.Directory.Exists(TheDirecotry))
                 {
                     TheEnsure.Add(TheDirecotry);
                 }

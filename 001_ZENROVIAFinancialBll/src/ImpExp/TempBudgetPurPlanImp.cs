@@ -1,8 +1,7 @@
 using System.IO;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
-using ZENROVIA.Financial.Common.Constant;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 

@@ -1,6 +1,5 @@
 using System.Data;
 using ZENROVIA.Financial.Access.Report;
-using ZENROVIA.Financial.Model.Report;
 using ZENROVIA.Financial.Model;
 
 namespace ZENROVIA.Financial.Bll.Report

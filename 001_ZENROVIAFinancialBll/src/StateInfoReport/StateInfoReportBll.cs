@@ -4,7 +4,6 @@ using ZENROVIA.Comm;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Access.StateInfoReport;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.StateInfoReportModels;
 using ZENROVIA.Plover;
 
 namespace ZENROVIA.Financial.Bll.StateInfoReport

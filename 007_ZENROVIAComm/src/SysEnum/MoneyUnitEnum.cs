@@ -7,7 +7,7 @@ namespace ZENROVIA.Comm
         /// </summary>
         /// <remarks>
         /// 数值与系统参数配置的金额单位单选框一致（0 元，1 万元，2 亿元），也按此存入 AMOUNT_UNIT。
-        /// 各处的名称不同，但按其换算（除以 10000 或 100000000）、显示的单位文字或输入的小数位数（万元 6 位，亿元 10 位）都落在这三种单位上。
+        /// 各处的名称不同，但按其换算（除以 10000 或 100000000）和显示的单位文字都落在这三种单位上。
         /// </remarks>
         public enum MoneyUnitEnum
         {
@@ -20,7 +20,7 @@ namespace ZENROVIA.Comm
             yuan = 元,
             Dollar = 元,
             三位数 = 元,
-            /// <summary>万元。万、TenThousandYuan、WAN、Wan、WanYuan、wanyuan、myriad、w、Ten_Thousand、TenThousand、WYD、取整、Thousand、YUAN_JI_FEN、Kiliong 与 万元 含义相同，取同一值</summary>
+            /// <summary>万元。万、TenThousandYuan、WAN、Wan、WanYuan、wanyuan、Wanyuan、myriad、w、Ten_Thousand、TenThousand、WYD、取整、Thousand、YUAN_JI_FEN、Kiliong 与 万元 含义相同，取同一值</summary>
             万元 = 1,
             万 = 万元,
             TenThousandYuan = 万元,
@@ -28,6 +28,7 @@ namespace ZENROVIA.Comm
             Wan = 万元,
             WanYuan = 万元,
             wanyuan = 万元,
+            Wanyuan = 万元,
             myriad = 万元,
             w = 万元,
             Ten_Thousand = 万元,
@@ -37,7 +38,7 @@ namespace ZENROVIA.Comm
             Thousand = 万元,
             YUAN_JI_FEN = 万元,
             Kiliong = 万元,
-            /// <summary>亿元。亿、HundredMillionYuan、YI、Yi、yi、YiYuan、yiyuan、hundredMillion、BillionsYuan、One_Hundred_Million、HundredMillion、YD、去尾、Hundred、YUAN_YI_FEN、Baiwang、Ge、Wanyuan 与 亿元 含义相同，取同一值</summary>
+            /// <summary>亿元。亿、HundredMillionYuan、YI、Yi、yi、YiYuan、yiyuan、hundredMillion、BillionsYuan、One_Hundred_Million、HundredMillion、YD、去尾、Hundred、YUAN_YI_FEN、Baiwang、Ge 与 亿元 含义相同，取同一值</summary>
             亿元 = 2,
             亿 = 亿元,
             HundredMillionYuan = 亿元,
@@ -55,8 +56,7 @@ namespace ZENROVIA.Comm
             Hundred = 亿元,
             YUAN_YI_FEN = 亿元,
             Baiwang = 亿元,
-            Ge = 亿元,
-            Wanyuan = 亿元
+            Ge = 亿元
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.DBUtility;
 

@@ -4,7 +4,7 @@ using ZENROVIA.Financial.Access;
 
 namespace GALLAREN.Financial.Bll
 {
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Access;
     using ZENROVIA.Financial.Bll;
     using ZENROVIA.Financial.Model;

@@ -1,11 +1,10 @@
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Access;
 using ZENROVIA.Financial.Model;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZENROVIA.Comm.Utils;
 namespace GALLAREN.Financial.Bll
 {
     /// <summary>
