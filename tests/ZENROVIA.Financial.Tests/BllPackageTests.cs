@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Bll.ImpExp;
+using ZENROVIA.Financial.ImpExp.Model;
+using ZENROVIA.Financial.Model;
+
+namespace ZENROVIA.Financial.Tests
+{
+    public class BllPackageTests
+    {
+        [Fact]
+        public void PurchaseUnitPackageExportedAndImportedBackRestoresTheUnitAndItsSubunit()
+        {
+            var bll = new PurchaseUnitBll();
+            string parentId = Guid.NewGuid().ToString("N");
+            string childId = Guid.NewGuid().ToString("N");
+            var parent = new PurchaseUnitModel { PurUnitId = parentId, UnitName = "上级单位" };
+            Assert.True(bll.Insert(parent));
+            Assert.True(bll.Insert(new PurchaseUnitModel { PurUnitId = childId, ParentUnitId = parentId, UnitName = "下级单位" }));
+            string file = Path.Combine(Path.GetTempPath(), "zf-unit-" + Guid.NewGuid().ToString("N") + ".zip");
+            try
+            {
+                // As the unit screen does: the exported unit is also the receiving unit.
+                var exp = new PurchaseUnitExp(parentId, new UsersModel { OperatorCode = "admin" }, parent, parentId, "1");
+                exp.ImpExpType = SysEnum.ImpExpType.PurchaseUnit;
+                Assert.True(exp.Export(file));
+
+                Assert.True(bll.DeleteByPrimary(childId));
+                parent.UnitName = "改名后的单位";
+                Assert.True(bll.Update(parent));
+
+                var imp = new PurchaseUnitImp(parent);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.PurchaseUnit;
+                PurchaseUnitData conflict;
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+
+                Assert.Equal("上级单位", bll.SelectOneByPrimary(parentId).UnitName);
+                Assert.Equal(parentId, bll.SelectOneByPrimary(childId).ParentUnitId);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
