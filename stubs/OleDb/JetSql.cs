@@ -1,8 +1,10 @@
 // Stands in for the Jet 4.0 engine behind System.Data.OleDb: reads the Access SQL this program sends
 // as Jet would and gives SQLite the same statement, then types the rows read back as Jet types them.
-// It translates only what the program's SQL uses: @name and ? markers (bound by position), #date#
-// literals, IsNull/Left/Right (keywords in SQLite), DISTINCTROW, "DELETE * FROM", "+" (joins strings),
-// "[;database=...].TABLE" of a second file, and UPDATE over joined tables.
+// It translates only what the program's SQL uses: @name and ? markers (bound in order, a name used
+// again being the same parameter), #date# literals, IsNull/Left/Right (keywords in SQLite),
+// DISTINCTROW, "DELETE * FROM", "+" (joins strings), "[;database=...].TABLE" of a second file,
+// UPDATE over joined tables, IIf's missing last argument, a select list's own names, derived
+// tables' qualified names, ORDER BY inside a UNION, and TRANSFORM .. PIVOT crosstabs.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -44,7 +46,7 @@ namespace System.Data.OleDb
         internal static string Translate(string sql, Func<string, string> attach, out int markers)
         {
             List<Token> tokens = Lex(sql);
-            markers = 0;
+            List<string> names = new List<string>();
             for (int i = 0; i < tokens.Count; i++)
             {
                 Token token = tokens[i];
@@ -52,8 +54,15 @@ namespace System.Data.OleDb
                 switch (token.Kind)
                 {
                     case Kind.Marker:
-                        markers++;
-                        text = "?";
+                        // Jet's parameters are the distinct names in order of first use (each "?" a
+                        // new one); a name used again is the same parameter.
+                        int index = text == "?" ? -1 : names.FindIndex(n => n.Equals(text, StringComparison.OrdinalIgnoreCase));
+                        if (index < 0)
+                        {
+                            names.Add(text);
+                            index = names.Count - 1;
+                        }
+                        text = "@jet" + (index + 1);
                         break;
                     case Kind.Date:
                         text = "'" + ParseDate(text.Trim('#')).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
@@ -83,6 +92,10 @@ namespace System.Data.OleDb
                 }
                 tokens[i] = new Token { Kind = token.Kind, Text = text };
             }
+            markers = names.Count;
+            WrapOrderedBranches(tokens);
+            CompleteArguments(tokens);
+            UnqualifyDerivedTables(tokens);
             ExpandAliases(tokens);
             RewriteAdditions(tokens);
             StringBuilder result = new StringBuilder(sql.Length + 16);
@@ -91,6 +104,149 @@ namespace System.Data.OleDb
                 result.Append(token.Text);
             }
             return RewriteUpdateJoin(result.ToString());
+        }
+
+        /// <summary>
+        /// Jet takes "SELECT .. ORDER BY .. UNION SELECT .."; SQLite sorts only a whole union, so such a
+        /// branch becomes "SELECT * FROM (SELECT .. ORDER BY ..)".
+        /// </summary>
+        private static void WrapOrderedBranches(List<Token> tokens)
+        {
+            int depth = 0;
+            Stack<int> starts = new Stack<int>();
+            starts.Push(0);
+            int order = -1;
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                string text = tokens[i].Text;
+                if (text == "(")
+                {
+                    depth++;
+                    starts.Push(i + 1);
+                }
+                else if (text == ")")
+                {
+                    depth--;
+                    starts.Pop();
+                    order = -1;
+                }
+                else if (text.Equals("ORDER", StringComparison.OrdinalIgnoreCase) && Next(tokens, i, 1).Text.Equals("BY", StringComparison.OrdinalIgnoreCase))
+                {
+                    order = depth;
+                }
+                else if (text.Equals("UNION", StringComparison.OrdinalIgnoreCase))
+                {
+                    int start = starts.Pop();
+                    if (order == depth)
+                    {
+                        tokens.Insert(i, new Token { Kind = Kind.Symbol, Text = ")" });
+                        tokens.InsertRange(start, Lex("SELECT * FROM ("));
+                        i += 8;
+                    }
+                    order = -1;
+                    int next = Skip(tokens, i, 1);
+                    starts.Push(next >= 0 && tokens[next].Text.Equals("ALL", StringComparison.OrdinalIgnoreCase) ? next + 1 : i + 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Jet passes over an empty last argument ("IIf(a, b, c,)") and takes IIf's missing third
+        /// argument as Null ("IIf(a, b)"); SQLite wants exactly three.
+        /// </summary>
+        private static void CompleteArguments(List<Token> tokens)
+        {
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if (tokens[i].Text == "," && Next(tokens, i, 1).Text == ")")
+                {
+                    tokens[i] = new Token { Kind = Kind.Space, Text = string.Empty };
+                }
+            }
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if (!tokens[i].Text.Equals("IIf", StringComparison.OrdinalIgnoreCase) || Next(tokens, i, 1).Text != "(")
+                {
+                    continue;
+                }
+                int commas = 0;
+                int depth = 0;
+                for (int j = Skip(tokens, i, 1); j < tokens.Count; j++)
+                {
+                    string text = tokens[j].Text;
+                    depth += text == "(" ? 1 : text == ")" ? -1 : 0;
+                    commas += depth == 1 && text == "," ? 1 : 0;
+                    if (depth == 0)
+                    {
+                        if (commas == 1)
+                        {
+                            tokens.InsertRange(j, new[] { new Token { Kind = Kind.Symbol, Text = "," }, new Token { Kind = Kind.Word, Text = "NULL" } });
+                        }
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Jet keeps the table names of a derived table that has no alias, so the query around it may
+        /// say "T.COLUMN" ("SELECT T.A FROM (SELECT T.A FROM T) GROUP BY T.A"); SQLite knows only
+        /// "COLUMN" there, so such a query's own names lose their qualifier.
+        /// </summary>
+        private static void UnqualifyDerivedTables(List<Token> tokens)
+        {
+            for (int i = 0; i < tokens.Count; i++)
+            {
+                if (!tokens[i].Text.Equals("SELECT", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                int from = -1, open = -1, close = -1, end = tokens.Count, depth = 0;
+                for (int j = i + 1; j < tokens.Count; j++)
+                {
+                    string text = tokens[j].Text;
+                    depth += text == "(" ? 1 : text == ")" ? -1 : 0;
+                    if (depth < 0 || depth == 0 && text.Equals("UNION", StringComparison.OrdinalIgnoreCase))
+                    {
+                        end = j;
+                        break;
+                    }
+                    if (depth == 0 && from < 0 && text.Equals("FROM", StringComparison.OrdinalIgnoreCase))
+                    {
+                        from = j;
+                        open = Skip(tokens, j, 1);
+                    }
+                    if (depth == 0 && open > 0 && close < 0 && j > open && text == ")")
+                    {
+                        close = j;
+                    }
+                }
+                if (open < 0 || tokens[open].Text != "(" || close < 0 || !Next(tokens, open, 1).Text.Equals("SELECT", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                Token after = Next(tokens, close, 1);
+                if (after.Kind == Kind.Name || after.Kind == Kind.Word && (!Boundaries.Contains(after.Text) || after.Text.Equals("AS", StringComparison.OrdinalIgnoreCase)) || after.Text == ",")
+                {
+                    continue;
+                }
+                for (int j = i + 1; j < end; j++)
+                {
+                    if (j == open)
+                    {
+                        j = close;
+                    }
+                    else if (tokens[j].Text == "(" && Next(tokens, j, 1).Text.Equals("SELECT", StringComparison.OrdinalIgnoreCase))
+                    {
+                        for (int d = 0; j < end && (d += tokens[j].Text == "(" ? 1 : tokens[j].Text == ")" ? -1 : 0) > 0; j++) { }
+                    }
+                    else if ((tokens[j].Kind == Kind.Word || tokens[j].Kind == Kind.Name) && j + 2 < end && tokens[j + 1].Text == "."
+                        && (tokens[j + 2].Kind == Kind.Word || tokens[j + 2].Kind == Kind.Name))
+                    {
+                        tokens[j] = tokens[j + 1] = new Token { Kind = Kind.Space, Text = string.Empty };
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -211,6 +367,33 @@ namespace System.Data.OleDb
                 tokens.RemoveRange(first + 1, last - first);
                 tokens[first] = new Token { Kind = Kind.Word, Text = call.Append(")").ToString() };
             }
+        }
+
+        private static readonly Regex Transform = new Regex(
+            @"^\s*TRANSFORM\s+(?<value>.+?)(?:\s+AS\s+\S+)?\s+SELECT\s+(?<columns>.+?)\s+FROM\s+(?<from>.+?)\s+GROUP\s+BY\s+(?<group>.+?)\s+PIVOT\s+(?<pivot>.+?)\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        /// <summary>
+        /// Jet's crosstab ("TRANSFORM agg SELECT .. GROUP BY .. PIVOT expr"): one column per value of
+        /// expr, in order, each holding agg over its own rows. distinct runs a query and gives the
+        /// values of its first column.
+        /// </summary>
+        internal static string Crosstab(string sql, Func<string, List<object>> distinct)
+        {
+            Match m = Transform.Match(sql);
+            if (!m.Success)
+            {
+                return sql;
+            }
+            string pivot = m.Groups["pivot"].Value;
+            StringBuilder result = new StringBuilder("SELECT " + m.Groups["columns"].Value);
+            foreach (object value in distinct("SELECT DISTINCT " + pivot + " FROM " + m.Groups["from"].Value + " ORDER BY 1"))
+            {
+                string literal = value is DBNull ? null : value is string ? "'" + ((string)value).Replace("'", "''") + "'" : Convert.ToString(value, CultureInfo.InvariantCulture);
+                result.Append(", ").Append(m.Groups["value"].Value).Append(" FILTER (WHERE ").Append(pivot)
+                    .Append(literal == null ? " IS NULL) AS [<>]" : " = " + literal + ") AS [" + Convert.ToString(value, CultureInfo.InvariantCulture) + "]");
+            }
+            return result.Append(" FROM ").Append(m.Groups["from"].Value).Append(" GROUP BY ").Append(m.Groups["group"].Value).ToString();
         }
 
         private static bool IsOperandEnd(Token token)

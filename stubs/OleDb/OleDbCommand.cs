@@ -98,8 +98,21 @@ namespace System.Data.OleDb
             cmd.CommandText = text;
             for (int i = 0; i < markers; i++)
             {
-                cmd.Parameters.Add(new SqliteParameter { Value = JetSql.ToSqlite(Parameters[i].Value) });
+                cmd.Parameters.Add(new SqliteParameter("@jet" + (i + 1), JetSql.ToSqlite(Parameters[i].Value)));
             }
+            cmd.CommandText = JetSql.Crosstab(text, query =>
+            {
+                cmd.CommandText = query;
+                List<object> values = new List<object>();
+                using (SqliteDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        values.Add(reader.GetValue(0));
+                    }
+                }
+                return values;
+            });
             return cmd;
         }
 
