@@ -338,34 +338,48 @@ namespace System.Data.OleDb
         /// </summary>
         private static void RewriteAdditions(List<Token> tokens)
         {
-            while (true)
+            List<int> pluses = new List<int>();
+            List<int> depths = new List<int>();
+            int depth = 0;
+            for (int i = 0; i < tokens.Count; i++)
             {
-                int plus = -1;
-                int deepest = -1;
-                int depth = 0;
-                for (int i = 0; i < tokens.Count; i++)
+                string text = tokens[i].Text;
+                depth += text == "(" ? 1 : text == ")" ? -1 : 0;
+                if (text == "+")
                 {
-                    string text = tokens[i].Text;
-                    depth += text == "(" ? 1 : text == ")" ? -1 : 0;
-                    if (text == "+" && depth > deepest && IsOperandEnd(Next(tokens, i, -1)))
-                    {
-                        plus = i;
-                        deepest = depth;
-                    }
+                    pluses.Add(i);
+                    depths.Add(depth);
                 }
-                if (plus < 0)
+            }
+            int[] order = new int[pluses.Count];
+            for (int k = 0; k < order.Length; k++)
+            {
+                order[k] = k;
+            }
+            Array.Sort(order, (a, b) => depths[a] != depths[b] ? depths[b].CompareTo(depths[a]) : a.CompareTo(b));
+            foreach (int k in order)
+            {
+                int plus = pluses[k];
+                if (!IsOperandEnd(Next(tokens, plus, -1)))
                 {
-                    return;
+                    continue;
                 }
                 int first = Operand(tokens, plus, -1);
                 int last = Operand(tokens, plus, 1);
                 StringBuilder call = new StringBuilder("jet_add(");
-                for (int k = first; k <= last; k++)
+                for (int j = first; j <= last; j++)
                 {
-                    call.Append(k == plus ? "," : tokens[k].Text);
+                    call.Append(j == plus ? "," : tokens[j].Text);
                 }
                 tokens.RemoveRange(first + 1, last - first);
                 tokens[first] = new Token { Kind = Kind.Word, Text = call.Append(")").ToString() };
+                for (int j = 0; j < pluses.Count; j++)
+                {
+                    if (pluses[j] > first)
+                    {
+                        pluses[j] -= last - first;
+                    }
+                }
             }
         }
 
