@@ -25,15 +25,14 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         /// <summary>The handle of no row.</summary>
-        public const int InvalidRowHandle = -2147483648;
+        internal const int InvalidRowHandle = -2147483648;
         /// <summary>The handle of the row for new records.</summary>
-        public const int NewItemRowHandle = -2147483647;
+        internal const int NewItemRowHandle = -2147483647;
 
         private readonly GridSurface surface;
         private readonly GridFooter footer;
         private BaseView mainView;
         private object dataSource;
-        private string dataMember = string.Empty;
         private int initCount;
         private bool layoutPending;
 
@@ -57,7 +56,7 @@ namespace DevExpress.XtraGrid
 
         #region data and views
 
-        /// <summary>The rows shown: a DataTable, DataView, DataSet (with DataMember), BindingSource or list.</summary>
+        /// <summary>The rows shown: a DataTable, DataView, DataSet (its first table), BindingSource or list.</summary>
         public object DataSource
         {
             get { return dataSource; }
@@ -67,17 +66,6 @@ namespace DevExpress.XtraGrid
                 ColumnView view = mainView as ColumnView;
                 if (view != null && initCount == 0) view.OnDataSourceChanged();
                 RequestLayout();
-            }
-        }
-
-        public string DataMember
-        {
-            get { return dataMember; }
-            set
-            {
-                dataMember = value ?? string.Empty;
-                ColumnView view = mainView as ColumnView;
-                if (view != null && initCount == 0) view.OnDataSourceChanged();
             }
         }
 
@@ -100,29 +88,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView
-        {
-            get { return mainView; }
-            set { MainView = value; }
-        }
-
-        public BaseView DefaultView { get { return mainView; } }
-
         /// <summary>The views of the control (the main view first when designers add it).</summary>
         public GridControlViewCollection ViewCollection { get; private set; }
         public GridControlViewCollection Views { get { return ViewCollection; } }
 
         public GridRepositoryItemCollection RepositoryItems { get; private set; }
         public GridControlNavigator EmbeddedNavigator { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public GridLevelNode LevelTree { get; private set; }
-
-        /// <summary>Reads the data source again.</summary>
-        public void RefreshDataSource()
-        {
-            ColumnView view = mainView as ColumnView;
-            if (view != null) view.RefreshData();
-        }
 
         public void BeginInit() { initCount++; }
 
@@ -139,12 +111,6 @@ namespace DevExpress.XtraGrid
         {
             GridView view = mainView as GridView;
             if (view != null) view.ExportToXls(filePath);
-        }
-
-        public void ExportToXlsx(string filePath)
-        {
-            GridView view = mainView as GridView;
-            if (view != null) view.ExportToXlsx(filePath);
         }
 
         #endregion
@@ -242,7 +208,7 @@ namespace DevExpress.XtraGrid
 
         #endregion
 
-        #region input from the surface, raised as the control's and the view's events
+        #region input from the surface, raised as the control's events (and the view's mouse events)
 
         internal MouseEventArgs ToControl(Control from, MouseEventArgs e)
         {
@@ -261,7 +227,6 @@ namespace DevExpress.XtraGrid
         {
             MouseEventArgs me = ToControl(from, e);
             OnMouseUp(me);
-            if (mainView != null) mainView.RaiseMouseUp(me);
         }
 
         internal void SurfaceMouseClick(Control from, MouseEventArgs e)
@@ -283,13 +248,11 @@ namespace DevExpress.XtraGrid
         internal void SurfaceKeyDown(KeyEventArgs e)
         {
             OnKeyDown(e);
-            if (mainView != null && !e.Handled) mainView.RaiseKeyDown(e);
         }
 
         internal void SurfaceKeyPress(KeyPressEventArgs e)
         {
             OnKeyPress(e);
-            if (mainView != null && !e.Handled) mainView.RaiseKeyPress(e);
         }
 
         #endregion
@@ -395,7 +358,6 @@ namespace DevExpress.XtraGrid
         }
 
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; private set; }
     }
 

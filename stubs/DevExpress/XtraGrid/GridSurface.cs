@@ -242,12 +242,7 @@ namespace DevExpress.XtraGrid
                     break;
                 case DataGridViewHitTestType.ColumnHeader:
                     info.Column = shown[h.ColumnIndex];
-                    if (p.Y < bandRows * BandRowHeight)
-                    {
-                        info.HitTest = GridHitTest.Band;
-                        info.Band = BandAt(p);
-                    }
-                    else info.HitTest = GridHitTest.Column;
+                    info.HitTest = p.Y < bandRows * BandRowHeight ? GridHitTest.Band : GridHitTest.Column;
                     break;
                 case DataGridViewHitTestType.TopLeftHeader:
                     info.HitTest = GridHitTest.ColumnPanel;
@@ -256,15 +251,6 @@ namespace DevExpress.XtraGrid
                     if (p.Y >= (ColumnHeadersVisible ? ColumnHeadersHeight : 0)) info.HitTest = GridHitTest.EmptyRow;
                     break;
             }
-        }
-
-        private GridBand BandAt(Point p)
-        {
-            BandedGridView bv = view as BandedGridView;
-            if (bv == null) return null;
-            GridBand found = null;
-            VisitBands(bv.Bands, 0, (band, rect) => { if (rect.Contains(p)) found = band; });
-            return found;
         }
 
         /// <summary>Visits the visible bands with their header rectangles.</summary>
@@ -520,9 +506,6 @@ namespace DevExpress.XtraGrid
             base.OnCellMouseClick(e);
             if (view == null || e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= shown.Count) return;
             GridColumn column = shown[e.ColumnIndex];
-            Rectangle cell = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-            MouseEventArgs me = grid.ToControl(this, new MouseEventArgs(e.Button, e.Clicks, cell.Left + e.X, cell.Top + e.Y, e.Delta));
-            view.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, column, view.GetRowCellValue(e.RowIndex, column)));
             if (view.FocusedRowHandle != e.RowIndex || view.FocusedColumn != column) return;
             // A check box toggles and a link opens at the first click; other editors open on a
             // click in the cell that already had the focus (so a double click stays a double click).
@@ -541,7 +524,6 @@ namespace DevExpress.XtraGrid
             {
                 if (!view.CanEditColumn(column) || column.OptionsColumn.ReadOnly || item.ReadOnly || !view.RaiseShowingEditor()) return;
                 object value = !RepositoryItemCheckEdit.IsChecked(view.GetRowCellValue(rowHandle, column));
-                view.RaiseCellValueChanging(new CellValueChangedEventArgs(rowHandle, column, value));
                 view.SetRowCellValue(rowHandle, column, value);
                 view.MarkFocusedRowModified();
                 return;

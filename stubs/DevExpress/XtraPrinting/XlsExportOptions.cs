@@ -15,11 +15,9 @@ namespace DevExpress.XtraPrinting
         {
             UseNativeFormat = useNativeFormat;
             ShowGridLines = showGridLines;
-            SheetName = "Sheet1";
         }
 
-        public bool UseNativeFormat { get; set; }
-        public bool ShowGridLines { get; set; }
-        public string SheetName { get; set; }
+        internal bool UseNativeFormat { get; private set; }
+        internal bool ShowGridLines { get; private set; }
     }
 }

@@ -24,7 +24,6 @@ namespace DevExpress.XtraTreeList
         private int unboundLoad;
         private bool selecting;
         private object stateImageList;
-        private object selectImageList;
 
         public TreeList()
         {
@@ -47,7 +46,6 @@ namespace DevExpress.XtraTreeList
             Controls.Add(view);
             view.BeforeSelect += OnViewBeforeSelect;
             view.AfterSelect += OnViewAfterSelect;
-            view.BeforeExpand += (s, e) => RaiseBeforeExpand(e);
             view.AfterExpand += (s, e) => RaiseNodeEvent(AfterExpand, e.Node);
             view.AfterCollapse += (s, e) => RaiseNodeEvent(AfterCollapse, e.Node);
             view.MouseDown += OnViewMouseDown;
@@ -92,16 +90,6 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public object SelectImageList
-        {
-            get { return selectImageList; }
-            set
-            {
-                selectImageList = value;
-                view.ImageList = value as ImageList;
-            }
-        }
-
         #region nodes
 
         /// <summary>Creates a node; derived lists set up their nodes here.</summary>
@@ -133,26 +121,13 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
-        public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag)
         {
-            TreeListNode node = AppendNode(nodeData, parentNodeId);
-            node.ImageIndex = imageIndex;
-            node.SelectImageIndex = selectImageIndex;
-            node.StateImageIndex = stateImageIndex;
-            return node;
-        }
-
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, int imageIndex, int selectImageIndex, int stateImageIndex)
-        {
-            TreeListNode node = AppendNode(nodeData, parentNode);
-            node.ImageIndex = imageIndex;
-            node.SelectImageIndex = selectImageIndex;
-            node.StateImageIndex = stateImageIndex;
-            return node;
+            return AppendNode(nodeData, FindNodeByID(parentNodeId), tag);
         }
 
         /// <summary>The node with the given id, or null.</summary>
-        public TreeListNode FindNodeByID(int nodeID)
+        internal TreeListNode FindNodeByID(int nodeID)
         {
             return AllNodes().FirstOrDefault(n => n.Id == nodeID);
         }
@@ -185,7 +160,6 @@ namespace DevExpress.XtraTreeList
         public void EndUpdate() { view.EndUpdate(); }
 
         public void ExpandAll() { view.ExpandAll(); }
-        public void CollapseAll() { view.CollapseAll(); }
 
         public void ForceInitialize() { }
 
@@ -207,11 +181,6 @@ namespace DevExpress.XtraTreeList
             List<TreeListColumn> visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             if (visible.Count == 0) return node.GetDisplayText(0);
             return string.Join("  ", visible.Select(c => node.GetDisplayText(c)).Where(t => t.Length > 0));
-        }
-
-        internal void OnNodeValueChanged(TreeListNode node)
-        {
-            node.ViewNode.Text = NodeText(node);
         }
 
         internal void OnColumnsChanged()
@@ -257,9 +226,7 @@ namespace DevExpress.XtraTreeList
         public void SetFocusedNode(TreeListNode node)
         {
             if (node == focusedNode) return;
-            BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(focusedNode, node);
-            if (BeforeFocusNode != null) BeforeFocusNode(this, before);
-            if (!before.CanFocus) return;
+            if (BeforeFocusNode != null) BeforeFocusNode(this, new BeforeFocusNodeEventArgs(focusedNode, node));
             TreeListNode old = focusedNode;
             focusedNode = node;
             selecting = true;
@@ -278,9 +245,7 @@ namespace DevExpress.XtraTreeList
         private void OnViewBeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             if (selecting) return;
-            BeforeFocusNodeEventArgs before = new BeforeFocusNodeEventArgs(focusedNode, e.Node == null ? null : e.Node.Tag as TreeListNode);
-            if (BeforeFocusNode != null) BeforeFocusNode(this, before);
-            e.Cancel = !before.CanFocus;
+            if (BeforeFocusNode != null) BeforeFocusNode(this, new BeforeFocusNodeEventArgs(focusedNode, e.Node == null ? null : e.Node.Tag as TreeListNode));
         }
 
         private void OnViewAfterSelect(object sender, TreeViewEventArgs e)
@@ -310,11 +275,9 @@ namespace DevExpress.XtraTreeList
             }
             info.Node = tn.Tag as TreeListNode;
             Rectangle label = tn.Bounds;
-            int imageWidth = view.ImageList != null ? view.ImageList.ImageSize.Width + 3 : 0;
             int stateWidth = view.StateImageList != null && info.Node != null && info.Node.StateImageIndex >= 0 ? view.StateImageList.ImageSize.Width + 3 : 0;
             if (p.X >= label.Left) info.HitInfoType = HitInfoType.Cell;
-            else if (imageWidth > 0 && p.X >= label.Left - imageWidth) info.HitInfoType = HitInfoType.SelectImage;
-            else if (stateWidth > 0 && p.X >= label.Left - imageWidth - stateWidth) info.HitInfoType = HitInfoType.StateImage;
+            else if (stateWidth > 0 && p.X >= label.Left - stateWidth) info.HitInfoType = HitInfoType.StateImage;
             else info.HitInfoType = tn.Nodes.Count > 0 ? HitInfoType.Button : HitInfoType.Indent;
             info.Column = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault();
             return info;
@@ -328,8 +291,6 @@ namespace DevExpress.XtraTreeList
                 TreeListHitInfo hi = CalcHitInfo(me.Location);
                 if (hi.Node != null && hi.HitInfoType == HitInfoType.StateImage && StateImageClick != null)
                     StateImageClick(this, new NodeClickEventArgs(hi.Node, me.Location));
-                else if (hi.Node != null && hi.HitInfoType == HitInfoType.SelectImage && SelectImageClick != null)
-                    SelectImageClick(this, new NodeClickEventArgs(hi.Node, me.Location));
             }
             OnMouseDown(me);
         }
@@ -352,20 +313,9 @@ namespace DevExpress.XtraTreeList
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
-        public event BeforeExpandEventHandler BeforeExpand;
         public event NodeEventHandler AfterExpand;
         public event NodeEventHandler AfterCollapse;
         public event NodeClickEventHandler StateImageClick;
-        public event NodeClickEventHandler SelectImageClick;
-
-        private void RaiseBeforeExpand(TreeViewCancelEventArgs e)
-        {
-            TreeListNode node = e.Node == null ? null : e.Node.Tag as TreeListNode;
-            if (node == null || BeforeExpand == null) return;
-            BeforeExpandEventArgs args = new BeforeExpandEventArgs(node);
-            BeforeExpand(this, args);
-            e.Cancel = !args.CanExpand;
-        }
 
         private void RaiseNodeEvent(NodeEventHandler handler, TreeNode treeNode)
         {
@@ -378,7 +328,6 @@ namespace DevExpress.XtraTreeList
 
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
     public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
-    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
     public delegate void NodeClickEventHandler(object sender, NodeClickEventArgs e);
 
@@ -396,35 +345,25 @@ namespace DevExpress.XtraTreeList
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node)
         {
-            OldNode = oldNode;
         }
-
-        public TreeListNode OldNode { get; private set; }
     }
 
-    /// <summary>Raised before the focus moves; CanFocus = false keeps it where it is.</summary>
+    /// <summary>Raised before the focus moves.</summary>
     public class BeforeFocusNodeEventArgs : EventArgs
     {
         public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node)
         {
-            OldNode = oldNode;
             Node = node;
-            CanFocus = true;
         }
 
-        public TreeListNode OldNode { get; private set; }
         public TreeListNode Node { get; private set; }
-        public bool CanFocus { get; set; }
     }
 
     public class BeforeExpandEventArgs : NodeEventArgs
     {
         public BeforeExpandEventArgs(TreeListNode node) : base(node)
         {
-            CanExpand = true;
         }
-
-        public bool CanExpand { get; set; }
     }
 
     public class NodeClickEventArgs : NodeEventArgs
@@ -445,7 +384,6 @@ namespace DevExpress.XtraTreeList
         Button,
         Indent,
         StateImage,
-        SelectImage,
         Column,
         RowIndicator
     }

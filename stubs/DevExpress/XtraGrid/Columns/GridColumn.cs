@@ -50,12 +50,10 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The header text: the caption, or the field name while no caption is set.</summary>
-        public string GetCaption()
+        internal string GetCaption()
         {
             return string.IsNullOrEmpty(caption) ? fieldName : caption;
         }
-
-        public string ToolTip { get; set; }
 
         public bool Visible
         {
@@ -108,11 +106,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return columnEdit; }
             set { columnEdit = value; Changed(false); }
-        }
-
-        public RepositoryItem RealColumnEdit
-        {
-            get { return columnEdit; }
         }
 
         public OptionsColumn OptionsColumn { get; private set; }
@@ -233,8 +226,7 @@ namespace DevExpress.XtraGrid.Columns
         public string DisplayFormat { get; set; }
 
         /// <summary>The value computed over the view's rows at the last data change.</summary>
-        public object SummaryValue { get; internal set; }
+        internal object SummaryValue { get; set; }
 
-        public GridColumn Column { get { return column; } }
     }
 }

@@ -35,20 +35,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string columnName)
-        {
-            foreach (GridColumn c in items)
-                if (c.Name == columnName) return c;
-            return null;
-        }
-
-        public virtual GridColumn Add()
-        {
-            GridColumn c = view.CreateColumn();
-            Add(c);
-            return c;
-        }
-
         public void Add(GridColumn column)
         {
             if (column == null || items.Contains(column)) return;
@@ -75,13 +61,6 @@ namespace DevExpress.XtraGrid.Columns
             c.FieldName = fieldName;
             c.Name = "col" + fieldName;
             Add(c);
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Visible = true;
             return c;
         }
 

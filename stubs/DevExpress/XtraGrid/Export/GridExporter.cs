@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraGrid.Views.Grid): a grid view's export to an
-// Excel workbook through NPOI, written for this project's calls: band headers (merged), column
+// Excel 97-2003 workbook through NPOI, written for this project's calls: band headers (merged), column
 // captions, the shown rows as they are shown, and the footer summaries when the footer is on.
 using System;
 using System.Collections.Generic;
@@ -13,17 +13,16 @@ using DevExpress.XtraPrinting;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
     internal static class GridExporter
     {
-        internal static void Export(GridView view, string filePath, bool xlsx, XlsExportOptions options)
+        internal static void Export(GridView view, string filePath, XlsExportOptions options)
         {
             view.CloseEditor();
-            IWorkbook book = xlsx ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
-            ISheet sheet = book.CreateSheet(string.IsNullOrEmpty(options.SheetName) ? "Sheet1" : options.SheetName);
+            IWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Sheet1");
             sheet.DisplayGridlines = options.ShowGridLines;
 
             ICellStyle header = book.CreateCellStyle();

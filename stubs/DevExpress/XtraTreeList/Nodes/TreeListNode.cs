@@ -14,8 +14,6 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         private readonly List<object> values = new List<object>();
         private int stateImageIndex = -1;
-        private int imageIndex = -1;
-        private int selectImageIndex = -1;
         private bool visible = true;
 
         public TreeListNode(int id, TreeListNodes owner)
@@ -32,7 +30,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Id { get; private set; }
         public TreeList TreeList { get; private set; }
-        public TreeListNodes Owner { get; internal set; }
+        internal TreeListNodes Owner { get; set; }
         public TreeListNodes Nodes { get; private set; }
         public object Tag { get; set; }
 
@@ -56,9 +54,8 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
         public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
-        public TreeListNode LastNode { get { return Nodes.LastNode; } }
 
-        public int Level
+        internal int Level
         {
             get { int level = 0; for (TreeListNode p = ParentNode; p != null; p = p.ParentNode) level++; return level; }
         }
@@ -89,37 +86,11 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
-        public int ImageIndex
-        {
-            get { return imageIndex; }
-            set { imageIndex = value; if (value >= 0) ViewNode.ImageIndex = value; }
-        }
-
-        public int SelectImageIndex
-        {
-            get { return selectImageIndex; }
-            set { selectImageIndex = value; if (value >= 0) ViewNode.SelectedImageIndex = value; }
-        }
-
-        public bool Focused
-        {
-            get { return TreeList != null && TreeList.FocusedNode == this; }
-        }
-
         /// <summary>The node's value in a column (given as the column, its index, or its field name).</summary>
         public object GetValue(object column)
         {
             int index = IndexOf(column);
             return index >= 0 && index < values.Count ? values[index] : null;
-        }
-
-        public void SetValue(object column, object value)
-        {
-            int index = IndexOf(column);
-            if (index < 0) return;
-            while (values.Count <= index) values.Add(null);
-            values[index] = value;
-            if (TreeList != null) TreeList.OnNodeValueChanged(this);
         }
 
         public string GetDisplayText(object column)
@@ -173,7 +144,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return items.Count; } }
         public TreeListNode this[int index] { get { return items[index]; } }
         public TreeListNode FirstNode { get { return items.Count > 0 ? items[0] : null; } }
-        public TreeListNode LastNode { get { return items.Count > 0 ? items[items.Count - 1] : null; } }
 
         internal TreeNodeCollection ViewNodes
         {

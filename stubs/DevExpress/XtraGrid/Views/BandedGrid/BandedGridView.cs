@@ -127,7 +127,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         /// <summary>The band whose Columns hold this column.</summary>
-        public GridBand OwnerBand { get; internal set; }
+        internal GridBand OwnerBand { get; set; }
     }
 
     /// <summary>A header group over columns or over child bands.</summary>
@@ -176,7 +176,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBandCollection Children { get; private set; }
         public GridBandColumnCollection Columns { get; private set; }
 
-        public GridBand ParentBand
+        internal GridBand ParentBand
         {
             get { return owner == null ? null : owner.OwnerBand; }
         }
@@ -238,11 +238,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             band.Collection = this;
             band.Changed();
             return band;
-        }
-
-        public GridBand AddBand(string caption)
-        {
-            return Add(new GridBand { Caption = caption });
         }
 
         public void AddRange(GridBand[] bands)

@@ -56,7 +56,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Rebuilds what the control shows of this view.</summary>
-        public virtual void LayoutChanged()
+        internal void LayoutChanged()
         {
             if (gridControl != null && gridControl.MainView == this) gridControl.OnViewLayoutChanged();
         }
@@ -66,34 +66,21 @@ namespace DevExpress.XtraGrid.Views.Base
             if (gridControl != null) gridControl.Focus();
         }
 
-        public bool IsFocusedView
-        {
-            get { return gridControl != null && gridControl.MainView == this && gridControl.ContainsFocus; }
-        }
-
         internal virtual void OnGridControlChanged() { }
         internal virtual void OnEndInit() { LayoutChanged(); }
         internal virtual void OnDataSourceChanged() { }
 
-        #region events raised from the control's mouse and keyboard input
+        #region events raised from the control's mouse input
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
-        public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseMove;
-        public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
         public event EventHandler DataSourceChanged;
         public event EventHandler Layout;
 
         internal void RaiseClick(MouseEventArgs e) { if (Click != null) Click(this, e); }
         internal void RaiseDoubleClick(MouseEventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
         internal void RaiseMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
-        internal void RaiseMouseUp(MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); }
-        internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
-        internal void RaiseKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
-        internal void RaiseKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
         internal void RaiseDataSourceChanged() { if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty); }
         internal void RaiseLayout() { if (Layout != null) Layout(this, EventArgs.Empty); }
 

@@ -17,18 +17,16 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool posting;
 
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
 
         /// <summary>The control editing the focused cell, or null.</summary>
-        public Control ActiveEditor
+        internal Control ActiveEditor
         {
             get { return activeEditor == null ? null : activeEditor.Control; }
         }
 
-        public bool IsEditing { get { return activeEditor != null; } }
+        internal bool IsEditing { get { return activeEditor != null; } }
 
         internal bool IsEditorPopupOpen { get { return activeEditor != null && activeEditor.IsPopupOpen; } }
 
@@ -60,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Opens an editor over the focused cell.</summary>
-        public void ShowEditor()
+        internal void ShowEditor()
         {
             if (activeEditor != null || GridControl == null || !IsValidRowHandle(FocusedRowHandle)) return;
             GridColumn column = FocusedColumn;
@@ -72,20 +70,12 @@ namespace DevExpress.XtraGrid.Views.Base
             editingRowHandle = FocusedRowHandle;
             editingColumn = column;
             editor.Value = GetRowCellValue(editingRowHandle, column);
-            editor.ValueChanging += OnEditorValueChanging;
             activeEditor = editor;
             if (!GridControl.PlaceEditor(editor.Control, editingRowHandle, column))
             {
                 HideEditor();
                 return;
             }
-            if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
-        }
-
-        private void OnEditorValueChanging(object sender, EventArgs e)
-        {
-            if (activeEditor == null) return;
-            RaiseCellValueChanging(new CellValueChangedEventArgs(editingRowHandle, editingColumn, activeEditor.Value));
         }
 
         /// <summary>Writes the editor's value to the row after ValidatingEditor accepts it.</summary>
@@ -140,17 +130,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Closes the editor without writing its value.</summary>
-        public void HideEditor()
+        internal void HideEditor()
         {
             if (activeEditor == null) return;
             InplaceEditor editor = activeEditor;
             activeEditor = null;
-            editor.ValueChanging -= OnEditorValueChanging;
             editingRowHandle = GridControl.InvalidRowHandle;
             editingColumn = null;
             if (GridControl != null) GridControl.RemoveEditor(editor.Control);
             editor.Dispose();
-            if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty);
         }
 
         /// <summary>Shows a value in the open editor of the focused cell.</summary>

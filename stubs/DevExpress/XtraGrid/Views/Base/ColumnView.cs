@@ -113,7 +113,7 @@ namespace DevExpress.XtraGrid.Views.Base
             CloseEditor();
             CommitNewRow();
             if (bindingList != null) bindingList.ListChanged -= OnListChanged;
-            list = ResolveList(DataSource, GridControl == null ? null : GridControl.DataMember);
+            list = ResolveList(DataSource);
             bindingList = list as IBindingList;
             if (bindingList != null) bindingList.ListChanged += OnListChanged;
             unboundValues.Clear();
@@ -129,15 +129,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (rows.Count > 0 || prev != focusedRowHandle) RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
-        private static IList ResolveList(object source, string member)
+        private static IList ResolveList(object source)
         {
             if (source == null) return null;
             DataSet ds = source as DataSet;
-            if (ds != null)
-            {
-                if (!string.IsNullOrEmpty(member) && ds.Tables.Contains(member)) return ds.Tables[member].DefaultView;
-                return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null;
-            }
+            if (ds != null) return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null;
             DataTable table = source as DataTable;
             if (table != null) return table.DefaultView;
             IListSource listSource = source as IListSource;
@@ -271,12 +267,10 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Number of data rows shown.</summary>
         public int DataRowCount { get { return rows.Count; } }
 
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < rows.Count;
         }
-
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
 
         public bool IsNewItemRow(int rowHandle)
         {
@@ -284,7 +278,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool IsFirstRow { get { return focusedRowHandle == 0; } }
-        public bool IsLastRow { get { return rows.Count > 0 && focusedRowHandle == rows.Count - 1; } }
 
         /// <summary>The row object (DataRowView for tables, the list item otherwise).</summary>
         public object GetRow(int rowHandle)
@@ -297,7 +290,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return AsDataRow(GetRow(rowHandle));
         }
 
-        public object GetFocusedRow() { return GetRow(focusedRowHandle); }
         public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
 
         private static DataRow AsDataRow(object item)
@@ -486,7 +478,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(focusedRowHandle, fieldName); }
 
         /// <summary>The repository item that shows a cell.</summary>
-        internal virtual RepositoryItem GetCellEdit(int rowHandle, GridColumn column)
+        internal RepositoryItem GetCellEdit(int rowHandle, GridColumn column)
         {
             return column.ColumnEdit;
         }
@@ -712,11 +704,6 @@ namespace DevExpress.XtraGrid.Views.Base
             InvalidateView();
         }
 
-        public int[] GetSelectedRows()
-        {
-            return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
-        }
-
         #endregion
 
         #region column errors
@@ -730,18 +717,11 @@ namespace DevExpress.XtraGrid.Views.Base
             InvalidateView();
         }
 
-        public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
-        {
-            SetColumnError(column, errorText);
-        }
-
-        public string GetColumnError(GridColumn column)
+        internal string GetColumnError(GridColumn column)
         {
             string text;
             return column != null && columnErrors.TryGetValue(column, out text) ? text : string.Empty;
         }
-
-        public bool HasColumnErrors { get { return columnErrors.Count > 0; } }
 
         public void ClearColumnErrors()
         {
@@ -862,7 +842,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event ValidateRowEventHandler ValidateRow;
         public event EventHandler RowCountChanged;
@@ -876,11 +855,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e)
         {
             if (CellValueChanged != null) CellValueChanged(this, e);
-        }
-
-        internal void RaiseCellValueChanging(CellValueChangedEventArgs e)
-        {
-            if (CellValueChanging != null) CellValueChanging(this, e);
         }
 
         internal void RaiseRowCountChanged()

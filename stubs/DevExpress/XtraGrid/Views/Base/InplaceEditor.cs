@@ -20,7 +20,6 @@ namespace DevExpress.XtraGrid.Views.Base
             this.edit = edit;
             this.item = item;
             ReadOnly = readOnly;
-            edit.Properties.EditValueChanged += OnEditValueChanged;
             TextEdit text = edit as TextEdit;
             if (text != null && readOnly) text.MaskBox.ReadOnly = true;
         }
@@ -44,14 +43,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { edit.EditValue = value is DBNull ? null : value; }
         }
 
-        /// <summary>Raised as the value changes while it is edited.</summary>
-        public event EventHandler ValueChanging;
-
-        private void OnEditValueChanged(object sender, EventArgs e)
-        {
-            if (sender == edit && ValueChanging != null) ValueChanging(this, EventArgs.Empty);
-        }
-
         /// <summary>Whether the editor has a drop-down open (the focus is then in the drop-down).</summary>
         public bool IsPopupOpen
         {
@@ -69,7 +60,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void Dispose()
         {
-            edit.Properties.EditValueChanged -= OnEditValueChanged;
             // The editor shared the column's item; it lets it go before it is disposed.
             if (item != null) edit.SetProperties(edit.CreateRepositoryItem());
             if (item != null && item.OwnerEdit == edit) item.OwnerEdit = null;

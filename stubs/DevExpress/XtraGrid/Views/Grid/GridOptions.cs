@@ -109,7 +109,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedRow { get; set; }
         public bool EnableAppearanceHideSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; }
-        public bool MultiSelect { get; set; }
     }
 
     public class GridOptionsNavigation
@@ -169,14 +168,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances()
         {
             HeaderPanel = new AppearanceObject();
-            Row = new AppearanceObject();
-            FocusedRow = new AppearanceObject();
-            FooterPanel = new AppearanceObject();
         }
 
         public AppearanceObject HeaderPanel { get; private set; }
-        public AppearanceObject Row { get; private set; }
-        public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject FooterPanel { get; private set; }
     }
 }

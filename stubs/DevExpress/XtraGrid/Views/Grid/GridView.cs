@@ -33,7 +33,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GroupFooterShowMode = GroupFooterShowMode.VisibleIfExpanded;
             FocusRectStyle = DrawFocusRectStyle.CellFocus;
             VertScrollVisibility = ScrollVisibility.Auto;
-            HorzScrollVisibility = ScrollVisibility.Auto;
         }
 
         public GridView(GridControl ownerGrid) : this()
@@ -76,7 +75,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
 
         /// <summary>How many rows BestFitColumns measures; -1 measures all.</summary>
@@ -89,24 +87,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override RepositoryItem GetEditItem(int rowHandle, GridColumn column)
         {
-            RepositoryItem item = GetCellEdit(rowHandle, column);
+            RepositoryItem item = column.ColumnEdit;
             if (CustomRowCellEditForEditing != null)
             {
                 CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(rowHandle, column, item);
                 CustomRowCellEditForEditing(this, e);
-                item = e.RepositoryItem;
-            }
-            return item;
-        }
-
-        /// <summary>The repository item that shows a cell (the column's, or a handler's choice).</summary>
-        internal override RepositoryItem GetCellEdit(int rowHandle, GridColumn column)
-        {
-            RepositoryItem item = column.ColumnEdit;
-            if (CustomRowCellEdit != null)
-            {
-                CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(rowHandle, column, item);
-                CustomRowCellEdit(this, e);
                 item = e.RepositoryItem;
             }
             return item;
@@ -154,17 +139,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the shown rows and columns (band headers above them) to an Excel 97-2003 workbook.</summary>
         public void ExportToXls(string filePath)
         {
-            GridExporter.Export(this, filePath, false, new XlsExportOptions());
+            GridExporter.Export(this, filePath, new XlsExportOptions());
         }
 
         public void ExportToXls(string filePath, XlsExportOptions options)
         {
-            GridExporter.Export(this, filePath, false, options ?? new XlsExportOptions());
-        }
-
-        public void ExportToXlsx(string filePath)
-        {
-            GridExporter.Export(this, filePath, true, new XlsExportOptions());
+            GridExporter.Export(this, filePath, options ?? new XlsExportOptions());
         }
 
         #endregion
@@ -176,10 +156,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event RowStyleEventHandler RowStyle;
         public event InitNewRowEventHandler InitNewRow;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
-        public event RowCellClickEventHandler RowCellClick;
 
         internal override void RaiseInitNewRow(int rowHandle)
         {
@@ -209,11 +187,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseRowStyle(RowStyleEventArgs e)
         {
             if (RowStyle != null) RowStyle(this, e);
-        }
-
-        internal void RaiseRowCellClick(RowCellClickEventArgs e)
-        {
-            if (RowCellClick != null) RowCellClick(this, e);
         }
 
         internal bool HasRowStyle { get { return RowStyle != null; } }

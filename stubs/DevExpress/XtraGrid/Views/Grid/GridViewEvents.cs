@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
     /// <summary>Painting of a row indicator cell (and of the indicator header, whose Info is not a
     /// row indicator); the cell's background is painted before handlers run.</summary>
@@ -87,20 +86,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
         public RepositoryItem RepositoryItem { get; set; }
-    }
-
-    public class RowCellClickEventArgs : System.Windows.Forms.MouseEventArgs
-    {
-        public RowCellClickEventArgs(System.Windows.Forms.MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
-            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            CellValue = cellValue;
-        }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
     }
 }
