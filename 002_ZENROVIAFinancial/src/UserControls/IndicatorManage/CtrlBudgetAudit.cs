@@ -1,7 +1,7 @@
 namespace ZENROVIA.Financial.UserControls.IndicatorManage
 {
     using ZENROVIA.Comm;
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Bll;
     using ZENROVIA.Financial.Common;
     using ZENROVIA.Financial.Model;

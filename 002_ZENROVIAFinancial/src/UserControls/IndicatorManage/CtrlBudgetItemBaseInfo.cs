@@ -1,5 +1,5 @@
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 using DevExpress.XtraEditors;

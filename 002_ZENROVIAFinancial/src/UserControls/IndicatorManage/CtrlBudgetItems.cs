@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Properties;

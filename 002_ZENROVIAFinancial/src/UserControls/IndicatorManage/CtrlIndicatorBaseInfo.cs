@@ -11,7 +11,7 @@ using ZENROVIA.Plover.Forms.MessageBox;
 using System.IO;
 using System.Diagnostics;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Properties;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ZENROVIA.Plover.App.Services;
 using ZENROVIA.Comm;
-using ZENROVIA.Plover.App;
 
 namespace ZENROVIA.Financial.UserControls.IndicatorManage
 {

@@ -5,13 +5,11 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
 using System.Data;
-using ZENROVIA.Plover.DataAccess;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.ImpExp;
 
 using DevExpress.XtraEditors;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using System.Diagnostics;

@@ -15,7 +15,6 @@ using ZENROVIA.Financial.Common;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.UserControls.TotalPage;
 using ZENROVIA.Financial.UserControls.IndicatorManage.Adjust;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Bll.ImpExp;

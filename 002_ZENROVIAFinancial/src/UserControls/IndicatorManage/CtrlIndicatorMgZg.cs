@@ -1066,7 +1066,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 // The three category amounts are summed into the total, the
                                 // government purchase total and the usable amount. For example,
                                 // 100 + 200 + 50 sets all three to 350.
-                                model.GovPurTotalAmount = model.BudgetTotalAmount = model.UsableAmount = double.Parse(drone[13].ToString()) + double.Parse(drone[14].ToString()) + double.Parse(drone[15].ToString());
+                                model.UsableAmount = model.GovPurTotalAmount = model.BudgetTotalAmount = double.Parse(drone[13].ToString()) + double.Parse(drone[14].ToString()) + double.Parse(drone[15].ToString());
                                 model.DataSign = "1";
                                 model.IsImport = "1";
                                 PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();

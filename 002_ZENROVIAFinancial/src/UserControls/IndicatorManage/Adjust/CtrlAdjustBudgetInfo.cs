@@ -15,7 +15,7 @@ using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Properties;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using MessageBox = ZENROVIA.Plover.Forms.MessageBox;
 
 namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
