@@ -1959,13 +1959,13 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     // from a path relative to the working directory.
                     if (save.FileName.ToString().Substring(save.FileName.ToString().Length - 4, 4).Equals(".xls"))
                     {
-                        info = new FileInfo(@"EXCEL\purbudgetModel_2003.xls");
+                        info = new FileInfo(@"EXCEL/purbudgetModel_2003.xls");
                         File.Copy(info.FullName, save.FileName, true);
                         SysMessageBox.ShowInformation(this, "导出成功");
                     }
                     else
                     {
-                        info = new FileInfo(@"EXCEL\purbudgetModel_2007.xlsx");
+                        info = new FileInfo(@"EXCEL/purbudgetModel_2007.xlsx");
                         File.Copy(info.FullName, save.FileName, true);
                         SysMessageBox.ShowInformation(this, "导出成功");
                     }

@@ -1151,11 +1151,11 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 {
                     // The template path is relative, so it resolves against the process's current
                     // directory, not the executable's folder.
-                    fi = new System.IO.FileInfo("EXCEL\\purbudgetModel_2003.xls");
+                    fi = new System.IO.FileInfo("EXCEL/purbudgetModel_2003.xls");
                 }
                 else
                 {
-                    fi = new System.IO.FileInfo("EXCEL\\purbudgetModel_2007.xlsx");
+                    fi = new System.IO.FileInfo("EXCEL/purbudgetModel_2007.xlsx");
                 }
                 if (fi.Exists)
                 {
