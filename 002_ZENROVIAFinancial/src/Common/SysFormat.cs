@@ -6,12 +6,10 @@ using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using System.ComponentModel;
 using System.Drawing;
 using System;
 using System.Data;
-using ZENROVIA.Plover.BaseDataView;
 
 namespace ZENROVIA.Financial.Common
 {
@@ -631,6 +629,20 @@ namespace ZENROVIA.Financial.Common
         }
     }
     #endregion
+
+    /// <summary>
+    /// SysFormat 的扩展方法写法（列、日期控件、查询值、金额换算）
+    /// </summary>
+    internal static class SysFormatExtension
+    {
+        public static void SetFormatMoney(this GridColumn pGridColumn) { SysFormat.SetFormatMoney(pGridColumn); }
+        public static void SetFormatMoney(this GridColumn pGridColumn, bool supportNegative) { SysFormat.SetFormatMoney(pGridColumn, supportNegative); }
+        public static void SetFormatYearMonthDay(this GridColumn pGridColumn) { SysFormat.SetFormatYearMonthDay(pGridColumn); }
+        public static void SetFormatYearMonthDay(this DateEdit pDateEdit) { SysFormat.SetFormatYearMonthDay(pDateEdit); }
+        public static void SetFormatYearMonth(this DateEdit pDateEdit) { SysFormat.SetFormatYearMonth(pDateEdit); }
+        public static string ConvertSearchCondition(this string pCondition) { return SysFormat.ConvertSearchCondition(pCondition); }
+        public static double ConvertUnit(this double pSource) { return SysFormat.ConvertUnit(pSource); }
+    }
 
     #region GridView列头全选的复选框
     /// <summary>

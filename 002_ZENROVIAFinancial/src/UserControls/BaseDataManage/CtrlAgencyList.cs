@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Properties;

@@ -7,7 +7,7 @@ using ZENROVIA.Financial.Common;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Properties;
 using FarPoint.Win.Spread.CellType;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;

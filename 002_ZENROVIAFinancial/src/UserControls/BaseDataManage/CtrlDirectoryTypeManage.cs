@@ -12,15 +12,11 @@ using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Financial.Reports.UserControls;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
-using EditChr;
 using DevExpress.XtraEditors.Repository;
-using ZENROVIA.Plover.Forms.UCWithHeader;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.ObjectExtend;
 
 #endregion
 

@@ -5,7 +5,6 @@ using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Tree;
 using ZENROVIA.Plover.Forms.MessageBox;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Common;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;

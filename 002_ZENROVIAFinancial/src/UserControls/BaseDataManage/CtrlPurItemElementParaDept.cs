@@ -10,7 +10,7 @@ using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Properties;
 using ZENROVIA.Financial.Forms.BaseDataManage;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage
 {

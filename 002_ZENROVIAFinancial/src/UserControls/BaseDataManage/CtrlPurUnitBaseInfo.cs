@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll.ImpExp;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.ImpExp.Model;
 using DevExpress.XtraTreeList;
 using ZENROVIA.Plover.Forms.MessageBox;
@@ -377,7 +377,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
                 imp.ImpExpTypeEnum = ImpExpType.PurchaseUnit;
 
-                if (imp.Import(frm.FileName, ref UnitData))
+                if (imp.Import(frm.FileName, out UnitData))
                 {
                     SysMessageBox.ShowInformation(this, Resources.SYS_IMPORT_SUCCESS);
 

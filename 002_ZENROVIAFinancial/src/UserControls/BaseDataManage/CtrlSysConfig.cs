@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.BLL.Plat;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage
 {

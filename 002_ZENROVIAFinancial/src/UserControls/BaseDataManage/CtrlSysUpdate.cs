@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover.Forms.MessageBox;
@@ -583,7 +583,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             try
             {
                 ZENROVIA.Financial.ImpExp.Model.BaseDataComm mBaseDataComm = new ZENROVIA.Financial.ImpExp.Model.BaseDataComm();
-                if (mBaseDataCommImp.Import(mFileName, ref mBaseDataComm))
+                if (mBaseDataCommImp.Import(mFileName, out mBaseDataComm))
                 {
                     string mPurUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;
                     BindApprovePackage();
@@ -672,7 +672,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 string mSaveDir = string.Empty;
                 ZENROVIA.Financial.ImpExp.Model.BaseData mBaseData = new ZENROVIA.Financial.ImpExp.Model.BaseData();
                 // On success the dept list is rebound so the imported package shows at once.
-                if (myBaseDataDeptImp.Import(mFileName, ref mBaseData))
+                if (myBaseDataDeptImp.Import(mFileName, out mBaseData))
                 {
                     BindDeptPackage(ZENROVIA.Financial.Common.SysParam.CurrentPurchaseUnit.Orgsign);
                     SysMessageBox.ShowInformation(this,Properties.Resources.SYS_IMPORT_SUCCESS);

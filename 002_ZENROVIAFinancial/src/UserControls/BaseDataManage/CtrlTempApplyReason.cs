@@ -37,7 +37,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
-            Common.SingleMethodHelper.DoAction(this, () =>
+            Financial.Common.SingleMethodHelper.DoAction(this, () =>
             {
                 // The click event carries no row, so the focused row is used; nothing happens when
                 // it is not a data row view.
@@ -53,7 +53,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            Common.SingleMethodHelper.DoAction(this, () =>
+            Financial.Common.SingleMethodHelper.DoAction(this, () =>
             {
                 // Double-clicks that arrive without mouse coordinates are ignored.
                 var mouseArgs = e as MouseEventArgs;

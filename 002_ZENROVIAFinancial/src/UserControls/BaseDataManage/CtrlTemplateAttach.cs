@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors.DXErrorProvider;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Model.Common;
-using ZENROVIA.Financial.Resources;
-using ZENROVIA.Financial.UserControls.BaseInfo;
 using ZENROVIA.Plover.Forms.MessageBox;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Forms.Common;
-using ZENROVIA.Financial.ImpExp.Bll;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Common;

@@ -2,31 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Lib.Command;
-using Lib.Bll;
-using Lib.LogManager;
-using Lib.Bll.CodingRuleBLL;
-using Lib.SqlServerDAL;
-using Lib.Bll.DataTableRelationCalculate;
-using Lib.ExceptionHandler;
-using Lib.Bll.MisBLL;
-using Lib.EventProcess;
-using Lib.Bm;
-using Lib.DrawBarCode;
-using Lib.Column.Option;
-using Lib.Column.ColumnComboBox;
-using Lib.Column.SearchOption;
-using Lib.Enums;
-using Lib.ExportExcel;
-using Lib.Column.Calendar;
-using Lib.Column.AutoCodeTextBox;
-using Lib.Tip;
 using DevExpress.XtraBars;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.BLL;
 using DevExpress.XtraTreeList.Nodes;
-using ZENROVIA.Financial.BaseDataSync;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
 {

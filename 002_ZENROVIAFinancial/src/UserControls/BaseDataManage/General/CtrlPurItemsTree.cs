@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Lib.Command;
-using ZENROVIA.Financial.BLL;
-using ZENROVIA.Financial.UserControls.Common;
-using Lib.Model;
 using DevExpress.XtraBars;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 using System.Linq;
 using DevExpress.XtraTreeList.Nodes;
-using ZENROVIA.Financial.BaseDataSync;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
 {

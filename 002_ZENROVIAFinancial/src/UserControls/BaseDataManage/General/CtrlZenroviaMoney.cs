@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.ComponentModel;
 using ZENROVIA.Financial.Common;
 using DevExpress.XtraEditors.Mask;

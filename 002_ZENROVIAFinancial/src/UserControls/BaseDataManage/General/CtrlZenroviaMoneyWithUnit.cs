@@ -5,7 +5,7 @@ using ZENROVIA.Comm;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
 {
