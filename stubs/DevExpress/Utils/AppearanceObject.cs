@@ -9,7 +9,7 @@ namespace DevExpress.Utils
 {
     public class AppearanceObject
     {
-        private Color backColor = Color.Empty, foreColor = Color.Empty, borderColor = Color.Empty;
+        private Color backColor = Color.Empty, foreColor = Color.Empty;
         private Font font;
 
         public AppearanceObject()
@@ -35,12 +35,6 @@ namespace DevExpress.Utils
         {
             get { return foreColor; }
             set { foreColor = value; Options.useForeColor = true; OnChanged(); }
-        }
-
-        public Color BorderColor
-        {
-            get { return borderColor; }
-            set { borderColor = value; Options.useBorderColor = true; OnChanged(); }
         }
 
         public Font Font
@@ -93,7 +87,7 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         private readonly AppearanceObject owner;
-        internal bool useBackColor, useForeColor, useBorderColor, useFont, useTextOptions;
+        internal bool useBackColor, useForeColor, useFont, useTextOptions;
 
         internal AppearanceOptions(AppearanceObject owner)
         {
@@ -103,8 +97,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get { return useBackColor; } set { useBackColor = value; owner.OnChanged(); } }
 
         public bool UseForeColor { get { return useForeColor; } set { useForeColor = value; owner.OnChanged(); } }
-
-        public bool UseBorderColor { get { return useBorderColor; } set { useBorderColor = value; owner.OnChanged(); } }
 
         public bool UseFont { get { return useFont; } set { useFont = value; owner.OnChanged(); } }
 

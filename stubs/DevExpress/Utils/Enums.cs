@@ -10,7 +10,7 @@ namespace DevExpress.Utils
 
     public enum WordWrap { Default, Wrap, NoWrap }
 
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum Trimming { Default, None }
 
     public enum FormatType { None, Numeric, DateTime, Custom }
 }

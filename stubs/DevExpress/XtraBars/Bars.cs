@@ -80,11 +80,6 @@ namespace DevExpress.XtraBars
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return links.Count; }
-        }
-
         public BarItemLink this[int index]
         {
             get { return links[index]; }

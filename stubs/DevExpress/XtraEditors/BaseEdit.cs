@@ -47,8 +47,6 @@ namespace DevExpress.XtraEditors
 
         public object OldEditValue { get; private set; }
 
-        public bool IsModified { get; set; }
-
         public bool ReadOnly
         {
             get { return properties.ReadOnly; }

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors), written for this project's calls:
 // a text editor with buttons (Properties.Buttons) beside its text box. A click on a button goes to
-// OnClickButton, which raises ButtonClick with the button; ButtonPressed is raised when it is
-// pressed. TextEditStyle makes the text read-only (DisableTextEditor) or hides it (HideTextEditor).
+// OnClickButton, which raises ButtonClick with the button. TextEditStyle makes the text read-only (DisableTextEditor) or hides it (HideTextEditor).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -32,12 +31,6 @@ namespace DevExpress.XtraEditors
         {
             add { Properties.ButtonClick += value; }
             remove { Properties.ButtonClick -= value; }
-        }
-
-        public event ButtonPressedEventHandler ButtonPressed
-        {
-            add { Properties.ButtonPressed += value; }
-            remove { Properties.ButtonPressed -= value; }
         }
 
         internal override bool TextTypable
@@ -107,7 +100,6 @@ namespace DevExpress.XtraEditors
             int width = b.Width > 0 ? b.Width : c.Text.Length > 1 ? TextRenderer.MeasureText(c.Text, Font).Width + 12 : 20;
             if (b.Image != null && b.Width <= 0) width = Math.Max(width, b.Image.Width + 8);
             c.Width = width;
-            c.MouseDown += (s, e) => Properties.RaiseButtonPressed(this, new ButtonPressedEventArgs(b));
             c.Click += (s, e) => OnClickButton(new EditorButtonObjectInfoArgs(b));
             return c;
         }

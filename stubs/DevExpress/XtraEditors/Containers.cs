@@ -164,13 +164,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// Two panels beside each other (Horizontal) or one above the other, with a splitter between;
-    /// SplitterPosition is the size of Panel1; PanelVisibility shows both or one of them.
+    /// Two panels beside each other with a splitter between; SplitterPosition is the width of
+    /// Panel1; PanelVisibility shows both or one of them.
     /// </summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
         private readonly Splitter splitter;
-        private bool horizontal = true;
         private int splitterPosition = 100;
         private SplitPanelVisibility panelVisibility;
 
@@ -179,7 +178,7 @@ namespace DevExpress.XtraEditors
             Panel1 = new SplitGroupPanel();
             Panel2 = new SplitGroupPanel();
             splitter = new Splitter();
-            splitter.SplitterMoved += (s, e) => splitterPosition = horizontal ? Panel1.Width : Panel1.Height;
+            splitter.SplitterMoved += (s, e) => splitterPosition = Panel1.Width;
             Panel2.Dock = DockStyle.Fill;
             Controls.Add(Panel2);
             Controls.Add(splitter);
@@ -190,12 +189,6 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel1 { get; private set; }
 
         public SplitGroupPanel Panel2 { get; private set; }
-
-        public bool Horizontal
-        {
-            get { return horizontal; }
-            set { horizontal = value; ArrangePanels(); }
-        }
 
         public int SplitterPosition
         {
@@ -226,11 +219,10 @@ namespace DevExpress.XtraEditors
             }
             else
             {
-                Panel1.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
-                splitter.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
+                Panel1.Dock = DockStyle.Left;
+                splitter.Dock = DockStyle.Left;
                 splitter.MinSize = Panel1.MinSize;
-                if (horizontal) Panel1.Width = splitterPosition;
-                else Panel1.Height = splitterPosition;
+                Panel1.Width = splitterPosition;
             }
             ResumeLayout(true);
         }

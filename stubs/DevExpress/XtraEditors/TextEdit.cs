@@ -66,17 +66,6 @@ namespace DevExpress.XtraEditors
             set { box.SelectionStart = value; }
         }
 
-        public int SelectionLength
-        {
-            get { return box.SelectionLength; }
-            set { box.SelectionLength = value; }
-        }
-
-        public void SelectAll()
-        {
-            box.SelectAll();
-        }
-
         public void ScrollToCaret()
         {
             box.ScrollToCaret();

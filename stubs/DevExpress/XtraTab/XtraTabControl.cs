@@ -72,11 +72,6 @@ namespace DevExpress.XtraTab
             get { return pages.Count; }
         }
 
-        public XtraTabPage this[int index]
-        {
-            get { return pages[index]; }
-        }
-
         /// <summary>Adds a new empty page and returns it.</summary>
         public XtraTabPage Add()
         {
@@ -100,18 +95,6 @@ namespace DevExpress.XtraTab
                 pages.Add(page);
             }
             owner.ShowPages();
-        }
-
-        public void Remove(XtraTabPage page)
-        {
-            if (!pages.Remove(page)) return;
-            page.Owner = null;
-            owner.ShowPages();
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return pages.IndexOf(page);
         }
 
         internal void OnPageRemoved(XtraTabPage page)

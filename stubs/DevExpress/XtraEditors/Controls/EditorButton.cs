@@ -107,13 +107,6 @@ namespace DevExpress.XtraEditors.Controls
             OnChanged();
         }
 
-        internal void Assign(EditorButtonCollection source)
-        {
-            foreach (EditorButton b in list) b.Changed -= OnButtonChanged;
-            list.Clear();
-            AddRange(source.list.ToArray());
-        }
-
         public IEnumerator<EditorButton> GetEnumerator()
         {
             return list.GetEnumerator();

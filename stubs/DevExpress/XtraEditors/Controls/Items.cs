@@ -128,13 +128,6 @@ namespace DevExpress.XtraEditors.Controls
             return list.Contains(item);
         }
 
-        internal void Assign(ComboBoxItemCollection source)
-        {
-            list.Clear();
-            list.AddRange(source.list);
-            OnChanged();
-        }
-
         public IEnumerator GetEnumerator()
         {
             return list.GetEnumerator();
@@ -260,13 +253,6 @@ namespace DevExpress.XtraEditors.Controls
                 if (object.Equals(list[i].Value, value)) return i;
             }
             return -1;
-        }
-
-        internal void Assign(RadioGroupItemCollection source)
-        {
-            list.Clear();
-            list.AddRange(source.list);
-            OnChanged();
         }
 
         public IEnumerator<RadioGroupItem> GetEnumerator()

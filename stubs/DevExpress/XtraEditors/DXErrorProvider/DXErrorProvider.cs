@@ -39,19 +39,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         /// <summary>Shows the text as the control's error; an empty text clears it.</summary>
         public void SetError(Control control, string errorText)
         {
-            SetError(control, errorText, ErrorType.Default);
-        }
-
-        public void SetError(Control control, string errorText, ErrorType errorType)
-        {
             provider.SetError(control, errorText ?? string.Empty);
             controlsWithError.Remove(control);
             if (!string.IsNullOrEmpty(errorText)) controlsWithError.Add(control);
-        }
-
-        public string GetError(Control control)
-        {
-            return provider.GetError(control);
         }
 
         /// <summary>The controls that have an error, in the order the errors were set.</summary>

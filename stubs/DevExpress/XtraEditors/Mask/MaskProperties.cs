@@ -47,19 +47,6 @@ namespace DevExpress.XtraEditors.Mask
 
         internal bool IsDateTime { get { return maskType == MaskType.DateTime || maskType == MaskType.DateTimeAdvancingCaret; } }
 
-        internal void Assign(MaskProperties source)
-        {
-            maskType = source.maskType;
-            editMask = source.editMask;
-            regex = null;
-            UseMaskAsDisplayFormat = source.UseMaskAsDisplayFormat;
-            ShowPlaceHolders = source.ShowPlaceHolders;
-            SaveLiteral = source.SaveLiteral;
-            IgnoreMaskBlank = source.IgnoreMaskBlank;
-            AutoComplete = source.AutoComplete;
-            OnChanged();
-        }
-
         /// <summary>Whether typed text may stand in the editor (a whole or a started entry).</summary>
         internal bool Accepts(string text)
         {
@@ -73,13 +60,6 @@ namespace DevExpress.XtraEditors.Mask
                 default:
                     return true;
             }
-        }
-
-        /// <summary>Whether the text is a finished entry (a RegEx mask is matched as a whole).</summary>
-        internal bool IsComplete(string text)
-        {
-            if (string.IsNullOrEmpty(text) || maskType != MaskType.RegEx) return true;
-            return Regex.IsMatch(text);
         }
 
         /// <summary>The value of a numeric entry: a decimal, or null when the box is empty.</summary>

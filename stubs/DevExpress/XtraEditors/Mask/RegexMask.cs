@@ -1,7 +1,7 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors.Mask), written for this project's calls:
 // the matcher behind RegEx masks. It reads the expressions the masks use (characters, escapes such
 // as \d and \., classes [..], groups, alternation and the quantifiers ? * + {m,n}) and tells whether
-// a text matches the whole expression, or is the start of some text that would.
+// a text is the start of some text that matches the whole expression (or matches it itself).
 using System;
 using System.Collections.Generic;
 
@@ -15,11 +15,6 @@ namespace DevExpress.XtraEditors.Mask
         {
             int pos = 0;
             root = ParseAlternation(pattern, ref pos);
-        }
-
-        public bool IsMatch(string text)
-        {
-            return root.Match(text, 0, false, i => i == text.Length);
         }
 
         public bool IsPrefix(string text)

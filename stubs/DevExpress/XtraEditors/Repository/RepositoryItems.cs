@@ -89,16 +89,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public event ButtonPressedEventHandler ButtonClick;
 
-        public event ButtonPressedEventHandler ButtonPressed;
-
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
             ButtonClick?.Invoke(sender, e);
-        }
-
-        internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e)
-        {
-            ButtonPressed?.Invoke(sender, e);
         }
 
         internal override BaseEdit CreateEditorCore()
