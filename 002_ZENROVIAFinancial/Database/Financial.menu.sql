@@ -165,6 +165,7 @@ INSERT INTO [Models] ([ID], [PID], [Name], [Seq], [Control], [IsValid]) VALUES
   ('07010000', '07000000', '系统管理', '01', NULL, '1'),
   ('07010100', '07010000', '数据备份', '01', 'ZENROVIA.Financial.UserControls.RoleAndUserManage.CtrlDataBackUp', '1'),
   ('07010200', '07010000', '清除数据', '02', 'ZENROVIA.Financial.UserControls.RoleAndUserManage.CtrlClearDataBase', '1'),
+  ('07010300', '07010000', '角色管理', '03', 'ZENROVIA.Financial.UserControls.RoleAndUserManage.CtrlRoleList', '1'),
   ('08000000', '00000000', '退出系统', '08', 'reload', '1');
 
 -- The roles the program's screens tell apart by code: the ministry's and the provincial
