@@ -123,9 +123,10 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
         private void ckSelAll_CheckedChanged(object sender, EventArgs e)
         {
             // While the guard is set, a change to the select-all box is a result of a list tick
-            // and must not cascade back into the list.
+            // and must not cascade back into the list; it is set while the list follows the box.
             if (!m_cklUsers)
             {
+                m_cklUsers = true;
                 ChangeChecked(ckSelAll.Checked);
             }
         }
