@@ -91,14 +91,14 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
         }
 
         /// <summary>
-        /// The first two bytes of the character in the system default encoding are combined into
-        /// one number, high byte first. Ascending range checks then map that number to an initial
+        /// The first two bytes of the character in GB2312, the encoding the bounds below are
+        /// written for, are combined into one number, high byte first. Ascending range checks then map that number to an initial
         /// letter. Values below the first bound or above the last return "*".
         /// </summary>
         public string GetPYChar(string c)
         {
             byte[] array = new byte[2];
-            array = System.Text.Encoding.Default.GetBytes(c);
+            array = System.Text.Encoding.GetEncoding("GB2312").GetBytes(c);
             int i = array[0] * 256 + array[1];
             if (i < 45217) return "*";
             if (i < 45253) return "A";
