@@ -18,7 +18,7 @@ namespace ZENROVIA.Financial.Common
             int i = 1;
             while (i > 0)
             {
-                DirectoryInfo dir1 = new DirectoryInfo("UPDATE\\");
+                DirectoryInfo dir1 = new DirectoryInfo("UPDATE/");
                 i = 0;
                 if (dir1.Exists)
                 {
@@ -33,7 +33,7 @@ namespace ZENROVIA.Financial.Common
                 }
                 try
                 {
-                    DirectoryInfo dir = new DirectoryInfo("UPDATE\\");
+                    DirectoryInfo dir = new DirectoryInfo("UPDATE/");
                     if (dir.Exists)
                     {
                         FileInfo[] dirt = dir.GetFiles();
