@@ -629,7 +629,7 @@ namespace ZENROVIA.Financial.Bll
                     return false;
                 }
             }
-            else if (headerImpExpType == ImpExpType.DeptBaseData)
+            else if (headerImpExpType == ImpExpType.DeptBaseData || headerImpExpType == ImpExpType.ConfigDataDept)
             {
                 // The exporting unit must exist and share the current unit's Orgsign. The update
                 // chain is checked only when the header carries DeptBaseDataVer, using the same

@@ -365,15 +365,15 @@ namespace ZENROVIA.Financial.Bll
                     {
                         tBaseData.ItemElementModelList = new List<ItemElementModel>();
                     }
-                    // Unlike the config export, the result is not checked for null here before
-                    // AddRange.
-                    tBaseData.ItemElementModelList.AddRange(tItemElementDal.SelectAllDept());
+                    if (tItemElementDal.SelectAllDept() != null)
+                        tBaseData.ItemElementModelList.AddRange(tItemElementDal.SelectAllDept());
 
                     if (tBaseData.ItemElementParameterModelList == null)
                     {
                         tBaseData.ItemElementParameterModelList = new List<ItemElementParameterModel>();
                     }
-                    tBaseData.ItemElementParameterModelList.AddRange(tItemElementParameterDal.SelectAllDept());
+                    if (tItemElementParameterDal.SelectAllDept() != null)
+                        tBaseData.ItemElementParameterModelList.AddRange(tItemElementParameterDal.SelectAllDept());
 
                     //预算项目配置子表
                     if (tBaseData.ItmeConfigModelList != null && tBaseData.ItmeConfigModelList.Count > 0)
@@ -1404,9 +1404,7 @@ namespace ZENROVIA.Financial.Bll
 
                 //将待使用的变成已经结束，将已经使用的变成退出使用
                 BasicDataUpdatesDal tDal = new BasicDataUpdatesDal(_basicDataUpdatesDal.DataAccess);
-                // SelectAllByIsDepList is called with false here; ImportCommBaseData calls it with
-                // "0" and false for the common records.
-                List<BasicDataUpdatesModel> tCurModelList = tDal.SelectAllByIsDepList(pOrgSign, false);
+                List<BasicDataUpdatesModel> tCurModelList = tDal.SelectAllByIsDepList(pOrgSign, true);
                 if (tCurModelList != null && tCurModelList.Count > 0)
                 {
                     // State changes for each package record: Available becomes NotAvailable, Draft

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.ImpExp.Model;
+using ZENROVIA.Financial.Model;
+
+namespace ZENROVIA.Financial.Tests
+{
+    /// <summary>
+    /// Base data as its screens call the Bll: catalogue types (CtrlDirectoryTypeManage and its item
+    /// picker), item configurations and their package (UctlPurItemManage), department update
+    /// packages (CtrlSysUpdate), agencies, consignees, grant units, batch quantity caps and a new
+    /// purchasing unit (FrmAddPurchaseUnit).
+    /// </summary>
+    public class BaseDataTests
+    {
+        private static string NewCode()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        private static string TempFile()
+        {
+            return Path.Combine(Path.GetTempPath(), "zf-basedata-" + NewCode() + ".zip");
+        }
+
+        private static readonly UsersModel Admin = new UsersModel { OperatorCode = "admin" };
+
+        private static string Draft
+        {
+            get { return ((int)SysEnum.BaseDataStateEnum.Draft).ToString(); }
+        }
+
+        private static string Available
+        {
+            get { return ((int)SysEnum.BaseDataStateEnum.Available).ToString(); }
+        }
+
+        private static DirectoryTypeModel NewDeptDir(string orgsign)
+        {
+            var dir = new DirectoryTypeModel { DirCode = NewCode(), Orgsign = orgsign, DirName = "部门集中采购目录", DirTypeCode = "mllx003", CreatData = DateTime.Now, IsAvailable = Draft, Attachment = "" };
+            Assert.True(new DirectoryTypeBll().Insert(dir));
+            return dir;
+        }
+
+        private static ItmeDirModel DirItem(string dirCode, string purItemCode)
+        {
+            return new ItmeDirModel { ItemDirCode = "", DirCode = dirCode, PurItemCode = purItemCode, Version = "2016", Comm = "" };
+        }
+
+        [Fact]
+        public void DepartmentCatalogueKeepsTheChosenItemsTheirAttributesAndControlPointsUntilDeleted()
+        {
+            string orgsign = NewCode();
+            var dirBll = new DirectoryTypeBll();
+            var dir = NewDeptDir(orgsign);
+            Assert.Equal(1, dirBll.GetAllDeptDirs(orgsign, "").Rows.Count);
+
+            // Choosing again replaces the catalogue's items: A0101 is dropped, A0102 kept.
+            var itemDirBll = new ItmeDirBll();
+            Assert.True(itemDirBll.Insert(new List<ItmeDirModel> { DirItem(dir.DirCode, "A0101"), DirItem(dir.DirCode, "A0102") }));
+            Assert.True(itemDirBll.Insert(new List<ItmeDirModel> { DirItem(dir.DirCode, "A0102"), DirItem(dir.DirCode, "A0103") }));
+            Assert.Equal(new[] { "A0102", "A0103" }, itemDirBll.SelectByDirCode(dir.DirCode).Select(n => n.PurItemCode).OrderBy(n => n));
+
+            ItmeDirModel itemDir = itemDirBll.SelectByDirCodeAndPurItemCode(dir.DirCode, "A0102", "2016");
+            itemDir.AmountLimit = 500000;
+            itemDir.IsApplyInbeijing = "1";
+            Assert.True(itemDirBll.Update(itemDir));
+            itemDir = itemDirBll.SelectByDirCodeAndPurItemCode(dir.DirCode, "A0102", "2016");
+            Assert.Equal(500000, itemDir.AmountLimit);
+            Assert.Equal("1", itemDir.IsApplyInbeijing);
+
+            // Saving the checked control points replaces the stored set.
+            var controlPointBll = new ControlPointBll();
+            Assert.True(controlPointBll.InsertBatch(new List<string> { "kzd001", "kzd002" }, dir.DirCode));
+            Assert.True(controlPointBll.InsertBatch(new List<string> { "kzd002" }, dir.DirCode));
+            Assert.Equal(new[] { "kzd002" }, controlPointBll.SelectAllByDirCodeList(dir.DirCode).Select(n => n.BaseDataId));
+
+            Assert.True(dirBll.Delete(dir.DirCode));
+            Assert.Null(dirBll.SelectOneByPrimary(dir.DirCode));
+            Assert.Empty(itemDirBll.SelectByDirCode(dir.DirCode) ?? new List<ItmeDirModel>());
+            Assert.Empty(controlPointBll.SelectAllByDirCodeList(dir.DirCode) ?? new List<ControlPointModel>());
+        }
+
+        [Fact]
+        public void ConfigurationPackageExportedAndImportedBackRestoresTheConfigurationAndItsDetails()
+        {
+            string orgsign = NewCode();
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), Orgsign = orgsign, UnitName = "部门" };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            var configBll = new ItmeConfigBll();
+            // As the configuration editor saves a new one: no codes yet, InsertOrUpdate gives them.
+            var config = new ItmeConfigModel { ConfigName = "标准配置", PurItemCode = "A02010104", PurItemVersion = "2016", Orgsign = orgsign, IsAvailable = Available, SuggestPrivce = 5000, ConfigType = "bmpzfl001", AuditState = "2" };
+            var draft = new ItmeConfigModel { ConfigName = "草稿配置", PurItemCode = "A02010104", PurItemVersion = "2016", Orgsign = orgsign, IsAvailable = Draft, ConfigType = "bmpzfl001" };
+            var detail = new ItemConfigDetailModel { ItemElementCode = NewCode(), ConfigInfoValue = "i5" };
+            Assert.True(configBll.InsertOrUpdate(config, new List<ItemConfigDetailModel> { detail }));
+            Assert.True(configBll.InsertOrUpdate(draft, new List<ItemConfigDetailModel>()));
+
+            string file = TempFile();
+            try
+            {
+                var exp = new ConfigDataDeptExp(Admin, unit, null, "1");
+                exp.ImpExpType = SysEnum.ImpExpType.ConfigDataDept;
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+
+                Assert.True(configBll.Delete(config.ConfigCode));
+                Assert.Null(configBll.SelectOneByPrimary(config.ConfigCode));
+
+                BaseData conflict;
+                var imp = new ConfigDataDeptImp(unit);
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+
+                ItmeConfigModel back = configBll.SelectOneByPrimary(config.ConfigCode);
+                Assert.Equal("标准配置", back.ConfigName);
+                Assert.Equal(5000, back.SuggestPrivce);
+                Assert.Equal("i5", new ItemConfigDetailBll().SelectListByConfigCode(config.ConfigCode).Single().ConfigInfoValue);
+                // A draft configuration is not exported, so the import leaves it a draft.
+                Assert.Equal(Draft, configBll.SelectOneByPrimary(draft.ConfigCode).IsAvailable);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void DepartmentUpdatePackageExportedAndImportedBackBringsItsCatalogueAndEnablingMakesItAvailable()
+        {
+            string orgsign = NewCode();
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), Orgsign = orgsign, UnitName = "部门" };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            var updatesBll = new BasicDataUpdatesBll();
+            var package = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "部门更新包", UpdatesVersion = "1", UpdatesState = Draft, Orgsign = orgsign, CreatDate = DateTime.Now, PreviousUpdatesId = "0" };
+            Assert.True(updatesBll.Insert(package));
+            var dir = NewDeptDir(orgsign);
+            Assert.True(new ItmeDirBll().Insert(new List<ItmeDirModel> { DirItem(dir.DirCode, "A0201") }));
+
+            string file = TempFile();
+            try
+            {
+                var exp = new BaseDataDeptExp(Admin, unit, null, "1");
+                exp.ImpExpType = SysEnum.ImpExpType.BASE_DATA_DEFINITION;
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+
+                // The same package is refused while it is still stored.
+                BaseData conflict;
+                var imp = new BaseDataDeptImp(unit);
+                Assert.False(imp.Import(file, out conflict));
+                Assert.Equal("该更新包已经导入，不能重复导入。", imp.ErrorMsg);
+
+                Assert.True(updatesBll.DeleteByPrimary(package.UpdatesId));
+                Assert.True(new DirectoryTypeBll().Delete(dir.DirCode));
+                imp = new BaseDataDeptImp(unit);
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+                Assert.NotNull(updatesBll.SelectOneByPrimary(package.UpdatesId));
+                Assert.Equal("A0201", new ItmeDirBll().SelectByDirCode(dir.DirCode).Single().PurItemCode);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EnablingADraftDepartmentPackageMakesItAndItsDraftCatalogueAvailable()
+        {
+            string orgsign = NewCode();
+            var updatesBll = new BasicDataUpdatesBll();
+            var package = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "部门更新包", UpdatesVersion = "1", UpdatesState = Draft, Orgsign = orgsign, CreatDate = DateTime.Now, PreviousUpdatesId = "0" };
+            Assert.True(updatesBll.Insert(package));
+            var dir = NewDeptDir(orgsign);
+            // A draft or waiting package blocks adding another one.
+            Assert.True(updatesBll.IsHaveNew(orgsign));
+
+            Assert.True(updatesBll.StartUsingDeptPackage(package, orgsign));
+
+            Assert.Equal(Available, updatesBll.SelectOneByPrimary(package.UpdatesId).UpdatesState);
+            Assert.Equal(Available, new DirectoryTypeBll().SelectOneByPrimary(dir.DirCode).IsAvailable);
+            Assert.False(updatesBll.IsHaveNew(orgsign));
+        }
+
+        [Fact]
+        public void AgencyIsFoundByItsNameAndGoneAfterDelete()
+        {
+            var bll = new SocialAgencyBll();
+            string name = "代理机构" + NewCode();
+            var agency = new SocialAgencyModel { AgencyCode = NewCode(), OrgName = name, OrgLinkman = "张三", OrgMoble = "13800000000", State = Available, OrgType = "dljglx003", Orgsign = NewCode() };
+            Assert.True(bll.Insert(agency));
+            // The edit screen refuses a second agency under a name that is found here.
+            Assert.Equal(agency.AgencyCode, bll.SelectByAgencyByName(name).AgencyCode);
+
+            agency.OrgTel = "010-1234567";
+            Assert.True(bll.Update(agency));
+            Assert.Equal("010-1234567", bll.SelectOneByPrimary(agency.AgencyCode).OrgTel);
+
+            Assert.True(bll.DeleteByPrimary(agency.AgencyCode));
+            Assert.Null(bll.SelectByAgencyByName(name));
+        }
+
+        [Fact]
+        public void ConsigneeSavedAsDefaultTakesTheDefaultFromTheUnitsEarlierOne()
+        {
+            var bll = new ConsigneeBll();
+            string unitId = NewCode();
+            var first = new ConsigneeModel { ConsigneeId = NewCode(), PurUnitId = unitId, LinkmanName = "李四", ConsigneeUnitName = "收货单位" };
+            var second = new ConsigneeModel { ConsigneeId = NewCode(), PurUnitId = unitId, LinkmanName = "王五", ConsigneeUnitName = "收货单位" };
+            Assert.True(bll.InsertDefault(first));
+            Assert.True(bll.InsertDefault(second));
+
+            Assert.Equal(second.ConsigneeId, bll.SelectDefaultConsigneeModelByPurUnitId(unitId).ConsigneeId);
+            Assert.Equal("0", bll.SelectOneByPrimary(first.ConsigneeId).IsDefault);
+
+            Assert.True(bll.UpdateDefault(first));
+            Assert.Equal(first.ConsigneeId, bll.SelectDefaultConsigneeModelByPurUnitId(unitId).ConsigneeId);
+            Assert.Equal(1, bll.SelectConsigneeByCondation(new ConsigneeModel { PurUnitId = unitId, LinkmanName = "王五" }, null).Rows.Count);
+        }
+
+        [Fact]
+        public void GrantingAUnitTheImportFilingMarksItAndDeletingTheGrantClearsTheMark()
+        {
+            var unitBll = new PurchaseUnitBll();
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), UnitName = "研究所", IsStuOrRes = "0" };
+            Assert.True(unitBll.Insert(unit));
+            var bll = new ImpEquGrantUnitBll();
+            var grant = new ImpEquGrantUnitModel { Uuid = NewCode(), PurUnitId = unit.PurUnitId, GrantDate = DateTime.Now, IsAvailable = "1", Remark = "" };
+
+            Assert.True(bll.Save(new List<ImpEquGrantUnitModel> { grant }, "1"));
+            Assert.True(bll.SelectIsStuOrReg(unit.PurUnitId));
+
+            Assert.True(bll.DeleteByUuid(grant.Uuid));
+            Assert.Null(bll.SelectOneByPrimary(grant.Uuid));
+            Assert.False(bll.SelectIsStuOrReg(unit.PurUnitId));
+        }
+
+        [Fact]
+        public void QuantityCapsOfAYearAreGeneratedForTheSevenItemsAndKeepTheSavedFigures()
+        {
+            var bll = new LimitConditionResultBll();
+            string year = "1990";
+            string orgsign = NewCode();
+            Assert.True(bll.CreateAllByYear(year, orgsign));
+            List<LimitConditionResultModel> caps = bll.SelectAllByYear(year).FindAll(n => n.Orgsign == orgsign);
+            Assert.Equal(7, caps.Count);
+            Assert.Contains(caps, n => n.PurItemCode == "A090101");
+
+            caps.ForEach(n => { n.ExecNumber = 17; n.TotalNumber = 5; });
+            Assert.True(bll.Updates(caps));
+            Assert.All(bll.SelectAllByYear(year).FindAll(n => n.Orgsign == orgsign), n => Assert.Equal(17, n.ExecNumber));
+
+            // Generating again keeps one row per item.
+            Assert.True(bll.CreateAllByYear(year, orgsign));
+            Assert.Equal(7, bll.SelectAllByYear(year).FindAll(n => n.Orgsign == orgsign).Count);
+        }
+    }
+}
