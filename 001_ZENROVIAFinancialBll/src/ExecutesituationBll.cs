@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Access;
 using System.Data;
+using ZENROVIA.Comm;
 using ZENROVIA.Comm.Enums;
 using ZENROVIA.Financial.DBUtility;
 
@@ -65,9 +66,25 @@ namespace ZENROVIA.Financial.Bll
             return _executesituationDal.GetExecutesituationModelByContractCode(contractCode);
         }
 
+        /// <summary>
+        /// 以执行情况单报送：单内执行情况报送后，记下执行情况单及单内各执行情况
+        /// </summary>
         public bool Report(ExeSitOrdersModel order, List<string> contractCodes,bool isDirector,bool isGradeOne,PurchaseUnitModel currentPurUnit)
         {
-            return false;
+            Report(contractCodes, isDirector, isGradeOne, currentPurUnit);
+            new ExeSitOrdersDal().Insert(order);
+            OrderExeSitDal orderExeSitDal = new OrderExeSitDal();
+            foreach (string code in contractCodes)
+            {
+                orderExeSitDal.Insert(new OrderExeSitModel
+                {
+                    RelationId = Guid.NewGuid().ToString("N"),
+                    ExeSitOrdersId = order.ExeSitOrdersId,
+                    ExecutesituationId = GetExecutesituationModelByContractCode(code).ExecutesituationId,
+                    State = ((int)ItemReportState.ManagerReported).ToString()
+                });
+            }
+            return true;
         }
 
         /// <summary>

@@ -486,7 +486,12 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public ExecuteSituationData SelectExportDataByOrderID(string orderID)
         {
-            throw new Exception("按订单号查询，导入导出功能已废弃。");
+            // 执行情况单、单内各执行情况，及其合同的上报数据
+            List<OrderExeSitModel> relations = new OrderExeSitDal(dalContractinfo.DataAccess).SelectByOrderID(orderID) ?? new List<OrderExeSitModel>();
+            ExecuteSituationData data = SelectExportDataByContractCodes(relations.ConvertAll(r => dalExecutesituation.SelectOneByPrimary(r.ExecutesituationId).ContractCode));
+            data.OrderList.Add(new ExeSitOrdersDal(dalContractinfo.DataAccess).SelectOneByPrimary(orderID));
+            data.OrderExeSitRelationList.AddRange(relations);
+            return data;
         }
 
 

@@ -251,8 +251,8 @@ namespace ZENROVIA.Financial.Access
                     update.AppendLine();
                     update.AppendFormat(" WHERE ES.CONTRACT_CODE=@ContractCode ", code);
                     QueryParameterCollection para = new QueryParameterCollection();
-                    para.Add(" @ContractCode", code);
                     para.Add("@ReceiveUnitID", reciveUnitID);
+                    para.Add(" @ContractCode", code);
                     DataAccess.ExecuteNonQuery(update.ToString(), para);
                 }
                 // Commit happens only after every contract in the list has been updated.

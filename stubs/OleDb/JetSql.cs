@@ -3,8 +3,9 @@
 // It translates only what the program's SQL uses: @name and ? markers (bound in order, a name used
 // again being the same parameter), #date# literals, IsNull/Left/Right (keywords in SQLite),
 // DISTINCTROW, "DELETE * FROM", "+" (joins strings), "[;database=...].TABLE" of a second file,
-// UPDATE over joined tables, IIf's missing last argument, a select list's own names, derived
-// tables' qualified names, ORDER BY inside a UNION, and TRANSFORM .. PIVOT crosstabs.
+// UPDATE over joined tables or through an alias, DELETE of one table of a join, IIf's missing last
+// argument, a select list's own names, derived tables' qualified names, ORDER BY inside a UNION, and
+// TRANSFORM .. PIVOT crosstabs.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -36,6 +37,13 @@ namespace System.Data.OleDb
 
         private static readonly Regex UpdateJoin = new Regex(
             @"^\s*update\s+(?<from>\(*\s*(?<table>\w+)(?:\s+(?:as\s+)?(?!left\b|inner\b|right\b)(?<alias>\w+))?\s+(?:left|inner|right)\s+join\b.*?)\s+set\s+(?<set>.*?)(?:\s+where\s+(?<where>.*?))?\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        private static readonly Regex UpdateAlias = new Regex(
+            @"^\s*update\s+(?<table>\w+)\s+(?!set\b)(?<alias>\w+)\s+set\s+(?<rest>.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        private static readonly Regex DeleteJoin = new Regex(
+            @"^\s*delete\s+(?<alias>\w+)\.\*\s+from\s+(?<from>(?<table>\w+)\s+\w+\s+(?:left|inner|right)\s+join\b.*?)(?:\s+where\s+(?<where>.*?))?\s*;?\s*$",
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         private static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -103,7 +111,40 @@ namespace System.Data.OleDb
             {
                 result.Append(token.Text);
             }
-            return RewriteUpdateJoin(result.ToString());
+            return RewriteDeleteJoin(RewriteUpdateAlias(RewriteUpdateJoin(result.ToString())));
+        }
+
+        /// <summary>
+        /// Jet names the updated table by an alias ("UPDATE T ES SET ES.STATE = .."); SQLite takes the
+        /// alias after AS and the columns it sets unqualified.
+        /// </summary>
+        private static string RewriteUpdateAlias(string sql)
+        {
+            Match m = UpdateAlias.Match(sql);
+            if (!m.Success)
+            {
+                return sql;
+            }
+            string rest = m.Groups["rest"].Value;
+            int where = Regex.Match(rest, @"\swhere\s", RegexOptions.IgnoreCase).Index;
+            string set = where > 0 ? rest.Substring(0, where) : rest;
+            set = Regex.Replace(set, @"(^|,)\s*" + m.Groups["alias"].Value + @"\.", "$1 ", RegexOptions.IgnoreCase);
+            return "UPDATE " + m.Groups["table"].Value + " AS " + m.Groups["alias"].Value + " SET " + set + (where > 0 ? rest.Substring(where) : string.Empty);
+        }
+
+        /// <summary>
+        /// Jet deletes the rows of one table of a join ("DELETE T.* FROM A T INNER JOIN B .. WHERE ..");
+        /// SQLite deletes from one table, so the rows are those the join selects.
+        /// </summary>
+        private static string RewriteDeleteJoin(string sql)
+        {
+            Match m = DeleteJoin.Match(sql);
+            if (!m.Success)
+            {
+                return sql;
+            }
+            return "DELETE FROM " + m.Groups["table"].Value + " WHERE rowid IN (SELECT " + m.Groups["alias"].Value + ".rowid FROM " + m.Groups["from"].Value
+                + (m.Groups["where"].Success ? " WHERE " + m.Groups["where"].Value : string.Empty) + ")";
         }
 
         /// <summary>

@@ -28,7 +28,17 @@ namespace ZENROVIA.Financial.Bll.ImpExp
         public ExecuteSituationExp(List<String> orderIDs, UsersModel pUsersModel, PurchaseUnitModel pReportUnit, String pAcceptUnitID, String pSystem)
             : base(SysEnum.ImpExpType.AdvanceConsume, pUsersModel, pReportUnit, pAcceptUnitID, pSystem)
         {
-
+            //执行情况单内各执行情况的合同
+            this.orderIDs = orderIDs;
+            ContractCodes = new List<string>();
+            ExecutesituationBll exeBll = new ExecutesituationBll();
+            foreach (string orderID in orderIDs)
+            {
+                foreach (OrderExeSitModel relation in new OrderExeSitBll().SelectByOrderID(orderID) ?? new List<OrderExeSitModel>())
+                {
+                    ContractCodes.Add(exeBll.SelectOneByPrimary(relation.ExecutesituationId).ContractCode);
+                }
+            }
         }
         /// <summary>
         /// Each row must have a CONTRACT_CODE column; the codes are collected in row order and

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Comm.Enums;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Bll.ImpExp;
+using ZENROVIA.Financial.ImpExp.Model;
+using ZENROVIA.Financial.Model;
+
+namespace ZENROVIA.Financial.Tests
+{
+    /// <summary>
+    /// Procurement execution: the Bll calls the ProcureExecute screens make (the editor's save,
+    /// the lists' submit, report, return and re-edit, the report order and its package), on the
+    /// program's database file.
+    /// </summary>
+    public class ExecuteTests
+    {
+        private const string Central = "zxqkfl001";
+
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        private static PurchaseUnitModel NewUnit()
+        {
+            string id = NewId();
+            var unit = new PurchaseUnitModel { PurUnitId = id, OrgCode = id.Substring(0, 9), UnitName = "执行单位" + id.Substring(0, 4), OrgGrade = "2" };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            return unit;
+        }
+
+        /// <summary>
+        /// An execution as the editor saves it (CtrlExecuteEdit: contract, execution situation,
+        /// payment, project and product rows) under the given state.
+        /// </summary>
+        private static string SaveExecution(PurchaseUnitModel unit, string planId, double money, ProcureExecuteState state)
+        {
+            string code = NewId();
+            string executeCode = NewId();
+            var contract = new ContractinfoModel { ContractCode = code, ContractName = "合同" + code.Substring(0, 4), ContractMoney = money, SignUnit = unit.PurUnitId, SignDate = DateTime.Today, EntryDate = DateTime.Today, ContractState = "1" };
+            var execute = new ExecutesituationModel { ExecutesituationId = NewId(), ContractCode = code, CompilePurUnitId = unit.PurUnitId, State = ((int)state).ToString(), Type = Central, IsLocal = "0", DataSources = "1", EditOrImport = "0" };
+            var pay = new PaystatusModel { PaymentCode = NewId(), ContractCode = code, PaymentCondition = "验收后", PaymentDate = DateTime.Today, PaymentInform = "一次付清" };
+            var item = new ItemProcinfoModel { ExecuteCode = executeCode, ContractCode = code, PurchasePlanId = planId, PurchaseOrgCode = unit.OrgCode, PurItemCode = "A01", ItemVersion = "1", ActualPurchaseNum = 2, GeneralBudgetMoney = money, ActualPurchaseMoneySum = money, PurPlanType = "1" };
+            var product = new ProConInfoModel { ProConInfoid = NewId(), ExecuteCode = executeCode, ContractCode = code, SupplyName = "供应商", GoodsNum = 2, GoodsPrice = money / 2, DealMoney = money, PurItemCode = "A01" };
+            Assert.True(new ProcureExecuteBll().Insert(contract, execute, new List<PaystatusModel> { pay }, new List<ItemProcinfoModel> { item },
+                new List<BaseInfoModel>(), new List<ProConInfoModel> { product }, new List<T2AttachFilesModel>()));
+            return code;
+        }
+
+        private static bool Lists(DataTable dt, string code)
+        {
+            return dt != null && dt.Rows.Cast<DataRow>().Any(r => r["CONTRACT_CODE"].ToString() == code);
+        }
+
+        private static string StateOf(string code)
+        {
+            return new ExecutesituationBll().GetExecutesituationModelByContractCode(code).State;
+        }
+
+        [Fact]
+        public void ExecutionGoesFromEntryToReportedAndItsPackageImportsBack()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            var contracts = new ContractinfoBll();
+            string code = SaveExecution(unit, NewId(), 1200, ProcureExecuteState.Uncommited);
+            Assert.True(Lists(contracts.SelectEditingTable(null, null, null, null, null, unit.PurUnitId, Central), code));
+
+            // 执行情况编制: 待上报
+            new ExecutesituationBll().UpdateStateByContractCodes(new List<string> { code }, ProcureExecuteState.towaitreported, null, null);
+            Assert.False(Lists(contracts.SelectEditingTable(null, null, null, null, null, unit.PurUnitId, Central), code));
+            Assert.True(Lists(contracts.SelectEditFinishedTable(null, null, null, null, null, unit.PurUnitId, Central), code));
+
+            // 待上报执行情况: the report order, reported as CtrlExecuteWaitingReportOrder does
+            var orders = new ExeSitOrdersBll();
+            var order = new ExeSitOrdersModel { ExeSitOrdersId = NewId(), ExeSitOrdersCode = orders.GenerateOrderCode("0"), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, ReportTime = DateTime.Now, ReportUnitId = unit.PurUnitId, ReceiveUnitId = unit.PurUnitId, Type = Central, OperatorId = "admin", DataSources = "1" };
+            Assert.True(new ExecutesituationBll().Report(order, new List<string> { code }, false, false, unit));
+            Assert.Equal(((int)ProcureExecuteState.已上报).ToString(), StateOf(code));
+            Assert.True(Lists(contracts.SelectWaitingReportTable(null, null, null, null, null, unit.PurUnitId, Central), code));
+            Assert.True(Lists(contracts.SelectReportedOrderDetailesTable(order.ExeSitOrdersId, null, null, null, null, null, null, Central), code));
+
+            string file = Path.Combine(Path.GetTempPath(), "zf-execute-" + NewId() + ".zip");
+            try
+            {
+                var exp = new ExecuteSituationExp(new List<string> { order.ExeSitOrdersId }, new UsersModel { OperatorCode = "admin" }, unit, unit.PurUnitId, "1");
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+
+                new ProcureExecuteBll().DeleteContractInfo(code);
+                Assert.Null(contracts.SelectOneByPrimary(code));
+
+                ExecuteSituationData conflict;
+                var imp = new ExecuteSituationImp(unit);
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+                Assert.Equal(1200, contracts.SelectOneByPrimary(code).ContractMoney);
+                Assert.Equal(((int)ProcureExecuteState.已上报).ToString(), StateOf(code));
+                Assert.Single(new ItemProcinfoBll().GetItemInfoModalByContractCode(code).Rows.Cast<DataRow>());
+                Assert.Single(new PaystatusBll().GetPaystatusModal(code).Rows.Cast<DataRow>());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ReportedExecutionReturnedOrReEditedGoesBackToEditing()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            var bll = new ExecutesituationBll();
+            string returned = SaveExecution(unit, NewId(), 100, ProcureExecuteState.Uncommited);
+            string reEdited = SaveExecution(unit, NewId(), 100, ProcureExecuteState.Uncommited);
+            var codes = new List<string> { returned, reEdited };
+            Assert.True(bll.Report(codes, false, false, unit));
+            Assert.Equal(unit.PurUnitId, bll.GetExecutesituationModelByContractCode(returned).ReceiveUnitId);
+
+            // 退回 (the receiving unit) and 重新编辑 (the reporting unit)
+            bll.ReturnByContractCodes(new List<string> { returned }, unit.PurUnitId);
+            bll.ReEditReportedByContractCodes(new List<string> { reEdited });
+            DataTable editing = new ContractinfoBll().SelectEditingTable(null, null, null, null, null, unit.PurUnitId, Central);
+            Assert.True(Lists(editing, returned));
+            Assert.True(Lists(editing, reEdited));
+            Assert.Null(bll.GetExecutesituationModelByContractCode(reEdited).ReceiveUnitId);
+        }
+
+        [Fact]
+        public void DirectorOfAGradeOneUnitReportsToTheParentAsConfirmed()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            unit.ParentUnitId = NewId();
+            string code = SaveExecution(unit, NewId(), 100, ProcureExecuteState.WaitingReport);
+            var bll = new ExecutesituationBll();
+            Assert.True(bll.Report(new List<string> { code }, true, true, unit));
+            ExecutesituationModel model = bll.GetExecutesituationModelByContractCode(code);
+            Assert.Equal(((int)ProcureExecuteState.OneGradeConfirmed).ToString(), model.State);
+            Assert.Equal(unit.ParentUnitId, model.ReceiveUnitId);
+            Assert.Equal(unit.PurUnitId, model.ReportUnitId);
+        }
+
+        [Fact]
+        public void UsedAmountsOfAPlanCountOtherExecutionsButNotTheOneBeingEdited()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            string planId = NewId();
+            string first = SaveExecution(unit, planId, 300, ProcureExecuteState.Uncommited);
+            SaveExecution(unit, planId, 500, ProcureExecuteState.Uncommited);
+            string failed = SaveExecution(unit, planId, 7000, ProcureExecuteState.Uncommited);
+            var bll = new ExecutesituationBll();
+            ExecutesituationModel failedModel = bll.GetExecutesituationModelByContractCode(failed);
+            failedModel.State = ((int)ExecutesituationState.Failure).ToString();
+            Assert.True(bll.Update(failedModel));
+
+            string firstId = bll.GetExecutesituationModelByContractCode(first).ExecutesituationId;
+            DataTable used = new ItemProcinfoBll().SelectUsedBudget(planId, firstId);
+            Assert.Equal(2.0, Convert.ToDouble(used.Rows[0]["已用数量"]));
+            Assert.Equal(500.0, Convert.ToDouble(used.Rows[0]["已用一般预算"]));
+            Assert.Equal(500.0, Convert.ToDouble(used.Rows[0]["已用合计"]));
+        }
+    }
+}
