@@ -11,6 +11,7 @@ using ZENROVIA.Plover.Forms;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Properties;
 using ZENROVIA.Financial.Forms.Common;
+using ZENROVIA.Financial.Forms.ProcureExecute;
 using ZENROVIA.Financial.Bll;
 using System.Text.RegularExpressions;
 using ZENROVIA.Financial.Model;

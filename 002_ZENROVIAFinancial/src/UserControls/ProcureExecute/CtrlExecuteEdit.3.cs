@@ -1,17 +1,8 @@
 using ZENROVIA.Comm;
-using ZENROVIA.Fcc.BilContractGuaranteeApplication;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.ImpExp;
-using ZENROVIA.Financial.ImpExp.ExecuteContractInformation;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Model.Constant;
-using ZENROVIA.Financial.UserControls.ContractSign;
-using ZENROVIA.Financial.UserControls.ContractSign.HomW;
-using ZENROVIA.Plover.Client.Service.FileManage;
-using ZENROVIA.Plover.Common.BusinessModel;
-using ZENROVIA.Plover.Common.BusinessModel.Files;
-using ZENROVIA.Plover.Common.ControlModel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

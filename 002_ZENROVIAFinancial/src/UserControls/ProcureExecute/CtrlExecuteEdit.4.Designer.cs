@@ -7,7 +7,6 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
-    using ZENROVIA.Financial.UserControls.ProcurePlanNew;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

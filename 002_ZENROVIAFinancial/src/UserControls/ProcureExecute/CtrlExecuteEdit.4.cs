@@ -13,11 +13,9 @@ using FarPoint.Win.Spread.CellType;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Halper;
 using ZENROVIA.Financial.Model;
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
 {
-    [global::System.ComponentModel.ToolboxItem(false)]
     public partial class CtrlExecuteEdit : global::System.Windows.Forms.UserControl, ZENROVIA.Financial.Common.IExit
     {
 

@@ -4,16 +4,13 @@ using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.CommunalData;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Plover.Forms.Office;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Financial.Bll.Data;
 using ZENROVIA.Financial.ImpExp;
 using DevExpress.XtraNavBar;
 

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Resources;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
-using ZENROVIA.Plover.Controls;
 using ZENROVIA.Plover.Forms;
-using ZENROVIA.Plover.Forms.ContainerForm;
 using ZENROVIA.Comm;
 
 using ZENROVIA.Financial.Bll;

@@ -14,26 +14,16 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 
-using FarPoint.Win.Spread.UndoRedo;
 
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Plover.Controls;
-using ZENROVIA.Plover.Controls.Generater;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Plover.Forms;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Plover.Consts;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Consts;
-using ZENROVIA.Financial.Mail;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Financial.Bll.ProcureExecute;
-using ZENROVIA.Financial.Bll.BaseDataManage;
-using ZENROVIA.Financial.Bll.Procurement;
 using ZENROVIA.Comm.Enums;
 using ZENROVIA.Financial.ImpExp;
-using ZENROVIA.Financial.Procure;
 
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
 {
@@ -193,14 +183,11 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 }
             }
 
-            // Only the first three characters of the item code are compared with ItemType as an
-            // integer. So codes shorter than three characters, or with a non-numeric prefix, throw
-            // here, and so does a version that is not a whole number.
             var query =
                 from it in itemTypes
                 where
-                    it.ItemType == int.Parse(itemCode.Substring(0, 3)) &&
-                    it.ItemVersion == int.Parse(version)
+                    it.PurItemCode == itemCode &&
+                    it.ItemVersion == version
                 select it;
             return query.ToList();
         }
@@ -590,6 +577,19 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     string PurchasePlanId = this.gvwProject.GetRowCellValue(i, this.gcProjectPurchasePlanID).ToString();
                     usedPurchasePlanIds.Add(PurchasePlanId);
 	            }
+            }
+            // 登记方式：根据采购申请或根据追加采购申请
+            ZENROVIA.Financial.Forms.ProcureExecute.FrmSelectItemProcType frmType = new ZENROVIA.Financial.Forms.ProcureExecute.FrmSelectItemProcType();
+            if (frmType.ShowDialog(this) != DialogResult.OK) return;
+            if (frmType.SelectedType == 1)
+            {
+                CtrlExecuteSelectAdditionalPlan ctrlAdditionalPlan = new CtrlExecuteSelectAdditionalPlan();
+                ctrlAdditionalPlan.UsingPlanIDs = usedPurchasePlanIds;
+                ctrlAdditionalPlan.Dock = DockStyle.Fill;
+                ctrlAdditionalPlan.Disposed += new EventHandler(ctrlAdditionalPlan_Disposed_Add);
+                this.Parent.Controls.Add(ctrlAdditionalPlan);
+                this.Hide();
+                return;
             }
             //弹出一个具有采购申请选择框(按年份、审批类型字段过滤). 按年份进行过滤时, 要用预算文号字段进行过滤
             CtrlExecuteSelectPlan ctrlSelectPlan = new CtrlExecuteSelectPlan();

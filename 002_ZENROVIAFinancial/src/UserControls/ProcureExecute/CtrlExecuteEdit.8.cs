@@ -17,16 +17,10 @@ using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 
-using ZENROVIA.Plover.Beties;
 using System.Data;
 using FarPoint.Win.Spread.CellType;
-using ZENROVIA.Plover.ChinaAdmin;
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Plover.Forms.NavBar;
-using ZENROVIA.Plover.Controllers;
-using ZENROVIA.Financial.UC;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Financial.UserControls.ProcureMgr;
 using ZENROVIA.Financial.Properties;
 using System.Data.SqlClient;
 

@@ -12,12 +12,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
     using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Menu;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.BandedGrid;
-    using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Card;
-    using DevExpress.XtraGrid.Views.Card.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using ZENROVIA.Financial.Bll;

@@ -13,21 +13,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Nodes;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Financial.BLL;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Interface;
 using ZENROVIA.Financial.Model;
 using DevExpress.XtraPrinting;
-using ZENROVIA.Financial.ProcurePlanService;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
 using ZENROVIA.Plover;
-using ZENROVIA.Financial.Common.Components;
 
-using ZENROVIA.Financial.CommonForm;
 
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
 {
@@ -405,6 +399,10 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         private GridBand gridBand47;
         private System.Windows.Forms.DialogResult dialogResult;
 
+        // Left out of the build: the members below repeat the constructor and LoadStaticInfoState
+        // of CtrlExecuteEdit.2.cs (built there) and belong to another version of this screen,
+        // whose controls (txtArea, txtPriceRate, splitContainerControl1, ...) are declared nowhere.
+#if false
         public CtrlExecuteEdit()
         {
             InitializeComponent();
@@ -1418,6 +1416,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
 
         }
         #endregion
+#endif
 
     }
 }

@@ -6,12 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.ImpExp;
-using ZENROVIA.Plover.Common.Component;
 
 
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
@@ -19,7 +18,6 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
     /// <summary>
     /// 中心局部签订的采购合同签订页面
     /// </summary>
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class CtrlExecuteEditLocalFund : UserControl, ZENROVIA.Financial.Common.IExit
     {
         private void LoadContractInfo()

@@ -4,7 +4,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
 
     using ZENROVIA.Comm;
     using ZENROVIA.Comm.Enums;
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Bll;
     using ZENROVIA.Financial.Common;
     using ZENROVIA.Financial.Model;
@@ -22,7 +22,6 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
     /// <summary>
     /// 采购执行信息编辑自定义控件
     /// </summary>
-    [ToolboxItem(false)]
     public partial class CtrlExecuteEditLocalFund : UserControl, IExit
     {
         /// <summary>

@@ -4,35 +4,24 @@ using System.Linq;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm.Enums;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZENROVIA.Comm;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Properties;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using ZENROVIA.Financial.Common;
 using System.Data;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Base;
-using ZENROVIA.Financial.Uiltity;
 using DevExpress.XtraPrinting;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
-using ZENROVIA.Financial.Common.ExportToExcel;
-using ZENROVIA.Financial.UserForms.ProcureLimitAmountMgr;
-using ZENROVIA.Financial.UserForms.BudgetMgr;
-using ZENROVIA.Financial.UserControls.BudgetMgr;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using ZENROVIA.Framework.Loging.UserLoging;
-using ZENROVIA.Financial.BLL.BudgetExtends;
-using ZENROVIA.Financial.Common.Extends;
 using FarPoint.Win.Spread;
-using ZENROVIA.Financial.Model.BudgetExtends;
 using MessageBox = ZENROVIA.Plover.Forms.MessageBox.SysMessageBox;
 
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
@@ -120,7 +109,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 }
             }
             var selectedItemTypes = from t in itemTypes
-                                    where t.ItemCode == itemCode && t.Version == version
+                                    where t.PurItemCode == itemCode && t.ItemVersion == version
                                     select t;
             
             return ( selectedItemTypes.ToList());

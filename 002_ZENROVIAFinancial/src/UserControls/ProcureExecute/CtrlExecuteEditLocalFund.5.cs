@@ -4,23 +4,21 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FarPoint.Excel;
 using FarPoint.Win.Spread;
-using ZENROVIA.Comm.Attr;
 using ZENROVIA.Comm.Enums;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.AutoReport;
 using ZENROVIA.Financial.Forms.Common;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Data;
 namespace ZENROVIA.Financial.UserControls.ProcureExecute
 {

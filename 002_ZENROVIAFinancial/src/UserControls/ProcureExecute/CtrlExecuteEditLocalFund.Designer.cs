@@ -1,5 +1,6 @@
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Forms.Common;
+using ZENROVIA.Financial.Forms.ProcureExecute;
 using System;
 using System.Data;
 using System.Windows.Forms;

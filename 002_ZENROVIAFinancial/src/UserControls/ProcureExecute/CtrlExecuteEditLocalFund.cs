@@ -1,4 +1,4 @@
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
@@ -325,15 +325,15 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             // dictionary and catalogue lookups below.
             System.Windows.Forms.Application.DoEvents();
             //获取数据字典信息,用于初始化控件
-            ImageComboBoxEditHelper.BindData(this.imgcboContractState, "022", ImageComboBoxEditHelper.AddNullOption.Must);//合同状态
-            ImageComboBoxEditHelper.BindData(this.imgcboOrganForm, "007", ImageComboBoxEditHelper.AddNullOption.Must);//采购方式
-            ImageComboBoxEditHelper.BindData(this.imgcboOrganMode, "009", ImageComboBoxEditHelper.AddNullOption.Must);//采购类型
+            ImageComboBoxEditHelper.BindData(this.imgcboContractState, "022", 2);//合同状态
+            ImageComboBoxEditHelper.BindData(this.imgcboOrganForm, "007", 2);//采购方式
+            ImageComboBoxEditHelper.BindData(this.imgcboOrganMode, "009", 2);//采购类型
             // Binds a second dictionary into the same combo right after the first, so
             // imgcboOrganMode ends up with the items of this call, whatever the merge rule of the
             // helper is.
-            ImageComboBoxEditHelper.BindData(imgcboOrganMode, "011", ImageComboBoxEditHelper.AddNullOption.Must, "");//采购类型大货
-            ImageComboBoxEditHelper.BindData(this.imgcboImplement, "008", ImageComboBoxEditHelper.AddNullOption.Must);//签订方式
-            ImageComboBoxEditHelper.BindData(this.imgcboPurAgentType, "016", ImageComboBoxEditHelper.AddNullOption.Must);//代理类型
+            ImageComboBoxEditHelper.BindData(imgcboOrganMode, "011", 2, "");//采购类型大货
+            ImageComboBoxEditHelper.BindData(this.imgcboImplement, "008", 2);//签订方式
+            ImageComboBoxEditHelper.BindData(this.imgcboPurAgentType, "016", 2);//代理类型
             ImageComboBoxEditHelper.BindData(this.imgcboProjectProductArea, "024", false);//项目产地
             ImageComboBoxEditHelper.BindData(this.imgcboProjectStatIncidator, "023", true);//项目关键统计
             ImageComboBoxEditHelper.BindData(this.imgcboProductProperty, "014", true);//产品属性

@@ -5,7 +5,7 @@ using ZENROVIA.Financial.Common;
 using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Comm;
 using ZENROVIA.Comm.Enums;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using System.Data;
 using ZENROVIA.Plover.Forms.MessageBox;
@@ -267,8 +267,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         private void btnWaitingReport_Click(object sender, EventArgs e)
         {
             // The _iszgbz flag decides which submitted state is saved.
-            if (_iszgbz) SaveData(ProcureExecuteState.YQThinking);
-            else SaveData(ProcureExecuteState.WaitingReport);
+            if (_iszgbz) SaveData(ProcureExecuteState.WaitingReport);
+            else SaveData(ProcureExecuteState.WaitingReport_BASIC);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Comm.Const;
 using ZENROVIA.Comm.Enums;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover.Forms.MessageBox;

@@ -91,8 +91,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         {
             base.OnLoad(e);
 
-            imgcboPurMet.BindData("009", 0);//采购方式
-            imgcboOrgForm.BindData("007", 0);//组织形式
+            ImageComboBoxEditHelper.BindData(imgcboPurMet, "009", 0);//采购方式
+            ImageComboBoxEditHelper.BindData(imgcboOrgForm, "007", 0);//组织形式
 
             //需求日期
             detPurTime.SetFormatYearMonth();

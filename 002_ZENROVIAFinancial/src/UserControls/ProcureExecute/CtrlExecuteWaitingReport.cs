@@ -253,7 +253,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     impl = new Bll.ImpExp.ExecuteSituationImp(SysParam.CurrentPurchaseUnit);
                 }
                 ImpExp.Model.ExecuteSituationData model = null;
-                if (impl.Import(dialog.FileName, ref model))
+                if (impl.Import(dialog.FileName, out model))
                 {
                     SysMessageBox.ShowInformation(this, global::ZENROVIA.Financial.Properties.Resources.SYS_IMPORT_SUCCESS);
                 }

@@ -162,6 +162,9 @@ namespace DevExpress.XtraEditors.Repository
             get { return (ImageComboBoxItemCollection)base.Items; }
         }
 
+        /// <summary>The item itself (the older form "Properties.Items" some callers still write).</summary>
+        public RepositoryItemImageComboBox Properties { get { return this; } }
+
         internal override ComboBoxItemCollection CreateItems()
         {
             return new ImageComboBoxItemCollection();

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.BLL;
-using ZENROVIA.Financial.ControlsLibrary;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZENROVIA.Financial.ImpExp;
 using FarPoint.Win.Spread;
