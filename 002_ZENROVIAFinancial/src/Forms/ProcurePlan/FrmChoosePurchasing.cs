@@ -1,7 +1,6 @@
 using System;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Financial.BLL;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { Default, Critical }
+    public enum ErrorType { None, Default, Warning, Critical }
 
     public class DXErrorProvider : Component, ISupportInitialize
     {

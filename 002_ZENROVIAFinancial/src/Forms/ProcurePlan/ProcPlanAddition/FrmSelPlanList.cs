@@ -8,16 +8,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Forms.ProcurePlan.ProcPlanUpdate;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Plover.Common;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Plover.Forms.Report;
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
-using ZENROVIA.Comm.Provider;
 using ZENROVIA.Financial.UserControls.ProcurePlan;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Financial.UserControls.BaseDataManage.Project;
 
 namespace ZENROVIA.Financial.Forms.ProcurePlan.ProcPlanAddition
 {
@@ -148,9 +143,9 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.ProcPlanAddition
                 lblJEDW.Text += strJEDW;
 
                 //绑定格式
-                ORG_FORM.DisplayFormat.Format = new Common.SysFormat("007");
-                PUR_FORM.DisplayFormat.Format = new Common.SysFormat("008");
-                PUR_MET.DisplayFormat.Format = new Common.SysFormat("009");
+                ORG_FORM.DisplayFormat.Format = new SysFormat("007");
+                PUR_FORM.DisplayFormat.Format = new SysFormat("008");
+                PUR_MET.DisplayFormat.Format = new SysFormat("009");
                 SysFormat.SetFormatMoney(PURCHASE_TOTAL_AMOUNT);
                 SysFormat.SetFormatYearMonth(PLAN_PURCHASE_TIME);
                 SysFormat.SetFormatYearMonthDay(COMPILE_TIME);

@@ -7,10 +7,8 @@ using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.UserControls.ApprovalManage;
 using ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan;
 using ZENROVIA.Financial.UserControls.BaseDataManage;
-using ZENROVIA.UapCommon;
 using ZENROVIA.Comm;
 using ZENROVIA.Plover.Forms.MessageBox;
 

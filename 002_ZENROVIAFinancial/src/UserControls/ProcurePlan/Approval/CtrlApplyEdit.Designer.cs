@@ -1,6 +1,5 @@
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 {
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class CtrlApplyEdit : System.Windows.Forms.UserControl, ZENROVIA.Financial.Common.IExit
     {
         /// <summary>

@@ -30,8 +30,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
 
         private void InitUiData()
         {
-            ImageComboBoxEditHelper.BindData(imgcboOrgForm, "007", ComboSelectIndex.FIRST);
-            ImageComboBoxEditHelper.BindData(imgcboPurMet, "009", ComboSelectIndex.FIRST);
+            ImageComboBoxEditHelper.BindData(imgcboOrgForm, "007", 0);
+            ImageComboBoxEditHelper.BindData(imgcboPurMet, "009", 0);
         }
 
         #endregion

@@ -9,13 +9,10 @@ using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm;
-using ZENROVIA.Financial.UserControls.PurchasePlanWF;
-using ZENROVIA.Financial.Forms.SysInit;
 using ZENROVIA.Financial.UserControls.IndicatorManage;
 using DevExpress.XtraEditors;
-using ZENROVIA.Financial.Forms.PP;
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
     /// <summary>

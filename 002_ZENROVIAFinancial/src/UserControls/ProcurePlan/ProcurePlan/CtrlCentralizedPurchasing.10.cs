@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover.Forms.MessageBox;
@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
-    [ToolboxItem(false)]
     public partial class CtrlCentralizedPurchasing : UserControl, IExit
     {
     }

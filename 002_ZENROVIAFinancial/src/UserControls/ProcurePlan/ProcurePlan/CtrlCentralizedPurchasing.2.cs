@@ -16,7 +16,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     /// <summary>
     /// 集中采购计划
     /// </summary>
-    [ToolboxItem(false)]
     public partial class CtrlCentralizedPurchasing : UserControl, IExit
     {
 
@@ -770,10 +769,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 _controlPointBaseDataList = new List<BaseDataModel>();
             else
             {
-                // Duplicates are kept out by BaseValue, so calling this twice with the same id
+                // Duplicates are kept out by BaseDataId, so calling this twice with the same id
                 // adds the entry only once. Ids with no stored record are skipped. When the list
                 // is null it is only created, and this call adds nothing.
-                if (_controlPointBaseDataList.Find(m => m.BaseValue.Equals(pBaseDataId)) == null)
+                if (_controlPointBaseDataList.Find(m => m.BaseDataId.Equals(pBaseDataId)) == null)
                 {
                     BaseDataModel baseDataModel = baseDataBll.SelectOneByPrimary(pBaseDataId);
                     if (baseDataModel != null)

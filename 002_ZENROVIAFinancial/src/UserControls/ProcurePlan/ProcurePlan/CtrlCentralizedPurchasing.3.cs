@@ -11,7 +11,7 @@ using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Plover.Forms;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Properties;
 using MessageBox = ZENROVIA.Plover.Forms.MessageBox;
 
@@ -32,7 +32,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 if (pControl is ImageComboBoxEdit)
                 {
-                    List<BaseDataModel> models = _controlPointBaseDataList.FindAll(x => x.DefTypeCode.Equals(pBaseDataType));
+                    List<BaseDataModel> models = _controlPointBaseDataList.FindAll(x => x.BaseDataTypeId.Equals(pBaseDataType));
                     if (models != null && models.Count > 0)
                     {
                         ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, models, pDefoultWord);

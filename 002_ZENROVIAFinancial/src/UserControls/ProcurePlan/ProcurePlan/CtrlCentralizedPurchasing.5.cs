@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
@@ -519,14 +519,14 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         //设置配置项采购数量的值
                         Double isPerItemNum = 0;
                         //validate config rows
-                        if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && this._ctrlPurItemConfigInfo != null && !this._ctrlPurItemConfigInfo.CheckAll(out isAllSubNum, out isPerItemNum))
+                        if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && this._ctrlPurItemConfigInfo != null && !this._ctrlPurItemConfigInfo.CheckAll(ref isAllSubNum, ref isPerItemNum))
                         {
                             isHasError = true;
                             return;
                         }
                         //判断班子决策准备数是否大于批量集中采购
                         //判断班子决策准备数
-                        if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && !this._ctrlBudgetInfo.CheckAll(out isAllSubNum, isPerItemNum))
+                        if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && !this._ctrlBudgetInfo.CheckAll(ref isAllSubNum, isPerItemNum))
                         {
                             isHasError = true;
                             return;
@@ -592,14 +592,14 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     //设置配置项采购数量的值
                     Double isPerItemNum = 0;
                     //validate config rows
-                    if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && this._ctrlPurItemConfigInfo != null && !this._ctrlPurItemConfigInfo.CheckAll(out isAllSubNum, out isPerItemNum))
+                    if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && this._ctrlPurItemConfigInfo != null && !this._ctrlPurItemConfigInfo.CheckAll(ref isAllSubNum, ref isPerItemNum))
                     {
                         isHasError = true;
                         return;
                     }
                     //判断班子决策准备数是否大于批量集中采购
                     //判断班子决策准备数
-                    if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && !this._ctrlBudgetInfo.CheckAll(out isAllSubNum, isPerItemNum))
+                    if (this._purPlanTypeEnum == PurPlanTypeEnum.BatchCentralized && !this._ctrlBudgetInfo.CheckAll(ref isAllSubNum, isPerItemNum))
                     {
                         isHasError = true;
                         return;

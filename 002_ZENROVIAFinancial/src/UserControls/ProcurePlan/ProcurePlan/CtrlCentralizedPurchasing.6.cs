@@ -11,10 +11,7 @@ using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.UserControls.ProcurePlan.Template;
-using Plover.Handler.Exception;
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Plover.CommonAttrDefined;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
 using FarPoint.Win.Spread.CellType;
 using ZENROVIA.Plover;
@@ -23,7 +20,6 @@ using static ZENROVIA.Comm.SysEnum;
 // ReSharper disable once CheckNamespace
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
-    [ToolboxItem(false)]
     public partial class CtrlCentralizedPurchasing : UserControl, IExit
     {
         /// <summary>
@@ -523,12 +519,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 imgboIsStuOrReg.Location = new Point(225, 98);
                 labelControl16.Location = new Point(324, 101);
 
-                imgboIsStuOrReg.Value = true;
+                imgboIsStuOrReg.EditValue = true;
             }
             else
             {
                 gcIsStuOrReg.Visible = false;
-                imgboIsStuOrReg.Value = false;
+                imgboIsStuOrReg.EditValue = false;
             }
         }
 

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Plover.definition;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.ProcurePlan;
 using ZENROVIA.Financial.UserControls.ProcurePlan.Template;
@@ -75,7 +74,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         #region 界面控件
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider dxErrorCheck;
         private System.Windows.Forms.TableLayoutPanel tblContener;
         private DevExpress.XtraEditors.GroupControl gpcAudit;

@@ -1,19 +1,12 @@
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Excepts;
 using ZENROVIA.Financial.Forms;
-using ZENROVIA.Financial.Forms.Budget;
 using ZENROVIA.Financial.Forms.Common;
-using ZENROVIA.Financial.Forms.UpdateMsg;
 using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Model.Common;
-using ZENROVIA.Financial.Model.Interface;
-using ZENROVIA.Financial.Model.ReqModel;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Financial.UserControls.Payment.Payment;
-using ZENROVIA.Plover.Extension;
 using ZENROVIA.Plover.Forms.MessageBox;
 using System;
 using System.Collections.Generic;
@@ -23,11 +16,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using ZENROVIA.Financial.Forms.Oa;
-using ZENROVIA.Financial.Forms.PurOrder;
-using ZENROVIA.Financial.UserControls.ProcurePlan.PurchTakeGood;
-using ZENROVIA.Financial.Utils;
-using GALLAREN.Financial.BLL.Transact;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
@@ -579,7 +567,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 _purchasePlanBll.BudgetPurPlanList = _ctrlBudgetInfo.BudgetPurplanList;
                 _purchasePlanBll.PurchasePlanTotalAmount = _ctrlBudgetInfo.TotalAmount;
-                _purchasePlanBll.PurchasePlan.IsOverBudget = _ctrlBudgetInfo.IsOverBudget.ToInt().ToString();
+                _purchasePlanBll.PurchasePlan.IsOverBudget = _ctrlBudgetInfo.IsOverBudget.GetHashCode().ToString();
             }
         }
 
@@ -669,8 +657,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             pList.Add(new PurchasePlanItemModel
                             {
                                 PurItemCode = tModel.PurItemCode,
-                                PurPlanItemId = Guid.NewGuid().ToString("N"),
-                                Version = tModel.Version
+                                PurchasePlanItemId = Guid.NewGuid().ToString("N"),
+                                PurItemVersion = tModel.Version
                             }));
                     }
                     _curPurchaseItemsModelList = pList;

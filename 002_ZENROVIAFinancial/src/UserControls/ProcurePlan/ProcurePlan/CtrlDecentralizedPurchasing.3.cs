@@ -10,19 +10,13 @@ using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Forms.ProcurePlan;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.UserControls.BaseDataManage;
-using ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan.Plugin;
 using Microsoft.Office.Interop.Excel;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using LinqModel = ZENROVIA.Financial.Model;     // Linq模型命名空间
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Financial.Model.LinqModel;
 using ZENROVIA.Comm;
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Financial.Forms.Procure;
 using ZENROVIA.Financial.UserControls.ProcurePlan.Approval;
-using DevExpress.XtraLayout.Utils;
-using ZENROVIA.Financial.Bll.LinqBll;
-using ZENROVIA.Financial.UserControls.ProcurePlan.Approval.Plugin;
 using ZENROVIA.Financial.Properties;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
@@ -179,7 +173,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             // Enabling every control first means the fields below must be re-locked afterwards.
             // They stay read-only even in edit mode.
-            ResetFormControls.SetControlEnabledOrVisible(this, true);
+            ResetFormControls.SetControlEnabledOrVisible(this, true, true);
 
             this.txtPurTotalAmountAudit.Properties.ReadOnly = true;
             this.txtPurUnitName.Properties.ReadOnly = true;
@@ -533,11 +527,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // which screen shows the earlier application.
                 if (model.CompileType == PurPlanApplyEditTypeEnum.CentralizedApply.GetHashCode().ToString())
                 {
-                    ctrl = new CtrlCentralizedPurchasing(OperEnum.Look, model.PurchasePlanId);
+                    ctrl = new CtrlCentralizedPurchasing(OperEnum.Look, model.PurchasePlanId, null, false, null);
                 }
                 else
                 {
-                    ctrl = new CtrlDecentralizedPurchasing(PurPlanTypeEnum.GeneralApply, OperEnum.Look, model.PurchasePlanId, null);
+                    ctrl = new CtrlDecentralizedPurchasing(PurPlanTypeEnum.GeneralApply, OperEnum.Look, model.PurchasePlanId, null, false, false, null);
                 }
                 ctrl.Dock = DockStyle.Fill;
                 // This control is hidden while the child is shown in the same parent, and becomes
@@ -612,7 +606,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (imgcboOrgForms.SelectedIndex == 1)
             { 
                 ((ImageComboBoxItemCollection)imgcboSuggestPurForms.Properties.Items).Clear();
-                ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009");
+                ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009", -1);
                 ImageComboBoxEditHelper.RemoveImageComboBoxItemByValue(imgcboSuggestPurForms, "cgfs006");
                 ImageComboBoxEditHelper.RemoveImageComboBoxItemByValue(imgcboSuggestPurForms, "cgfs006001");
                 ImageComboBoxEditHelper.RemoveImageComboBoxItemByValue(imgcboSuggestPurForms, "cgfs007");
@@ -620,7 +614,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             else
             {
                 ((ImageComboBoxItemCollection)imgcboSuggestPurForms.Properties.Items).Clear();
-                ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009");  
+                ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009", -1);  
             }
             
             //clear

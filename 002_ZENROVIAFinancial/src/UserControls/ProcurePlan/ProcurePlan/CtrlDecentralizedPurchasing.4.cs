@@ -6,17 +6,14 @@ using ZENROVIA.Plover.Forms.MessageBox;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Plover.Utility;
 using DevExpress.XtraGrid.Views.Grid;
-using ZENROVIA.Plover.Forms.TreeViewAdv;
 using DevExpress.Data;
-using ZENROVIA.UserControls.TreeListView;
 using FarPoint.Win.Spread.CellType;
 using ZENROVIA.Financial.ImpExp;
 using FarPoint.Win.Spread;
@@ -24,7 +21,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.Record;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Utility;
 using System.Linq;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan

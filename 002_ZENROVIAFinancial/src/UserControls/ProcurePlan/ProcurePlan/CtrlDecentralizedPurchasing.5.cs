@@ -5,16 +5,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     using System.ComponentModel;
     using System.Windows.Forms;
     using ZENROVIA.Comm;
-    using ZENROVIA.Comm.SysEnum;
-    using ZENROVIA.Financial.BLL;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Common;
     using ZENROVIA.Financial.Model;
-    using ZENROVIA.Financial.UserControls.Purchase.Purchase;
-    using Plover.Dal;
-    using Plover.Log;
     #endregion
 
-    [ToolboxItem(false)]
     public partial class CtrlDecentralizedPurchasing : UserControl, IExit
     {
         private sealed class PlanItemBuilder

@@ -4,12 +4,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     using System.Drawing;
     using System.Windows.Forms;
     using DevExpress.Utils;
-    using DevExpress.Utils.Drawing;
-    using DevExpress.Utils.Frames;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraEditors.Registrator;
     using DevExpress.XtraEditors.Repository;
 
     public partial class CtrlDecentralizedPurchasing : UserControl, ZENROVIA.Financial.Common.IExit

@@ -11,12 +11,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     using ZENROVIA.Comm;
     using ZENROVIA.Financial.Model;
     using ZENROVIA.Financial.Bll;
-    using ZENROVIA.Comm.SysCommon;
     using ZENROVIA.Financial.ImpExp;
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.UserControls.ProcurePlan.Template;
-    using ZENROVIA.Comm.Ui.CompSearch;
-    using ZENROVIA.Financial.Common.Core;
     using ZENROVIA.Financial.Forms.ProcurePlan;
     using ZENROVIA.Financial.Forms.Common;
 

@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using ZENROVIA.Financial.UserControls.ProcurePlan.Common;
-using ZENROVIA.Comm.Model;
 using System.Drawing;
 using ZENROVIA.Financial.UserControls.BaseDataManage;
 using ZENROVIA.Plover.Forms.MessageBox;
@@ -58,10 +56,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // centralized one.
                 if (dr["COMPILE_TYPE"].ToString() == "2")
                 {
-                    ctrl = new CtrlDecentralizedPurchasing(plantype, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null);
+                    ctrl = new CtrlDecentralizedPurchasing(plantype, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null, false, false, null);
                 }
                 else {
-                    ctrl = new CtrlCentralizedPurchasing(plantype, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null);
+                    ctrl = new CtrlCentralizedPurchasing(plantype, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null, false, null, false, false, null);
                 }
                   
                 ctrl.Dock = DockStyle.Fill;
@@ -86,7 +84,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         return;
                     }
 
-                    ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(Comm.SysEnum.PurPlanTypeEnum.New, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null);
+                    ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(Comm.SysEnum.PurPlanTypeEnum.New, Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null, false, false, null);
                     ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
                     ctrlDecentralizedPurchasing.Disposed += new EventHandler(this.CtrlPlanComplexQuery_Disposed);
                     this.Parent.Controls.Add(ctrlDecentralizedPurchasing);
@@ -97,7 +95,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     {
                         return;
                     }
-                    ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null);
+                    ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(Comm.SysEnum.OperEnum.FUZHI_VIEW, purchase_plan_id, null, false, null);
                     ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
                     ctrlCentralizedPurchasing.Disposed += new EventHandler(this.CtrlPlanComplexQuery_Disposed);
                     this.Parent.Controls.Add(ctrlCentralizedPurchasing);

@@ -81,11 +81,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 Control ctrlResult = null; 
                 SysEnum.PurPlanTypeEnum purType = _isAddition ? SysEnum.PurPlanTypeEnum.Subtraction : SysEnum.PurPlanTypeEnum.Normal;
                 if (dr["COMPILE_TYPE"].ToString() == "2")
-                    ctrlResult = new CtrlDecentralizedPurchasing(true, 2, purType, SysEnum.OperEnum.查看, purchasePlanID);
+                    ctrlResult = new CtrlDecentralizedPurchasing(true, 2, purType, SysEnum.OperEnum.查看, purchasePlanID, null, false, false, null);
                 else
                 {
                     ctrlResult = new CtrlCentralizedPurchasing(true, 2, purType, SysEnum.OperEnum.查看, purchasePlanID, null,
-                                                               false);
+                                                               false, null, false, false, null);
                 }
                 ctrlResult.Dock = DockStyle.Fill;
                 ctrlResult.Disposed += CtrlPlanComplexQuery_Disposed;
@@ -103,7 +103,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     // Only one non-supplement detail view of each kind may be open at a time. The
                     // field is cleared in CtrlPlanComplexQuery_Disposed.
                     if (ctrlDecentralizedPurchasing != null) return;
-                    ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 2, SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.查看, purchasePlanID);
+                    ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 2, SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.查看, purchasePlanID, null, false, false, null);
                     ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
                     ctrlDecentralizedPurchasing.Disposed += CtrlPlanComplexQuery_Disposed;
                     Parent.Controls.Add(ctrlDecentralizedPurchasing);
@@ -112,7 +112,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 {
                     if (ctrlCentralizedPurchasing != null) return;
                     ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, 2, SysEnum.OperEnum.查看, purchasePlanID, null,
-                                                                              false);
+                                                                              false, null);
                     ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
                     ctrlCentralizedPurchasing.Disposed += CtrlPlanComplexQuery_Disposed;
                     Parent.Controls.Add(ctrlCentralizedPurchasing);
@@ -518,7 +518,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// </summary>
         private void view_Click(object sender, EventArgs e)
         {
-            this.DoAction(() =>
+            SingleMethodHelper.DoAction(this, () =>
             {
                 ClickViewDetailInfo(gridView1.FocusedRowHandle);
             });
@@ -540,7 +540,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            this.DoAction(() =>
+            SingleMethodHelper.DoAction(this, () =>
             {
                 MouseEventArgs eme = e as MouseEventArgs;
                 if (eme == null) return;
@@ -731,7 +731,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         private void btnViewAddList_Click(object sender, EventArgs e)
         {
-            this.DoAction(() =>
+            SingleMethodHelper.DoAction(this, () =>
             {
                 DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
                 if (dr == null)
@@ -752,11 +752,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     string purchasePlanID = dr["PURCHASE_PLAN_ID"].ToString();
                     UserControl ctrlResult = null;
                     if (dr["COMPILE_TYPE"].ToString() == "2")
-                        ctrlResult = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.查看, purchasePlanID);
+                        ctrlResult = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.查看, purchasePlanID, null, false, false, null);
                     else
                     {
                         ctrlResult = new CtrlCentralizedPurchasing(SysEnum.OperEnum.查看, purchasePlanID, null,
-                                                                   false);
+                                                                   false, null);
                     }
                     if (ctrlResult != null)
                     {

@@ -16,7 +16,6 @@ using ZENROVIA.Financial.Model;
 using DevExpress.XtraEditors.Controls;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Financial.Forms.Contract;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
@@ -96,7 +95,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 ctrl = new Approval.CtrlApplyEdit(SysEnum.ApplyTypeEnum.常规申请,
                                                                        SysEnum.OperEnum.编辑,
                                                                        dr["ID"].ToString(),
-                                                                       purchasePlanId);
+                                                                       purchasePlanId, _isManagerEdit, false);
                 ctrl.Dock = DockStyle.Fill;
                 ctrl.Disposed += Ctrl_Disposed;
                 this.Parent.Controls.Add(ctrl);
@@ -108,7 +107,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 ctrl = new Approval.CtrlApplyEdit(SysEnum.ApplyTypeEnum.变更申请,
                                                                        SysEnum.OperEnum.编辑,
                                                                        dr["ID"].ToString(),
-                                                                       purchasePlanId);
+                                                                       purchasePlanId, _isManagerEdit, false);
                 ctrl.Dock = DockStyle.Fill;
                 ctrl.Disposed += Ctrl_Disposed;
                 this.Parent.Controls.Add(ctrl);
@@ -877,6 +876,23 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         private void btnImportChange_Click(object sender, EventArgs e)
         {
+            SingleMethodHelper.DoAction(this, (() =>
+                {
+                    var form = new FrmSelPlanListToImportChange();
+                    if (DialogResult.OK == form.ShowDialog())
+                    {
+                        string planId = form.SelDataRow["PURCHASE_PLAN_ID"].ToString();
+                        bool isRepay = form.SelDataRow["IS_REPAY"].ToString() != "0";
+                        UserControl ctrl = new Approval.CtrlApplyEdit(SysEnum.ApplyTypeEnum.变更申请,
+                                                                   SysEnum.OperEnum.新增,
+                                                                   "NEW",
+                                                                    planId, _isManagerEdit, isRepay);
+                        ctrl.Disposed += Ctrl_Disposed;
+                        ctrl.Dock = DockStyle.Fill;
+                        this.Parent.Controls.Add(ctrl);
+                        this.Visible = false;
+                    }
+                }));
         }
 
         //  当在批量申请中取消批量条件时，相关的属性

@@ -60,11 +60,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // centralized one.
                 if (row["COMPILE_TYPE"].ToString() == "2")
                 {
-                    nControl = new CtrlDecentralizedPurchasing(true, 1, purPlanType, SysEnum.OperEnum.View, id, null, false, false);
+                    nControl = new CtrlDecentralizedPurchasing(true, 1, purPlanType, SysEnum.OperEnum.View, id, null, false, false, null);
                 }
                 else
                 {
-                    nControl = new CtrlCentralizedPurchasing(true, 1, purPlanType, SysEnum.OperEnum.View, id, null, false, null, false, false);
+                    nControl = new CtrlCentralizedPurchasing(true, 1, purPlanType, SysEnum.OperEnum.View, id, null, false, null, false, false, null);
                 }
                 nControl.Dock = DockStyle.Fill;
                 nControl.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
@@ -91,7 +91,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
                         if (ctrlDecentralizedPurchasing == null)
                         {
-                            ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 1, SysEnum.PurPlanTypeEnum.plan, SysEnum.OperEnum.View, id, null, false, false);
+                            ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 1, SysEnum.PurPlanTypeEnum.plan, SysEnum.OperEnum.View, id, null, false, false, null);
                             ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
                             ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
                             Parent.Controls.Add(ctrlDecentralizedPurchasing);

@@ -123,7 +123,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         // one above.
                         if (ctrlCentralizedPurchasing != null)
                             return;
-                        ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, OperEnum.查看, sPurchasePlanId);
+                        ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, OperEnum.查看, sPurchasePlanId, null, false, null);
                         ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
                         ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
                         this.Parent.Controls.Add(ctrlCentralizedPurchasing);
@@ -756,7 +756,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 TempBudgetPurPlanData item = new TempBudgetPurPlanData();
                 imp = new TempBudgetPurPlanImp(ZENROVIA.Financial.Common.SysParam.CurrentPurchaseUnit);
                 imp.ImpExpTypeEnum = ImpExpType.临时预算快速导出;
-                if (imp.Import(openFileDialog.FileName, ref item))
+                if (imp.Import(openFileDialog.FileName, out item))
                 {
                     SysMessageBox.ShowInformation(this, Resources.SYS_IMPORT_SUCCESS);
                 }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Interface;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Properties;
@@ -20,6 +19,62 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
     public partial class CtrlPlanWaitReported : UserControl
     {
+        #region 字段
+
+        //0 采购单位（重新编辑），1 主管单位（退回审核）
+        private int role = 0;
+        //是否为追加采购
+        private bool _isAddition = false;
+        //学校 or 科研院所
+        private bool _isStuOrReg = false;
+
+        private PurchasePlanBll _purchasePlanBll = new PurchasePlanBll();
+        private PurchasePlanBll _purchasePlanBllO = new PurchasePlanBll();
+        //生成订单列表、待上报列表的查询条件
+        private PurchasePlanModel _purchasePlanModel = new PurchasePlanModel();
+        private PurchasePlanModel _purchasePlanModelO = new PurchasePlanModel();
+        private GatPurPlanModel _gatPurPlanModel = new GatPurPlanModel();
+
+        private DevGridHeaderCheck _devGridHeaderCheck = null;
+        private DevGridHeaderCheck _devGridHeaderCheckO = null;
+        private DevGridHeaderCheck _devGridHeaderCheckC = null;
+
+        private List<DataRow> waitReportedList = null;
+        private List<DataRow> waitReportedListO = null;
+        private List<DataRow> waitReportedListC = null;
+
+        private ProcurePlanStateEnum _procurePlanStateEnum;
+        private ProcurePlanOperEnum _procurePlanOperEnum;
+
+        #endregion
+
+        #region 构造函数
+
+        /// <summary>
+        /// INIT
+        /// </summary>
+        public CtrlPlanWaitReported()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// INIT
+        /// </summary>
+        /// <param name="pPrams">Role（必有）、isAddition、isStuOrReg</param>
+        public CtrlPlanWaitReported(Dictionary<string, string> pPrams)
+        {
+            InitializeComponent();
+
+            role = int.Parse(pPrams["Role"]);
+            _isAddition = pPrams.ContainsKey("isAddition") && pPrams["isAddition"] == "1";
+            _isStuOrReg = pPrams.ContainsKey("isStuOrReg") && pPrams["isStuOrReg"] == "1";
+
+            btnListUpdateO.Text = role == 1 ? "退回审核" : "重新编辑";
+        }
+
+        #endregion
+
         /// <summary>
         /// 退回
         /// </summary>
@@ -374,7 +429,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 _purchasePlanModelO.PurItemName = PurItemName;
                 _purchasePlanModelO.IsImpResEqu = _isStuOrReg ? "1" : "0";
                 // Role 1 passes "2" to the query and every other role passes "1".
-                DataTable dtAll = _purchasePlanBllO.GetAllPurchasePlanByCondition(_purchasePlanModelO, PurStartDate, PurEndDate, role == 1 ? "2" : "1", SysParam.CurrentPurchaseUnit);
+                DataTable dtAll = _purchasePlanBllO.GetAllPurchasePlanByCondition(_purchasePlanModelO, PurStartDate, PurEndDate, role == 1 ? "2" : "1", SysParam.CurrentPurchaseUnit, null, null);
                 // IS_PASS filtering: first-level managers keep only rows equal to "1", other
                 // first-level users keep only rows not equal to "1", and units below first level
                 // drop rows equal to "0".
@@ -860,6 +915,196 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             }
 
         }
+        #endregion
+
+        #region 初始化、查看、订单
+
+        /// <summary>
+        /// 待上报列表查询条件控件、各列表列格式
+        /// </summary>
+        private void SelectConditonControlsBindDataO()
+        {
+            Dictionary<string, string> dirReportType = new Dictionary<string, string>();
+            dirReportType.Add("0", "季报");
+            dirReportType.Add("1", "月报");
+            REPORT_TYPE.DisplayFormat.Format = new SysFormat(dirReportType);
+            ORG_FORMO.DisplayFormat.Format = ORG_FORM.DisplayFormat.Format = ORG_FORMC.DisplayFormat.Format = new SysFormat("007");
+            PUR_FORMO.DisplayFormat.Format = PUR_FORM.DisplayFormat.Format = new SysFormat("008");
+            PUR_METO.DisplayFormat.Format = PUR_MET.DisplayFormat.Format = PUR_METC.DisplayFormat.Format = new SysFormat("009");
+            SysFormat.SetFormatMoney(PURCHASE_TOTAL_AMOUNTO);
+            SysFormat.SetFormatMoney(PURCHASE_TOTAL_AMOUNT);
+            SysFormat.SetFormatMoney(PURCHASE_TOTAL_AMOUNTC);
+            SysFormat.SetFormatYearMonth(PLAN_PURCHASE_TIME);
+            SysFormat.SetFormatYearMonth(PLAN_PURCHASE_TIMEC);
+            SysFormat.SetFormatYearMonthDay(COMPILE_TIMEO);
+            SysFormat.SetFormatYearMonthDay(COMPILE_TIME);
+            SysFormat.SetFormatYearMonthDay(COMPILE_TIMEC);
+            SysFormat.SetFormatYearMonth(detPlanPurchaseTime1);
+            SysFormat.SetFormatYearMonth(detPlanPurchaseTime);
+            SysFormat.SetFormatYearMonth(detPlanPurchaseTimeC);
+        }
+
+        /// <summary>
+        /// 各列表的查询条件与表头复选框
+        /// </summary>
+        private void InitO()
+        {
+            //待上报：审核通过（一级单位编制完成）的采购申请
+            _purchasePlanModelO.PurPlanState = ((int)ProcurePlanStateEnum.Passed).ToString();
+            //生成订单：上报到本单位的采购申请与汇总采购申请
+            _purchasePlanModel.PurPlanState = ((int)ProcurePlanStateEnum.Passed).ToString();
+            _purchasePlanModel.CurAccUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;
+            _gatPurPlanModel.PurPlanState = ((int)ProcurePlanStateEnum.Passed).ToString();
+            _gatPurPlanModel.PurUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;
+
+            _devGridHeaderCheckO = new DevGridHeaderCheck(gdcPlanWaitReportedO);
+            _devGridHeaderCheck = new DevGridHeaderCheck(gpcPlanWaitReported);
+            _devGridHeaderCheckC = new DevGridHeaderCheck(gdcPlanWaitReportedC);
+        }
+
+        /// <summary>
+        /// 查看采购申请（汇总采购申请）明细
+        /// </summary>
+        private void ViewPurPlan(DataRow pRow)
+        {
+            if (pRow == null)
+                return;
+
+            string purchasePlanId = pRow["PURCHASE_PLAN_ID"].ToString();
+            UserControl ctrl = null;
+            if (pRow.Table.Columns.Contains("STATE") && pRow["STATE"].ToString() == "2")
+            {
+                ctrl = new Ministrys.CtrlCollectPlanBaseInfo(SysEnum.OperEnum.View, purchasePlanId);
+            }
+            else if (pRow["COMPILE_TYPE"].ToString() == "2")
+            {
+                ctrl = new CtrlDecentralizedPurchasing(_isAddition ? SysEnum.PurPlanTypeEnum.Addition : SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.View, purchasePlanId, null, false, false, null);
+            }
+            else
+            {
+                ctrl = new CtrlCentralizedPurchasing(SysEnum.OperEnum.View, purchasePlanId, null, false, null);
+            }
+            ctrl.Dock = DockStyle.Fill;
+            ctrl.Disposed += new EventHandler(ViewCtrl_Disposed);
+            this.Parent.Controls.Add(ctrl);
+            this.Visible = false;
+        }
+
+        private void ViewCtrl_Disposed(object sender, EventArgs e)
+        {
+            this.Visible = true;
+        }
+
+        private void ClickViewDetailInfo(int pRowHandle)
+        {
+            ViewPurPlan(gdvPurPlanList.GetDataRow(pRowHandle));
+        }
+
+        private void ClickViewDetailInfoO(int pRowHandle)
+        {
+            ViewPurPlan(gdvPurPlanListO.GetDataRow(pRowHandle));
+        }
+
+        private void ClickViewDetailInfoC(int pRowHandle)
+        {
+            ViewPurPlan(gdvPurPlanListC.GetDataRow(pRowHandle));
+        }
+
+        /// <summary>
+        /// 查询已变更（公开招标失败变更采购方式）的采购申请
+        /// </summary>
+        private void SearchModeChangeData()
+        {
+            PurchasePlanModel model = new PurchasePlanModel();
+            model.CurAccUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;
+            model.UnitName = txtReportUnitNameC.Text.Trim();
+            DateTime? startDate = null;
+            DateTime? endDate = null;
+            if (!string.IsNullOrEmpty(detPlanPurchaseTimeC.Text))
+            {
+                startDate = DateTime.Parse(detPlanPurchaseTimeC.DateTime.Date.ToString("yyyy/M/1"));
+                endDate = DateTime.Parse(detPlanPurchaseTimeC.DateTime.Date.AddMonths(1).ToString("yyyy/M/1"));
+            }
+            try
+            {
+                DataTable dt = _purchasePlanBll.GetModeChangePurchasePlans(model, buttonEditPurItemC.Text.Trim(), startDate, endDate);
+                dt.Columns.Add(new DataColumn("_chk", typeof(bool)));
+                PurPlanListCheckBoxC.FieldName = "_chk";
+                gdcPlanWaitReportedC.DataSource = dt;
+            }
+            catch (Exception)
+            {
+                SysMessageBox.ShowInformation(this, "查询失败！");
+            }
+            gdvPurPlanListC.BestFitColumns();
+        }
+
+        /// <summary>
+        /// 生成订货单：选中的采购申请（汇总采购申请）生成一张订单，报送上级单位
+        /// </summary>
+        private void SetPurchaseOrder(List<DataRow> pRowList, SysEnum.PurOrdersType pPurOrdersType)
+        {
+            DialogResult dr = SysMessageBox.ShowQuestion(this, "确定要将选中的采购申请生成订单吗？");
+            if (dr != DialogResult.Yes)
+                return;
+
+            PurchaseUnitModel unit = SysParam.CurrentPurchaseUnit;
+            DataTable tbPlan = pRowList[0].Table.Clone();
+            foreach (DataRow row in pRowList)
+            {
+                tbPlan.ImportRow(row);
+            }
+            //单项采购申请的行没有STATE列时，视为单项采购申请
+            if (!tbPlan.Columns.Contains("STATE"))
+            {
+                tbPlan.Columns.Add(new DataColumn("STATE", typeof(string)) { DefaultValue = "1" });
+                foreach (DataRow row in tbPlan.Rows)
+                {
+                    row["STATE"] = "1";
+                }
+            }
+
+            PurchaseOrdersModel order = new PurchaseOrdersModel();
+            order.PurOrdersId = Guid.NewGuid().ToString("N");
+            order.PurOrdersCode = PurchaseOrderCode.OrderCodeByPurPlanManager(DateTime.Now.ToString("yyyyMMdd"));
+            order.PurUnitId = unit.PurUnitId;
+            order.UnitName = unit.UnitName;
+            order.ReportTime = DateTime.Now;
+            order.ReportUnitId = unit.PurUnitId;
+            order.ReceiveUnitId = string.IsNullOrEmpty(unit.ParentUnitId) ? unit.PurUnitId : unit.ParentUnitId;
+            order.OperatorId = SysParam.CurrentUser.OperatorCode;
+            order.TotalCount = tbPlan.Rows.Count;
+            order.UntreatedCount = tbPlan.Rows.Count;
+            order.PurOrdersType = ((int)pPurOrdersType).ToString();
+            order.OrderType = _isAddition ? "1" : "0";
+
+            bool result = false;
+            try
+            {
+                result = new PurchaseOrdersBll().InsertPurchaseOrders(order, tbPlan, null, null, null, null, null, null, null, null,
+                    ProcurePlanStateEnum.Passed, UnitGrade.IsGradeOneManagerOrSh(), ProcurePlanOperEnum.Report, unit.PurUnitId, role);
+            }
+            catch (Exception)
+            {
+                result = false;
+            }
+
+            if (!result)
+            {
+                SysMessageBox.ShowInformation(this, "生成订单失败！");
+                return;
+            }
+            SysMessageBox.ShowInformation(this, "生成订单成功！订单编号：" + order.PurOrdersCode);
+            if (pPurOrdersType == SysEnum.PurOrdersType.MaintainOrder)
+            {
+                SearchModeChangeData();
+            }
+            else
+            {
+                btnSearch_Click(null, null);
+            }
+        }
+
         #endregion
     }
 }

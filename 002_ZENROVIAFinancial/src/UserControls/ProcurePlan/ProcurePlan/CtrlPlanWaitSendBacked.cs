@@ -299,11 +299,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // centralized view. Both open read-only, in browse mode.
                 if (selectDr["COMPILE_TYPE"].ToString() == "2")
                 {
-                    control = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.Browse, selectDr["PURCHASE_PLAN_ID"].ToString(), null, false, false);
+                    control = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.Browse, selectDr["PURCHASE_PLAN_ID"].ToString(), null, false, false, null);
                 }
                 else   //采集编制 或 网络编制
                 {                  
-                    control = new CtrlCentralizedPurchasing(SysEnum.OperEnum.Browse, selectDr["PURCHASE_PLAN_ID"].ToString());
+                    control = new CtrlCentralizedPurchasing(SysEnum.OperEnum.Browse, selectDr["PURCHASE_PLAN_ID"].ToString(), null, false, null);
                 }
                 // The detail control fills the parent while this control is hidden. The Disposed
                 // handler shows this control again when the detail closes.
@@ -404,6 +404,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 this.SetMoneyUnit();
                 this.SetDisplayMode();
+                _devGridHeaderCheck = new DevGridHeaderCheck(gdcPurPlanList);
                 this.SelectPurPlanListByCondition();
             }
         }

@@ -1,6 +1,6 @@
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Bll;
     using ZENROVIA.Financial.Model;
     using ZENROVIA.Plover.Forms.MessageBox;

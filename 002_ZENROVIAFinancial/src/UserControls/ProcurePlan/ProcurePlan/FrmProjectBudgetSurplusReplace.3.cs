@@ -6,7 +6,7 @@ using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {

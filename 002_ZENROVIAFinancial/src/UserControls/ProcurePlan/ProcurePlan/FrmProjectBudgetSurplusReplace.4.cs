@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Forms;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Model;

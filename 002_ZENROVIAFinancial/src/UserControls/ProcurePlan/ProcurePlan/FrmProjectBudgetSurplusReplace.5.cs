@@ -4,26 +4,20 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZENROVIA.Plover.Winform;
 using ZENROVIA.Financial.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
 using System.Data.SqlClient;
-using ZENROVIA.Financial.BaseDALFactory;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Plover.Forms.MessageBox;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Views.Base;
 using ZENROVIA.Comm;
 using DevExpress.XtraGrid.Columns;
-using ZENROVIA.Financial.Bll.BizProcess;
-using ZENROVIA.Financial.UserControls.BudgetManage.BudgetInputBill;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using ZENROVIA.Financial.Bll.BaseData;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {

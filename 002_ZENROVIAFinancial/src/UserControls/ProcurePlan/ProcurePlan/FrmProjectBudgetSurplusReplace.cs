@@ -7,18 +7,9 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
-using ZENROVIA.Financial.UserControls.CommUserCon;
-using ZENROVIA.Financial.UserControls.BaseDataManage.PublicQuery;
 
 using System.Data.SqlClient;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Financial.UserControls.CommUserCon.Exchange;
-using ZENROVIA.Plover.Tools;
-using ZENROVIA.Comm.Entity;
-using ZENROVIA.Financial.UserControls.CommUserCon.SpreadOper;
-using ZENROVIA.Financial.UserControls.Purchase.Common;
-using ZENROVIA.Financial.UserControls.CommUserCon.BaseDataChoose;
-using ZENROVIA.Financial.ImpExp.ImportAndExport;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Plover;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 

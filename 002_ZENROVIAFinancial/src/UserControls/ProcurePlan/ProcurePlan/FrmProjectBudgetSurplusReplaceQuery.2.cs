@@ -5,11 +5,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using ZENROVIA.Comm;
-    using ZENROVIA.Comm.SysEnum;
+    using static ZENROVIA.Comm.SysEnum;
     using ZENROVIA.Financial.Bll;
     using ZENROVIA.Financial.Common;
     using ZENROVIA.Financial.Model;
-    using ZENROVIA.Financial.ToolForm;
     using ZENROVIA.Financial.UserControls.BaseDataManage.General;
     using System;
     using System.Collections.Generic;
@@ -24,7 +23,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         public Action<string> TotalNumChange = null;
         public Action<TextEdit> SelectBudgetYear = null;
         public Action<TextEdit> GetPurItemCode = null;
-        private IContainer components = null;
         private double _moneySum = 0;
         private bool _showUsableCol = true;
         private bool _isOverBudget = false;
@@ -55,6 +53,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         private List<BudgetPurplanModel> _prePurPlanUsedBudgetList = null;
         private BudgetPurplanBll _budgetPurplanBll = null;
         private BudgetPurplanProjExtBll _budgetPurplanProjExtBll = null;
+        private bool ih, ii, ij;
 
         public bool IsSelectGoods
         {

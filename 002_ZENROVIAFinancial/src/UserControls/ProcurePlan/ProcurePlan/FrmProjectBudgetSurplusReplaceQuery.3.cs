@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.ControlExtend;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using DevExpress.XtraEditors;
@@ -11,15 +10,11 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.UserControls.BaseDataManage.ExpLeaveManage;
 using ZENROVIA.Financial.UserControls.BaseDataManage;
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using ZENROVIA.Financial.UserControls.BaseDataManage.AccountManage;
-using cet = ZENROVIA.Comm.ExtensionsTools.CollectionExtensions;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using ZENROVIA.Plover.Forms.MessageBox;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Forms.Common;
@@ -13,7 +13,6 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.UserControls.IndicatorManage;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.DevXtraExtends.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using ZENROVIA.Basic;
-using ZENROVIA.Financial.BLL;
 using ZENROVIA.Financial.Model;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using ZENROVIA.Financial.UserControls.BaseDataManage.General;
@@ -11,19 +9,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
     public partial class FrmProjectBudgetSurplusReplaceQuery : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Every grid, band, column, repository editor and money field below is null until
-        /// InitializeComponent runs. Code that touches them belongs after this call, for example in
-        /// Load, not in field initializers.
-        /// </summary>
-        public FrmProjectBudgetSurplusReplaceQuery()
-        {
-            // Builds the two banded grids, the money-with-unit total fields, the buttons and the
-            // error provider, and wires their events. Keep it the first statement of the
-            // constructor.
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Upper grid. Its columns are grouped under bands. Fund kind and index file code sit in
         /// separate bands. Usable and planned amounts are split into goods, works and services

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.BaseControl;
-using ZENROVIA.Comm.MessageBox;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.Interface;
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 {
     public partial class FrmTempBudgetReplace : XtraForm

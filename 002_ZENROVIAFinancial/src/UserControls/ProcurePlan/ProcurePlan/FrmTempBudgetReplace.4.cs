@@ -10,7 +10,6 @@ using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.UserControls.BaseDataManage.Budget;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Properties;
 

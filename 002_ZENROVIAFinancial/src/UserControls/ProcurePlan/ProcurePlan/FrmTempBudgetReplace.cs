@@ -22,7 +22,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     /// </summary>
     public partial class FrmTempBudgetReplace : XtraForm
     {
-        private IContainer components = null;
         private double _moneySum = 0;
         private bool _showUsableCol = true;
         private bool _isOverBudget = false;

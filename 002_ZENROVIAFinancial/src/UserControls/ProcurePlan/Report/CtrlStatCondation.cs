@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.BLL;
 using ZENROVIA.Financial.ImpExp;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.Report

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
-using ZENROVIA.Comm.SysEnum;
+using DXErrorProvider = DevExpress.XtraEditors.DXErrorProvider;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Model.Common;
@@ -377,7 +378,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                                 ListTemp.ForEach(
                                     n =>
                                     {
-                                        if (n.FileState != AttachFileState.DataBase)
+                                        if (n.FileState != AttachFileState.OLD)
                                         {
                                             n.FileState = AttachFileState.Edit;
                                         }
@@ -412,7 +413,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                             // from the slot.
                             if (ListTemp != null && ListTemp.Count > 0 && tCtrlTemplateAttach.VisibCount == 1) //附件列表中剔除，同步数据库的，对于新增的，直接在admincontrol上面删除
                             {
-                                List<AttachFileInfo> ListTempDB = ListTemp.FindAll(n => n.FileState == AttachFileState.DataBase);
+                                List<AttachFileInfo> ListTempDB = ListTemp.FindAll(n => n.FileState == AttachFileState.OLD);
                                 if (ListTempDB != null && ListTempDB.Count > 0)
                                 {
                                     AttachFileInfo attachFileInfoModel = null;
@@ -429,7 +430,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                                 ListTemp.ForEach(
                                     n =>
                                     {
-                                        n.FileState = AttachFileState.Deleted;
+                                        n.FileState = AttachFileState.Delete;
                                         tCtrlTemplateAttach.ClearNewItem(n.FileName);
                                     }
                                         );

@@ -15,7 +15,7 @@ using ZENROVIA.Financial.UserControls.BaseDataManage.General;
 using ZENROVIA.Financial.UserControls.IndicatorManage;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Comm;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template

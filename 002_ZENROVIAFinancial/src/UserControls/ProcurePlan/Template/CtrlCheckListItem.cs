@@ -1,7 +1,6 @@
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Comm.SysProperty;
+using static ZENROVIA.Comm.SysEnum;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -7,7 +7,6 @@ using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Model;
-using ZENROVIA.Financial.BLL;
 using ZENROVIA.Financial.ImpExp;
 
 namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template

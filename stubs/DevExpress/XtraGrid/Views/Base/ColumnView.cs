@@ -717,6 +717,11 @@ namespace DevExpress.XtraGrid.Views.Base
             InvalidateView();
         }
 
+        public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
+        {
+            SetColumnError(column, errorText);
+        }
+
         internal string GetColumnError(GridColumn column)
         {
             string text;
