@@ -278,6 +278,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The value, under the name the budget screens use for it.</summary>
+        public object Value
+        {
+            get { return EditValue; }
+            set { EditValue = value; }
+        }
+
         internal override bool TextTypable
         {
             get { return false; }
