@@ -1,5 +1,5 @@
 using System;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm;
 
 namespace ZENROVIA.Financial.Common

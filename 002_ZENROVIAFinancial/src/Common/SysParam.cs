@@ -1,7 +1,7 @@
 using System;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Common
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZENROVIA.Comm;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Plover.Forms.Progress;
-using ZENROVIA.Plover.Logic;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Model;
 
@@ -21,7 +20,6 @@ using System.Runtime.InteropServices;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System.Drawing;
-using ZENROVIA.Plover.IO;
 namespace ZENROVIA.Financial.Common
 {
     /// <summary>
