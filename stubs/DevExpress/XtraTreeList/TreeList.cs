@@ -163,6 +163,8 @@ namespace DevExpress.XtraTreeList
 
         public void ForceInitialize() { }
 
+        public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
+
         /// <summary>Sizes the visible columns to their widest text.</summary>
         public void BestFitColumns()
         {

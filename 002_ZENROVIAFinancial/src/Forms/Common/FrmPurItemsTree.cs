@@ -10,7 +10,6 @@ using ZENROVIA.Financial.UserControls.BaseDataManage.General;
 using DevExpress.XtraEditors;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Plover.Forms.MessageBox;
-using GALLAREN.Financial.BLL;
 using DevExpress.XtraTreeList.Nodes;
 namespace ZENROVIA.Financial.Forms.Common
 {

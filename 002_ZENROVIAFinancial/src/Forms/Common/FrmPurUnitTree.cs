@@ -6,8 +6,7 @@ using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Common;
 using DevExpress.XtraTreeList.Nodes;
 using ZENROVIA.Plover.Forms.MessageBox;
-using ZENROVIA.Comm.SysEnum;
-using ZENROVIA.Financial.Model.Tree;
+using static ZENROVIA.Comm.SysEnum;
 
 namespace ZENROVIA.Financial.Forms.Common
 {
