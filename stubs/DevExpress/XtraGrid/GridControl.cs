@@ -213,7 +213,7 @@ namespace DevExpress.XtraGrid
         internal MouseEventArgs ToControl(Control from, MouseEventArgs e)
         {
             Point p = PointToClient(from.PointToScreen(e.Location));
-            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+            return new DevExpress.Utils.DXMouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
         }
 
         internal void SurfaceMouseDown(Control from, MouseEventArgs e)
