@@ -140,6 +140,17 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             purUnitModel.OrgCode = purUnitId;
             purUnitModel.UnitName = txtUnitName.Text.Trim();
             purUnitModel.OrgGrade = imgcboOrgGrade.EditValue.ToString();
+            // 单位编码树：作为顶级单位，取下一个三位的顶级编码，本单位的单位列表按它查找。
+            int topCode = 0;
+            foreach (PurchaseUnitModel unit in purchaseUnitBll.SelectAll())
+            {
+                int code;
+                if (unit.BugRalTreeCode != null && unit.BugRalTreeCode.Length == 3 && int.TryParse(unit.BugRalTreeCode, out code) && code > topCode)
+                {
+                    topCode = code;
+                }
+            }
+            purUnitModel.BugRalTreeCode = (topCode + 1).ToString("000");
             // 新登记的单位是有效的末级单位，下级单位增加后再改为非末级。
             purUnitModel.IsLeaf = "1";
             purUnitModel.State = "1";
