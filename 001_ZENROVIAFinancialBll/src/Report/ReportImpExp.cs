@@ -85,8 +85,8 @@ namespace ZENROVIA.Financial.Bll.Report
 
             var zip = new Zip();
             // When encryption is on, only the encrypted output goes to targetFileName and the
-            // plain zip is left in the temp folder. When it is off, the zip stays in the temp
-            // folder.
+            // plain zip is left in the temp folder. When it is off, the zip is written to
+            // targetFileName itself.
             if (SysConfig.IsEncryption)
             {
                 zip.CreateZipFile(zipFileName, new[] { xmlFileName });
@@ -94,7 +94,7 @@ namespace ZENROVIA.Financial.Bll.Report
             }
             else
             {
-                zip.CreateZipFile(zipFileName, new[] { xmlFileName });
+                zip.CreateZipFile(targetFileName, new[] { xmlFileName });
             }
             // The XML folder is removed only when all steps succeed; if an exception is thrown, it
             // stays until the next export of the same name clears it.
@@ -186,6 +186,14 @@ namespace ZENROVIA.Financial.Bll.Report
                 //1-解压文件(zip文件返回一个解压后的目录)
                 var zip = new Zip();
                 //zip文件返回一个解压后的目录（unZipDir）
+                // An encrypted package (the export's form when encryption is on) is decrypted to
+                // a plain zip in the temp folder first.
+                if (SysConfig.IsEncryption)
+                {
+                    var zipFile = Path.Combine(SysConfig.GetTempDirPath(), "Import.zip");
+                    new CryptoTransform().Decrypt(fileName, zipFile);
+                    fileName = zipFile;
+                }
                 var unZipDir = zip.ExtractZipFile(fileName, SysConfig.GetTempDirPath());
                 //需查找【xml】文件以便读取文件内容信息                
                 var xmlFiles = Directory.GetFiles(unZipDir, "*.xml");

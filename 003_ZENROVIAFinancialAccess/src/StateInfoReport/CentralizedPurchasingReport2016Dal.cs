@@ -1859,9 +1859,7 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
         /// <returns></returns>
         public bool AddAutoReport2017(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
-            // Uses the parameterless constructor, so this instance does not receive the
-            // IDataAccess passed to this object.
-            CentralizedPurchasingReport2017Dal tmpDal= new CentralizedPurchasingReport2017Dal();
+            CentralizedPurchasingReport2017Dal tmpDal= new CentralizedPurchasingReport2017Dal(DataAccess);
              bool retFalg=    tmpDal.AddAutoReport2017(purStatisticsCode,  period,  year,  type,  pUnit,  execType,  isAll);
             return retFalg;
         }

@@ -826,10 +826,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 int _t = 0;
                 foreach (DataRow dr in t.Rows)
                 {
-                    // The amounts are parsed without an empty check. A catalogue item that has no
-                    // matching contracts comes back with empty sums, and double.Parse then throws.
-                    double pljefilter = double.Parse(dr["批量实际采购金额"].ToString());
-                    double cgjefilter = double.Parse(dr["非批量实际采购金额"].ToString());
+                    // A catalogue item that has no matching contracts comes back with empty sums,
+                    // which count as 0 and filter the item out.
+                    double pljefilter = "".Equals(dr["批量实际采购金额"].ToString()) ? 0 : double.Parse(dr["批量实际采购金额"].ToString());
+                    double cgjefilter = "".Equals(dr["非批量实际采购金额"].ToString()) ? 0 : double.Parse(dr["非批量实际采购金额"].ToString());
                     //批量采购金额和非批量采购金额全为0则过滤
                     if (pljefilter + cgjefilter > 0)
                     {
@@ -1210,9 +1210,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 int _t = 0;
                 foreach (DataRow dr in t.Rows)
                 {
-                    // Only items with a positive actual amount are stored, and sort_info is
+                    // Only items with a positive actual amount are stored (an item with no
+                    // matching contracts has an empty sum, counted as 0), and sort_info is
                     // numbered consecutively from 1 across the stored rows.
-                    double cgjefilter = double.Parse(dr["实际采购金额"].ToString());
+                    double cgjefilter = "".Equals(dr["实际采购金额"].ToString()) ? 0 : double.Parse(dr["实际采购金额"].ToString());
                     if (cgjefilter > 0)
                     {
                         _t++;

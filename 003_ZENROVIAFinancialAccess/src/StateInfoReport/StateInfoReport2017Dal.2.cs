@@ -112,7 +112,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 builder.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}')", unitCode, execType);
             }
-            builder.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式 ) as E  ");
+            builder.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式 ) as E  ");
 
             // The count side repeats the same joins and filters. It counts rows per form and item
             // type, then sums those counts per form.
@@ -158,7 +158,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 builder.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}' group by ExecuteSituation.Organ_Form,Left(PRO_CON_INFO.pur_item_code,1))", unitCode, execType);                
             }
-            builder.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式) as F  on F.采购方式=E.采购方式 ");
+            builder.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式) as F  on F.采购方式=E.采购方式 ");
 
             builder.Append("  union all  ");
 
@@ -217,7 +217,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 builder.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}')  AS B", unitCode, execType);
             }
-            builder.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as E ");
+            builder.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as E ");
 
             builder.Append(" left join (select  ");
             builder.Append("A.DATA_NAME as 采购方式,(C.货物+C.工程+C.服务) as 合计,C.货物,C.工程,C.服务   ");
@@ -261,7 +261,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 builder.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", unitCode, execType);
             }
-            builder.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as F on F.采购方式=E.采购方式 ");
+            builder.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as F on F.采购方式=E.采购方式 ");
 
             builder.Append(" union all ");
 

@@ -6,12 +6,12 @@ namespace ZENROVIA.Comm
         /// 统计数据级别（DATA_LEVEL）
         /// </summary>
         /// <remarks>
-        /// 统计代码表按单位写本级数据（Single），汇总时写汇总数据（OrgTotal）；各报表按角色“0”、“1”分别取这两级。
+        /// 统计代码表按单位写本级数据（Single，“1”），汇总时写汇总数据（OrgTotal，“2”）；各报表按角色“0”、“1”分别取这两级（级别 = 角色 + 1）。
         /// </remarks>
         public enum DataLevel
         {
             /// <summary>本级（本单位自己的统计数据）；查询时角色“0”取这一级。UnitSingle、Local、本级、Zero、Corp、Self、CenterOrgLevel、Standard、section、Total、ALL、Department、STareaLevel、Volume、XZ、二级单位、LocalGovernment、FirstData、Unit 与 Single 含义相同，取同一值</summary>
-            Single = 0,
+            Single = 1,
             UnitSingle = Single,
             Local = Single,
             本级 = Single,
@@ -32,7 +32,7 @@ namespace ZENROVIA.Comm
             FirstData = Single,
             Unit = Single,
             /// <summary>本级及下级（汇总的统计数据）；查询时角色“1”取这一级。UnitSum、LocalLow、分级、One、Org、Management、ZhiKouXianLevel、Key、small、Alternative、GOVORG、System、SignUnitLevel、Provincial、ZX、三级单位、Agent、SecondData、Group 与 OrgTotal 含义相同，取同一值</summary>
-            OrgTotal = 1,
+            OrgTotal = 2,
             UnitSum = OrgTotal,
             LocalLow = OrgTotal,
             分级 = OrgTotal,

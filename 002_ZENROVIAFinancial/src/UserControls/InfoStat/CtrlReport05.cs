@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZENROVIA.Financial.Bll.StateInfoReport;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Model.StateInfoReport;
 using ZENROVIA.Plover.Forms.MessageBox;
 using ZENROVIA.Financial.Properties;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using System.Data;
-using ZENROVIA.Plover.Forms.Splash;
 using System.IO;
 
 namespace ZENROVIA.Financial.UserControls.InfoStat

@@ -10,7 +10,6 @@ using FarPoint.Win.Spread;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Plover.Windows.Exceptions;
 namespace ZENROVIA.Financial.UserControls.InfoStat
 {
     /// <summary>

@@ -9,15 +9,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
     using ZENROVIA.Comm;
-    using ZENROVIA.Financial.Bll.Base;
-    using ZENROVIA.Financial.Bll.BusiGuide;
-    using ZENROVIA.Financial.Bll.Method;
     using ZENROVIA.Financial.Bll.Report;
-    using ZENROVIA.Financial.Bll.SysMaint;
     using ZENROVIA.Financial.Common;
-    using ZENROVIA.Financial.Model.BusiGuide;
-    using ZENROVIA.Financial.Model.SysMaint;
-    using ZENROVIA.Financial.UserControls.ChildForms;
     using ZENROVIA.Plover.Forms.MessageBox;
     using System;
     using System.ComponentModel;
@@ -25,7 +18,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
     using System.Drawing;
     using System.Windows.Forms;
     using FarPoint.Win.Spread.CellType;
-    using ZENROVIA.Financial.Model.PurePlan;
     using FarPoint.Win.Spread;
 
     public class CtrlReport18 : DevExpress.XtraEditors.XtraUserControl

@@ -12,7 +12,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.JSpread.Util;
 using ZENROVIA.Financial.Common;
 using System.IO;
 using DevExpress.XtraGrid.Columns;
@@ -22,7 +21,6 @@ using NPOI.SS.Util;
 using NPOI.SS.UserModel;
 namespace ZENROVIA.Financial.UserControls.InfoStat
 {
-    [ToolboxItem(false)]
     public partial class CtrlReportInfo : UserControl
     {
         /// <summary>

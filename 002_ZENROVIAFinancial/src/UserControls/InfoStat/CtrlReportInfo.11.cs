@@ -278,11 +278,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font.FontHeight = 11 * 20;
                 _font.FontName = "宋体";
                 _cellStyle.SetFont(_font);
-                _cellStyle.Alignment = HorizontalAlignment.LEFT;
-                _cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle.Alignment = HorizontalAlignment.Left;
+                _cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 ICellStyle _cellStyle1 = hWorkbook.CreateCellStyle();
                 IFont _font1 = hWorkbook.CreateFont();
@@ -291,11 +291,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font1.FontHeight = 10 * 20;
                 _font1.FontName = "Arial";
                 _cellStyle1.SetFont(_font1);
-                _cellStyle1.Alignment = HorizontalAlignment.RIGHT;
-                _cellStyle1.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle1.Alignment = HorizontalAlignment.Right;
+                _cellStyle1.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 ICellStyle _cellStyle2 = hWorkbook.CreateCellStyle();
                 IFont _font2 = hWorkbook.CreateFont();
@@ -303,11 +303,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font2.FontHeight = 11 * 20;
                 _font2.FontName = "宋体";
                 _cellStyle2.SetFont(_font);
-                _cellStyle2.Alignment = HorizontalAlignment.CENTER;
-                _cellStyle2.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle2.Alignment = HorizontalAlignment.Center;
+                _cellStyle2.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 // Data starts at sheet row 6 (zero-based), below the template's header rows. The
                 // sequence number rowIdx - 5 therefore gives 1 for the first data row.
@@ -479,11 +479,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font.FontHeight = 11 * 20;
                 _font.FontName = "宋体";
                 _cellStyle.SetFont(_font);
-                _cellStyle.Alignment = HorizontalAlignment.LEFT;
-                _cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle.Alignment = HorizontalAlignment.Left;
+                _cellStyle.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 ICellStyle _cellStyle1 = hWorkbook.CreateCellStyle();
                 IFont _font1 = hWorkbook.CreateFont();
@@ -491,11 +491,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font1.FontHeight = 10 * 20;
                 _font1.FontName = "Arial";
                 _cellStyle1.SetFont(_font1);
-                _cellStyle1.Alignment = HorizontalAlignment.RIGHT;
-                _cellStyle1.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle1.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle1.Alignment = HorizontalAlignment.Right;
+                _cellStyle1.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle1.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 ICellStyle _cellStyle2 = hWorkbook.CreateCellStyle();
                 IFont _font2 = hWorkbook.CreateFont();
@@ -503,11 +503,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 _font2.FontHeight = 11 * 20;
                 _font2.FontName = "宋体";
                 _cellStyle2.SetFont(_font);
-                _cellStyle2.Alignment = HorizontalAlignment.CENTER;
-                _cellStyle2.BorderBottom = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderRight = NPOI.SS.UserModel.BorderStyle.THIN;
-                _cellStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.THIN;
+                _cellStyle2.Alignment = HorizontalAlignment.Center;
+                _cellStyle2.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                _cellStyle2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
 
                 // As in sheet 06, data begins at zero-based row 6 under the template header.

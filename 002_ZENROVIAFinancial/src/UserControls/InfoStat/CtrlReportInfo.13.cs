@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Comm;
-using ZENROVIA.Financial.Bll.Base.CostMethod;
 using ZENROVIA.Financial.Bll.Report;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Plover;
-using Excel = ZENROVIA.Financial.ImpExp.Excel1;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Data;
@@ -525,10 +523,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 font.FontName = "宋体";
                 style.SetFont(font);
                 style.Alignment = HorizontalAlignment.Center;
-                style.BorderBottom = BorderStyle.Thin;
-                style.BorderLeft = BorderStyle.Thin;
-                style.BorderRight = BorderStyle.Thin;
-                style.BorderTop = BorderStyle.Thin;
+                style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 #endregion
 
@@ -724,10 +722,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 font.FontName = "宋体";
                 style.SetFont(font);
                 style.Alignment = HorizontalAlignment.Center;
-                style.BorderBottom = BorderStyle.Thin;
-                style.BorderLeft = BorderStyle.Thin;
-                style.BorderRight = BorderStyle.Thin;
-                style.BorderTop = BorderStyle.Thin;
+                style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
 
                 #endregion
 

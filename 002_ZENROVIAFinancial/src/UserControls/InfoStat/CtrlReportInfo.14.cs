@@ -603,7 +603,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// <summary>
         /// 设置单元格内容及样式
         /// </summary>
-        public void SetCellRange(NPOI.SS.UserModel.ISheet sheet, int rowStart, int colStart, object var, NPOI.HSSF.UserModel.HSSFCellStyle style)
+        public void SetCellRange(NPOI.SS.UserModel.ISheet sheet, int rowStart, int colStart, object var, NPOI.SS.UserModel.ICellStyle style)
         {
             NPOI.SS.UserModel.IRow row = sheet.GetRow(rowStart);
             NPOI.SS.UserModel.ICell cell = row.GetCell(colStart);

@@ -18,8 +18,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FarPoint.Excel;
 using ZENROVIA.Plover.Forms.Progress;
 using ZENROVIA.Financial.Bll.StateInfoReport;
-using ZENROVIA.Financial.Bll.Report.StatisticalReport;
-using ZENROVIA.Financial.Bll.Report.StateInfoReport;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Forms.Common;
 using ImpExpType = ZENROVIA.Comm.SysEnum.ImpExpType;

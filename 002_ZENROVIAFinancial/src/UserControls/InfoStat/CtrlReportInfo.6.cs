@@ -4,16 +4,14 @@ using DevExpress.XtraEditors;
 using ZENROVIA.Financial.Model;
 using ZENROVIA.Financial.Bll;
 using System.Data;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
 using ZENROVIA.Financial.Common;
-using ZENROVIA.Financial.Bll.Basic;
 using FarPoint.Win.Spread;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
 using ZENROVIA.Financial.Bll.Report;
 using ZENROVIA.Financial.Bll.StateInfoReport;
-using ZENROVIA.Financial.ComUtil;
 
 namespace ZENROVIA.Financial.UserControls.InfoStat
 {

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZENROVIA.Comm.SysEnum;
+using static ZENROVIA.Comm.SysEnum;
+using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Bll.Report;
 using ZENROVIA.Financial.Common;
