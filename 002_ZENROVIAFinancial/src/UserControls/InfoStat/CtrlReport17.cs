@@ -43,7 +43,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
            this. BindData();
 
             SetSheetStyle();
-            base.OnLoad(e);
         }
 
         private void BindData()

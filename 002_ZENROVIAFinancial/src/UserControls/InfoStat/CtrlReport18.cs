@@ -53,7 +53,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gpcPurSearchCondition.Text = this.Text;
             BindData();
             SetSheetStyle();
-            this.OnLoad(e);
         }
 
         private void BindData()

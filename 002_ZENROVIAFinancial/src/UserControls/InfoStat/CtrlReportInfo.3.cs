@@ -682,7 +682,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         case "2015":
                             {
-                                FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\信息统计模板2015央版.xls");
+                                FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/信息统计模板2015央版.xls");
                                 // The template is first copied over the chosen file, overwriting
                                 // it, and the data is then written into that copy. A missing
                                 // template makes File.Copy throw, which ends in the catch block.
@@ -693,13 +693,13 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         case "2016":
                             if (model.Type == 0)
                             {
-                                FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\信息统计模板2015央版.xls");
+                                FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/信息统计模板2015央版.xls");
                                 File.Copy(info.FullName, sfd.FileName, true);
                                 isExp = Exp2015Excel(sfd.FileName, paramModel);
                             }
                             else
                             {
-                                FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\信息统计模板2016 - 13.xls");
+                                FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/信息统计模板2016 - 13.xls");
                                 File.Copy(info.FullName, sfd.FileName, true);
                                 isExp = Exp2016ExcelQuarter(sfd.FileName, paramModel);
                             }
@@ -708,14 +708,14 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         default:
                             if (model.Type == 0)
                             {
-                                FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\信息统计模板2015央版.xls");
+                                FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/信息统计模板2015央版.xls");
                                 File.Copy(info.FullName, sfd.FileName, true);
                                 isExp = Exp2015Excel(sfd.FileName, paramModel);
                             }
                             else
                             {
 
-                                FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\信息统计模板2017 - 13.xls");
+                                FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/信息统计模板2017 - 13.xls");
                                 File.Copy(info.FullName, sfd.FileName, true);
                                 isExp = Exp2017ExcelQuarter(sfd.FileName, paramModel);
                             }
@@ -733,7 +733,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 }
                 else
                 {
-                    FileInfo info = new FileInfo(Application.StartupPath + "\\EXCEL\\政府采购信息统计报表.xls");
+                    FileInfo info = new FileInfo(Application.StartupPath + "/EXCEL/政府采购信息统计报表.xls");
                     File.Copy(info.FullName, sfd.FileName, true);
                     bool isExp = ExpExcel(sfd.FileName, paramModel);
                     StaticProgress.Hide();

@@ -298,9 +298,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         /// </summary>
         private void CtrlReportInfo_Load(object sender, EventArgs e)
         {
-            // Base OnLoad is called again from inside the Load handler.
-            base.OnLoad(e);
-
             if (!DesignMode)
             {
                 //格式化状态
