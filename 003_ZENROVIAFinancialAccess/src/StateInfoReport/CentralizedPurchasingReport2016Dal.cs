@@ -958,9 +958,9 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
                 {
 
                     // These sums come from a left join, so an item with no matching records may
-                    // read empty. double.Parse would throw on that.
-                    double plcgsum = double.Parse(rowDetail["批量实际采购金额"].ToString());
-                    double fplcgsum = double.Parse(rowDetail["非批量实际采购金额"].ToString());
+                    // read empty, which counts as 0.
+                    double plcgsum = "".Equals(rowDetail["批量实际采购金额"].ToString()) ? 0 : double.Parse(rowDetail["批量实际采购金额"].ToString());
+                    double fplcgsum = "".Equals(rowDetail["非批量实际采购金额"].ToString()) ? 0 : double.Parse(rowDetail["非批量实际采购金额"].ToString());
 
                     // Only items with a positive batch plus non-batch actual amount are stored.
                     // Zero and negative totals are skipped.
@@ -1422,7 +1422,7 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
                 foreach (DataRow rowDetail in dsBusinessData.Rows)
                 { 
 
-                    double scjesum = double.Parse(rowDetail["实际采购金额"].ToString());
+                    double scjesum = "".Equals(rowDetail["实际采购金额"].ToString()) ? 0 : double.Parse(rowDetail["实际采购金额"].ToString());
                    
 
                     // Only items with a positive actual amount are stored, and SORT_INFO counts

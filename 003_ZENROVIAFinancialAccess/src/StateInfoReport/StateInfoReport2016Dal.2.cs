@@ -87,7 +87,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 strSql.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}')", unitCode, execType);
             }            
-            strSql.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式 ) as E  ");
+            strSql.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式 ) as E  ");
             strSql.Append("left join (select  ");
             strSql.Append("A.DATA_NAME as 采购方式,(C.货物+C.工程+C.服务) as 合计,");
             strSql.Append("C.货物,C.工程,C.服务 from ");
@@ -128,7 +128,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 strSql.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}' group by ExecuteSituation.Organ_Form,Left(PRO_CON_INFO.pur_item_code,1))", unitCode, execType);
             }
-            strSql.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式) as F  on F.采购方式=E.采购方式 ");
+            strSql.Append("  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式) as F  on F.采购方式=E.采购方式 ");
 
             /**********生成按签订组织类型统计的临时表******************/
 
@@ -186,7 +186,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 strSql.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}')  AS B", unitCode, execType);
             }
-            strSql.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as E ");
+            strSql.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as E ");
             strSql.Append(" left join (select  ");
             strSql.Append("A.DATA_NAME as 采购方式,(C.货物+C.工程+C.服务) as 合计,C.货物,C.工程,C.服务   ");
             strSql.Append("from  (  select BASE_DATA_ID,DATA_NAME from base_data where BASE_DATA_TYPE_ID='016'   ) A  left join  ");
@@ -226,7 +226,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 strSql.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", unitCode, execType);
             }
-            strSql.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as F on F.采购方式=E.采购方式 ");
+            strSql.Append("  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as F on F.采购方式=E.采购方式 ");
 
             /**********生成按采购组织类型统计的临时表******************/
 

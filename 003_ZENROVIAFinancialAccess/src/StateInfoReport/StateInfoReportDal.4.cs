@@ -120,7 +120,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 // This closes the amount subquery as E. Grouping by Organ_Form gives one row per
                 // form for the join on BASE_DATA_ID.
-                strSql.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式 ) as E  ");
+                strSql.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式 ) as E  ");
 
                 //次数
                 strSql.Append(@"left join (select  ");
@@ -168,7 +168,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 // Counts join back to amounts by name (采购方式), not by code. Two base_data entries
                 // with the same DATA_NAME would multiply rows.
-                strSql.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式) as F  on F.采购方式=E.采购方式 ");
+                strSql.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式) as F  on F.采购方式=E.采购方式 ");
 
 
                 // UNION ALL keeps every row. Rows from different blocks can share a name and are
@@ -230,7 +230,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 // The agency block closes B inside the branches above, so this tail starts at
                 // GROUP BY. It differs from the organization-form tail on purpose.
-                strSql.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as E ");
+                strSql.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as E ");
 
                 //次数
                 strSql.Append(@" left join (select  ");
@@ -270,7 +270,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     }
                     strSql.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", safeUnitCode, safeExecType);
                 }
-                strSql.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式) as F on F.采购方式=E.采购方式 ");
+                strSql.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式) as F on F.采购方式=E.采购方式 ");
                 strSql.Append(@" union all ");
                 
                 //政府采购方式

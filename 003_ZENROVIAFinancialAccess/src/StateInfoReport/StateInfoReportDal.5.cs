@@ -114,7 +114,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                 // Base data of type 007 drives this group. Every organisation form appears, even
                 // with no spending.
-                strBul.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as D  on A.BASE_DATA_ID=D.组织形式 ");
+                strBul.Append(@"  AS B  GROUP BY B.Organ_Form   ) as C   ) as C  on A.BASE_DATA_ID=C.组织形式 ");
                 #endregion
 
                 strBul.Append(@"  union all  ");
@@ -176,7 +176,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strBul.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}')  AS B", safeUnitCode, safeExecType);
                 }
 
-                strBul.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  D  on A.BASE_DATA_ID=D.组织形式 ");
+                strBul.Append(@"  GROUP BY B.PROCUREMENT_AGENCY ) C)  C  on A.BASE_DATA_ID=C.组织形式 ");
                 #endregion
 
                 strBul.Append(@" union all ");

@@ -67,7 +67,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE='按采购方式划分' ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{6} '", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{6}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
                     // This ORDER BY applies to the whole union. Rows come back in LINE_NUMBER
                     // order across all three groups.
                     _with1.Append("  order by LINE_NUMBER ");
@@ -100,7 +100,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE=3 ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{6} '", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{6}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
                     // Sorting on SORT_INFO keeps rows in report order. Every block must select
                     // SORT_INFO.
                     _with1.Append("  order by SORT_INFO ");

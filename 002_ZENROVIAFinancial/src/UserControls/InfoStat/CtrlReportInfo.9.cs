@@ -372,6 +372,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     return IsSuccess;
                 }
+                // The query leads with its sort key lb; the rows below are built by position from
+                // 品目 on.
+                totalDataTable.Columns.Remove("lb");
 
                 // Clone copies only the schema, so every bucket and the result table start empty,
                 // with identical columns.
