@@ -541,7 +541,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 // MinDate when that year is the earliest open one; the quarter is the last two
                 // digits, e.g. 201103 → 2011 and 3.
                 this.dtYear.Value = DateTime.Parse(int.Parse(stateTemp) / 100 + "-12-31 23:59:59");
-                this.imgcboPurdate.EditValue = (int.Parse(stateTemp) % 100);
+                this.imgcboPurdate.Value = (int.Parse(stateTemp) % 100);
                 return;
             }
             if (_OperEnum == OperEnum.Look)
@@ -558,14 +558,14 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                             this.dtYear.Value = contractInfo.SignDate.Value;
                             // Calendar quarter from the month: months 1-3 → 1, 4-6 → 2, 7-9 → 3,
                             // 10-12 → 4.
-                            this.imgcboPurdate.EditValue = ((contractInfo.SignDate.Value.Month - 1) / 3 + 1);
+                            this.imgcboPurdate.Value = ((contractInfo.SignDate.Value.Month - 1) / 3 + 1);
                         }
                         return;
                     }
                     // Look mode sets no MinDate, so any stored year can be shown; the quarter is
                     // again the last two digits of the code.
                     this.dtYear.Value = DateTime.Parse(int.Parse(stateTemp) / 100 + "-01-01 00:00:00");
-                    this.imgcboPurdate.EditValue = (int.Parse(stateTemp) % 100);
+                    this.imgcboPurdate.Value = (int.Parse(stateTemp) % 100);
                     return;
                 }
 
