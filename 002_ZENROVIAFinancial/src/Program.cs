@@ -109,6 +109,9 @@ namespace ZENROVIA.Financial
                     return;
                 }
 
+                //执行程序目录UPDATE下的数据库更新脚本
+                new UpdateSql().updateSql();
+
                 //临时文件：需清空上次打开的临时文件目录
                 string tempDirFullName = SysConfig.GetTempDirPath();
                 // The temp directory is emptied and created again only after a successful login. A
