@@ -138,6 +138,8 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             purUnitModel = new PurchaseUnitModel();
             purUnitModel.PurUnitId = purUnitId;
             purUnitModel.OrgCode = purUnitId;
+            // 顶级单位的上级单位是其自身（单位树按此找根）。
+            purUnitModel.ParentUnitId = purUnitId;
             purUnitModel.UnitName = txtUnitName.Text.Trim();
             purUnitModel.OrgGrade = imgcboOrgGrade.EditValue.ToString();
             // 单位编码树：作为顶级单位，取下一个三位的顶级编码，本单位的单位列表按它查找。
