@@ -124,7 +124,7 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
         }
 
         /// <summary>
-        /// 本单位：选中的单位；库中没有该编码的单位时按录入的编码、名称和级次登记
+        /// 本单位：库中已有该编码的单位时取库中的单位，没有时按录入的编码、名称和级次登记
         /// </summary>
         private PurchaseUnitModel SavePurUnit()
         {
