@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
         protected BaseEdit()
         {
             base.TabStop = false;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             SetProperties(CreateRepositoryItem());
         }
 

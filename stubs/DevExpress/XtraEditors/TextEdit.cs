@@ -57,7 +57,12 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return box.Text; }
-            set { EditValue = Properties.ParseText(this, value ?? string.Empty); }
+            set
+            {
+                // Empty text set from code on a numeric editor leaves the empty text as the value
+                // (callers read it back with ToString), not null.
+                EditValue = string.IsNullOrEmpty(value) && Properties.Mask.IsNumeric ? string.Empty : Properties.ParseText(this, value ?? string.Empty);
+            }
         }
 
         public int SelectionStart

@@ -76,11 +76,11 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan
                 // Any value other than the first item's value is read as project buying.
                 if (rdgPlanType.EditValue == rdgPlanType.Properties.Items[0].Value)
                 {
-                    return PurPlanApplyEditTypeEnum.Comm;
+                    return PurPlanApplyEditTypeEnum.集中采购;
                 }
                 else
                 {
-                    return PurPlanApplyEditTypeEnum.Project;
+                    return PurPlanApplyEditTypeEnum.分散采购;
                 }
             }
         }

@@ -579,7 +579,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         SysConfig.IsAllowOverBudget, _isManagerEdit);
                 }
             }
-            else if (_purPlanTypeEnum == PurPlanTypeEnum.Add)
+            else if (_purPlanTypeEnum == PurPlanTypeEnum.PurchasePlan)
             {
                 if (_operEnum == OperEnum.Add)
                 {
@@ -685,7 +685,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         SysConfig.IsAllowOverBudget, _isManagerEdit);
                 }
             }
-            else if (_purPlanTypeEnum == PurPlanTypeEnum.Add)
+            else if (_purPlanTypeEnum == PurPlanTypeEnum.PurchasePlan)
             {
                 if (_operEnum == OperEnum.Add)
                 {

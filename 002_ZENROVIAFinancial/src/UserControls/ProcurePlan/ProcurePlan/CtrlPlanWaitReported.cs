@@ -423,7 +423,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 else
                     _purchasePlanModelO.PurForm = "";
 
-                _purchasePlanModelO.PurPlanType = (_isAddition ? (int)SysEnum.PurPlanTypeEnum.Addition : (int)SysEnum.PurPlanTypeEnum.Batch).ToString();
+                _purchasePlanModelO.PurPlanType = (_isAddition ? (int)SysEnum.PurPlanTypeEnum.Addition : (int)SysEnum.PurPlanTypeEnum.Normal).ToString();
                 if (!_isAddition)
                     _purchasePlanModelO.OrderType = "0";
                 _purchasePlanModelO.PurItemName = PurItemName;
