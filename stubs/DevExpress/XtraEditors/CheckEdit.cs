@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraEditors), written for this project's calls:
-// the check editor over a Windows Forms CheckBox (EditValue true, false or null, shown by
-// NullStyle) and the radio group (one RadioButton per item; EditValue is the chosen item's value).
+// the check editor over a Windows Forms CheckBox (EditValue false at first, true, false or null,
+// shown by NullStyle) and the radio group (one RadioButton per item; EditValue is the chosen item's value).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,11 +18,13 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             box = new CheckBox { AutoCheck = false, UseVisualStyleBackColor = true };
+            SetInner(box);
+            // Toggled after the editor's own Click is raised, so Click handlers run before CheckedChanged.
             box.Click += (s, e) =>
             {
                 if (!Properties.ReadOnly) Checked = !Checked;
             };
-            SetInner(box);
+            EditValue = false;
             RefreshView();
         }
 
