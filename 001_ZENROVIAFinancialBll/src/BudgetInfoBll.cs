@@ -403,7 +403,7 @@ namespace ZENROVIA.Financial.Bll
             #region 拆分后的组合预算要变成主体经费，拆前的项目要跟着变
 
             BudgetInfoDal dal = new BudgetInfoDal(_budgetInfoDal.DataAccess);
-            BudgetPurplanDal budgetPurplanDal = new BudgetPurplanDal();
+            BudgetPurplanDal budgetPurplanDal = new BudgetPurplanDal(_budgetInfoDal.DataAccess);
             List<int> years2 = new List<int>();
             foreach (BudgetInfoModel model in data.BudgetInfoList)
             {

@@ -121,6 +121,36 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void BudgetPackageExportedBySupervisorIsImportedBackByTheUnit()
+        {
+            var supervisor = NewUnit(null, "2");
+            var unit = NewUnit(supervisor, "3");
+            var budget = NewBudget(unit, 2031, 5000, 0, 2000);
+            var bll = new BudgetInfoBll();
+            string file = NewFile();
+            try
+            {
+                var exp = new BudgetInfoExp(new List<string> { budget.BudgetCode }, Admin, supervisor, unit.PurUnitId, "1");
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                Assert.True(bll.DeleteByPrimary(budget.BudgetCode));
+
+                var imp = new BudgetInfoImp(unit, SysEnum.ImpExpType.BudgetInfoImp);
+                BudgetInfoData conflict;
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+
+                BudgetInfoModel back = bll.SelectOneByPrimary(budget.BudgetCode);
+                Assert.Equal(unit.PurUnitId, back.PurUnitId);
+                Assert.Equal(7000, back.GovPurTotalAmount);
+                Assert.Equal(5000, back.UsableGoodsType);
+                Assert.Equal(7000, back.UsableAmount);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void BudgetPackageForAnotherUnitIsRefused()
         {
             var supervisor = NewUnit(null, "2");
@@ -145,10 +175,11 @@ namespace ZENROVIA.Financial.Tests
         /// <summary>
         /// The split screen finds a unit's split budget by its parent and the unit's org code, lists
         /// the parent's split budgets with their units' names and writes the flow the flow view
-        /// lists.
+        /// lists; a budget package brought in again keeps the parent's split part out of its usable
+        /// amount.
         /// </summary>
         [Fact]
-        public void SplitBudgetIsFoundUnderItsParentWithItsFlow()
+        public void SplitBudgetIsFoundUnderItsParentAndReimportKeepsItOutOfTheParentsUsableAmount()
         {
             var supervisor = NewUnit(null, "2");
             var unit = NewUnit(supervisor, "3");
@@ -186,7 +217,25 @@ namespace ZENROVIA.Financial.Tests
             DataRow flow = new BudgetAssignInfoBll().SelectByBudgetCode(parent.BudgetCode).Rows.Cast<DataRow>().Single();
             Assert.Equal(unit.UnitName, flow["UNIT_NAME"]);
             Assert.Equal("1", flow["SIGN"]);
+
+            string file = NewFile();
+            try
+            {
+                Assert.True(new BudgetInfoExp(new List<string> { parent.BudgetCode }, Admin, supervisor, supervisor.PurUnitId, "1").Export(file));
+                BudgetInfoData conflict;
+                var imp = new BudgetInfoImp(supervisor, SysEnum.ImpExpType.BudgetInfoImp);
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            BudgetInfoModel back = bll.SelectOneByPrimary(parent.BudgetCode);
+            Assert.Equal(700, back.UsableGoodsType);
+            Assert.Equal(1200, back.UsableAmount);
+            Assert.Equal(300, bll.SelectOneByPrimary(child.BudgetCode).UsableGoodsType);
         }
+
 
         [Fact]
         public void BudgetCheckRefusesMoreThanTheUsableAmount()
