@@ -10,8 +10,8 @@ using ZENROVIA.Financial.Bll.ImpExp;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 
-// Every package import empties and refills the one temp folder SysConfig names, so the tests run
-// one at a time.
+// Every package import empties the one temp folder SysConfig names (while another test's export
+// writes there) and shows the one progress window: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZENROVIA.Financial.Tests

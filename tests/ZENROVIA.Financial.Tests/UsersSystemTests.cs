@@ -40,8 +40,8 @@ namespace ZENROVIA.Financial.Tests
         {
             var budgets = new BudgetInfoBll();
             string imported = NewCode(), own = NewCode(), contract = NewCode();
-            Assert.True(budgets.Insert(new BudgetInfoModel { BudgetCode = imported, IsImport = "1", BudgetTotalAmount = 100, UsableAmount = 10 }));
-            Assert.True(budgets.Insert(new BudgetInfoModel { BudgetCode = own, IsImport = "0", BudgetTotalAmount = 200, UsableAmount = 20 }));
+            Assert.True(budgets.Insert(new BudgetInfoModel { BudgetCode = imported, IsImport = "1", BudgetType = "zblx001", GpmsYear = new DateTime(2016, 1, 1), BudgetTotalAmount = 100, UsableAmount = 10 }));
+            Assert.True(budgets.Insert(new BudgetInfoModel { BudgetCode = own, IsImport = "0", BudgetType = "zblx001", GpmsYear = new DateTime(2016, 1, 1), BudgetTotalAmount = 200, UsableAmount = 20 }));
             Assert.True(new ContractinfoBll().Insert(new ContractinfoModel { ContractCode = contract, ContractName = "办公设备采购合同" }));
             PurchaseItemsModel item = NewItem();
 
