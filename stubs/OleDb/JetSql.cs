@@ -4,9 +4,10 @@
 // again being the same parameter), #date# literals, IsNull/Left/Right (keywords in SQLite),
 // DISTINCTROW, "DELETE * FROM", "+" (joins strings), "[;database=...].TABLE" of a second file,
 // UPDATE over joined tables or through an alias, DELETE of one table of a join, IIf's missing last
-// argument, a select list's own names, derived tables' qualified names, ORDER BY inside a UNION, and
-// TRANSFORM .. PIVOT crosstabs.
+// argument, a select list's own names, derived tables' qualified names, ORDER BY inside a UNION,
+// TRANSFORM .. PIVOT crosstabs, and a number compared with a parameter (compared as numbers).
 using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -71,6 +72,12 @@ namespace System.Data.OleDb
                             index = names.Count - 1;
                         }
                         text = "@jet" + (index + 1);
+                        // Jet compares a number with a parameter as numbers ("1=@ONE" bound to "1").
+                        int equals = Skip(tokens, i, -1);
+                        if (equals >= 0 && tokens[equals].Text == "=" && char.IsDigit(Next(tokens, equals, -1).Text.FirstOrDefault()))
+                        {
+                            text = "CAST(" + text + " AS NUMERIC)";
+                        }
                         break;
                     case Kind.Date:
                         text = "'" + ParseDate(text.Trim('#')).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";

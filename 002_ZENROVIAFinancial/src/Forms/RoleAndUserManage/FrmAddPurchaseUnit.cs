@@ -85,7 +85,7 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             mode.ParentUnitId = ParentUnit.PurUnitId;
             mode.Postcode = txtPostcode.Text.ToString();
             mode.PsrsonNum = txtPsrsonNum.Text.ToString();
-            mode.PurUnitId = "";
+            mode.PurUnitId = bll.GeneratePrimarykey();
             mode.Region = imgcboArea.EditValue.ToString();
             mode.Relation = imgcboAttachedRelationship.EditValue.ToString();
             mode.RelationGrade = imgcboAttachedLevel.EditValue.ToString();
