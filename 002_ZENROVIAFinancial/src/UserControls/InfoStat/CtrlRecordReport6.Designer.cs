@@ -1,0 +1,128 @@
+namespace ZENROVIA.Financial.UserControls.InfoStat
+{
+    partial class CtrlRecordReport6
+    {
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.col1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col7 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col8 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col9 = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwRecord)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gvwRecord
+            // 
+            this.gvwRecord.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.col1,
+            this.col2,
+            this.col3,
+            this.col4,
+            this.col5,
+            this.col6,
+            this.col7,
+            this.col8,
+            this.col9});
+            // 
+            // col1
+            // 
+            this.col1.Caption = "采购单位";
+            this.col1.FieldName = "UNIT_NAME";
+            this.col1.Name = "col1";
+            this.col1.Visible = true;
+            this.col1.VisibleIndex = 0;
+            // 
+            // col2
+            // 
+            this.col2.Caption = "品目";
+            this.col2.FieldName = "PUR_ITEM_NAME";
+            this.col2.Name = "col2";
+            this.col2.Visible = true;
+            this.col2.VisibleIndex = 1;
+            // 
+            // col3
+            // 
+            this.col3.Caption = "计量单位";
+            this.col3.FieldName = "PUR_ITEM_MEASURE";
+            this.col3.Name = "col3";
+            this.col3.Visible = true;
+            this.col3.VisibleIndex = 2;
+            // 
+            // col4
+            // 
+            this.col4.Caption = "采购数量";
+            this.col4.FieldName = "BUY_COUNT";
+            this.col4.Name = "col4";
+            this.col4.Visible = true;
+            this.col4.VisibleIndex = 3;
+            // 
+            // col5
+            // 
+            this.col5.Caption = "采购金额";
+            this.col5.FieldName = "BUY_AMOUNT";
+            this.col5.Name = "col5";
+            this.col5.Visible = true;
+            this.col5.VisibleIndex = 4;
+            // 
+            // col6
+            // 
+            this.col6.Caption = "协议供货-网上竞价";
+            this.col6.FieldName = "AGREE_ONLINE_BIND";
+            this.col6.Name = "col6";
+            this.col6.Visible = true;
+            this.col6.VisibleIndex = 5;
+            // 
+            // col7
+            // 
+            this.col7.Caption = "协议供货-其他";
+            this.col7.FieldName = "AGREE_OTHER";
+            this.col7.Name = "col7";
+            this.col7.Visible = true;
+            this.col7.VisibleIndex = 6;
+            // 
+            // col8
+            // 
+            this.col8.Caption = "定点采购";
+            this.col8.FieldName = "FIX_POINT_PUR";
+            this.col8.Name = "col8";
+            this.col8.Visible = true;
+            this.col8.VisibleIndex = 7;
+            // 
+            // col9
+            // 
+            this.col9.Caption = "备注";
+            this.col9.FieldName = "REMARK";
+            this.col9.Name = "col9";
+            this.col9.Visible = true;
+            this.col9.VisibleIndex = 8;
+            // 
+            // CtrlRecordReport6
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "CtrlRecordReport6";
+            ((System.ComponentModel.ISupportInitialize)(this.gvwRecord)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraGrid.Columns.GridColumn col1;
+        private DevExpress.XtraGrid.Columns.GridColumn col2;
+        private DevExpress.XtraGrid.Columns.GridColumn col3;
+        private DevExpress.XtraGrid.Columns.GridColumn col4;
+        private DevExpress.XtraGrid.Columns.GridColumn col5;
+        private DevExpress.XtraGrid.Columns.GridColumn col6;
+        private DevExpress.XtraGrid.Columns.GridColumn col7;
+        private DevExpress.XtraGrid.Columns.GridColumn col8;
+        private DevExpress.XtraGrid.Columns.GridColumn col9;
+    }
+}

@@ -1,0 +1,110 @@
+namespace ZENROVIA.Financial.UserControls.InfoStat
+{
+    partial class CtrlReport201613
+    {
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.col1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.col7 = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gvwReport
+            // 
+            this.gvwReport.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.col1,
+            this.col2,
+            this.col3,
+            this.col4,
+            this.col5,
+            this.col6,
+            this.col7});
+            // 
+            // col1
+            // 
+            this.col1.Caption = "品目";
+            this.col1.FieldName = "品目";
+            this.col1.Name = "col1";
+            this.col1.Visible = true;
+            this.col1.VisibleIndex = 0;
+            // 
+            // col2
+            // 
+            this.col2.Caption = "计量单位";
+            this.col2.FieldName = "计量单位";
+            this.col2.Name = "col2";
+            this.col2.Visible = true;
+            this.col2.VisibleIndex = 1;
+            // 
+            // col3
+            // 
+            this.col3.Caption = "实际采购数量";
+            this.col3.FieldName = "实际采购数量";
+            this.col3.Name = "col3";
+            this.col3.Visible = true;
+            this.col3.VisibleIndex = 2;
+            // 
+            // col4
+            // 
+            this.col4.Caption = "实际采购金额";
+            this.col4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.col4.FieldName = "实际采购金额";
+            this.col4.Name = "col4";
+            this.col4.Visible = true;
+            this.col4.VisibleIndex = 3;
+            // 
+            // col5
+            // 
+            this.col5.Caption = "协议供货";
+            this.col5.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.col5.FieldName = "协议供货";
+            this.col5.Name = "col5";
+            this.col5.Visible = true;
+            this.col5.VisibleIndex = 4;
+            // 
+            // col6
+            // 
+            this.col6.Caption = "其中：网上竞价";
+            this.col6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.col6.FieldName = "网上竞价";
+            this.col6.Name = "col6";
+            this.col6.Visible = true;
+            this.col6.VisibleIndex = 5;
+            // 
+            // col7
+            // 
+            this.col7.Caption = "定点采购";
+            this.col7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.col7.FieldName = "定点采购";
+            this.col7.Name = "col7";
+            this.col7.Visible = true;
+            this.col7.VisibleIndex = 6;
+            // 
+            // CtrlReport201613
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "CtrlReport201613";
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraGrid.Columns.GridColumn col1;
+        private DevExpress.XtraGrid.Columns.GridColumn col2;
+        private DevExpress.XtraGrid.Columns.GridColumn col3;
+        private DevExpress.XtraGrid.Columns.GridColumn col4;
+        private DevExpress.XtraGrid.Columns.GridColumn col5;
+        private DevExpress.XtraGrid.Columns.GridColumn col6;
+        private DevExpress.XtraGrid.Columns.GridColumn col7;
+    }
+}

@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using System.Data;
+using ZENROVIA.Financial.Bll.StateInfoReport;
+
+namespace ZENROVIA.Financial.UserControls.InfoStat
+{
+    /// <summary>
+    /// 协议定点采购统计表
+    /// </summary>
+    [ToolboxItem(false)]
+    public partial class CtrlReport201613 : CtrlReport2016Base
+    {
+        public CtrlReport201613(int Role, string pReportIndex, int period, int type, int year, string execType)
+            : base(null, null, Role, pReportIndex, period, type, year, null, execType)
+        {
+            InitializeComponent();
+        }
+
+        public CtrlReport201613(string unitCode, string level, int Role, string pReportIndex, int period, int type, int year, string execType)
+            : base(unitCode, level, Role, pReportIndex, period, type, year, null, execType)
+        {
+            InitializeComponent();
+        }
+
+        public CtrlReport201613(string unitCode, string level, int Role, string pReportIndex, int period, int type, int year, string code, string execType)
+            : base(unitCode, level, Role, pReportIndex, period, type, year, code, execType)
+        {
+            InitializeComponent();
+        }
+
+        protected override DataTable SelectData()
+        {
+            CentralizedPurchasingReport2016Bll bll = new CentralizedPurchasingReport2016Bll();
+            if (Level == null)
+            {
+                return bll.Select2016SupplyAgreementFixedProcurement(StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
+            }
+            if (Code == null)
+            {
+                return bll.Select2016SupplyAgreementFixedProcurement(Level, StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
+            }
+            return bll.Select2016SupplyAgreementFixedProcurement(Level, StatisticType, Period, Year, Type, UnitCode, Role, Code, ExecType);
+        }
+    }
+}

@@ -1,0 +1,128 @@
+namespace ZENROVIA.Financial.UserControls.InfoStat
+{
+    partial class CtrlReportViewBase
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.gpcPurSearchCondition = new DevExpress.XtraEditors.GroupControl();
+            this.gdcReport = new DevExpress.XtraGrid.GridControl();
+            this.gvwReport = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.lblMoneyUnit = new DevExpress.XtraEditors.LabelControl();
+            this.btnExport = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gpcPurSearchCondition)).BeginInit();
+            this.gpcPurSearchCondition.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gdcReport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gpcPurSearchCondition
+            // 
+            this.gpcPurSearchCondition.Controls.Add(this.gdcReport);
+            this.gpcPurSearchCondition.Controls.Add(this.panelControl1);
+            this.gpcPurSearchCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gpcPurSearchCondition.Location = new System.Drawing.Point(0, 0);
+            this.gpcPurSearchCondition.Name = "gpcPurSearchCondition";
+            this.gpcPurSearchCondition.Size = new System.Drawing.Size(810, 450);
+            this.gpcPurSearchCondition.TabIndex = 0;
+            // 
+            // gdcReport
+            // 
+            this.gdcReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gdcReport.Location = new System.Drawing.Point(2, 61);
+            this.gdcReport.MainView = this.gvwReport;
+            this.gdcReport.Name = "gdcReport";
+            this.gdcReport.Size = new System.Drawing.Size(806, 387);
+            this.gdcReport.TabIndex = 1;
+            this.gdcReport.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvwReport});
+            // 
+            // gvwReport
+            // 
+            this.gvwReport.GridControl = this.gdcReport;
+            this.gvwReport.Name = "gvwReport";
+            this.gvwReport.OptionsBehavior.Editable = false;
+            this.gvwReport.OptionsCustomization.AllowFilter = false;
+            this.gvwReport.OptionsCustomization.AllowSort = false;
+            this.gvwReport.OptionsMenu.EnableColumnMenu = false;
+            this.gvwReport.OptionsView.ColumnAutoWidth = false;
+            this.gvwReport.OptionsView.ShowGroupPanel = false;
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl1.Controls.Add(this.lblMoneyUnit);
+            this.panelControl1.Controls.Add(this.btnExport);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Location = new System.Drawing.Point(2, 21);
+            this.panelControl1.Name = "panelControl1";
+            this.panelControl1.Size = new System.Drawing.Size(806, 40);
+            this.panelControl1.TabIndex = 0;
+            // 
+            // lblMoneyUnit
+            // 
+            this.lblMoneyUnit.Location = new System.Drawing.Point(110, 13);
+            this.lblMoneyUnit.Name = "lblMoneyUnit";
+            this.lblMoneyUnit.Size = new System.Drawing.Size(120, 14);
+            this.lblMoneyUnit.TabIndex = 4;
+            this.lblMoneyUnit.Text = "金额单位：元";
+            // 
+            // btnExport
+            // 
+            this.btnExport.Location = new System.Drawing.Point(20, 9);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(75, 23);
+            this.btnExport.TabIndex = 3;
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
+            // 
+            // CtrlReportViewBase
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gpcPurSearchCondition);
+            this.Name = "CtrlReportViewBase";
+            this.Size = new System.Drawing.Size(810, 450);
+            ((System.ComponentModel.ISupportInitialize)(this.gpcPurSearchCondition)).EndInit();
+            this.gpcPurSearchCondition.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gdcReport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            this.panelControl1.ResumeLayout(false);
+            this.panelControl1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.GroupControl gpcPurSearchCondition;
+        private DevExpress.XtraGrid.GridControl gdcReport;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gvwReport;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.LabelControl lblMoneyUnit;
+        private DevExpress.XtraEditors.SimpleButton btnExport;
+    }
+}
