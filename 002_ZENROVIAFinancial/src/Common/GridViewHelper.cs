@@ -145,17 +145,10 @@ namespace ZENROVIA.Financial.Common
                 System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                 System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 
-            // Excel must be closed and quit before the COM objects are released, or the process
-            // can remain running in the background.
+            // Excel is closed and quit once the file is saved; its objects here are the Excel
+            // stand-in's, not COM objects, so there are no COM references to release.
             workBooks.Close();
             excel.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
-            // Forces collection of the remaining runtime callable wrappers still held on Excel
-            // objects.
             System.GC.Collect();
         }
 

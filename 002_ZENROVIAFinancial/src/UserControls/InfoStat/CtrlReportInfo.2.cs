@@ -258,8 +258,12 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         {
             SingleMethodHelper.DoAction(this, () =>
                 {
-                    if (((RadioButton)sender).Checked)
+                    // The year picker shares this handler: it keeps the period type and takes
+                    // the new year; a radio button sets the type from its Tag.
+                    if (!(sender is RadioButton) || ((RadioButton)sender).Checked)
                     {
+                        if (sender is RadioButton) _staticInfoStateModel.Type = int.Parse(((RadioButton)sender).Tag.ToString());
+                        _staticInfoStateModel.Year = dtYear.Text;
                         //执行查询
                         Search();
                     }
