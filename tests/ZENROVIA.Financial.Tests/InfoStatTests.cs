@@ -93,7 +93,7 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(new ProConInfoBll().Insert(new ProConInfoModel
             {
                 ProConInfoid = NewId(), ExecuteCode = execute, ContractCode = contract, PurItemCode = "A02010104", ItemVersion = version,
-                PlanGeneralBudgetMoney = planMoney, GeneralBudgetMoney = dealMoney, DealMoney = dealMoney, PurchasePlanId = plan,
+                PlanGeneralBudgetMoney = planMoney, GeneralBudgetMoney = dealMoney, DealMoney = dealMoney, GoodsNum = 1, PurchasePlanId = plan,
             }));
             Assert.True(new ExecutesituationBll().Insert(new ExecutesituationModel
             {
