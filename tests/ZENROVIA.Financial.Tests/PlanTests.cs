@@ -1,0 +1,407 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Bll.ImpExp;
+using ZENROVIA.Financial.ImpExp.Model;
+using ZENROVIA.Financial.Model;
+using static ZENROVIA.Comm.SysEnum;
+
+namespace ZENROVIA.Financial.Tests
+{
+    /// <summary>
+    /// Purchase plans: the Bll calls the ProcurePlan screens make (the editor's save, the editing
+    /// list's submit, the wait-reported list's report and retreat, the returned list's package,
+    /// the budget replacements and their packages, the ministry summary), on the program's
+    /// database file.
+    /// </summary>
+    public class PlanTests
+    {
+        private static readonly UsersModel Admin = new UsersModel { OperatorCode = "admin", OperatorName = "管理员" };
+
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        private static string NewFile()
+        {
+            return Path.Combine(Path.GetTempPath(), "zf-plan-" + NewId() + ".zip");
+        }
+
+        private static PurchaseUnitModel NewUnit(PurchaseUnitModel parent, string grade)
+        {
+            string id = NewId();
+            var unit = new PurchaseUnitModel
+            {
+                PurUnitId = id,
+                OrgCode = id.Substring(0, 9),
+                UnitName = "计划单位" + id.Substring(0, 4),
+                OrgGrade = grade,
+                Orgsign = id.Substring(0, 6),
+                ParentUnitId = parent == null ? id : parent.PurUnitId,
+            };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            return unit;
+        }
+
+        /// <summary>A unit's own budget (IS_IMPORT 0) as the budget screens save it.</summary>
+        private static BudgetInfoModel NewBudget(PurchaseUnitModel unit, string fundType, double goods)
+        {
+            var budget = new BudgetInfoModel
+            {
+                BudgetCode = NewId(),
+                PurUnitId = unit.PurUnitId,
+                OrgCode = unit.OrgCode,
+                PurProCode = NewId().Substring(0, 8),
+                PurProName = "办公设备购置",
+                IndexFileCode = "财预" + DateTime.Today.Year,
+                FunctionSubject = "2010101",
+                FunctionSubjectName = "行政运行",
+                DataSign = "1",
+                GpmsYear = new DateTime(DateTime.Today.Year, 1, 1),
+                FundType = fundType,
+                PayKind = "zclx002",
+                BudgetSourde = "ysly001",
+                BudgetType = "zblx001",
+                IsImport = "0",
+                IsChai = "0",
+                GoodsType = goods,
+                ProjectType = 0,
+                ServiceType = 0,
+                UsableGoodsType = goods,
+                UsableProjectType = 0,
+                UsableServiceType = 0,
+                BudgetTotalAmount = goods,
+                GovPurTotalAmount = goods,
+                UsableAmount = goods,
+            };
+            Assert.True(new BudgetInfoBll().Insert(budget));
+            return budget;
+        }
+
+        private static BudgetPurplanModel Use(BudgetInfoModel budget, string relationCode, double goods)
+        {
+            return new BudgetPurplanModel { RelationCode = relationCode, BudgetCode = budget.BudgetCode, FundType = budget.FundType, MakeGoodsType = goods, MakeAmount = goods };
+        }
+
+        /// <summary>
+        /// A centralized plan saved as the editor saves it (CtrlCentralizedPurchasing: the plan's
+        /// base data and its budget rows, then SavePurPlanAllData).
+        /// </summary>
+        private static string SavePlan(PurchaseUnitModel unit, OperEnum oper, PurchasePlanModel plan, bool allowOverBudget, params BudgetPurplanModel[] budgets)
+        {
+            var bll = new PurchasePlanBll();
+            bll.PurchasePlan = plan;
+            bll.BudgetPurPlanList = budgets.ToList();
+            Assert.True(bll.SavePurPlanAllData(PurPlanTypeEnum.PurchasePlan, oper, allowOverBudget, false,
+                new Dictionary<PurchaseConsigneeModel, DataRowState>(), new Dictionary<TakeGoodsDetailModel, DataRowState>()));
+            return bll.PurchasePlan.PurchasePlanId;
+        }
+
+        private static PurchasePlanModel NewPlan(PurchaseUnitModel unit)
+        {
+            return new PurchasePlanModel
+            {
+                PurchasePlanCode = unit.OrgCode + DateTime.Today.ToString("yyyyMM") + NewId().Substring(0, 5),
+                PurUnitId = unit.PurUnitId,
+                CompilePurUnitId = unit.PurUnitId,
+                UnitName = unit.UnitName,
+                OrgCode = unit.OrgCode,
+                Orgsign = unit.Orgsign,
+                CurAccUnitId = unit.PurUnitId,
+                ProjectName = "打印机采购",
+                PurItemCode = "A020201",
+                PurItemName = "打印设备",
+                Version = "2016",
+                PlanPurchaseTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1),
+                PurchaseAmount = 2,
+                PurchaseTotalAmount = 400,
+                GpmsYear = DateTime.Today.Year.ToString(),
+                PurPlanState = ((int)PlanStateEnum.草稿).ToString(),
+                PurPlanType = ((int)PurPlanTypeEnum.Normal).ToString(),
+                CompileType = ((int)PurPlanCompilTypeEnum.填报).ToString(),
+                EditOrImport = ((int)EditOrImportEnum.默认).ToString(),
+                OrderType = "0",
+                ReportType = "1",
+                IsImpResEqu = "0",
+                IsImport = "0",
+                IsLocal = "0",
+                IsSummarize = "0",
+                CompileTime = DateTime.Now,
+                CompilePerson = Admin.OperatorCode,
+            };
+        }
+
+        /// <summary>The rows of a plan list as the lists query them (state, own unit).</summary>
+        private static List<DataRow> Rows(PurchaseUnitModel unit, ProcurePlanStateEnum state, params string[] ids)
+        {
+            var model = new PurchasePlanModel { PurPlanState = ((int)state).ToString(), PurPlanType = ((int)PurPlanTypeEnum.Normal).ToString(), IsImpResEqu = "0" };
+            DataTable table = new PurchasePlanBll().GetAllPurchasePlanByCondition(model, null, null, "1", unit, null, null, true);
+            return table.Rows.Cast<DataRow>().Where(r => ids.Contains(r["PURCHASE_PLAN_ID"].ToString())).ToList();
+        }
+
+        private static PurchasePlanModel PlanOf(string id)
+        {
+            return new PurchasePlanBll().SelectOneByPrimary(id);
+        }
+
+        private static double? UsableGoods(BudgetInfoModel budget)
+        {
+            return new BudgetInfoBll().SelectOneByPrimary(budget.BudgetCode).UsableGoodsType;
+        }
+
+        [Fact]
+        public void PlanGoesFromDraftToReportedAndItsPackageIsWritten()
+        {
+            PurchaseUnitModel parent = NewUnit(null, "1");
+            PurchaseUnitModel unit = NewUnit(parent, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+
+            // 保存草稿, then 修改 with another amount on the same budget row
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400));
+            Assert.Equal(600, UsableGoods(budget));
+            Assert.Single(Rows(unit, ProcurePlanStateEnum.Create, id));
+            PurchasePlanModel plan = PlanOf(id);
+            plan.ProjectName = "彩色打印机采购";
+            string relation = new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().RelationCode;
+            SavePlan(unit, OperEnum.Edit, plan, false, Use(budget, relation, 500));
+            Assert.Equal(500, UsableGoods(budget));
+            Assert.Equal("彩色打印机采购", PlanOf(id).ProjectName);
+
+            // 上报 from the editing list (CtrlPlanRecord) by a grade-one manager: passed at once
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.待上报,
+                ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
+            Assert.Equal(((int)ProcurePlanStateEnum.Passed).ToString(), PlanOf(id).PurPlanState);
+
+            // 上报 from the wait-reported list to the superior, and the summarized plan package
+            List<DataRow> waiting = Rows(unit, ProcurePlanStateEnum.Passed, id);
+            Assert.Single(waiting);
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(waiting, ProcurePlanStateEnum.EndAuditing, ProcurePlanOperEnum.Report,
+                parent.PurUnitId, true, false, DateTime.Now));
+            Assert.Equal(parent.PurUnitId, PlanOf(id).CurAccUnitId);
+            Assert.NotNull(PlanOf(id).ReportTime);
+            string file = NewFile();
+            try
+            {
+                var exp = new GatPurPlanExp(waiting, Admin, unit, parent.PurUnitId, "1") { ImpExpType = ImpExpType.BatchRec };
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                Assert.True(new FileInfo(file).Length > 0);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ReturnPackageOfTheSuperiorIsImportedBackByTheUnitAndGivesTheBudgetBack()
+        {
+            PurchaseUnitModel parent = NewUnit(null, "1");
+            PurchaseUnitModel unit = NewUnit(parent, "2");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 300));
+
+            // A unit below grade one reports to its superior, where the plan awaits audit.
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.EndAuditing,
+                ProcurePlanOperEnum.Report, parent.PurUnitId, false, false, DateTime.Now));
+            Assert.Equal(((int)ProcurePlanStateEnum.Check).ToString(), PlanOf(id).PurPlanState);
+
+            // 导出退回 at the superior (CtrlPlanWaitSendBacked), 导入退回 at the unit
+            var audit = new AuditInfoModel { AuditInfoId = NewId(), PurchasePlanId = id, PurPlanType = "1", IsPass = "0", AuditOpinion = "预算不符", AuditPerson = "审核人", AuditTime = DateTime.Now, TransactUnit = parent.UnitName };
+            Assert.True(new AuditInfoBll().Insert(audit));
+            string file = NewFile();
+            try
+            {
+                var exp = new PurPlanReturnExp(new List<string> { id }, Admin, parent, unit.PurUnitId, "1");
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                PurPlanReturnData data;
+                var imp = new PurPlanReturnImp(unit, true);
+                Assert.True(imp.Import(file, out data), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            PurchasePlanModel plan = PlanOf(id);
+            Assert.Equal(((int)PurPlanStateEnum.ApprovaledFinancial).ToString(), plan.PurPlanState);
+            Assert.Equal(unit.PurUnitId, plan.CurAccUnitId);
+            Assert.Equal(1000, UsableGoods(budget));
+            Assert.Equal("预算不符", new PurchasePlanBll().SelectLastSendBackModelByPlanID(id).AuditOpinion);
+        }
+
+        [Fact]
+        public void TemporaryBudgetReplacedInTheEditorTravelsInItsPackage()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel temporary = NewBudget(unit, "zjxz001", 1000);
+            temporary.TempFlag = "1";
+            Assert.True(new BudgetInfoBll().Update(temporary));
+            BudgetInfoModel real = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(temporary, OperEnum.Add.ToString(), 400));
+            PurchasePlanModel plan = PlanOf(id);
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString();
+            Assert.True(new PurchasePlanBll().Update(plan));
+
+            Assert.Contains(id, new PurchasePlanBll().SelectAllTempBudgetPurPlanId());
+
+            // FrmTempBudgetReplace: the temporary budget row goes, the real budget comes in
+            string relation = new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().RelationCode;
+            var rows = new List<BudgetPurplanModel> { Use(temporary, relation + "&DELETE", 400), Use(real, OperEnum.Add.ToString(), 400) };
+            Assert.True(new PurchasePlanBll().SaveTempBudget(id, rows, Admin));
+            Assert.Equal(real.BudgetCode, new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().BudgetCode);
+            Assert.DoesNotContain(id, new PurchasePlanBll().SelectAllTempBudgetPurPlanId());
+            Assert.Single(new TemporaryPlanidBll().SelectListByPurchasePlanId(id));
+
+            string file = NewFile();
+            try
+            {
+                var exp = new TempBudgetPurPlanExp(new List<string> { id }, Admin, unit, unit.PurUnitId, "1") { ImpExpType = ImpExpType.临时预算快速导出 };
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                TempBudgetPurPlanData data;
+                var imp = new TempBudgetPurPlanImp(unit) { ImpExpTypeEnum = ImpExpType.临时预算快速导出 };
+                Assert.True(imp.Import(file, out data), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            Assert.Equal(real.BudgetCode, new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().BudgetCode);
+            Assert.Equal(600, UsableGoods(real));
+            Assert.Equal(1000, UsableGoods(temporary));
+        }
+
+        [Fact]
+        public void ProjectEstimateWrittenOffTravelsInItsPackage()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel estimate = NewBudget(unit, "zjxz005", 1000);
+            BudgetInfoModel real = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(estimate, OperEnum.Add.ToString(), 400));
+            PurchasePlanModel plan = PlanOf(id);
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString();
+            plan.PrePurchasePlanId = id;
+            Assert.True(new PurchasePlanBll().Update(plan));
+
+            // FrmProjectBudgetSurplusReplace: the estimate is written off against a real budget
+            var rows = new List<BudgetPurplanModel> { Use(real, OperEnum.ZJXZ001.ToString(), 300) };
+            var user = new UsersModel { OperatorCode = "admin", OperatorName = "管理员", OrgId = unit.PurUnitId };
+            Assert.True(new PurchasePlanBll().SaveProjectBudget(id, rows, user, 300));
+            Assert.Equal(700, UsableGoods(real));
+            ProjExtVerifInfoModel verif = new ProjExtVerifInfoBll().SelectAll().Single(v => v.PurchasePlanId == id);
+
+            string file = NewFile();
+            try
+            {
+                var exp = new ProjectBudgetPurPlanExp(new List<string> { verif.VerifUuid }, user, unit, unit.PurUnitId, "1") { ImpExpType = ImpExpType.ProjectBudgetPurPlan };
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                ProjectBudgetPurPlanData data;
+                var imp = new ProjectBudgetPurPlanImp(unit) { ImpExpTypeEnum = ImpExpType.ProjectBudgetPurPlan };
+                Assert.True(imp.Import(file, out data), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            Assert.Equal(700, UsableGoods(real));
+            Assert.Single(new ProjExtVerifInfoBll().SelectAll().Where(v => v.PurchasePlanId == id));
+        }
+
+        [Fact]
+        public void PlansOfAMonthAreCollectedIntoASummaryThatIsSubmittedAndDeleted()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            var ids = new List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100));
+                Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.待上报,
+                    ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
+                ids.Add(id);
+            }
+            string idList = "('" + string.Join("','", ids) + "')";
+            var gat = new GatPurPlanModel { PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, CurAccUnitId = unit.PurUnitId, GatLevel = "1", PlanPurchaseTime = NewPlan(unit).PlanPurchaseTime, Orgsign = unit.Orgsign };
+            var bll = new GatPurPlanBll();
+            Assert.True(bll.InsertGatPurPlans(gat, idList, unit.OrgCode, false));
+            DataTable summaries = bll.GetAllGatPurPlanInfosByGatPurPlanInfo(new GatPurPlanModel { PurUnitId = unit.PurUnitId }, "");
+            string gatId = summaries.Rows.Cast<DataRow>().Single()["GAT_PUR_PLAN_ID"].ToString();
+            Assert.Equal(ids.OrderBy(x => x), bll.GetDetailPurPlan(gatId).Rows.Cast<DataRow>().Select(r => r["PURCHASE_PLAN_ID"].ToString()).OrderBy(x => x));
+
+            Assert.True(bll.WaitRepordGatPurPlans("('" + gatId + "')", "3"));
+            Assert.Equal("3", bll.SelectOneByPrimary(gatId).PurPlanState);
+            Assert.True(bll.DeleteGatPurPlan("('" + gatId + "')"));
+            Assert.Null(bll.SelectOneByPrimary(gatId));
+            Assert.All(ids, id => Assert.Equal("0", PlanOf(id).IsSummarize));
+        }
+
+        [Fact]
+        public void SavingMoreThanTheUsableBudgetIsRefusedUnlessOverspendingIsAllowed()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            PurchasePlanModel refused = NewPlan(unit);
+            Exception ex = Assert.ThrowsAny<Exception>(() => SavePlan(unit, OperEnum.Add, refused, false, Use(budget, OperEnum.Add.ToString(), 1200)));
+            Assert.Contains("超出预算", ex.Message);
+            Assert.Null(PlanOf(refused.PurchasePlanId));
+            Assert.Equal(1000, UsableGoods(budget));
+
+            SavePlan(unit, OperEnum.Add, NewPlan(unit), true, Use(budget, OperEnum.Add.ToString(), 1200));
+            Assert.Equal(-200, UsableGoods(budget));
+        }
+
+        [Fact]
+        public void DeletingADraftGivesItsBudgetBack()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 250));
+            Assert.True(new PurchasePlanBll().DeletePurPlan(Rows(unit, ProcurePlanStateEnum.Create, id), false));
+            Assert.Null(PlanOf(id));
+            Assert.Equal(1000, UsableGoods(budget));
+        }
+
+        [Fact]
+        public void RetreatSendsTheUnitsOwnPlanBackToEditingAndAnImportedOneToTheReturnedList()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            string own = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100));
+            PurchasePlanModel importedPlan = NewPlan(unit);
+            importedPlan.EditOrImport = ((int)EditOrImportEnum.Import).ToString();
+            string imported = SavePlan(unit, OperEnum.Add, importedPlan, false);
+            var bll = new PurchasePlanBll();
+            Assert.True(bll.UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, own, imported), ProcurePlanStateEnum.待上报,
+                ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
+
+            // 退回 on the wait-reported list (CtrlPlanWaitReported)
+            Assert.True(bll.RetreatPurPlan(Rows(unit, ProcurePlanStateEnum.Passed, own, imported), unit.PurUnitId, true));
+            Assert.Equal(((int)ProcurePlanStateEnum.Create).ToString(), PlanOf(own).PurPlanState);
+            Assert.Equal(((int)ProcurePlanStateEnum.Back).ToString(), PlanOf(imported).PurPlanState);
+        }
+
+        [Fact]
+        public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
+        {
+            var bll = new SysLimitConditionBll();
+            var limits = new[] { ("public_bidding_limit_goods", 2000000.0), ("public_bidding_limit_project", 4000000.0), ("public_bidding_limit_serve", 1500000.0) }
+                .Select(l => new SysLimitConditionModel { LimitConditionId = NewId(), LimitConditionCode = l.Item1, LimitConditionAmount = l.Item2 }).ToList();
+            limits.ForEach(l => Assert.True(bll.Insert(l)));
+            try
+            {
+                Assert.Equal(2000000, bll.SelectMinLimitCondition("A020201"));
+                Assert.Equal(4000000, bll.SelectMinLimitCondition("B01"));
+                Assert.Equal(1500000, bll.SelectMinLimitCondition("A020201,C01"));
+                Assert.Equal(1500000, bll.SelectMinLimitCondition(""));
+            }
+            finally
+            {
+                limits.ForEach(l => bll.DeleteByPrimary(l.LimitConditionId));
+            }
+        }
+    }
+}
