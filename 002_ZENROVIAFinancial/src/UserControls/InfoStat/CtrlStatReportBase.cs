@@ -125,15 +125,23 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             Func<string, string, string, string, int?, string, string, string, string, DataTable> byCode)
         {
             string orgCode = unitCode.IsNullOrDBNull() ? SysParam.CurrentPurchaseUnit.OrgCode : unitCode;
+            // 2015年以前的报表按报表索引保存；2015年起按信息统计分类保存：
+            // "01"-"10"、"31"一般信息统计为1，"11"-"20"、"32"公共预算为2，"21"-"30"、"33"政府性基金为3
+            string statisticType = reportIndex;
+            if (year > 2014)
+            {
+                int index = int.Parse(reportIndex);
+                statisticType = (index > 30 ? index - 30 : (index - 1) / 10 + 1).ToString();
+            }
             if (level.IsNullOrDBNull())
             {
-                return byRole(reportIndex, period.ToString(), year.ToString(), type, orgCode, role.ToString(), execType);
+                return byRole(statisticType, period.ToString(), year.ToString(), type, orgCode, role.ToString(), execType);
             }
             if (code.IsNullOrDBNull())
             {
-                return byLevel(level, reportIndex, period.ToString(), year.ToString(), type, orgCode, role.ToString(), execType);
+                return byLevel(level, statisticType, period.ToString(), year.ToString(), type, orgCode, role.ToString(), execType);
             }
-            return byCode(level, reportIndex, period.ToString(), year.ToString(), type, orgCode, role.ToString(), code, execType);
+            return byCode(level, statisticType, period.ToString(), year.ToString(), type, orgCode, role.ToString(), code, execType);
         }
 
         protected override void OnLoad(EventArgs e)
