@@ -71,6 +71,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.bgvReport.GridControl = this.gdcReport;
             this.bgvReport.Name = "bgvReport";
             this.bgvReport.OptionsBehavior.Editable = false;
+            this.bgvReport.OptionsView.ColumnAutoWidth = false;
             this.bgvReport.OptionsView.ShowColumnHeaders = false;
             this.bgvReport.OptionsView.ShowGroupPanel = false;
             // 
