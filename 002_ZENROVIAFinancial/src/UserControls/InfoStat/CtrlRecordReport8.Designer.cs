@@ -10,8 +10,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             // 
             // CtrlRecordReport8
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "CtrlRecordReport8";
             this.ResumeLayout(false);
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
@@ -35,6 +36,42 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             {
                 int number = int.Parse(ReportIndex);
                 return number > 20 ? number - 20 : number;
+            }
+        }
+
+        /// <summary>
+        /// 标题与报表树中的名称一致，如“计划汇总报表(按品目填报)基本支出(公共预算)”；
+        /// 列表未给出标题时使用，亦作为导出文件的默认名称。
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.Text) && !string.IsNullOrEmpty(ReportIndex))
+            {
+                this.Text = ReportTitle;
+            }
+            base.OnLoad(e);
+        }
+
+        private string ReportTitle
+        {
+            get
+            {
+                if (ReportIndex == "33")
+                {
+                    return "属地化采购执行情况表";
+                }
+                string title = int.Parse(ReportIndex) > 20 ? "执行汇总报表" : "计划汇总报表";
+                title += CompileType == "1" ? "(按品目填报)" : "(按项目填报)";
+                title += PayKind == "zclx001" ? "基本支出" : "项目支出";
+                if (StatisticType == "3")
+                {
+                    title += "(公共预算)";
+                }
+                else if (StatisticType == "2")
+                {
+                    title += "(政府性基金)";
+                }
+                return title;
             }
         }
 

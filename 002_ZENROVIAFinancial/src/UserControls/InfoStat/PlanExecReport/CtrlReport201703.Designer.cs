@@ -59,8 +59,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             // 
             // CtrlReport201703
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "CtrlReport201703";
             ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).EndInit();
             this.ResumeLayout(false);

@@ -10,8 +10,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             // 
             // CtrlReportExec10
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "CtrlReportExec10";
             this.ResumeLayout(false);
 
