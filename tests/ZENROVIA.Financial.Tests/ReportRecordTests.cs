@@ -60,42 +60,62 @@ namespace ZENROVIA.Financial.Tests
         [Fact]
         public void ShareEntryFrom2015FeedsTheShareReportsRatiosAndProjects()
         {
-            const int year = 2031;
+            // The year's share report lists every department amount and project of the year, so
+            // the test's rows are removed again at the end (the database outlives a test run).
+            const int year = 2032;
             string orgCode = NewId().Substring(0, 9);
             var dept = new SpareDeptAmount2015Bll();
-            Assert.Null(dept.SelectOneByPrimary(orgCode + year));
-            Assert.True(dept.Insert(new SpareDeptAmount2015Model { Id = orgCode + year, ExecutesitYear = year.ToString(), DeptAmount = 1000, LeftMiddleBudgetAmount = 400, LeftMiddleActualAmount = 300, LeftSmallBudgetAmount = 200, LeftSmallActualAmount = 150 }));
             var projects = new EntrSpare2015Bll();
             string kept = NewId(), removed = NewId();
-            Assert.True(projects.Insert(new EntrSpare2015Model { Id = kept, ExecutesitYear = year.ToString(), ProjectName = "办公设备", PurItemName = "货物", LeftBudgetAmount = "400", LeftActualAmount = 300 }));
-            Assert.True(projects.Insert(new EntrSpare2015Model { Id = removed, ExecutesitYear = year.ToString(), ProjectName = "印刷服务", PurItemName = "服务", LeftBudgetAmount = "80" }));
-            Assert.True(projects.DeleteByPrimary(removed));
+            try
+            {
+                Assert.Null(dept.SelectOneByPrimary(orgCode + year));
+                Assert.True(dept.Insert(new SpareDeptAmount2015Model { Id = orgCode + year, ExecutesitYear = year.ToString(), DeptAmount = 1000, LeftMiddleBudgetAmount = 400, LeftMiddleActualAmount = 300, LeftSmallBudgetAmount = 200, LeftSmallActualAmount = 150 }));
+                Assert.True(projects.Insert(new EntrSpare2015Model { Id = kept, ExecutesitYear = year.ToString(), ProjectName = "办公设备", PurItemName = "货物", LeftBudgetAmount = "400", LeftActualAmount = 300 }));
+                Assert.True(projects.Insert(new EntrSpare2015Model { Id = removed, ExecutesitYear = year.ToString(), ProjectName = "印刷服务", PurItemName = "服务", LeftBudgetAmount = "80" }));
+                Assert.True(projects.DeleteByPrimary(removed));
 
-            DataTable entered = projects.getEntrSpaceModel(3, year, 0);
-            Assert.Equal(kept, entered.Rows.Cast<DataRow>().Single()["ID"]);
-            Assert.Equal(400, dept.SelectOneByPrimary(orgCode + year).LeftMiddleBudgetAmount);
+                DataTable entered = projects.getEntrSpaceModel(3, year, 0);
+                Assert.Equal(kept, entered.Rows.Cast<DataRow>().Single()["ID"]);
+                Assert.Equal(400, dept.SelectOneByPrimary(orgCode + year).LeftMiddleBudgetAmount);
 
-            DataTable report = new EntrSpareReportBll2015().SelectEntrSpareByCurrentGrade(3, year, 0, orgCode + year, 1);
-            // The third row holds the shares: 300 of 1000 for small and medium, 150 of 300 for small.
-            Assert.Equal(30, Convert.ToDouble(report.Rows[2]["列4"]));
-            Assert.Equal(50, Convert.ToDouble(report.Rows[2]["列7"]));
-            Assert.Equal("办公设备", report.Rows[report.Rows.Count - 1]["列2"]);
+                DataTable report = new EntrSpareReportBll2015().SelectEntrSpareByCurrentGrade(3, year, 0, orgCode + year, 1);
+                // The third row holds the shares: 300 of 1000 for small and medium, 150 of 300 for small.
+                Assert.Equal(30, Convert.ToDouble(report.Rows[2]["列4"]));
+                Assert.Equal(50, Convert.ToDouble(report.Rows[2]["列7"]));
+                Assert.Equal("办公设备", report.Rows[report.Rows.Count - 1]["列2"]);
+            }
+            finally
+            {
+                dept.DeleteByPrimary(orgCode + year);
+                projects.DeleteByPrimary(kept);
+            }
         }
 
         /// <summary>The share table before 2015: the same entry in the older tables.</summary>
         [Fact]
         public void ShareEntryBefore2015FeedsTheShareReport()
         {
-            const int year = 2013;
+            const int year = 2012;
             string orgCode = NewId().Substring(0, 9);
+            string project = NewId();
             var dept = new SpareDeptAmountBll();
-            Assert.True(dept.Insert(new SpareDeptAmountModel { Id = orgCode + year, ExecutesitYear = year.ToString(), DeptAmount = 2000, LeftMiddleActualAmount = 500, LeftSmallActualAmount = 100 }));
-            Assert.True(new EntrSpareBll().Insert(new EntrSpareModel { Id = NewId(), ExecutesitYear = year.ToString(), ProjectName = "维修服务", PurItemName = "服务", LeftBudgetAmount = "600", LeftActualAmount = 500 }));
+            var projects = new EntrSpareBll();
+            try
+            {
+                Assert.True(dept.Insert(new SpareDeptAmountModel { Id = orgCode + year, ExecutesitYear = year.ToString(), DeptAmount = 2000, LeftMiddleActualAmount = 500, LeftSmallActualAmount = 100 }));
+                Assert.True(projects.Insert(new EntrSpareModel { Id = project, ExecutesitYear = year.ToString(), ProjectName = "维修服务", PurItemName = "服务", LeftBudgetAmount = "600", LeftActualAmount = 500 }));
 
-            Assert.Equal("维修服务", new EntrSpareBll().getEntrSpaceModel(3, year, 0).Rows.Cast<DataRow>().Single()["PROJECT_NAME"]);
-            DataTable report = new EntrSpareReportBll().SelectEntrSpareByCurrentGrade(3, year, 0, orgCode + year, 1);
-            DataRow share = report.Rows.Cast<DataRow>().Single(r => r["列2"].ToString().StartsWith("向中小微型企业预留份额占"));
-            Assert.Equal(25, Convert.ToDouble(share["列3"]));
+                Assert.Equal("维修服务", projects.getEntrSpaceModel(3, year, 0).Rows.Cast<DataRow>().Single()["PROJECT_NAME"]);
+                DataTable report = new EntrSpareReportBll().SelectEntrSpareByCurrentGrade(3, year, 0, orgCode + year, 1);
+                DataRow share = report.Rows.Cast<DataRow>().Single(r => r["列2"].ToString().StartsWith("向中小微型企业预留份额占"));
+                Assert.Equal(25, Convert.ToDouble(share["列3"]));
+            }
+            finally
+            {
+                dept.DeleteByPrimary(orgCode + year);
+                projects.DeleteByPrimary(project);
+            }
         }
     }
 }
