@@ -825,7 +825,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                             foreach (var item in t2AttachDictionary)
                             {
                                 //后台路径
-                                String path = Path.Combine(item.Key.AppInfoCode, item.Key.FilePath).Replace("/", "\\");
+                                String path = Path.Combine(item.Key.AppInfoCode, item.Key.FilePath).Replace("/", "/");
                                 FileInfo fiTemp = new FileInfo(SysConfig.GetTempDirPath() + path);//临时的 存储的位置
                                 FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + path);
 
@@ -888,7 +888,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 {
                                     foreach (T2AttachFilesModel modelt2 in list)
                                     {
-                                        String path = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "\\");
+                                        String path = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "/");
                                         FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + path);
                                         if (fiSourcePath.Exists) fiSourcePath.Delete();
                                         t2AttachFilesBll.DeleteByPrimary(modelt2.Id);
@@ -901,8 +901,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                     // for the budget.
                                     item.Key.Id = Guid.NewGuid().ToString("N");
                                     //后台路径
-                                    String path = Path.Combine(item.Key.AppInfoCode, item.Key.FilePath).Replace("/", "\\");
-                                    String adjustPath = Path.Combine(budgetAdjustId, item.Key.FilePath).Replace("/", "\\");
+                                    String path = Path.Combine(item.Key.AppInfoCode, item.Key.FilePath).Replace("/", "/");
+                                    String adjustPath = Path.Combine(budgetAdjustId, item.Key.FilePath).Replace("/", "/");
                                     FileInfo fiTemp = new FileInfo(SysConfig.GetTempDirPath() + path);//临时的 存储的位置
                                     FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + adjustPath);
                                     // The path is worked out from the budget's AppInfoCode before
@@ -1057,7 +1057,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 }
 
                                 //后台路径
-                                String path = Path.Combine(modelt2.AppInfoCode, modelt2.FilePath).Replace("/", "\\");
+                                String path = Path.Combine(modelt2.AppInfoCode, modelt2.FilePath).Replace("/", "/");
                                 FileInfo fiTemp = new FileInfo(SysConfig.GetTempDirPath() + path);//临时的 存储的位置
                                 FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + path);
                                 if (!fiTemp.Exists)
@@ -1085,7 +1085,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 {
                                     foreach (T2AttachFilesModel modelt2 in list)
                                     {
-                                        String path = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "\\");
+                                        String path = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "/");
                                         FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + path);
                                         if (fiSourcePath.Exists) fiSourcePath.Delete();
                                         t2AttachFilesBll.DeleteByPrimary(modelt2.Id);
@@ -1096,8 +1096,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 foreach (T2AttachFilesModel modelt2 in t2AttachList)
                                 {
                                     //后台路径
-                                    String path = Path.Combine(modelt2.AppInfoCode, modelt2.FilePath).Replace("/", "\\");
-                                    String adjustPath = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "\\");
+                                    String path = Path.Combine(modelt2.AppInfoCode, modelt2.FilePath).Replace("/", "/");
+                                    String adjustPath = Path.Combine(budgetAdjustId, modelt2.FilePath).Replace("/", "/");
                                     FileInfo fiTemp = new FileInfo(SysConfig.GetTempDirPath() + path);//临时的 存储的位置
                                     FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + adjustPath);
                                     // A new id and the adjustment id are set after the budget copy
@@ -1552,7 +1552,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         /// </summary>
         private void ClickViewDetailInfo(DataRow dr)
         {
-            String path = Path.Combine(budgetCode, dr["FILE_PATH"].ToString()).Replace("/", "\\");
+            String path = Path.Combine(budgetCode, dr["FILE_PATH"].ToString()).Replace("/", "/");
             FileInfo fiTemp = new FileInfo(SysConfig.GetTempDirPath() + path);
             FileInfo fiSourcePath = new FileInfo(SysConfig.GetPurPlanSALT() + path);
             String outPath = "";
@@ -1605,7 +1605,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     //库里删除文件
 
                     //这样方式来删除文件，删除的附件无法追述
-                    String fileName = item["FILE_PATH"].ToString().Replace("/", "\\");
+                    String fileName = item["FILE_PATH"].ToString().Replace("/", "/");
                     fileName = Path.Combine(SysConfig.GetTempDirPath(), fileName);
                     FileInfo f = new FileInfo(fileName);
                     if (f.Exists)

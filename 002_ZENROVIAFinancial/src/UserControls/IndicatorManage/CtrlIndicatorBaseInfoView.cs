@@ -210,7 +210,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         {
         
             // Forward slashes become backslashes so stored relative paths work as Windows paths.
-            string path = Path.Combine(dr["APP_INFO_CODE"].ToString(), dr["FILE_PATH"].ToString()).Replace("/", "\\");
+            string path = Path.Combine(dr["APP_INFO_CODE"].ToString(), dr["FILE_PATH"].ToString()).Replace("/", "/");
 
             // The configured directories are joined by plain concatenation, so each must already
             // end with a separator.

@@ -911,7 +911,6 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.btnImprotExcel.Size = new Size(90, 23);
             this.btnImprotExcel.TabIndex = 41;
             this.btnImprotExcel.Text = "导入EXCEL";
-            this.btnImprotExcel.Visible = false;
             this.btnImprotExcel.Click += new EventHandler(this.btnImprotExcel_Click);
             // 
             // simpleButton1
@@ -921,7 +920,6 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.simpleButton1.Size = new Size(110, 23);
             this.simpleButton1.TabIndex = 42;
             this.simpleButton1.Text = "导出EXCEL模板";
-            this.simpleButton1.Visible = false;
             this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
             // 
             // CtrlIndicatorMg

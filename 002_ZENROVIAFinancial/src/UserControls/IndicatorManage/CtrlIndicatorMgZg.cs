@@ -225,6 +225,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     else
                     {
                         table = this._budgetInfoBll.GetAllBudgetInfosByBudgetInfoZg(pBudgetInfoModel, _purchaseUnitModel, this.chkGovBudget.Checked);
+                        // This query selects GPMS_YEAR twice, which Jet names by its table.
+                        table.Columns["BUDGET_INFO.GPMS_YEAR"].ColumnName = "GPMS_YEAR";
                     }
                     // YEAR is added as a string column, so the year number is stored as its text.
                     table.Columns.Add("YEAR");
@@ -432,6 +434,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             else
             {
                 dt = this._budgetInfoBll.GetAllBudgetInfosByBudgetInfoZg(bim, _purchaseUnitModel, this.chkGovBudget.Checked);
+                dt.Columns["BUDGET_INFO.GPMS_YEAR"].ColumnName = "GPMS_YEAR";
             }
             dt.Columns.Add("YEAR");
             foreach (DataRow dr in dt.Rows)
@@ -1863,7 +1866,6 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.simpleButton2.Size = new System.Drawing.Size(110, 23);
             this.simpleButton2.TabIndex = 45;
             this.simpleButton2.Text = "预算划分/预算回收";
-            this.simpleButton2.Visible = false;
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // btnImprot
@@ -1945,7 +1947,6 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.btnImprotExcel.Size = new System.Drawing.Size(90, 23);
             this.btnImprotExcel.TabIndex = 40;
             this.btnImprotExcel.Text = "导入EXCEL";
-            this.btnImprotExcel.Visible = false;
             this.btnImprotExcel.Click += new System.EventHandler(this.btnImprotExcel_Click);
             // 
             // simpleButton1

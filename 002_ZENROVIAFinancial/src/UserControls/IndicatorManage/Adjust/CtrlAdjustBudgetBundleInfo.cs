@@ -348,7 +348,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
             if (null != _t2AttachFilesModel)
             {
                 // The attachment is found as <AppInfoCode>/<FilePath> under one of two roots.
-                var fileName = System.IO.Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace("/", "\\");
+                var fileName = System.IO.Path.Combine(_t2AttachFilesModel.AppInfoCode, _t2AttachFilesModel.FilePath).Replace("/", "/");
                 FileInfo fileInfo1 = new FileInfo(SysConfig.GetTempDirPath() + fileName);
                 FileInfo fileInfo2 = new FileInfo(SysConfig.GetPurPlanSALT() + fileName);
                 string filepath="";

@@ -308,7 +308,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                                 MessageBox.SysMessageBox.ShowInformation("上传附件失败");
                                 return;
                             }
-                            string filePath = Path.Combine(t2Model.AppInfoCode, t2Model.FilePath).Replace("/", "\\");
+                            string filePath = Path.Combine(t2Model.AppInfoCode, t2Model.FilePath).Replace("/", "/");
                             // Uploaded files wait in the temporary directory under the adjustment
                             // id and are copied to the permanent store only on save.
                             FileInfo fromFile = new FileInfo(SysConfig.GetTempDirPath() + filePath);
@@ -362,7 +362,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                     {
                         foreach (KeyValuePair<T2AttachFilesModel, DataRowState> kvp in t2Dict)
                         {
-                            string filePath = Path.Combine(kvp.Key.AppInfoCode, kvp.Key.FilePath).Replace("/", "\\");
+                            string filePath = Path.Combine(kvp.Key.AppInfoCode, kvp.Key.FilePath).Replace("/", "/");
                             FileInfo fromFile = new FileInfo(SysConfig.GetTempDirPath() + filePath);
                             FileInfo toFile = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
                             switch (kvp.Value)
@@ -756,7 +756,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
         {
             // The temporary copy is tried first so files uploaded but not yet saved can still be
             // viewed.
-            string filePath = Path.Combine(budgetAdjustId, dr[FILE_PATH.FieldName].ToString()).Replace("/", "\\");
+            string filePath = Path.Combine(budgetAdjustId, dr[FILE_PATH.FieldName].ToString()).Replace("/", "/");
             FileInfo tempFile = new FileInfo(SysConfig.GetTempDirPath() + filePath);
             FileInfo saltFile = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
             string fromFile = "";
@@ -801,8 +801,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                         deletedT2AttachFiles.Add(dr[ID.FieldName].ToString());
                     }
                 }
-                #region 删除本地附件 FilePath.Replace("/", "\\")
-                string filePath = dr[FILE_PATH.FieldName].ToString().Replace("/", "\\");
+                #region 删除本地附件 FilePath.Replace("/", "/")
+                string filePath = dr[FILE_PATH.FieldName].ToString().Replace("/", "/");
                 filePath = Path.Combine(SysConfig.GetTempDirPath(), filePath);
                 FileInfo info = new FileInfo(filePath);
                 if (info.Exists)
