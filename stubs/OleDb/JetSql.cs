@@ -72,9 +72,10 @@ namespace System.Data.OleDb
                             index = names.Count - 1;
                         }
                         text = "@jet" + (index + 1);
-                        // Jet compares a number with a parameter as numbers ("1=@ONE" bound to "1").
+                        // Jet compares a number with a parameter as numbers ("1=@ONE" bound to "1",
+                        // "YEAR(GPMS_YEAR)=@GPMS_YEAR" bound to "2026").
                         int equals = Skip(tokens, i, -1);
-                        if (equals >= 0 && tokens[equals].Text == "=" && char.IsDigit(Next(tokens, equals, -1).Text.FirstOrDefault()))
+                        if (equals >= 0 && tokens[equals].Text == "=" && (char.IsDigit(Next(tokens, equals, -1).Text.FirstOrDefault()) || IsYearOrMonth(tokens, Skip(tokens, equals, -1))))
                         {
                             text = "CAST(" + text + " AS NUMERIC)";
                         }
@@ -522,6 +523,23 @@ namespace System.Data.OleDb
                 }
             }
             return -1;
+        }
+
+        /// <summary>
+        /// Whether the token at i closes a Year(...) or Month(...) call, whose value is a number.
+        /// </summary>
+        private static bool IsYearOrMonth(List<Token> tokens, int i)
+        {
+            for (int depth = 0; i >= 0; i--)
+            {
+                depth += tokens[i].Text == ")" ? 1 : tokens[i].Text == "(" ? -1 : 0;
+                if (depth == 0)
+                {
+                    string name = Next(tokens, i, -1).Text;
+                    return tokens[i].Text == "(" && (name.Equals("YEAR", StringComparison.OrdinalIgnoreCase) || name.Equals("MONTH", StringComparison.OrdinalIgnoreCase));
+                }
+            }
+            return false;
         }
 
         private static Token Next(List<Token> tokens, int i, int step)

@@ -993,6 +993,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         public CtrlIndicatorMg(Dictionary<string, string> pPrams)
         {
             InitializeComponent();
+            // Browsing from the menu has no selection to return: OK would close the main window.
+            btnOK.Visible = false;
             string textContent = pPrams["textContent"];
             this.Text = textContent;
             this._purchaseUnitModel = SysParam.CurrentPurchaseUnit;
