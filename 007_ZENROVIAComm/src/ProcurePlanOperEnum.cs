@@ -26,13 +26,13 @@ namespace ZENROVIA.Comm
         上报 = Check,
         BudgetReReport = Check,
         BudgetReReported = Check,
-        /// <summary>退回。Sendback、Back、Goback、HandleRetreatBackAudit 与 Reject 含义相同，取同一值</summary>
+        /// <summary>退回。Sendback、Back、HandleRetreatBackAudit 与 Reject 含义相同，取同一值</summary>
         Reject = 8,
         Sendback = Reject,
         Back = Reject,
-        Goback = Reject,
         HandleRetreatBackAudit = Reject,
-        /// <summary>退回编辑</summary>
-        HandleRetreatBackEdit = 9
+        /// <summary>退回编辑（自己的预算调剂重新编辑）。Goback 与 HandleRetreatBackEdit 含义相同，取同一值</summary>
+        HandleRetreatBackEdit = 9,
+        Goback = HandleRetreatBackEdit
     }
 }

@@ -297,7 +297,7 @@ namespace ZENROVIA.Financial.Tests
 
         /// <summary>
         /// Submit moves a drafted adjustment to the to-report list; report sends it to review, or
-        /// straight to approved for a grade-one unit; taking it back returns it.
+        /// straight to approved for a grade-one unit; re-editing brings one's own back to drafting.
         /// </summary>
         [Fact]
         public void AdjustmentGoesThroughItsStates()
@@ -323,9 +323,13 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(((int)ProcurePlanStateEnum.Check).ToString(), bll.SelectOneByPrimary(first.BudgetAdjustId).AdjustRecState);
             Assert.Equal(((int)ProcurePlanStateEnum.Approved).ToString(), bll.SelectOneByPrimary(second.BudgetAdjustId).AdjustRecState);
 
+            // The unit takes its own reported adjustment back to editing; a superior sends a
+            // subordinate's back as returned.
             List<DataRow> reported = AdjustmentRows(unit, ProcurePlanStateEnum.Check, false, first.BudgetAdjustId);
             Assert.True(bll.RetreatAdjust(reported, unit.PurUnitId, false));
-            Assert.Single(AdjustmentRows(unit, ProcurePlanStateEnum.Returned, false, first.BudgetAdjustId));
+            Assert.Single(AdjustmentRows(unit, ProcurePlanStateEnum.Edit, false, first.BudgetAdjustId));
+            Assert.True(bll.RetreatAdjust(AdjustmentRows(unit, ProcurePlanStateEnum.Approved, false, second.BudgetAdjustId), NewId(), true));
+            Assert.Single(AdjustmentRows(unit, ProcurePlanStateEnum.Returned, false, second.BudgetAdjustId));
         }
 
         /// <summary>
@@ -405,6 +409,11 @@ namespace ZENROVIA.Financial.Tests
             var unit = NewUnit(null, "1");
             var budget = NewBudget(unit, 2037, 1000, 0, 0);
             var adjust = NewAdjustment(budget, unit, 700);
+            // An adjustment audited at this level (state 5) is offered to a new batch.
+            adjust.AdjustRecState = "5";
+            Assert.True(new BudgetAdjustBll().Update(adjust));
+            Assert.Contains(new BudgetAdjustBll().SelectBudgetAdjustByUsingAdjustIds(new List<string>(), NewId()).Rows.Cast<DataRow>(),
+                r => r["BUDGET_ADJUST_ID"].ToString() == adjust.BudgetAdjustId);
             var bundleBll = new BudgetAdjustBundleBll();
             var bundle = new BudgetAdjustBundleModel
             {

@@ -149,8 +149,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     auditBll.Insert(auditModel);
 
                     adjustModel = bll.SelectOneByPrimary(adjustid);
-                    //调整状态：0：已提交，1：已退回，2：已取消，3：已审核，4：审核未通过
-                    adjustModel.AdjustRecState = this.imgcbolblIsPass.EditValue.ToString() == SysEnum.YesNoEnum.No.GetHashCode().ToString() ? "4" : "3";
+                    //调整状态：0：已提交，1：已退回，2：已取消，5：已审核（待汇总上报，批次选取的状态），4：审核未通过
+                    adjustModel.AdjustRecState = this.imgcbolblIsPass.EditValue.ToString() == SysEnum.YesNoEnum.No.GetHashCode().ToString() ? "4" : "5";
                     adjustModel.TransactorRole = SysParam.CurrentUser.OperatorCode;
                     bll.Update(adjustModel);
                 }
