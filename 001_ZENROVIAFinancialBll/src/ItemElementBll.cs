@@ -49,17 +49,17 @@ namespace ZENROVIA.Financial.Bll
         }
 
         /// <summary>
-        /// The filter is passed as a quoted SQL literal: BMPZFL001 maps to '2', BMPZFL002 to '3',
+        /// The filter value: BMPZFL001 maps to '2', BMPZFL002 to '3',
         /// and any other type, null included, to '1'.
         /// </summary>
         public List<ZENROVIA.Financial.Model.ItemElementModel> SelectAllByPurItem(string pPurItemCode, string pConfigType)
         {
             if (BaseDataBll.IsBMPZFL001(pConfigType))
-                return _itemElementDal.SelectAllByPurItem(pPurItemCode, "'2'");
+                return _itemElementDal.SelectAllByPurItem(pPurItemCode, "2");
 
             else if (BaseDataBll.IsBMPZFL002(pConfigType))
-                return _itemElementDal.SelectAllByPurItem(pPurItemCode, "'3'");
-            else return _itemElementDal.SelectAllByPurItem(pPurItemCode, "'1'");
+                return _itemElementDal.SelectAllByPurItem(pPurItemCode, "3");
+            else return _itemElementDal.SelectAllByPurItem(pPurItemCode, "1");
         }
 
         /// <summary>
@@ -67,12 +67,12 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         public List<ZENROVIA.Financial.Model.ItemElementModel> SelectAllByPurItem(string pPurItemCode)
         {
-            return _itemElementDal.SelectAllByPurItem(pPurItemCode, "'3'");
+            return _itemElementDal.SelectAllByPurItem(pPurItemCode, "3");
         }
 
         /// <summary>
         /// Unlike the list overload, this passes pConfigType through unmapped, so the caller must
-        /// supply the quoted literal itself.
+        /// supply the type value itself.
         /// </summary>
         public DataTable SelectAllByPurItem1(string pPurItemCode, string pConfigType)
         {
@@ -81,7 +81,7 @@ namespace ZENROVIA.Financial.Bll
 
         public DataTable SelectAllByPurItem1(string pPurItemCode)
         {
-            return _itemElementDal.SelectAllByPurItem1(pPurItemCode, "'3'");
+            return _itemElementDal.SelectAllByPurItem1(pPurItemCode, "3");
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         public DataTable SelectAllByPurItem2(string pPurItemCode, string ItemName)
         {
-            return _itemElementDal.SelectAllByPurItem2(pPurItemCode, "'3'", ItemName);
+            return _itemElementDal.SelectAllByPurItem2(pPurItemCode, "3", ItemName);
         }
 
         public string GetName(string ItemElementCode)

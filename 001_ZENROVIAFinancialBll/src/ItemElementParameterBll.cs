@@ -20,9 +20,9 @@ namespace ZENROVIA.Financial.Bll
 		public List<ZENROVIA.Financial.Model.ItemElementParameterModel> SelectAllByElement( string pElementCode, string pConfigType )
 		{
             if (BaseDataBll.IsBMPZFL001(pConfigType))
-			    return _itemElementParameterDal.SelectAllByElement(pElementCode,"'2'");
+			    return _itemElementParameterDal.SelectAllByElement(pElementCode,"2");
             else 
-                return _itemElementParameterDal.SelectAllByElement(pElementCode, "'3'");
+                return _itemElementParameterDal.SelectAllByElement(pElementCode, "3");
 		}
         /// <summary>
         /// Unlike SelectAllByElement, the config type is passed straight through to the data layer

@@ -310,7 +310,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                             rg.Parent = this.tblpElement;
                             // Elements without sub-elements place their parameter group directly
                             // in the outer table rather than in a nested panel.
-                            this.tblpElement.SetCellPosition(rg, new TableLayoutPanelCellPosition(3,rowindex));
+                            this.tblpElement.SetCellPosition(rg, new TableLayoutPanelCellPosition(2,rowindex));
                             rg.Dock = DockStyle.Fill;
                             rg.Properties.EditValueChanged += Properties_EditValueChanged;
                         }

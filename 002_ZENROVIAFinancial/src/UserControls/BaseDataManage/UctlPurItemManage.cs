@@ -449,7 +449,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             }
             Control ctrl = null;
             // An existing configuration is edited using its stored ConfigType.
-            ctrl = new CtrlPurItemConfigDetailDept(_itmeConfigModel, OperEnum.Modify, _pPurchaseItemsModel, _itmeConfigModel.ConfigType);
+            ctrl = new CtrlPurItemConfigDetailDept(_itmeConfigModel, OperEnum.Edit, _pPurchaseItemsModel, _itmeConfigModel.ConfigType);
             DialogResult result = new FrmContainer(ctrl, "配置管理") { FormBorderStyle = FormBorderStyle.Sizable, MaximizeBox = true }.ShowDialog(this);
             if (result == DialogResult.OK || result == DialogResult.Yes)
             {
@@ -942,7 +942,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 return;
             }
             Control ctrl = null;
-            ctrl = new CtrlPurItemElementParaDept(_itmeElementParameterModel, OperEnum.Modify, _pPurchaseItemsModel);
+            ctrl = new CtrlPurItemElementParaDept(_itmeElementParameterModel, OperEnum.Edit, _pPurchaseItemsModel);
             DialogResult result = new FrmContainer(ctrl, "要素参数管理") { FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = true }.ShowDialog(this);
             if (result == DialogResult.OK || result == DialogResult.Yes)
             {

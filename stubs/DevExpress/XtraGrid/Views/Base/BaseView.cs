@@ -30,10 +30,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public BorderStyles BorderStyle { get; set; }
 
-        /// <summary>The data the grid control shows.</summary>
+        /// <summary>The data the grid control shows; a table shows as its default view, as the program reads it.</summary>
         public object DataSource
         {
-            get { return gridControl != null && gridControl.MainView == this ? gridControl.DataSource : null; }
+            get
+            {
+                object source = gridControl != null && gridControl.MainView == this ? gridControl.DataSource : null;
+                return source is System.Data.DataTable ? ((System.Data.DataTable)source).DefaultView : source;
+            }
         }
 
         internal bool IsInitializing { get { return initCount > 0; } }
