@@ -128,6 +128,32 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void AnItemsElementsAreListedForItAndADepartmentConfigurationOffersTheCentralAndCommonParameters()
+        {
+            string item = NewCode();
+            var elementBll = new ItemElementBll();
+            var cpu = new ItemElementModel { ItemElementCode = NewCode(), ItemElementName = "CPU", PurItemCode = item, IsAvailable = "1", ConfigType = "1", IsLeaf = "1" };
+            var memory = new ItemElementModel { ItemElementCode = NewCode(), ItemElementName = "内存", PurItemCode = item, IsAvailable = "1", ConfigType = "2", IsLeaf = "1" };
+            Assert.True(elementBll.Insert(cpu));
+            Assert.True(elementBll.Insert(memory));
+            Assert.Equal(2, elementBll.SelectAllByPurItem2(item, null).Rows.Count);
+
+            var parameterBll = new ItemElementParameterBll();
+            foreach (var p in new[] { Tuple.Create("i5", "1"), Tuple.Create("i7", "2"), Tuple.Create("i9", "3") })
+            {
+                Assert.True(parameterBll.Insert(new ItemElementParameterModel { ParameterCode = NewCode(), ItemElementCode = cpu.ItemElementCode, ParameterValue = p.Item1, ConfigType = p.Item2, Status = "1" }));
+            }
+            Assert.Equal(new[] { "i5", "i7" }, parameterBll.SelectAllByElement(cpu.ItemElementCode, BaseDataBll.bmpzfl001).Select(n => n.ParameterValue).OrderBy(n => n));
+            Assert.Equal(3, parameterBll.SelectAllByElement(cpu.ItemElementCode, BaseDataBll.bmpzfl002).Count);
+
+            memory.RemarkInfo = "容量";
+            Assert.True(elementBll.Update(memory));
+            Assert.Equal("容量", elementBll.SelectOneByPrimary(memory.ItemElementCode).RemarkInfo);
+            Assert.True(elementBll.DeleteByPrimary(memory.ItemElementCode));
+            Assert.Equal(1, elementBll.SelectAllByPurItem2(item, null).Rows.Count);
+        }
+
+        [Fact]
         public void DepartmentUpdatePackageExportedAndImportedBackBringsItsCatalogueAndEnablingMakesItAvailable()
         {
             string orgsign = NewCode();
