@@ -240,7 +240,8 @@ namespace System.Data.OleDb
         /// <summary>
         /// Jet keeps the table names of a derived table that has no alias, so the query around it may
         /// say "T.COLUMN" ("SELECT T.A FROM (SELECT T.A FROM T) GROUP BY T.A"); SQLite knows only
-        /// "COLUMN" there, so such a query's own names lose their qualifier.
+        /// "COLUMN" there, so such a query's own names lose their qualifier; where the derived table
+        /// selects one name from two tables ("SELECT A.CODE, B.CODE"), each is named "[A.CODE]" in both.
         /// </summary>
         private static void UnqualifyDerivedTables(List<Token> tokens)
         {
@@ -279,6 +280,33 @@ namespace System.Data.OleDb
                 {
                     continue;
                 }
+                Dictionary<string, string> qualified = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                List<int> columns = new List<int>();
+                depth = 0;
+                for (int j = Skip(tokens, open, 1) + 1; j < close; j++)
+                {
+                    string text = tokens[j].Text;
+                    depth += text == "(" ? 1 : text == ")" ? -1 : 0;
+                    if (depth == 0 && (text == "," || text.Equals("FROM", StringComparison.OrdinalIgnoreCase)))
+                    {
+                        int column = Skip(tokens, j, -1), dot = Skip(tokens, column, -1);
+                        string before = Next(tokens, Skip(tokens, dot, -1), -1).Text;
+                        if (tokens[dot].Text == "." && (before == "," || before.Equals("SELECT", StringComparison.OrdinalIgnoreCase)))
+                        {
+                            columns.Add(column);
+                        }
+                        if (text != ",")
+                        {
+                            break;
+                        }
+                    }
+                }
+                foreach (int column in columns.Where(c => columns.Count(o => tokens[o].Text.Equals(tokens[c].Text, StringComparison.OrdinalIgnoreCase)) > 1).ToList())
+                {
+                    string name = tokens[Skip(tokens, Skip(tokens, column, -1), -1)].Text.Trim('[', ']') + "." + tokens[column].Text.Trim('[', ']');
+                    qualified[name] = "[" + name + "]";
+                    tokens[column] = new Token { Kind = Kind.Word, Text = tokens[column].Text + " AS " + qualified[name] };
+                }
                 for (int j = i + 1; j < end; j++)
                 {
                     if (j == open)
@@ -292,6 +320,11 @@ namespace System.Data.OleDb
                     else if ((tokens[j].Kind == Kind.Word || tokens[j].Kind == Kind.Name) && j + 2 < end && tokens[j + 1].Text == "."
                         && (tokens[j + 2].Kind == Kind.Word || tokens[j + 2].Kind == Kind.Name))
                     {
+                        string name;
+                        if (qualified.TryGetValue(tokens[j].Text.Trim('[', ']') + "." + tokens[j + 2].Text.Trim('[', ']'), out name))
+                        {
+                            tokens[j + 2] = new Token { Kind = Kind.Name, Text = name };
+                        }
                         tokens[j] = tokens[j + 1] = new Token { Kind = Kind.Space, Text = string.Empty };
                     }
                 }

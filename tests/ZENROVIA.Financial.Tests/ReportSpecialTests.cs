@@ -82,7 +82,7 @@ namespace ZENROVIA.Financial.Tests
             string product = InProductList(item, "a5b6d3919711a5f7f9bf58edd35d20f2");
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2015, item, 100, (i, p, e) => { p.GoodsNum = 1; p.ProProperty = "cpsx001"; p.ProModel = product; });
-            Execution(unit, 2015, item, 300, (i, p, e) => { p.GoodsNum = 3; p.ProProperty = "cpsx002"; p.ProModel = product; });
+            Execution(unit, 2015, item, 300, (i, p, e) => { p.GoodsNum = 3; p.ProProperty = "cpsx002"; }); // not from the goods database
             Assert.True(new GovernmentPurchaseSpecialCountDal().Add2015AllGovernmentPurchaseSpecialCountSaveEnergyData(NewReport(unit, 2015), "4", "2015", 1, unit, "0", ExecType, false));
 
             DataRow kind = Row(bll.SelectAllGovernmentPurchaseSpecialCountSaveEnergyData("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType), "项目", "A0206180203空调机");
