@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Drawing;
@@ -588,7 +589,7 @@ namespace DevExpress.XtraGrid
                 && !(shown[CurrentCell.ColumnIndex].ColumnEdit is RepositoryItemCheckEdit))
             {
                 view.ShowEditor();
-                TextBoxBase box = view.ActiveEditor as TextBoxBase;
+                TextBoxBase box = view.ActiveEditor is TextEdit ? ((TextEdit)view.ActiveEditor).MaskBox : null;
                 if (box != null && !box.ReadOnly)
                 {
                     box.Text = e.KeyChar.ToString();
