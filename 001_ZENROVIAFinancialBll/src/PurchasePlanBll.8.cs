@@ -682,10 +682,10 @@ namespace ZENROVIA.Financial.Bll
 
                 if (pEditPurPlanIds != null && pEditPurPlanIds.Count > 0)
                 {
-                    // Plans from the edit list take the state the workflow gives for a return to
-                    // editing. Plans from the audit list use a different operation, so they can
-                    // land in a different state.
-                    temp.SelectNextState(ProcurePlanStateEnum.Back, ProcurePlanOperEnum.HandleRetreatBackEdit, pIsGradeOne);
+                    // Plans from the edit list go back to the editing list (待上报, the state the
+                    // editing list shows). Plans from the audit list use a different operation, so
+                    // they can land in a different state.
+                    temp.SelectNextState(ProcurePlanStateEnum.Back, ProcurePlanOperEnum.WaitReport, pIsGradeOne);
                     foreach (string singeltPlanID in pEditPurPlanIds)
                     {
                         string singlePlanID = singeltPlanID;

@@ -165,7 +165,7 @@ namespace ZENROVIA.Financial.Tests
             // 保存草稿, then 修改 with another amount on the same budget row
             string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400));
             Assert.Equal(600, UsableGoods(budget));
-            Assert.Single(Rows(unit, ProcurePlanStateEnum.Create, id));
+            Assert.Single(Rows(unit, ProcurePlanStateEnum.待上报, id));
             PurchasePlanModel plan = PlanOf(id);
             plan.ProjectName = "彩色打印机采购";
             string relation = new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().RelationCode;
@@ -174,7 +174,7 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal("彩色打印机采购", PlanOf(id).ProjectName);
 
             // 上报 from the editing list (CtrlPlanRecord) by a grade-one manager: passed at once
-            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.待上报,
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, id), ProcurePlanStateEnum.待上报,
                 ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
             Assert.Equal(((int)ProcurePlanStateEnum.Passed).ToString(), PlanOf(id).PurPlanState);
 
@@ -207,7 +207,7 @@ namespace ZENROVIA.Financial.Tests
             string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 300));
 
             // A unit below grade one reports to its superior, where the plan awaits audit.
-            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.EndAuditing,
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, id), ProcurePlanStateEnum.EndAuditing,
                 ProcurePlanOperEnum.Report, parent.PurUnitId, false, false, DateTime.Now));
             Assert.Equal(((int)ProcurePlanStateEnum.Check).ToString(), PlanOf(id).PurPlanState);
 
@@ -320,7 +320,7 @@ namespace ZENROVIA.Financial.Tests
             for (int i = 0; i < 2; i++)
             {
                 string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100));
-                Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, id), ProcurePlanStateEnum.待上报,
+                Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, id), ProcurePlanStateEnum.待上报,
                     ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
                 ids.Add(id);
             }
@@ -360,7 +360,7 @@ namespace ZENROVIA.Financial.Tests
             PurchaseUnitModel unit = NewUnit(null, "1");
             BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
             string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 250));
-            Assert.True(new PurchasePlanBll().DeletePurPlan(Rows(unit, ProcurePlanStateEnum.Create, id), false));
+            Assert.True(new PurchasePlanBll().DeletePurPlan(Rows(unit, ProcurePlanStateEnum.待上报, id), false));
             Assert.Null(PlanOf(id));
             Assert.Equal(1000, UsableGoods(budget));
         }
@@ -375,12 +375,12 @@ namespace ZENROVIA.Financial.Tests
             importedPlan.EditOrImport = ((int)EditOrImportEnum.Import).ToString();
             string imported = SavePlan(unit, OperEnum.Add, importedPlan, false);
             var bll = new PurchasePlanBll();
-            Assert.True(bll.UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Create, own, imported), ProcurePlanStateEnum.待上报,
+            Assert.True(bll.UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, own, imported), ProcurePlanStateEnum.待上报,
                 ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
 
             // 退回 on the wait-reported list (CtrlPlanWaitReported)
             Assert.True(bll.RetreatPurPlan(Rows(unit, ProcurePlanStateEnum.Passed, own, imported), unit.PurUnitId, true));
-            Assert.Equal(((int)ProcurePlanStateEnum.Create).ToString(), PlanOf(own).PurPlanState);
+            Assert.Equal(((int)PlanStateEnum.草稿).ToString(), PlanOf(own).PurPlanState);
             Assert.Equal(((int)ProcurePlanStateEnum.Back).ToString(), PlanOf(imported).PurPlanState);
         }
 

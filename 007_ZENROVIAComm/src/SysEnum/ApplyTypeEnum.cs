@@ -39,10 +39,10 @@ namespace ZENROVIA.Comm
             /// <summary>自动生成</summary>
             Auto = 22,
             ZMJZ = 23,
-            /// <summary>公开采购</summary>
-            PublicPurchase = 24,
-            /// <summary>超限额采购</summary>
-            OverLimitPurchase = 25,
+            /// <summary>公开采购：编辑界面的 0（直接待上报；需进口报关时加 3）</summary>
+            PublicPurchase = 0,
+            /// <summary>超限额采购：编辑界面的 1（需进口报关时加 3）</summary>
+            OverLimitPurchase = 1,
             /// <summary>依据文件报批</summary>
             YJ = 26,
             /// <summary>订单采购</summary>

@@ -12,7 +12,7 @@ namespace ZENROVIA.Comm
             None = NONE,
             Null = NONE,
             无操作 = NONE,
-            /// <summary>新增。ADD、add、新增、New、AddNew、Insert、INSERT、Create 与 Add 含义相同，取同一值</summary>
+            /// <summary>新增。ADD、add、新增、New、AddNew、Insert、INSERT、Create、采购计划（采购申请编辑界面的新增）与 Add 含义相同，取同一值</summary>
             Add = 1,
             ADD = Add,
             add = Add,
@@ -22,6 +22,7 @@ namespace ZENROVIA.Comm
             Insert = Add,
             INSERT = Add,
             Create = Add,
+            采购计划 = Add,
             /// <summary>修改。edit、EDIT、Update、UPDATE、修改、编辑 与 Edit 含义相同，取同一值</summary>
             Edit = 2,
             edit = Edit,
@@ -55,7 +56,7 @@ namespace ZENROVIA.Comm
             /// <summary>复制。复制 与 Copy 含义相同，取同一值</summary>
             Copy = 6,
             复制 = Copy,
-            /// <summary>选择。select、Choose 与 Select 含义相同，取同一值</summary>
+            /// <summary>选择。select、Choose、OtherTxt（预算指标的选择界面）与 Select 含义相同，取同一值</summary>
             Select = 7,
             select = Select,
             Choose = Select,
@@ -76,7 +77,7 @@ namespace ZENROVIA.Comm
             /// <summary>追加</summary>
             Increment = 15,
             Action = 16,
-            OtherTxt = 17,
+            OtherTxt = Select,
             /// <summary>合同备案</summary>
             ExeContractFilling = 18,
             /// <summary>接收订单</summary>
@@ -91,9 +92,9 @@ namespace ZENROVIA.Comm
             LocalAudit = 24,
             /// <summary>上级审核</summary>
             PrefectAudit = 25,
-            采购计划 = 26,
             AddSelfChange = 27,
-            AddWarm = 28,
+            /// <summary>新增的无指标预算行（资金性质行、自定义预算）：预算列表记作 Modify，保存时读作 AddWarm，取同一值</summary>
+            AddWarm = Modify,
             重分配预算 = 29,
             /// <summary>已上报</summary>
             REPORTED = 30,

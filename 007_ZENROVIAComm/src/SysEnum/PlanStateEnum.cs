@@ -7,8 +7,8 @@ namespace ZENROVIA.Comm
         /// </summary>
         public enum PlanStateEnum
         {
-            /// <summary>草稿（编制中）</summary>
-            草稿 = 0,
+            /// <summary>草稿（暂存，编制列表：ProcurePlanStateEnum.SaveComplete "1"）</summary>
+            草稿 = 1,
             /// <summary>待审核</summary>
             待审核 = 2
         }

@@ -149,6 +149,10 @@ namespace DevExpress.XtraEditors
 
         public ComboBoxEdit()
         {
+            // Changing the list moves the selection without raising SelectedIndexChanged: clearing
+            // the list and then emptying the value (the plan editor's organisation-form handler)
+            // raises nothing more.
+            Properties.Items.Changed += delegate { lastIndex = SelectedIndex; };
             MaskBox.KeyDown += (s, e) =>
             {
                 if (IsPopupOpen || e.Alt || Properties.ReadOnly) return;
