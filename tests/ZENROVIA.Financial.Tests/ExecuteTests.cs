@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
-        public void ReportedExecutionReturnedOrReEditedGoesBackToEditing()
+        public void ReportedExecutionReturnedIsListedAsReturnedAndReEditedGoesBackToEditing()
         {
             PurchaseUnitModel unit = NewUnit();
             var bll = new ExecutesituationBll();
@@ -122,8 +122,12 @@ namespace ZENROVIA.Financial.Tests
             bll.ReturnByContractCodes(new List<string> { returned }, unit.PurUnitId);
             bll.ReEditReportedByContractCodes(new List<string> { reEdited });
             DataTable editing = new ContractinfoBll().SelectEditingTable(null, null, null, null, null, unit.PurUnitId, Central);
-            Assert.True(Lists(editing, returned));
+            Assert.False(Lists(editing, returned));
             Assert.True(Lists(editing, reEdited));
+            // 退回执行情况 lists what this unit returned (state SendBack, received by this unit)
+            DataTable returnedList = new ContractinfoBll().SelectReturnedTable(null, null, null, null, null, unit.PurUnitId, Central);
+            Assert.True(Lists(returnedList, returned));
+            Assert.False(Lists(returnedList, reEdited));
             Assert.Null(bll.GetExecutesituationModelByContractCode(reEdited).ReceiveUnitId);
         }
 

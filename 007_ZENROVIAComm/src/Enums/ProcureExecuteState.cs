@@ -9,13 +9,12 @@ namespace ZENROVIA.Comm.Enums
     /// </remarks>
     public enum ProcureExecuteState
     {
-        /// <summary>编辑中（退回至编制、重新编辑已上报的也回到这里）。Save、NewSave、Uncommited、WaitEntry、Compiled、Reported 与 Editing 含义相同，取同一值</summary>
+        /// <summary>编辑中（退回至编制、重新编辑已上报的也回到这里）。Save、NewSave、Uncommited、WaitEntry、Reported 与 Editing 含义相同，取同一值</summary>
         Editing = 0,
         Save = Editing,
         NewSave = Editing,
         Uncommited = Editing,
         WaitEntry = Editing,
-        Compiled = Editing,
         Reported = Editing,
         /// <summary>编辑完成，待上报。WaitForReport、WaitingReport_BASIC、towaitreported、YiShangBao、未上报 与 EditFinished 含义相同，取同一值</summary>
         EditFinished = 1,
@@ -33,8 +32,9 @@ namespace ZENROVIA.Comm.Enums
         approved = OneGradeConfirmed,
         CaigouYuanYinHuTi = OneGradeConfirmed,
         Examine = OneGradeConfirmed,
-        /// <summary>已退回</summary>
+        /// <summary>已退回（上级单位退回导入的执行情况：ExecutesituationDal.ReturnByContractCodes 写 Compiled，退回列表按 SendBack 查询）</summary>
         SendBack = 5,
+        Compiled = SendBack,
         /// <summary>延期考虑</summary>
         YQThinking = 7,
         /// <summary>不可编辑</summary>
