@@ -1,11 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using Xunit;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Bll.ImpExp;
+using ZENROVIA.Financial.Bll.Report;
+using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.Bll.StateInfoReport;
+using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
+using PackageData = ZENROVIA.Financial.ImpExp.Model.ReportData;
 
 namespace ZENROVIA.Financial.Tests
 {
@@ -102,20 +108,47 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>The quarter's report of a unit, generated as the report list's 新增 does.</summary>
-        private static StaStatisticsCodeModel Generate(PurchaseUnitModel unit, string period)
+        private static StaStatisticsCodeModel Generate(PurchaseUnitModel unit, string period, string year = Year)
         {
-            var model = new StaStatisticsCodeModel
-            {
-                CreateUser = "admin",
-                Type = 1,
-                ExecutesitYear = Year,
-                ExecutesitPeriod = period,
-                DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString(),
-                OrgCode = unit.OrgCode,
-                ExecType = ExecType,
-            };
+            var model = Period(unit, period, year);
+            model.CreateUser = "admin";
+            model.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
             Assert.True(new StaStatisticsCodeBll().AddAutoReportByModel(model, unit, false));
             return model;
+        }
+
+        private static StaStatisticsCodeModel Period(PurchaseUnitModel unit, string period, string year = Year)
+        {
+            return new StaStatisticsCodeModel { Type = 1, ExecutesitYear = year, ExecutesitPeriod = period, OrgCode = unit == null ? null : unit.OrgCode, ExecType = ExecType };
+        }
+
+        /// <summary>The unit's own report rows of the period (level 1).</summary>
+        private static DataTable Own(PurchaseUnitModel unit, string period)
+        {
+            var model = Period(unit, period);
+            model.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
+            return new StaStatisticsCodeBll().SelectInfoByModel(model);
+        }
+
+        /// <summary>上报 of a purchasing unit: its pending report becomes reported to its own
+        /// supervising role, as the report list marks it before exporting it.</summary>
+        private static void Report(PurchaseUnitModel unit, string period, PurchaseUnitModel to = null, string year = Year)
+        {
+            var model = Period(unit, period, year);
+            model.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
+            new StaStatisticsCodeBll().ChangeStateByModel(model,
+                new StaStatisticsCodeModel { OperatorCode = "admin", ReportDate = DateTime.Now, ReportUnitId = (to ?? unit).PurUnitId, ExecType = ExecType },
+                SysEnum.ReportState.BackAndConfirm, SysEnum.ReportState.WaitConfirm);
+        }
+
+        /// <summary>接收: a received report waits for the summary (state 3), as the receive list sets it.</summary>
+        private static void Receive(DataRow row)
+        {
+            var bll = new StaStatisticsCodeBll();
+            StaStatisticsCodeModel model = bll.SelectOneByPrimary(row["PUR_STATISTICS_CODE"].ToString());
+            model.State = (int)SysEnum.ReportState.收单;
+            model.ReceiveDate = DateTime.Now;
+            Assert.True(bll.Update(model));
         }
 
         private static DataRow Goods(DataTable funds)
@@ -125,6 +158,27 @@ namespace ZENROVIA.Financial.Tests
                 if (row["项目"].ToString() == "货物") return row;
             }
             return null;
+        }
+
+        /// <summary>A package as the receiving side opens it: decrypted when encryption is on, unzipped, its XML read.</summary>
+        private static ImpExpContent<T> Unpack<T>(string file)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId());
+            try
+            {
+                if (SysConfig.IsEncryption)
+                {
+                    new CryptoTransform().Decrypt(file, file + ".plain");
+                    file = file + ".plain";
+                }
+                string unzipped = new Zip().ExtractZipFile(file, dir);
+                return (ImpExpContent<T>)SerializerHelper.ReadDataFromFile(Directory.GetFiles(unzipped, "*.xml", SearchOption.AllDirectories)[0], typeof(ImpExpContent<T>));
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                File.Delete(file);
+            }
         }
 
         [Fact]
@@ -140,12 +194,181 @@ namespace ZENROVIA.Financial.Tests
             Generate(unit, "4");
 
             // As the report body reads it for the purchasing unit (level = role + 1).
-            DataTable funds = new StateInfoReportBll2016().SelectGovPurFunsInfo("1", "1", "4", Year, 1, unit.OrgCode, "0", ExecType);
-            DataRow goods = Goods(funds);
+            DataRow goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("1", "1", "4", Year, 1, unit.OrgCode, "0", ExecType));
             Assert.NotNull(goods);
             Assert.Equal(150, Convert.ToDouble(goods["总计1"]));
             Assert.Equal(125, Convert.ToDouble(goods["总计2"]));
             Assert.Equal(25, Convert.ToDouble(goods["节约总计"]));
+            Assert.Equal(1, Convert.ToInt32(Own(unit, "4").Rows[0]["STATE"]));
+        }
+
+        [Fact]
+        public void ReportedPackageImportedByTheSupervisorIsReceivedAndSummarized()
+        {
+            BaseData();
+            var unit = NewUnit(NewUnit(null, "1"), "4");
+            NewExecution(unit, Year + "02", 100, 80);
+            Generate(unit, "2");
+            Report(unit, "2");
+            DataTable own = Own(unit, "2");
+            string code = own.Rows[0]["PUR_STATISTICS_CODE"].ToString();
+            Assert.Equal(2, Convert.ToInt32(own.Rows[0]["STATE"]));
+
+            string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".zip");
+            try
+            {
+                var exp = new ReportExp(own.Rows, new UsersModel { OperatorCode = "admin" }, unit, unit.PurUnitId, "1");
+                exp.ImpExpType = SysEnum.ImpExpType.上报;
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+
+                // The supervisor's database has not got the report: it comes with the package.
+                Assert.True(new StaStatisticsCodeBll().DeleteByPrimary(code));
+                var imp = new ReportImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.Format;
+                PackageData data;
+                Assert.True(imp.Import(file, out data), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            // The receive list: reports addressed to this unit.
+            DataTable received = new StaStatisticsCodeBll().SelectInfoByModel(new StaStatisticsCodeModel { Type = 1, ExecutesitYear = Year, ExecutesitPeriod = "2", ExecType = ExecType, ReportUnitId = unit.PurUnitId });
+            Assert.Equal(code, received.Rows[0]["PUR_STATISTICS_CODE"].ToString());
+            Assert.Equal(2, Convert.ToInt32(received.Rows[0]["STATE"]));
+            Receive(received.Rows[0]);
+
+            var selected = new List<DataRow> { received.Rows[0] };
+            Assert.True(new StaStatisticsCodeBll().SummaryReport(Period(null, "2"), unit, selected));
+
+            // The summary is the unit's level-2 report, read as the supervisor's report body reads it.
+            DataRow goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("2", "1", "2", Year, 1, unit.OrgCode, "1", ExecType));
+            Assert.NotNull(goods);
+            Assert.Equal(100, Convert.ToDouble(goods["总计1"]));
+            Assert.Equal(80, Convert.ToDouble(goods["总计2"]));
+        }
+            [Fact]
+        public void SupervisorSummarizesTheSelectedReportsOrAllExecutionsByDetail()
+        {
+            // A year of its own: the summary by detail counts every unit's executions of the period.
+            string year = (2100 + Math.Abs(NewId().GetHashCode()) % 800).ToString();
+            BaseData();
+            var supervisor = NewUnit(NewUnit(null, "1"), "4");
+            var first = NewUnit(supervisor, "4");
+            var second = NewUnit(supervisor, "4");
+            NewExecution(first, year + "01", 100, 90);
+            NewExecution(second, year + "01", 40, 30);
+            var selected = new List<DataRow>();
+            foreach (var unit in new[] { first, second })
+            {
+                Generate(unit, "1", year);
+                Report(unit, "1", supervisor, year);
+                DataTable received = new StaStatisticsCodeBll().SelectInfoByModel(new StaStatisticsCodeModel { Type = 1, ExecutesitYear = year, ExecutesitPeriod = "1", ExecType = ExecType, OrgCode = unit.OrgCode, ReportUnitId = supervisor.PurUnitId });
+                Receive(received.Rows[0]);
+                selected.Add(received.Rows[0]);
+            }
+
+            // 汇总 of both reports, then of the first alone: the selected reports' sheets added up.
+            Assert.True(new StaStatisticsCodeBll().SummaryReport(Period(null, "1", year), supervisor, selected));
+            DataRow goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("2", "1", "1", year, 1, supervisor.OrgCode, "1", ExecType));
+            Assert.Equal(140, Convert.ToDouble(goods["总计1"]));
+            Assert.Equal(120, Convert.ToDouble(goods["总计2"]));
+            Assert.True(new StaStatisticsCodeBll().SummaryReport(Period(null, "1", year), supervisor, selected.GetRange(0, 1)));
+            goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("2", "1", "1", year, 1, supervisor.OrgCode, "1", ExecType));
+            Assert.Equal(100, Convert.ToDouble(goods["总计1"]));
+
+            // 按明细汇总: the summary generated again from all the executions of the period.
+            Assert.True(new StaStatisticsCodeBll().SummaryReportAll(Period(null, "1", year), supervisor));
+            goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("2", "1", "1", year, 1, supervisor.OrgCode, "1", ExecType));
+            Assert.Equal(140, Convert.ToDouble(goods["总计1"]));
+            Assert.Equal(120, Convert.ToDouble(goods["总计2"]));
+        }
+
+        [Fact]
+        public void DeletedReportIsGeneratedAgainWithoutCountingTwiceAndReportedAgain()
+        {
+            BaseData();
+            var unit = NewUnit(NewUnit(null, "1"), "2");
+            NewExecution(unit, Year + "03", 60, 50);
+            Generate(unit, "3");
+
+            // 删除 (and 退回 from the supervisor) leave the report returned (-2).
+            var delete = Period(unit, "3");
+            delete.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
+            Assert.True(new StaStatisticsCodeBll().DeleteReportByModel(delete));
+            Assert.Equal(-2, Convert.ToInt32(Own(unit, "3").Rows[0]["STATE"]));
+
+            Generate(unit, "3");
+            Assert.Equal(1, Convert.ToInt32(Own(unit, "3").Rows[0]["STATE"]));
+            DataRow goods = Goods(new StateInfoReportBll2016().SelectGovPurFunsInfo("1", "1", "3", Year, 1, unit.OrgCode, "0", ExecType));
+            Assert.Equal(60, Convert.ToDouble(goods["总计1"]));
+            Report(unit, "3");
+            Assert.Equal(2, Convert.ToInt32(Own(unit, "3").Rows[0]["STATE"]));
+        }
+
+        [Fact]
+        public void ReportListOffersTheMonthsQuartersHalvesOrTheYear()
+        {
+            var unit = NewUnit(NewUnit(null, "1"), "2");
+            foreach (var period in new[] { new[] { 0, 12 }, new[] { 1, 4 }, new[] { 2, 2 }, new[] { 3, 1 } })
+            {
+                var model = new StaticInfoStateModel { DataType = "0", OrgCode = unit.OrgCode, ExecType = ExecType, OperatorCode = "admin", RoleCode = "jccgr", Type = period[0], Year = Year };
+                DataTable list = new StaticInfoStateBll().SelectInfoListByModel(model, unit, false);
+                Assert.Equal(period[1], list.Rows.Count);
+                Assert.Equal("1", list.Rows[0]["PERIOD"].ToString());
+                Assert.Equal("0", list.Rows[0]["STATE"].ToString());
+            }
+        }
+
+        [Fact]
+        public void ReservedShareForSmallEnterprisesTravelsInTheReportPackage()
+        {
+            var unit = NewUnit(NewUnit(null, "1"), "1");
+            var share = new SpareDeptAmountModel { Id = unit.OrgCode + Year, ExecutesitYear = Year, PurUnitId = unit.PurUnitId, PurUnitCode = unit.OrgCode, DeptAmount = 500, SmallPercent = 30, MidlePercent = 10 };
+            Assert.True(new SpareDeptAmountBll().Insert(share));
+
+            // 数据导入导出 with 向中小企业预留份额 checked: the unit's share of the year, as the screen reads it.
+            string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".zip");
+            new ReportImpExp().Export(file, null, null, null, new List<SpareDeptAmountModel> { new SpareDeptAmountBll().SelectOneByPrimary(share.Id) },
+                new List<EntrSpareModel>(), null, null, unit, new UsersModel { OperatorCode = "admin" }, "1");
+
+            var package = Unpack<PackageData>(file);
+            Assert.Equal(unit.PurUnitId, package.Header.ReportUnitId);
+            Assert.Equal(500, package.Body.SpareDeptAmountList[0].DeptAmount);
+            Assert.Equal(30, package.Body.SpareDeptAmountList[0].SmallPercent);
+        }
+
+        [Fact]
+        public void PlanExecutionSummaryIsGeneratedReportedAndDeleted()
+        {
+            var unit = NewUnit(NewUnit(null, "1"), "2");
+            var bll = new StaticInfoStateBll();
+            // 计划执行汇总报表's list of a purchasing unit: the year report (type 3).
+            var filter = new StaticInfoStateModel { DataType = "0", OrgCode = unit.OrgCode, IsSum = "0", ExecType = "zxqkfl004", OperatorCode = "admin", RoleCode = "jccgr", Type = 3, Year = Year };
+            DataTable list = bll.SelectPurExeInfoListByModel(filter, unit, false);
+            Assert.Equal(1, list.Rows.Count);
+
+            // 生成
+            StaticInfoStateModel state = bll.DataRowToModel(list.Rows[0]);
+            state.ExecType = "zxqkfl004";
+            Assert.True(bll.AddAutoReportByModel(state, unit, false));
+            Assert.Equal("1", bll.SelectPurExeInfoListByModel(filter, unit, false).Rows[0]["STATE"].ToString());
+
+            // 上报: reported (2) and exported as the plan-execution package.
+            state = bll.DataRowToModel(bll.SelectPurExeInfoListByModel(filter, unit, false).Rows[0]);
+            state.State = "2";
+            Assert.True(bll.Update(state));
+            string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".zip");
+            var exp = new PlanExecExp(state.Id, new UsersModel { OperatorCode = "admin" }, unit, unit.ParentUnitId, "1");
+            exp.ImpExpType = SysEnum.ImpExpType.PURCHASE_PLAN_EXEC_REPORT_EXP;
+            Assert.True(exp.Export(file), exp.ErrorMsg);
+            Assert.Equal(unit.ParentUnitId, Unpack<PlanExecData>(file).Header.ReceiveUnitId);
+
+            // 删除 marks the row deleted (-1).
+            state.State = "-1";
+            Assert.True(bll.Update(state));
+            Assert.Equal("-1", bll.SelectPurExeInfoListByModel(filter, unit, false).Rows[0]["STATE"].ToString());
         }
     }
 }

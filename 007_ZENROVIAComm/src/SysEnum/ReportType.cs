@@ -6,7 +6,7 @@ namespace ZENROVIA.Comm
         /// 报表类型（报表周期和报表的统计口径）
         /// </summary>
         /// <remarks>
-        /// 报表周期与统计代码表的 TYPE 一致：0 月报，1 季报（年报、半年报随后）。
+        /// 报表周期与统计代码表的 TYPE 一致：0 月报，1 季报，2 半年报，3 年报。
         /// 其余成员是各报表的统计口径，只在调用报表的类与报表类之间传递。
         /// </remarks>
         public enum ReportType
@@ -16,15 +16,16 @@ namespace ZENROVIA.Comm
             /// <summary>季报</summary>
             Quarter = 1,
             /// <summary>年报。Yearly 与 Year 含义相同，取同一值</summary>
-            Year = 2,
+            Year = 3,
             Yearly = Year,
             /// <summary>半年报</summary>
-            Halfyear = 3,
-            /// <summary>全部。全部、Allfunded、AllMoney 与 ALL 含义相同，取同一值</summary>
+            Halfyear = 2,
+            /// <summary>全部。全部、Allfunded、AllMoney、contract（执行情况明细带出计划与合同金额）与 ALL 含义相同，取同一值</summary>
             ALL = 10,
             全部 = ALL,
             Allfunded = ALL,
             AllMoney = ALL,
+            contract = ALL,
             /// <summary>一般预算资金（zjxz001）；汇总表统计类型 1。report、常规预算 与 General 含义相同，取同一值</summary>
             General = 11,
             report = General,
@@ -47,7 +48,6 @@ namespace ZENROVIA.Comm
             Poor = 19,
             BudgetMoney = 20,
             SelfMoney = 21,
-            contract = 22,
             execute = 23,
             capital = 24,
             YUSUANTJ = 25,

@@ -11,8 +11,8 @@ namespace ZENROVIA.Comm
             Month = 0,
             /// <summary>季</summary>
             Quarter = 1,
-            /// <summary>年</summary>
-            Year = 2
+            /// <summary>年（统计代码表的 TYPE 3）</summary>
+            Year = 3
         }
     }
 }

@@ -62,8 +62,8 @@ namespace ZENROVIA.Comm
                 monthstat = 0,
                 /// <summary>按季统计</summary>
                 quarterstat = 1,
-                /// <summary>按年统计</summary>
-                yearstat = 2
+                /// <summary>按年统计（统计代码表的 TYPE 3）</summary>
+                yearstat = 3
             }
         }
     }
