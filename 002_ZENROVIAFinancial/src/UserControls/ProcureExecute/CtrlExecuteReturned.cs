@@ -143,7 +143,9 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             // formatting set on gcContractCode changes what is passed on.
             string contractcode = gvwItems.GetRowCellDisplayText(rowHandle, gcContractCode);
 
-            CtrlExecuteEdit ctrl = new CtrlExecuteEdit(contractcode, SysEnum.OperEnum.FWCX);
+            // A local-fund execution (no plan behind it) opens in its own editor, as in the waiting list.
+            Control ctrl = BaseDataBll.IsZXQKFL001(this.type) ? (Control)new CtrlExecuteEdit(contractcode, SysEnum.OperEnum.FWCX)
+                : new CtrlExecuteEditLocalFund(contractcode, SysEnum.OperEnum.View, false);
 
             // The list is only hidden, not disposed; disposing the detail control is the sole way
             // back, so the Disposed handler must be attached before the control is shown.
