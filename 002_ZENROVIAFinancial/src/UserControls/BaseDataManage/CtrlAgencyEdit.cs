@@ -137,8 +137,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 // here throws.
                 txtAgencyName.Text = pAgencyModel.OrgName.Trim(); 
 
-                ImageComboBoxEditHelper.SelectItemByValue(imgcboAuditLic, pAgencyModel.OrgApproveCred);
-                ImageComboBoxEditHelper.SelectItemByValue(imgcboOkLic, pAgencyModel.OrgConfirmCred);
+                ImageComboBoxEditHelper.SelectItemByValue(imgcboAuditLic, pAgencyModel.OrgApproveCred ?? "");
+                ImageComboBoxEditHelper.SelectItemByValue(imgcboOkLic, pAgencyModel.OrgConfirmCred ?? "");
 
                 txtLegalPerson.Text = pAgencyModel.OrgUnitperson == null ? "" : pAgencyModel.OrgUnitperson.Trim();
                 txtLinkPersion.Text = pAgencyModel.OrgLinkman == null ? "" : pAgencyModel.OrgLinkman.Trim();

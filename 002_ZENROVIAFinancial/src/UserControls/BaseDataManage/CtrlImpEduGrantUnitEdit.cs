@@ -167,7 +167,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             {
                 if (impEqu.SelectIsStuOrReg(grantUnitId))
                 {
-                    var grantUnit = impEqu.SelectOneByPrimary(uuid);
+                    var grantUnit = impEqu.SelectAll().Find(g => g.PurUnitId == grantUnitId && g.Uuid != uuid && "1".Equals(g.IsAvailable));
                     if (grantUnit != null && grantUnit.IsAvailable.Equals("1"))
                     {
                         PurchaseUnitBll purChaseUnitBll = new PurchaseUnitBll();

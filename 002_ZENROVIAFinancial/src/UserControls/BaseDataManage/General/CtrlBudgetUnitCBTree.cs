@@ -85,7 +85,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                 // and the checked-unit readers read back.
                 TreeListNode rootNode = tlExplorer.AppendNode(new object[] { rootModel.UnitName, rootModel.PurUnitId }, null, rootModel);
 
-                var purchaseUnitsModelList = m_purchaseUnitModelList.FindAll(n => n.ParentUnitId.Equals(rootModel.PurUnitId));
+                var purchaseUnitsModelList = m_purchaseUnitModelList.FindAll(n => !n.PurUnitId.Equals(n.ParentUnitId) && n.ParentUnitId.Equals(rootModel.PurUnitId));
 
                 AppendNode(rootNode, purchaseUnitsModelList);
 
@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                 // PurUnitId.
                 TreeListNode rootNode = tlExplorer.AppendNode(new object[] { item.UnitName, item.PurUnitId }, parentNode, item);
 
-                var list = m_purchaseUnitModelList.FindAll(n => n.ParentUnitId.Equals(item.PurUnitId));
+                var list = m_purchaseUnitModelList.FindAll(n => !n.PurUnitId.Equals(n.ParentUnitId) && n.ParentUnitId.Equals(item.PurUnitId));
                 // When rtn is true, the tree is built depth-first in full. When false, the
                 // children of item are left for ExpandNode.
                 if (this.rtn)
@@ -130,7 +130,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
             if (treeListNode.Nodes.Count > 0) return;
 
             PurchaseUnitModel item = treeListNode.Tag as PurchaseUnitModel;
-            List<PurchaseUnitModel> purchaseUnitsModelList = m_purchaseUnitModelList.FindAll(n => n.ParentUnitId.Equals(item.PurUnitId));
+            List<PurchaseUnitModel> purchaseUnitsModelList = m_purchaseUnitModelList.FindAll(n => !n.PurUnitId.Equals(n.ParentUnitId) && n.ParentUnitId.Equals(item.PurUnitId));
 
             AppendNode(treeListNode, purchaseUnitsModelList);
 
