@@ -262,7 +262,7 @@ namespace ZENROVIA.Financial.Access
             string tUpdatePara1 = @"[ID]=@ID,[TIME_CONFIG_TYPE]=@TIME_CONFIG_TYPE,[TIME_SPAN_TYPE]=@TIME_SPAN_TYPE,[GPMS_YEAR]=@GPMS_YEAR,[QUARTER_NUM]=@QUARTER_NUM,[TIME_CONFIG_CODE]=@TIME_CONFIG_CODE,[TIME_CONFIG_NAME]=@TIME_CONFIG_NAME,[CONFIG_START_TIME]=@CONFIG_START_TIME,[CONFIG_END_TIME]=@CONFIG_END_TIME,[IS_AVAILABLE]=@IS_AVAILABLE,[REMARK]=@REMARK,[REC_CREATE_TIME]=@REC_CREATE_TIME,[REC_UPDATE_TIME]=@REC_UPDATE_TIME,[CONFIG_DELAY_DAYS]=@CONFIG_DELAY_DAYS";
 
             //查询条件
-            string tUpdatePara2 = "1=1 ";
+            string tUpdatePara2 = "[ID]=@KEY_ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Access)
@@ -342,6 +342,7 @@ namespace ZENROVIA.Financial.Access
                 tParameterCollection.Add("@REC_UPDATE_TIME",pStaDataTimeConfig.RecUpdateTime);
 
                 tParameterCollection.Add("@CONFIG_DELAY_DAYS",pStaDataTimeConfig.ConfigDelayDays);
+                tParameterCollection.Add("@KEY_ID",pStaDataTimeConfig.Id);
 
                 // True when at least one row was affected by the update.
                 tReturn = DataAccess.ExecuteNonQuery(tSQL, tParameterCollection) > 0;

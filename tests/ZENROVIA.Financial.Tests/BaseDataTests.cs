@@ -281,5 +281,86 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(bll.CreateAllByYear(year, orgsign));
             Assert.Equal(7, bll.SelectAllByYear(year).FindAll(n => n.Orgsign == orgsign).Count);
         }
+
+        /// <summary>
+        /// A closing-period package as the level above issues it (no exporter of this kind ships
+        /// with the program, so the test writes it through the exporters' base).
+        /// </summary>
+        private class ClosingPeriodExp : BaseExp<StaDataTimeConfigData>
+        {
+            private readonly StaDataTimeConfigData body;
+
+            public ClosingPeriodExp(StaDataTimeConfigData pBody, PurchaseUnitModel pReceiver)
+                : base(SysEnum.ImpExpType.ConfigTimeImp, Admin, new PurchaseUnitModel { PurUnitId = "czb", Orgsign = "0" }, pReceiver.PurUnitId, "1")
+            {
+                body = pBody;
+            }
+
+            protected override StaDataTimeConfigData BuildBody()
+            {
+                return body;
+            }
+        }
+
+        [Fact]
+        public void ClosingPeriodPackageImportedSetsEachPeriodsDelayAndLeavesTheOtherPeriodsAlone()
+        {
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), Orgsign = NewCode(), UnitName = "部门" };
+            var bll = new StaDataTimeConfigBll();
+            // A year no run has used yet, as the database outlives a run. Opening the system
+            // configuration creates a period with the default 15 days, as SelectEndTimeByQuarter
+            // does here.
+            var random = new Random();
+            string year;
+            do
+            {
+                year = random.Next(1100, 1900).ToString();
+            }
+            while (bll.SelectAll().Any(n => n.GpmsYear == year));
+            StaDataTimeConfigModel first = bll.SelectEndTimeByQuarter(year + "01");
+            Assert.Equal(15, first.ConfigDelayDays);
+            Assert.Equal(15, bll.SelectEndTimeByQuarter(year + "02").ConfigDelayDays);
+
+            var data = new StaDataTimeConfigData();
+            data.StaDataTimeConfigList.Add(new StaDataTimeConfigModel { GpmsYear = year, QuarterNum = "02", ConfigDelayDays = 30, IsAvailable = "1" });
+            data.StaDataTimeConfigList.Add(new StaDataTimeConfigModel { GpmsYear = year, QuarterNum = "03", ConfigDelayDays = 20, IsAvailable = "1" });
+            string file = TempFile();
+            try
+            {
+                Assert.True(new ClosingPeriodExp(data, unit).Export(file));
+                StaDataTimeConfigData imported;
+                // As CtrlSysConfig imports it.
+                var imp = new ZENROVIA.Financial.Bll.ImpExp.StaDataTimeConfigImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.ConfigTimeImp;
+                Assert.True(imp.Import(file, out imported), imp.ErrorMsg);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            // Each period is updated alone: the first one is still there as it was.
+            StaDataTimeConfigModel firstAfter = bll.SelectAll().Single(n => n.Id == first.Id && n.TimeConfigCode == year + "01");
+            Assert.Equal(15, firstAfter.ConfigDelayDays);
+            Assert.Equal(30, bll.SelectEndTimeByQuarter(year + "02").ConfigDelayDays);
+            StaDataTimeConfigModel third = bll.SelectEndTimeByQuarter(year + "03");
+            Assert.Equal(20, third.ConfigDelayDays);
+            Assert.Equal(new DateTime(int.Parse(year), 10, 1), third.ConfigEndTime);
+
+            // A package for another unit is refused.
+            string other = TempFile();
+            try
+            {
+                Assert.True(new ClosingPeriodExp(data, new PurchaseUnitModel { PurUnitId = NewCode() }).Export(other));
+                StaDataTimeConfigData imported;
+                var imp = new ZENROVIA.Financial.Bll.ImpExp.StaDataTimeConfigImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.ConfigTimeImp;
+                Assert.False(imp.Import(other, out imported));
+            }
+            finally
+            {
+                File.Delete(other);
+            }
+        }
     }
 }
