@@ -34,18 +34,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             StateInfoReportBll2016 bll = new StateInfoReportBll2016();
-            if (Level == null)
-            {
-                return bll.SelectGovPurFunsInfo(StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            if (Code == null)
-            {
-                return bll.SelectGovPurFunsInfo(Level, StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            return bll.SelectGovPurFunsInfo(Level, StatisticType, Period, Year, Type, UnitCode, Role, Code, ExecType);
+            return Select(bll.SelectGovPurFunsInfo, bll.SelectGovPurFunsInfo, bll.SelectGovPurFunsInfo);
         }
     }
 }

@@ -28,18 +28,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             CentralizedPurchasingReport2016Bll bll = new CentralizedPurchasingReport2016Bll();
-            if (Level == null)
-            {
-                return bll.Select2016AllCentralizedPurchasingItemsData(StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            if (Code == null)
-            {
-                return bll.Select2016AllCentralizedPurchasingItemsData(Level, StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            return bll.Select2016AllCentralizedPurchasingItemsData(Level, StatisticType, Period, Year, Type, UnitCode, Role, Code, ExecType);
+            return Select(bll.Select2016AllCentralizedPurchasingItemsData, bll.Select2016AllCentralizedPurchasingItemsData, bll.Select2016AllCentralizedPurchasingItemsData);
         }
     }
 }

@@ -34,18 +34,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             StateInfoReportBll bll = new StateInfoReportBll();
-            if (Level == null)
-            {
-                return bll.SelectGovOrgFormInfo(StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            if (Code == null)
-            {
-                return bll.SelectGovOrgFormInfo(Level, StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            return bll.SelectGovOrgFormInfo(Level, StatisticType, Period, Year, Type, UnitCode, Role, Code, ExecType);
+            return Select(bll.SelectGovOrgFormInfo, bll.SelectGovOrgFormInfo, bll.SelectGovOrgFormInfo);
         }
     }
 }

@@ -34,18 +34,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             GovernmentPurchaseSpecialCountBll bll = new GovernmentPurchaseSpecialCountBll();
-            if (Level == null)
-            {
-                return bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData(StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            if (Code == null)
-            {
-                return bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData(Level, StatisticType, Period, Year, Type, UnitCode, Role, ExecType);
-            }
-            return bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData(Level, StatisticType, Period, Year, Type, UnitCode, Role, Code, ExecType);
+            return Select(bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData, bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData, bll.SelectAllGovernmentPurchaseSpecialCountEnvironmentData);
         }
     }
 }

@@ -31,6 +31,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gpcReport = new DevExpress.XtraEditors.GroupControl();
             this.gdcReport = new DevExpress.XtraGrid.GridControl();
             this.bgvReport = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.gvwReport = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.lblMoneyUnit = new DevExpress.XtraEditors.LabelControl();
             this.btnExport = new DevExpress.XtraEditors.SimpleButton();
@@ -38,6 +39,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gpcReport.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gdcReport)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bgvReport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
             this.SuspendLayout();
@@ -51,7 +53,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gpcReport.Name = "gpcReport";
             this.gpcReport.Size = new System.Drawing.Size(877, 529);
             this.gpcReport.TabIndex = 0;
-            this.gpcReport.Text = "信息统计报表";
             // 
             // gdcReport
             // 
@@ -62,7 +63,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gdcReport.Size = new System.Drawing.Size(873, 466);
             this.gdcReport.TabIndex = 1;
             this.gdcReport.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.bgvReport});
+            this.bgvReport,
+            this.gvwReport});
             // 
             // bgvReport
             // 
@@ -74,6 +76,17 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.bgvReport.OptionsView.ColumnAutoWidth = false;
             this.bgvReport.OptionsView.ShowColumnHeaders = false;
             this.bgvReport.OptionsView.ShowGroupPanel = false;
+            // 
+            // gvwReport
+            // 
+            this.gvwReport.GridControl = this.gdcReport;
+            this.gvwReport.Name = "gvwReport";
+            this.gvwReport.OptionsBehavior.Editable = false;
+            this.gvwReport.OptionsCustomization.AllowFilter = false;
+            this.gvwReport.OptionsCustomization.AllowSort = false;
+            this.gvwReport.OptionsMenu.EnableColumnMenu = false;
+            this.gvwReport.OptionsView.ColumnAutoWidth = false;
+            this.gvwReport.OptionsView.ShowGroupPanel = false;
             // 
             // panelControl1
             // 
@@ -113,6 +126,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.gpcReport.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gdcReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bgvReport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvwReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
@@ -125,6 +139,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         protected DevExpress.XtraEditors.GroupControl gpcReport;
         protected DevExpress.XtraGrid.GridControl gdcReport;
         protected DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bgvReport;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gvwReport;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl lblMoneyUnit;
         private DevExpress.XtraEditors.SimpleButton btnExport;

@@ -1,11 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Common;
 using ZENROVIA.Financial.Properties;
@@ -16,7 +17,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 {
     /// <summary>
     /// 信息统计报表的公共部分：报表树传入的查询条件，加载时取数绑定到表格，导出 Excel。
-    /// 各报表在自己的设计器里用 Band、Field 排出表头和各列，并按条件调用自己的业务方法取数。
+    /// 各报表在自己的设计器里用 Band、Field 排出表头和各列（或不排表头栏，把各列加在普通表格 gvwReport 上，
+    /// 金额列的 DisplayFormat.FormatType 设为 Custom），并按条件调用自己的业务方法取数。
     /// </summary>
     [ToolboxItem(false)]
     public partial class CtrlStatReportBase : UserControl
@@ -39,11 +41,6 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         protected string unitCode;
         /// <summary>统计编码</summary>
         protected string code;
-
-        /// <summary>
-        /// 按系统金额单位显示的金额列
-        /// </summary>
-        private readonly List<GridColumn> moneyColumns = new List<GridColumn>();
 
         public CtrlStatReportBase()
         {
@@ -109,7 +106,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             bgvReport.Columns.Add(column);
             if (money)
             {
-                moneyColumns.Add(column);
+                column.DisplayFormat.FormatType = FormatType.Custom;
             }
             GridBand band = new GridBand();
             band.Caption = caption;
@@ -127,10 +124,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             string orgCode = unitCode.IsNullOrDBNull() ? SysParam.CurrentPurchaseUnit.OrgCode : unitCode;
             // 2015年以前的报表按报表索引保存；2015年起按信息统计分类保存：
             // "01"-"10"、"31"一般信息统计为1，"11"-"20"、"32"公共预算为2，"21"-"30"、"33"政府性基金为3
+            // （2016年起的表索引如 "012016"、"0112016" 按前两位）
             string statisticType = reportIndex;
             if (year > 2014)
             {
-                int index = int.Parse(reportIndex);
+                int index = int.Parse(reportIndex.Substring(0, 2));
                 statisticType = (index > 30 ? index - 30 : (index - 1) / 10 + 1).ToString();
             }
             if (level.IsNullOrDBNull())
@@ -147,16 +145,27 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // 未排表头栏的报表显示普通表格
+            if (bgvReport.Bands.Count == 0)
+            {
+                gdcReport.MainView = gvwReport;
+            }
+            GridView view = (GridView)gdcReport.MainView;
             // 标题取报表树上的名称，也是导出时默认的文件名
             if (!string.IsNullOrEmpty(this.Text))
             {
                 gpcReport.Text = this.Text;
             }
-            foreach (GridColumn column in moneyColumns)
+            bool money = false;
+            foreach (GridColumn column in view.Columns)
             {
-                column.SetFormatMoney();
+                if (column.DisplayFormat.FormatType == FormatType.Custom)
+                {
+                    column.SetFormatMoney();
+                    money = true;
+                }
             }
-            if (moneyColumns.Count > 0)
+            if (money)
             {
                 switch (SysParam.MoneyUnit)
                 {
@@ -172,7 +181,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 }
             }
             gdcReport.DataSource = SelectReport();
-            bgvReport.BestFitColumns();
+            view.BestFitColumns();
         }
 
         /// <summary>
@@ -200,7 +209,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             }
             try
             {
-                GridViewHelper.ExportToExcel(bgvReport, saveFileDialog.FileName, false);
+                GridViewHelper.ExportToExcel((GridView)gdcReport.MainView, saveFileDialog.FileName, false);
             }
             catch (Exception ex)
             {

@@ -8,7 +8,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
     /// 上报状态编号与报表索引，及由报表索引得出的统计类型、编制方式、资金类型。
     /// </summary>
     [ToolboxItem(false)]
-    public class CtrlPlanExecReportBase : CtrlReportViewBase
+    public class CtrlPlanExecReportBase : CtrlStatReportBase
     {
         public CtrlPlanExecReportBase()
         {
@@ -19,11 +19,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         protected CtrlPlanExecReportBase(string staticInfoStateId, string reportIndex)
         {
             this.StaticInfoStateId = staticInfoStateId;
-            this.ReportIndex = reportIndex;
+            this.reportIndex = reportIndex;
         }
 
         protected string StaticInfoStateId { get; private set; }
-        protected string ReportIndex { get; private set; }
 
         /// <summary>
         /// 报表在本组十二张表中的序号：计划汇总 1～12，执行汇总 21～32 各减 20。
@@ -34,7 +33,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         {
             get
             {
-                int number = int.Parse(ReportIndex);
+                int number = int.Parse(reportIndex);
                 return number > 20 ? number - 20 : number;
             }
         }
@@ -45,7 +44,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.Text) && !string.IsNullOrEmpty(ReportIndex))
+            if (string.IsNullOrEmpty(this.Text) && !string.IsNullOrEmpty(reportIndex))
             {
                 this.Text = ReportTitle;
             }
@@ -56,11 +55,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         {
             get
             {
-                if (ReportIndex == "33")
+                if (reportIndex == "33")
                 {
                     return "属地化采购执行情况表";
                 }
-                string title = int.Parse(ReportIndex) > 20 ? "执行汇总报表" : "计划汇总报表";
+                string title = int.Parse(reportIndex) > 20 ? "执行汇总报表" : "计划汇总报表";
                 title += CompileType == "1" ? "(按品目填报)" : "(按项目填报)";
                 title += PayKind == "zclx001" ? "基本支出" : "项目支出";
                 if (StatisticType == "3")

@@ -16,7 +16,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             return new ExecutesituationBaseTempBll().SelectReportData(StaticInfoStateId);
         }

@@ -17,7 +17,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             InitializeComponent();
         }
 
-        protected override DataTable SelectData()
+        protected override DataTable SelectReport()
         {
             DataTable table = new ExecutesituationItemoutBll().SelectReportData(StaticInfoStateId, StatisticType, CompileType, PayKind);
             // 项目支出表的项目编号列名为“项目编号”，基本支出表为“pur_item_code”
