@@ -284,6 +284,8 @@ namespace DevExpress.XtraGrid
             base.OnCellPainting(e);
             if (view == null || e.Handled) return;
             e.Handled = true;
+            // A row the view no longer holds (its data source just changed) is not painted.
+            if (e.RowIndex >= view.RowCount) return;
             if (e.RowIndex < 0 && e.ColumnIndex < 0) PaintIndicator(e.Graphics, e.CellBounds, GridControl.InvalidRowHandle, false);
             else if (e.ColumnIndex < 0) PaintIndicator(e.Graphics, e.CellBounds, e.RowIndex, true);
             else if (e.RowIndex < 0) PaintHeader(e.Graphics, e.CellBounds, e.ColumnIndex);
