@@ -1769,7 +1769,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 _prePurPlanUsedBudgetList = _budgetPurplanBll.SelectByPurchasePlanId(_prePurPlanId);
             }
 
-            // Del and View leave the table null, so BindData clears the grid.
+            // Del leaves the table null, so BindData clears the grid.
             switch (_operEnum)
             {
                 //采购计划
@@ -1780,8 +1780,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 case OperEnum.Edit:
                 case OperEnum.Modify:
                 case OperEnum.Add_Edit:
-                    // Edit modes load this request's own saved rows and mark them View, so that
-                    // only rows changed afterwards differ.
+                //查看
+                case OperEnum.View:
+                    // Edit modes and the view load this request's own saved rows and mark them
+                    // View, so that only rows changed afterwards differ.
                     _tableBudgetInfo = _budgetPurplanBll.SelectAllByPurchasePlanId(_purPlanId);
                     { var bll = new PurchasePlanBll(); var model = bll.SelectOneByPrimary(_purPlanId); PurItemCodes = model.PurItemCode; }
 
@@ -1842,9 +1844,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     }
                     break;
                 case OperEnum.Del:
-                    break;
-                //查看
-                case OperEnum.View:
                     break;
             }
             // Rows must be bound before the totals are computed.
