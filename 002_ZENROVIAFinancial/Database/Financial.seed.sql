@@ -11,3 +11,63 @@ INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('3'
 INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('5', '已退回', 'ZXQKZT', 1, 5);
 INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('7', '延期考虑', 'ZXQKZT', 1, 6);
 INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('8', '不可编辑', 'ZXQKZT', 1, 7);
+-- The base data states (ZENROVIA.Comm.SysEnum.BaseDataStateEnum: 9 草稿, 1 启用, 0 停用, the
+-- designer items of the state radio groups) that the agency editor, the department update
+-- packages and the item lists bind by name (BASE_DATA_STATE); without them the agency editor's
+-- state has no value and saving it throws.
+INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('9', '草稿', 'BASE_DATA_STATE', 1, 1);
+INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('1', '启用', 'BASE_DATA_STATE', 1, 2);
+INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('0', '停用', 'BASE_DATA_STATE', 1, 3);
+-- The code lists whose codes the program names (no package or screen brings them, and the editors
+-- that bind them cannot save without a choice). Captions from the designers and the code's comments.
+-- Agency types (BASE_DATA type 016, CtrlAgencyEdit, the execution editors): dljglx001 the
+-- centralized purchasing body, 002 a department's centralized purchasing body, 003 a unit's agency
+-- (the editor's own choice), 004 no agency (the execution editors disable the agency picker).
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx001', '016', '集中采购机构', 'dljglx001', 1, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx002', '016', '部门集中采购机构', 'dljglx002', 2, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx003', '016', '社会代理机构', 'dljglx003', 3, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx004', '016', '自行采购', 'dljglx004', 4, '1');
+-- Catalogue types (027, CtrlDirectoryTypeManage): mllx001 and 002 the public catalogues (the batch
+-- one is 002, FrmPurItemsTree), mllx003 a department's catalogue.
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('mllx001', '027', '集中采购目录', 'mllx001', 1, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('mllx002', '027', '批量集中采购目录', 'mllx002', 2, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('mllx003', '027', '部门集中采购目录', 'mllx003', 3, '1');
+-- Department configuration types (030, CtrlPurItemConfigDetailDept's designer items).
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('bmpzfl001', '030', '部门普通配置', 'bmpzfl001', 1, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('bmpzfl002', '030', '部门专用配置', 'bmpzfl002', 2, '1');
+-- Areas (MB_AREA, CtrlAreaTree: GB/T 2260 codes, a county under its city xxxx00, a city under its
+-- province xx0000): the provinces, so that a consignee's required area can be chosen.
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('110000', '北京市', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('120000', '天津市', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('130000', '河北省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('140000', '山西省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('150000', '内蒙古自治区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('210000', '辽宁省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('220000', '吉林省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('230000', '黑龙江省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('310000', '上海市', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('320000', '江苏省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('330000', '浙江省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('340000', '安徽省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('350000', '福建省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('360000', '江西省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('370000', '山东省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('410000', '河南省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('420000', '湖北省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('430000', '湖南省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('440000', '广东省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('450000', '广西壮族自治区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('460000', '海南省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('500000', '重庆市', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('510000', '四川省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('520000', '贵州省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('530000', '云南省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('540000', '西藏自治区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('610000', '陕西省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('620000', '甘肃省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('630000', '青海省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('640000', '宁夏回族自治区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('650000', '新疆维吾尔自治区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('710000', '台湾省', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('810000', '香港特别行政区', '1');
+INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('820000', '澳门特别行政区', '1');

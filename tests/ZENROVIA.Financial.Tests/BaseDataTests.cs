@@ -362,5 +362,18 @@ namespace ZENROVIA.Financial.Tests
                 File.Delete(other);
             }
         }
+
+        [Fact]
+        public void ANewDatabaseCarriesTheCodeListsTheBaseDataEditorsCannotSaveWithout()
+        {
+            // The agency editor's state and type, the department catalogue's type, the department
+            // configuration's type and the consignee's area.
+            Assert.Equal(new[] { "9", "1", "0" }, new BaseEnumDataBll().SelectByBaseEunmDataType("BASE_DATA_STATE").Select(n => n.Id));
+            var baseDataBll = new BaseDataBll();
+            Assert.Contains(baseDataBll.SelectByBaseDataTypeId("016"), n => n.BaseDataId == "dljglx003");
+            Assert.Contains(baseDataBll.SelectByBaseDataTypeId("027"), n => n.BaseDataId == "mllx003");
+            Assert.Equal(new[] { "bmpzfl001", "bmpzfl002" }, baseDataBll.SelectByBaseDataTypeId("030").Select(n => n.BaseDataId));
+            Assert.Contains(new MbAreaBll().SelectAllArea(), n => n.Code == "110000");
+        }
     }
 }
