@@ -71,3 +71,33 @@ INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('650000', '新疆维吾�
 INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('710000', '台湾省', '1');
 INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('810000', '香港特别行政区', '1');
 INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('820000', '澳门特别行政区', '1');
+
+-- The program's fixed code lists (BASE_ENUM_DATA by TYPE, read by SysFormat and the combo and
+-- radio helpers; no import job brings them in): yes/no, the states of plans and applications
+-- (ZENROVIA.Comm.ProcurePlanStateEnum) and the approval application types
+-- (ZENROVIA.Comm.SysEnum.ApplyTypeEnum, T_2_APPLY_MAIN.TYPE).
+INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES
+  ('0', '否', 'YESNO', 1, 1),
+  ('1', '是', 'YESNO', 1, 2),
+  ('-1', '已作废', 'CGJHZT', 1, 0),
+  ('0', '编制中', 'CGJHZT', 1, 1),
+  ('1', '编制完成', 'CGJHZT', 1, 2),
+  ('2', '待审核', 'CGJHZT', 1, 3),
+  ('3', '已审核通过', 'CGJHZT', 1, 4),
+  ('4', '已退回', 'CGJHZT', 1, 5),
+  ('5', '待上报', 'CGJHZT', 1, 6),
+  ('6', '已批复', 'CGJHZT', 1, 7),
+  ('7', '已生成采购', 'CGJHZT', 1, 8),
+  ('8', '已变更', 'CGJHZT', 1, 9),
+  ('10', '已备案', 'CGJHZT', 1, 10),
+  ('11', '已转办', 'CGJHZT', 1, 11),
+  ('0', '采购申请', 'SPSQLX', 1, 1),
+  ('1', '即采即供', 'SPSQLX', 1, 2),
+  ('2', '续租', 'SPSQLX', 1, 3),
+  ('3', '跨年', 'SPSQLX', 1, 4),
+  ('4', '单一来源', 'SPSQLX', 1, 5),
+  ('7', '变更', 'SPSQLX', 1, 6),
+  ('8', '复审', 'SPSQLX', 1, 7),
+  ('9', '审批', 'SPSQLX', 1, 8),
+  ('10', '部分进口', 'SPSQLX', 1, 9),
+  ('11', '部分进口（替换）', 'SPSQLX', 1, 10);

@@ -5,7 +5,7 @@ namespace ZENROVIA.Comm
     /// </summary>
     /// <remarks>
     /// 保存为数值的字符串：1 编制完成，2 已提交待审，4 已退回（编辑列表与编制中一并取出），-1 作废（各查询都排除）。
-    /// 各列表按状态取数：编制 0，审核 2，待上报 5，已上报 3（一级单位）或 2，已批复 9，退回 4，已备案 10。
+    /// 各列表按状态取数：编制 0，审核 2，待上报 5，已上报 3（一级单位）或 2，已批复 6，退回 4，已备案 10。
     /// </remarks>
     public enum ProcurePlanStateEnum
     {
@@ -54,17 +54,16 @@ namespace ZENROVIA.Comm
         Audit = 5,
         EndAuditing = Audit,
         Wait_ReportNet = Audit,
-        /// <summary>执行中。PurPlanNormal、YXHPMS_GKKJ、End 与 执行中 含义相同，取同一值</summary>
+        /// <summary>已批复，执行中（已批复列表；导入的批复 9 存为 6）。PurPlanNormal、YXHPMS_GKKJ、End、Import 与 执行中 含义相同，取同一值</summary>
         执行中 = 6,
         PurPlanNormal = 执行中,
         YXHPMS_GKKJ = 执行中,
         End = 执行中,
+        Import = 执行中,
         /// <summary>已生成采购</summary>
         AlreadyCreatePur = 7,
         /// <summary>已变更</summary>
         ChangedPurPlan = 8,
-        /// <summary>已批复（导入批复，已批复列表）</summary>
-        Import = 9,
         /// <summary>已备案</summary>
         Recorded = 10,
         /// <summary>已转办</summary>

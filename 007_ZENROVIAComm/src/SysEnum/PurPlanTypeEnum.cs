@@ -56,7 +56,8 @@ namespace ZENROVIA.Comm
             Supplement = Addition,
             /// <summary>预算项目计划</summary>
             PreProject = 4,
-            物资与实施 = 5,
+            /// <summary>物资与实施：常规采购计划（招标失败变更选取的计划）</summary>
+            物资与实施 = Normal,
             预算库计划 = 11,
             BatchCentralized = 13,
             TempPlan = 15,

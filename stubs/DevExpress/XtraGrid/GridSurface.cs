@@ -509,6 +509,8 @@ namespace DevExpress.XtraGrid
             base.OnCellMouseClick(e);
             if (view == null || e.Button != MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= shown.Count) return;
             GridColumn column = shown[e.ColumnIndex];
+            // The cell current since the binding (no CurrentCellChanged) takes the focus it shows.
+            if (CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && view.FocusedColumn == null && column.OptionsColumn.AllowFocus) view.FocusedColumn = column;
             if (view.FocusedRowHandle != e.RowIndex || view.FocusedColumn != column) return;
             // A check box toggles and a link opens at the first click; other editors open on a
             // click in the cell that already had the focus (so a double click stays a double click).

@@ -28,7 +28,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblFileName = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.lblFileName = new DevExpress.XtraEditors.TextEdit();
             this.btnDelete = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.lblFileName.Properties)).BeginInit();
             this.SuspendLayout();
@@ -65,7 +65,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
         #endregion
 
-        public DevExpress.XtraEditors.HyperLinkEdit lblFileName;
+        public DevExpress.XtraEditors.TextEdit lblFileName;
         private DevExpress.XtraEditors.SimpleButton btnDelete;
     }
 }

@@ -325,7 +325,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                             return;
                         }
                     }
-                    _curT2ApplyMainModel.State = ZENROVIA.Comm.ProcurePlanStateEnum.Approval.GetHashCode().ToString();
+                    _curT2ApplyMainModel.State = ZENROVIA.Comm.ProcurePlanStateEnum.Audit.GetHashCode().ToString();
                 }
                 else
                 {
@@ -413,8 +413,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         /// <param name="e"></param>
         private void CtrlApplyEdit_Load(object sender, EventArgs e)
         {
-            // Optional panels are hidden first and then shown only for partial-import or repayment
-            // applications.
+            // Optional panels are hidden first and then shown only for the types whose failed-tender
+            // fields the save reads and checks (即采即供、单一来源) or for repayment applications.
             pnlBiddingFailureMore.Visible = false;
             pnlIsRepay.Visible = false;
             gpcAudit.Visible = false;
@@ -426,7 +426,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             imgcbolblIsPass.SelectedIndex = 1;
             colIsImport.DisplayFormat.Format = new SysFormat("YESNO");
 
-            if ((_applyTypeEnum == SysEnum.ApplyTypeEnum.PARTIMPORT||_applyTypeEnum == SysEnum.ApplyTypeEnum.PARTIMPORTREPLACE))
+            if ((_applyTypeEnum == SysEnum.ApplyTypeEnum.NoTender||_applyTypeEnum == SysEnum.ApplyTypeEnum.SingleSource))
             {
                 pnlBiddingFailureMore.Visible = true;
             }

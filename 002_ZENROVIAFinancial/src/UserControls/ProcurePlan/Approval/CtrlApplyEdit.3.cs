@@ -138,7 +138,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 {
                     var model = f2.Tag as T2ApplyGroupsModel;         // 要编辑的info
                     // When the list is empty, the grid is bound to the list itself. Later rows are
-                    // added through the grid and their cells are filled from the dialog's result.
+                    // added to the same list and shown by the refresh.
                     if (_curT2ApplyGroupsModelList.Count == 0)
                     {
                         _curT2ApplyGroupsModelList.Add(model);      //  1，添加到  list 集合里。
@@ -148,17 +148,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     else
                     {
                         _curT2ApplyGroupsModelList.Add(model);      //  1，添加到  list 集合里。
-                        gdvGroupList.AddNewRow();                   // 2，   添加grid一行
-                        // Focus moves to the last row so the cell values below land on the row
-                        // just added.
-                        gdvGroupList.FocusedRowHandle = gdvGroupList.RowCount > 0 ? gdvGroupList.RowCount - 1 : 0;  //设定焦点在新增的行
-                        gdvGroupList.SetFocusedRowCellValue(colGroupId, model.Id);
-                        gdvGroupList.SetFocusedRowCellValue(colGroupName, model.GroupName);
-                        gdvGroupList.SetFocusedRowCellValue(colPurMet, model.PurMet);
-                        gdvGroupList.SetFocusedRowCellValue(colGroupSeqNo, model.GroupNum);
                     }
 
                     gdvGroupList.RefreshData();
+                    // Focus moves to the last row, the one just added.
+                    gdvGroupList.FocusedRowHandle = gdvGroupList.RowCount > 0 ? gdvGroupList.RowCount - 1 : 0;  //设定焦点在新增的行
                 }
             });
         }
@@ -175,7 +169,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 
                     if (groupList != null && groupList.Count == 1)
                     {
-                        var f2 = new CtrlApplyGroupEdit(_old_applyType, OperEnum.Edit, _curT2ApplyMainModel,
+                        var f2 = new CtrlApplyGroupEdit(_old_applyType, OperEnum.Modify, _curT2ApplyMainModel,
                             _prePurchasePlanModel, groupList[0].Id, -1) { Text = "包组编制" };
 
                         var result2 = f2.ShowDialog(this);
@@ -381,6 +375,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 _curT2ApplyMainModel.PurUnitId = _purUnit.PurUnitId;
                 _curT2ApplyMainModel.EditUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;     //  编辑单位
                 _curT2ApplyMainModel.CurAccUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;
+                _curT2ApplyMainModel.State = ProcurePlanStateEnum.Edit.GetHashCode().ToString();     //  编制中（上传批复函时保存的申请也在编制列表）
                 _curT2ApplyMainModel.CurAccUnitId = SysParam.CurrentPurchaseUnit.PurUnitId;     //  待办人单位
                 _curT2ApplyMainModel.EditOrImport = EditOrImportEnum.Edit.GetHashCode().ToString(); // 编辑
                 _curT2ApplyMainModel.Type = _applyTypeEnum.GetHashCode().ToString();                 // 股份制或研究型类型的编辑   与菜单功能自动匹配无需调整
@@ -460,7 +455,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     // configured attachment root.
                     if (!Directory.Exists(Path.Combine(attachPath, _curT2ApplyMainModel.Id)))
                         Directory.CreateDirectory(Path.Combine(attachPath, _curT2ApplyMainModel.Id));
-                    File.Copy(file, Path.Combine(attachPath, _curT2ApplyMainModel.Id) + "\\" + attachName);
+                    File.Copy(file, Path.Combine(attachPath, _curT2ApplyMainModel.Id) + "/" + attachName);
                     ApprovalFileModel model = new ApprovalFileModel();
                     model.Id = pk;
                     model.AppFileName = fileName;
@@ -539,7 +534,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     _curT2ApplyMainModel.Id = _t2ApplyMainBll.GeneratePrimarykey();
                 // The stored path is relative to the application's folder, so the full path is
                 // root, then application id, then file name.
-                x1 = _curT2ApplyMainModel.Id + "\\" + x1;
+                x1 = _curT2ApplyMainModel.Id + "/" + x1;
                 x1 = Path.Combine(SysConfig.GetPurPlanAttachFilePath(), x1);
                 var file = new FileInfo(x1);
                 // A file that is already gone does not stop the record from being deleted.
@@ -573,15 +568,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 
             var x1 = dr["APP_PATH_PDF"].ToString();
             // A value containing "/" keeps only its last segment and is looked for under the PDF
-            // subfolder. "x/y/a.pdf" becomes "PDF\a.pdf".
+            // subfolder. "x/y/a.pdf" becomes "PDF/a.pdf".
             if (x1.IndexOf(@"/") > -1)
             {
-                x1 = "PDF\\" + x1.Substring(x1.LastIndexOf(@"/") + 1, x1.Length - x1.LastIndexOf(@"/") - 1);
+                x1 = "PDF/" + x1.Substring(x1.LastIndexOf(@"/") + 1, x1.Length - x1.LastIndexOf(@"/") - 1);
             }
             if (_curT2ApplyMainModel == null) _curT2ApplyMainModel = new T2ApplyMainModel();
             if (_curT2ApplyMainModel.Id == null)
                 _curT2ApplyMainModel.Id = _t2ApplyMainBll.GeneratePrimarykey();
-            x1 = _curT2ApplyMainModel.Id + "\\" + x1;
+            x1 = _curT2ApplyMainModel.Id + "/" + x1;
             var file = new FileInfo(SysConfig.GetPurPlanAttachFilePath() + x1);
             // The file is opened with its associated program through the shell.
             if (file.Exists)

@@ -26,13 +26,11 @@ using ZENROVIA.Financial.Bll.ImpExp;
 using ZENROVIA.Financial.Forms.Common;
 using ZENROVIA.Financial.Forms.ProcurePlan;
 using ZENROVIA.Financial.Forms.ProcurePlan.Approval;
-using ZENROVIA.Financial.Forms.System;
 
 using ZENROVIA.Financial.Properties;
 using ZENROVIA.Financial.UserControls.BaseDataManage.Common;
 using ZENROVIA.Plover.Forms.MessageBox;
 
-using ZENROVIA.Financial.UserControls.ProcurePlan.Collation;
 using ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan;
 
 using DevExpress.XtraTreeList;
