@@ -190,6 +190,8 @@ namespace ZENROVIA.Financial.Tests
             NewExecution(unit, Year + "04", 100, 80);
             NewExecution(unit, Year + "04", 50, 45);
             NewExecution(unit, Year + "03", 70, 60);
+            // An important item of the catalogue bought by nobody in the period (its sums are empty).
+            Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = "A02010103", Version = NewId().Substring(0, 6), PurItemName = "服务器", IsLeaf = "1" }));
 
             Generate(unit, "4");
 

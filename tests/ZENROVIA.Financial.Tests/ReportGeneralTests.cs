@@ -55,6 +55,8 @@ namespace ZENROVIA.Financial.Tests
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2015, "A02010104", 100, (i, p, e) => e.OrganForm = centralized);
             Execution(unit, 2015, "A02010104", 200, (i, p, e) => e.OrganForm = centralized);
+            // A contract of another year is not of the quarter (季报 1: the quarter's sign dates).
+            Execution(unit, 2014, "A02010104", 400, (i, p, e) => e.OrganForm = centralized);
             Assert.True(new StateInfoReportDal().Add2015GovOrgFormInfo(NewReport(unit, 2015), "4", "2015", 1, unit, ExecType, false));
 
             DataTable report = bll.SelectGovOrgFormInfo("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType);

@@ -1371,6 +1371,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     int m = 0;
                     foreach (DataRow dr in dt.Rows)
                     {
+                        // 期内没有执行的品目，其合计为空，按 0 写入
+                        for (int c = 3; c < dt.Columns.Count; c++) if (dr[c].ToString().Equals("")) dr[c] = 0;
                         string insertSql = "insert into STA_GOV_IMPORTANT_ITEM_2015  (SORT_INFO,PUR_STATISTICS_CODE,PUR_ITEM_CODE,PUR_ITEM_NAME,MEASURE_UNIT,BUY_COUNT,BUY_MONEY,STATISTIC_TYPE  ,CENTRALIZED_PUR,DEP_CENTRALIZED_PUR,DISPERSION_PUR,PUB_TENDER,INVITE_TENDER,COMPETE_NEGO,SINGLE_SOURCE,INQUIRY_PRICE,FIX_POIN_TPUR,AGREE_ONLINE_BIND ,DOMESTIC,IMPORT )  values(@lineNumber,@purStatisticsCode,@PurItemCode,@PurItemName,@MeasureUnit,@BuyCount,@BuyMoney,@pReportIndex)";
                         QueryParameterCollection insertParameters = new QueryParameterCollection();
                         // Each row gets its own parameter collection, so the name and unit
@@ -1554,9 +1556,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                                 // CENTRALIZED_PUR, DEP_CENTRALIZED_PUR, DISPERSION_PUR,
                                 // PUB_TENDER, INVITE_TENDER, COMPETE_NEGO, COMPETE_TALK,
                                 // SINGLE_SOURCE, INQUIRY_PRICE, FIX_POIN_TPUR, AGREE_ONLINE_BIND,
-                                // HOME and IMPORT1. Those thirteen have no empty-to-zero fallback.
-                                // Every row of dt must therefore hold a number in them, or
-                                // double.Parse throws. The rows built above always do, because
+                                // HOME and IMPORT1. Empty figures were set to 0 at the top of the
+                                // loop. The rows built above hold numbers anyway, because
                                 // they are filled from doubles. ID is a fresh Guid in "N" format
                                 // (32 hex digits, no hyphens). STATISTIC_TYPE is the text (i + 1),
                                 // which is '1' for the single pass.

@@ -1565,6 +1565,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     int index = 0;
                     foreach (DataRow row in dtOneBefore.Rows)
                     {
+                        // 期内没有执行的品目，其合计为空，按 0 写入
+                        for (int c = 3; c < dtOneBefore.Columns.Count; c++) if (row[c].ToString().Equals("")) row[c] = 0;
                         string strHistoryListImportantItemSQL;
 
                         // Renaming runs only after every sum is done, because the grand total
@@ -1737,9 +1739,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                                 // a column on either side shifts every later value by one. The
                                 // statistics code, the name and the unit travel as parameters. The
                                 // figures are parsed and written into the SQL text as literals.
-                                // Columns 3 and 4 fall back to 0 when empty, but columns 5 to 17
-                                // are parsed with no fallback, so every row written needs a number
-                                // in each of them. ID is a fresh Guid in "N" format: 32 hex digits
+                                // Empty figures were set to 0 at the top of the loop. ID is a fresh Guid in "N" format: 32 hex digits
                                 // with no hyphens, new on every call.
                                 strHistoryListImportantItemSQL = "insert into STA_GOV_IMPORTANT_ITEM_2015  (ID,SORT_INFO,PUR_STATISTICS_CODE,PUR_ITEM_NAME,MEASURE_UNIT,BUY_COUNT,BUY_MONEY,STATISTIC_TYPE" +
                                                                                         ",CENTRALIZED_PUR,DEP_CENTRALIZED_PUR,DISPERSION_PUR,PUB_TENDER,INVITE_TENDER,COMPETE_NEGO,COMPETE_TALK,SINGLE_SOURCE,INQUIRY_PRICE,FIX_POIN_TPUR,AGREE_ONLINE_BIND " +

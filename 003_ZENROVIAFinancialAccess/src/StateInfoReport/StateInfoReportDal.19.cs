@@ -2011,6 +2011,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         // foreach over DataRowCollection yields object, hence the cast. The
                         // renames below write into dt itself.
                         DataRow drN = (DataRow)item;
+                        // 期内没有执行的品目，其合计为空，按 0 写入
+                        for (int c = 3; c < dt.Columns.Count; c++) if (drN[c].ToString().Equals("")) drN[c] = 0;
 
                         string rowNumberStr = "insert into STA_GOV_IMPORTANT_ITEM_2015  " +
                                     " (" +
