@@ -189,7 +189,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-                System.Data.DataTable dt = dal.SelectReportData((isManager? 1:0),dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府集中采购计划, type.Value , false);
+                System.Data.DataTable dt = dal.SelectReportData((isManager? 1:0),dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.协议供货额, type.Value , false);
 
                 // Each row is a separate ExecuteNonQuery call. If a row fails, the rows before it
                 // have already been sent and are not removed here.
@@ -391,7 +391,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.单位采购计划, type.Value , false);
+                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府采购额, type.Value , false);
 
                 // One insert per source row. A failure partway leaves the earlier rows in place.
                 foreach (System.Data.DataRow dr in dt.Rows)
@@ -463,7 +463,7 @@ namespace ZENROVIA.Financial.Access
         }
 
         /// <summary>
-        /// Rebuilds statistic type 2, compile type 1 from the 执行情况表 source. Steps and failure
+        /// Rebuilds statistic type 2, compile type 1 from the 政府集中采购额 source. Steps and failure
         /// behaviour are as in AddReport01.
         /// </summary>
         public bool AddReport03(string purStatisticsCode, int? type, string year, string period, PurchaseUnitModel pUnit, string execType, bool isManager)
@@ -566,7 +566,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.执行情况表, type.Value , false);
+                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府集中采购额, type.Value , false);
 
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {
@@ -632,7 +632,7 @@ namespace ZENROVIA.Financial.Access
         }
 
         /// <summary>
-        /// Rebuilds statistic type 1, compile type 2. It reads the same 政府集中采购计划 source as
+        /// Rebuilds statistic type 1, compile type 2. It reads the same 协议供货额 source as
         /// AddReport01 but passes true as the last argument.
         /// </summary>
         public bool AddReport04(string purStatisticsCode, int? type, string year, string period, PurchaseUnitModel pUnit, string execType, bool isManager)
@@ -734,7 +734,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府集中采购计划, type.Value, true);
+                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.协议供货额, type.Value, true);
 
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {
@@ -802,7 +802,7 @@ namespace ZENROVIA.Financial.Access
         }
 
         /// <summary>
-        /// Rebuilds statistic type 3, compile type 2 from the 单位采购计划 source with the last argument
+        /// Rebuilds statistic type 3, compile type 2 from the 政府采购额 source with the last argument
         /// set to true.
         /// </summary>
         public bool AddReport05(string purStatisticsCode, int? type, string year, string period, PurchaseUnitModel pUnit, string execType, bool isManager)
@@ -904,7 +904,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-		System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.单位采购计划, type.Value , true);
+		System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府采购额, type.Value , true);
 
                 // One insert per source row. A failure partway leaves the earlier rows in place.
                 foreach (System.Data.DataRow dr in dt.Rows)
@@ -972,7 +972,7 @@ namespace ZENROVIA.Financial.Access
         }
 
         /// <summary>
-        /// Rebuilds statistic type 2, compile type 2 from the 执行情况表 source with the last argument
+        /// Rebuilds statistic type 2, compile type 2 from the 政府集中采购额 source with the last argument
         /// set to true.
         /// </summary>
         public bool AddReport06(string purStatisticsCode, int? type, string year, string period, PurchaseUnitModel pUnit, string execType, bool isManager)
@@ -1074,7 +1074,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
 
                 //获取数据
-                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.执行情况表, type.Value, true);
+                System.Data.DataTable dt = dal.SelectReportData((isManager ? 1 : 0), dtStart, dtEnd, pUnit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府集中采购额, type.Value, true);
 
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {

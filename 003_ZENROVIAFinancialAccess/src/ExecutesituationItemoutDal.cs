@@ -194,11 +194,11 @@ namespace ZENROVIA.Financial.Access
             {
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
                 // Source rows come from PurchaseExecuteReportDal. This report uses the finance pay
-                // kind, the centralizedPurchasing report type and a final flag of false.
+                // kind, the 协议供货额 report type and a final flag of false.
                 // AddReport04 uses the same source with true. If type is null, type.Value throws
                 // inside the try block, so the method logs and returns false after the delete has
                 // already run.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.centralizedPurchasing, type.Value, false);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.协议供货额, type.Value, false);
                 // With no source rows, nothing is inserted. The slice then stays empty, because
                 // the delete above has already run.
                 foreach (DataRow row in dt.Rows)
@@ -367,10 +367,10 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
-                // This report's source is the purchaseContract report type with the flag false. It
+                // This report's source is the 政府采购额 report type with the flag false. It
                 // is stored as STATISTIC_TYPE '3', not '2', so the type number does not follow the
                 // method number.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.purchaseContract, type.Value, false);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.政府采购额, type.Value, false);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();
@@ -514,9 +514,9 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
-                // This report's source is the htzxzf report type with the flag false. It is stored
+                // This report's source is the 政府集中采购额 report type with the flag false. It is stored
                 // as STATISTIC_TYPE '2'.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.htzxzf, type.Value, false);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.政府集中采购额, type.Value, false);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();
@@ -660,7 +660,7 @@ namespace ZENROVIA.Financial.Access
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
                 // Same source as AddReport01, except the final flag is true. Only that flag and
                 // COMPILE_TYPE '2' tell these rows apart from report 01.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.centralizedPurchasing, type.Value, true);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.协议供货额, type.Value, true);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();
@@ -805,7 +805,7 @@ namespace ZENROVIA.Financial.Access
             {
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
                 // Same source as AddReport02, except the final flag is true.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.purchaseContract, type.Value, true);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.政府采购额, type.Value, true);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();
@@ -947,7 +947,7 @@ namespace ZENROVIA.Financial.Access
             {
                 PurchaseExecuteReportDal dal = new PurchaseExecuteReportDal();
                 // Same source as AddReport03, except the final flag is true.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.htzxzf, type.Value, true);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.PayKind.finance,SysEnum.ReportType.政府集中采购额, type.Value, true);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();
@@ -1092,9 +1092,9 @@ namespace ZENROVIA.Financial.Access
             {
                 LocalizationPurchaseExecuteReportDal dal = new LocalizationPurchaseExecuteReportDal();
                 // Source rows come from LocalizationPurchaseExecuteReportDal with the
-                // centralizedPurchasing report type and a fixed last argument of 0. Unlike the
+                // Center report type and a fixed last argument of 0. Unlike the
                 // other reports, no pay kind is passed.
-                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.ReportType.centralizedPurchasing, 0);
+                DataTable dt = dal.SelectReportData(isManager ? 1 : 0, startDate, endDate, pUnit.PurUnitId, SysEnum.ReportType.Center, 0);
                 foreach (DataRow row in dt.Rows)
                 {
                     QueryParameterCollection pcollection = new QueryParameterCollection();

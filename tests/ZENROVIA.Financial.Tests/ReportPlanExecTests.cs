@@ -16,9 +16,8 @@ namespace ZENROVIA.Financial.Tests
     /// its table under the report's state row (STATIC_INFO_STATE) and the slice its tree entry
     /// names — statistic type (1 total, 3 public budget, 2 government fund), compile type (1 by
     /// item, 2 by project) and pay kind (zclx001 basic, zclx002 project expenditure). The 2017
-    /// plan summary is generated from an approved plan entered in the test; the other tables'
-    /// generators fail on this database (see the report), so their rows are entered as the
-    /// generators write them.
+    /// plan summary and the 2016 summaries are generated from approved plans and executions entered
+    /// in the test; to read each slice, the other tests enter rows as the generators write them.
     /// </summary>
     public class ReportPlanExecTests
     {
@@ -54,17 +53,17 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>
-        /// A plan of basic expenditure (budget pay kind zclx001, general public budget funds) saved
-        /// as the plan editor saves it and put in execution (state 6) as the approval import
-        /// leaves it.
+        /// A plan of basic expenditure (budget pay kind zclx001, or the pay kind given; general
+        /// public budget funds) saved as the plan editor saves it and put in execution (state 6) as
+        /// the approval import leaves it; returns the plan's id.
         /// </summary>
-        private static void ApprovedPlan(PurchaseUnitModel unit, int year, double amount)
+        private static string ApprovedPlan(PurchaseUnitModel unit, int year, double amount, string payKind = "zclx001")
         {
             var budget = new BudgetInfoModel
             {
                 BudgetCode = NewId(), PurUnitId = unit.PurUnitId, OrgCode = unit.OrgCode, PurProCode = NewId().Substring(0, 8),
                 PurProName = "办公设备购置", FunctionSubject = "2010101", DataSign = "1", GpmsYear = new DateTime(year, 1, 1),
-                FundType = "zjxz001", PayKind = "zclx001", BudgetSourde = "ysly001", BudgetType = "zblx001", IsImport = "0", IsChai = "0",
+                FundType = "zjxz001", PayKind = payKind, BudgetSourde = "ysly001", BudgetType = "zblx001", IsImport = "0", IsChai = "0",
                 GoodsType = 1000, ProjectType = 0, ServiceType = 0, UsableGoodsType = 1000, UsableProjectType = 0, UsableServiceType = 0,
                 BudgetTotalAmount = 1000, GovPurTotalAmount = 1000, UsableAmount = 1000,
             };
@@ -90,6 +89,7 @@ namespace ZENROVIA.Financial.Tests
             PurchasePlanModel plan = new PurchasePlanBll().SelectOneByPrimary(bll.PurchasePlan.PurchasePlanId);
             plan.PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString();
             Assert.True(new PurchasePlanBll().Update(plan));
+            return plan.PurchasePlanId;
         }
 
         [Fact]
@@ -98,6 +98,7 @@ namespace ZENROVIA.Financial.Tests
             // 年报 (the list's type 3) of the plan's year, generated as 生成 does for 2017 and later.
             PurchaseUnitModel unit = ReportData.NewUnit();
             ApprovedPlan(unit, 2026, 400);
+            ApprovedPlan(unit, 2025, 300);
             string state = NewState(unit, "2026", 3, "0");
             Assert.True(new PlanStatSum2017Dal().AddAutoReport(state, 3, "2026", "0", unit, ReportData.ExecType, false));
 
@@ -113,6 +114,30 @@ namespace ZENROVIA.Financial.Tests
             // (按品目填报)项目支出: index 4
             DataRow project = ReportData.Row(new PlanStatSum2017Bll().SelectReportData(state, "1", "1", "zclx002"), "品目", "总计");
             Assert.Equal(0, Number(project, "计划采购金额_小计"));
+        }
+
+        [Fact]
+        public void Summaries2016AreGeneratedFromTheApprovedPlansAndTheirExecutions()
+        {
+            // A plan of basic and one of project expenditure, each bought for less than planned.
+            PurchaseUnitModel unit = ReportData.NewUnit();
+            string basic = ApprovedPlan(unit, 2016, 400), project = ApprovedPlan(unit, 2016, 900, "zclx002");
+            ReportData.Execution(unit, 2016, "A020201", 300, (i, p, e) => i.PurchasePlanId = p.PurchasePlanId = basic);
+            ReportData.Execution(unit, 2016, "A020201", 800, (i, p, e) => i.PurchasePlanId = p.PurchasePlanId = project);
+
+            // 生成 of the 2016 year report, as 计划执行汇总报表's list offers it.
+            var bll = new StaticInfoStateBll();
+            var filter = new StaticInfoStateModel { DataType = "0", OrgCode = unit.OrgCode, IsSum = "0", ExecType = "zxqkfl004", OperatorCode = "admin", RoleCode = "jccgr", Type = 3, Year = "2016" };
+            StaticInfoStateModel state = bll.DataRowToModel(bll.SelectPurExeInfoListByModel(filter, unit, false).Rows[0]);
+            state.ExecType = "zxqkfl004";
+            Assert.True(bll.AddAutoReportByModel(state, unit, false));
+
+            // 计划汇总报表 (按品目填报)基本支出(公共预算) and (政府性基金): indexes 2 and 3
+            Assert.Equal(400, Number(ReportData.Row(new PlanStatSumBll().SelectReportData(state.Id, "3", "1", "zclx001"), "品目", "总计"), "计划采购金额_小计"));
+            Assert.Equal(0, Number(ReportData.Row(new PlanStatSumBll().SelectReportData(state.Id, "2", "1", "zclx001"), "品目", "总计"), "计划采购金额_小计"));
+            // 执行汇总报表 (按品目填报)基本支出 and 项目支出: indexes 21 and 24
+            Assert.Equal(300, Number(new ExecutesituationBaseoutBll().SelectReportData(state.Id, "1", "1", "zclx001").Rows.Cast<DataRow>().Single(), "实际采购金额_小计"));
+            Assert.Equal(800, Number(new ExecutesituationItemoutBll().SelectReportData(state.Id, "1", "1", "zclx002").Rows.Cast<DataRow>().Single(), "实际采购金额_小计"));
         }
 
         [Fact]

@@ -34,7 +34,9 @@ namespace ZENROVIA.Financial.Tests
                 string publicTender = BaseData("009", "公开招标", "邀请招标", "竞争性谈判", "竞争性磋商", "询价", "单一来源", "协议供货", "定点采购");
                 BaseData("011", "邀请招标-由公开招标方式改变", "竞争性谈判-由公开招标方式改变", "询价-由公开招标方式改变", "竞争性磋商-由公开招标方式改变", "单一来源-由公开招标方式改变", "协议供货-网上竞价");
                 Unit = NewUnit();
-                Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = Item, Version = "2016", PurItemName = "触控一体机", IsLeaf = "1" }));
+                // Once in the catalogue (the database outlives a run).
+                if (new PurchaseItemsBll().SelectOneByPrimary(Item, "2016") == null)
+                    Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = Item, Version = "2016", PurItemName = "触控一体机", IsLeaf = "1" }));
                 Bought(300, "zzxs001", publicTender, "ssxs001");
                 Bought(200, "zzxs001", publicTender, "ssxs005");
                 Bought(50, "zzxs002", publicTender, "ssxs001");

@@ -14,11 +14,11 @@ namespace ZENROVIA.Comm
             /// <summary>全部资金，不按资金类型过滤。None 与 ALL 含义相同，取同一值</summary>
             ALL = 0,
             None = ALL,
-            /// <summary>财政性资金（PAY_KIND zclx001）。Individual、PurchaseItem、finance、financial、财政性资金、CaiZheng、CAISHUI、Budget、Yes、GovFund 与 goverment 含义相同，取同一值</summary>
+            /// <summary>财政性资金（PAY_KIND zclx001）。Individual、PurchaseItem、financial、财政性资金、CaiZheng、CAISHUI、Budget、Yes、GovFund 与 goverment 含义相同，取同一值</summary>
             goverment = 1,
             Individual = goverment,
             PurchaseItem = goverment,
-            finance = goverment,
+            finance = other,
             financial = goverment,
             财政性资金 = goverment,
             CaiZheng = goverment,
@@ -26,7 +26,7 @@ namespace ZENROVIA.Comm
             Budget = goverment,
             Yes = goverment,
             GovFund = goverment,
-            /// <summary>其它资金（PAY_KIND zclx002）。Public、PurchaseProject、non_financial、QiTa、XINGZHENG、Self、No、Outter 与 other 含义相同，取同一值</summary>
+            /// <summary>其它资金（PAY_KIND zclx002）。Public、PurchaseProject、finance（项目支出执行汇总 ExecutesituationItemout 存为 zclx002）、non_financial、QiTa、XINGZHENG、Self、No、Outter 与 other 含义相同，取同一值</summary>
             other = 2,
             Public = other,
             PurchaseProject = other,

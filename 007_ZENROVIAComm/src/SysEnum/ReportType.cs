@@ -26,18 +26,18 @@ namespace ZENROVIA.Comm
             Allfunded = ALL,
             AllMoney = ALL,
             contract = ALL,
-            /// <summary>一般预算资金（zjxz001）；汇总表统计类型 1。report、常规预算 与 General 含义相同，取同一值</summary>
+            /// <summary>一般预算资金（zjxz001）；汇总表统计类型 3（公共预算）。projectExcess、常规预算 与 General 含义相同，取同一值</summary>
             General = 11,
-            report = General,
+            projectExcess = General,
             常规预算 = General,
-            /// <summary>政府性基金（zjxz002）；汇总表统计类型 3。projectExcess、政府性基金预算、Government 与 Gov 含义相同，取同一值</summary>
+            /// <summary>政府性基金（zjxz002）；汇总表统计类型 2。unknown、政府性基金预算、Government 与 Gov 含义相同，取同一值</summary>
             Gov = 12,
-            projectExcess = Gov,
+            unknown = Gov,
             政府性基金预算 = Gov,
             Government = Gov,
-            /// <summary>全部预算资金（zjxz001～zjxz003）；汇总表统计类型 2。unknown、PurchasePlan 与 Two 含义相同，取同一值</summary>
+            /// <summary>全部预算资金（zjxz001～zjxz003）；汇总表统计类型 1。report、PurchasePlan 与 Two 含义相同，取同一值</summary>
             Two = 13,
-            unknown = Two,
+            report = Two,
             PurchasePlan = Two,
             /// <summary>非财政性资金</summary>
             NonGovernment = 14,
