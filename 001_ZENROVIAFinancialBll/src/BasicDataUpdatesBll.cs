@@ -1425,6 +1425,10 @@ namespace ZENROVIA.Financial.Bll
                         _basicDataUpdatesDal.Update(tmodel);
                     }
                 }
+                // The package being enabled (saved as unverified first, as the update screen
+                // requires) becomes the one in use.
+                pBasicDataUpdatesModel.UpdatesState = ((byte)BaseDataStateEnum.Available).ToString();
+                _basicDataUpdatesDal.Update(pBasicDataUpdatesModel);
 
                 //将目录类型变成可使用
                 DirectoryTypeDal tDirectoryTypeDal = new DirectoryTypeDal(_basicDataUpdatesDal.DataAccess);

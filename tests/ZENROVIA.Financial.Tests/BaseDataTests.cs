@@ -210,6 +210,28 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void APackageEnabledAfterWaitingAsTheUpdateScreenLeadsItTakesOverFromTheOneInUse()
+        {
+            string orgsign = NewCode();
+            var updatesBll = new BasicDataUpdatesBll();
+            var first = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "部门更新包1", UpdatesVersion = "1", UpdatesState = Draft, Orgsign = orgsign, CreatDate = DateTime.Now, PreviousUpdatesId = "0" };
+            Assert.True(updatesBll.Insert(first));
+            Assert.True(updatesBll.StartUsingDeptPackage(first, orgsign));
+
+            // The screen lets a draft go only to unverified (0), saved with Update, and from there
+            // to enabled.
+            var second = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "部门更新包2", UpdatesVersion = "2", UpdatesState = Draft, Orgsign = orgsign, CreatDate = DateTime.Now, PreviousUpdatesId = first.UpdatesId };
+            Assert.True(updatesBll.Insert(second));
+            second.UpdatesState = ((int)SysEnum.BaseDataStateEnum.unVerified).ToString();
+            Assert.True(updatesBll.Update(second));
+            second.UpdatesState = ((int)SysEnum.BaseDataStateEnum.verified).ToString();
+            Assert.True(updatesBll.StartUsingDeptPackage(second, orgsign));
+
+            Assert.Equal(Available, updatesBll.SelectOneByPrimary(second.UpdatesId).UpdatesState);
+            Assert.Equal(((int)SysEnum.BaseDataStateEnum.NotAvailable).ToString(), updatesBll.SelectOneByPrimary(first.UpdatesId).UpdatesState);
+        }
+
+        [Fact]
         public void AgencyIsFoundByItsNameAndGoneAfterDelete()
         {
             var bll = new SocialAgencyBll();
