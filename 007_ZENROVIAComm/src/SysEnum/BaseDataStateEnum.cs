@@ -16,7 +16,7 @@ namespace ZENROVIA.Comm
             DRAFT = Draft,
             InDraft = Draft,
             草稿 = Draft,
-            /// <summary>启用（状态单选框的“1”）。AVAILABLE、Enable、Enabled、Starting、Start、NORMAL_USE、启用、正式、Validate、verified、Approved 与 Available 含义相同，取同一值</summary>
+            /// <summary>启用（状态单选框的“1”）。AVAILABLE、Enable、Enabled、Starting、Start、NORMAL_USE、启用、Validate、verified、Approved 与 Available 含义相同，取同一值</summary>
             Available = 1,
             AVAILABLE = Available,
             Enable = Available,
@@ -25,7 +25,6 @@ namespace ZENROVIA.Comm
             Start = Available,
             NORMAL_USE = Available,
             启用 = Available,
-            正式 = Available,
             Validate = Available,
             verified = Available,
             Approved = Available,
@@ -46,7 +45,9 @@ namespace ZENROVIA.Comm
             /// <summary>自动生成</summary>
             AutoCreated = 5,
             /// <summary>下发审核未通过</summary>
-            IssueApprovalNotPass = 6
+            IssueApprovalNotPass = 6,
+            /// <summary>正式（目录管理的状态判断将它与启用分开列出，故取自己的值；状态单选框无此项）</summary>
+            正式 = 7
         }
     }
 }

@@ -140,6 +140,8 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             purUnitModel.OrgCode = purUnitId;
             // 顶级单位的上级单位是其自身（单位树按此找根）。
             purUnitModel.ParentUnitId = purUnitId;
+            // 顶级单位的部门标识也是其自身（部门目录等列表按它筛选）。
+            purUnitModel.Orgsign = purUnitId;
             purUnitModel.UnitName = txtUnitName.Text.Trim();
             purUnitModel.OrgGrade = imgcboOrgGrade.EditValue.ToString();
             // 单位编码树：作为顶级单位，取下一个三位的顶级编码，本单位的单位列表按它查找。
