@@ -83,6 +83,9 @@ namespace ZENROVIA.Financial.Tests
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2015, item, 100, (i, p, e) => { p.GoodsNum = 1; p.ProProperty = "cpsx001"; p.ProModel = product; });
             Execution(unit, 2015, item, 300, (i, p, e) => { p.GoodsNum = 3; p.ProProperty = "cpsx002"; }); // not from the goods database
+            // Another listed kind bought without its quantity entered (its count sums to nothing).
+            string other = NewItem("A0206180801", "电热水器");
+            Execution(unit, 2015, other, 50, (i, p, e) => { p.ProProperty = "cpsx002"; p.ProModel = InProductList(other, "a5b6d3919711a5f7f9bf58edd35d20f2"); });
             Assert.True(new GovernmentPurchaseSpecialCountDal().Add2015AllGovernmentPurchaseSpecialCountSaveEnergyData(NewReport(unit, 2015), "4", "2015", 1, unit, "0", ExecType, false));
 
             DataRow kind = Row(bll.SelectAllGovernmentPurchaseSpecialCountSaveEnergyData("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType), "项目", "A0206180203空调机");

@@ -419,6 +419,8 @@ namespace ZENROVIA.Financial.Access.Report
 
                     string pReportIndex = j + "8";
                     DataTable dt = Select2015AllGovernmentPurchaseSpecialCountSaveEnergyData(pReportIndex, startDate, endDate, pUnit.PurUnitId, role, execType, isAll);
+                    // 未填商品数量的执行，其数量合计为空，按 0 计
+                    foreach (DataRow dr in dt.Rows) for (int c = 2; c < 6; c++) if (dr[c].ToString().Equals("")) dr[c] = 0;
 
                     int i_lineNum = 0;
 
