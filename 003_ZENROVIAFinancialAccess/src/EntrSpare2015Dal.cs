@@ -134,10 +134,10 @@ namespace ZENROVIA.Financial.Access
             string strSql = string.Empty;
 			// The parameter names must stay in the same order as the local ColNames below, because
 			// the INSERT pairs columns and values by position.
-			const string ParametersString = "@ID,@PROJECT_NAME,@PUR_ITEM_NAME,@LEFT_BUDGET_AMOUNT,@LEFT_BUDGET_OBJ,@LEFT_ACTUAL_AMOUNT,@LEFT_ACTUAL_OBJ,@NOT_GRANT_REASON,@CREATE_TIME,@CREATE_USER_ID,@CREATE_USER_NAME,@EXECUTESIT_YEAR,@PUR_UNIT_NAME,@PUR_UNIT_ID,@STATE,@PUR_UNIT_CODE,@UNIT_CODE,@PUR_ITEM_VERSION,@PUR_ITEM_CODE";
-			// This local constant hides the class-level ColNames. It holds the same list, so a
+			const string ParametersString = "@ID,@PROJECT_NAME,@PUR_ITEM_NAME,@LEFT_BUDGET_AMOUNT,@LEFT_BUDGET_OBJ,@LEFT_ACTUAL_AMOUNT,@LEFT_ACTUAL_OBJ,@NOT_GRANT_REASON,@CREATE_TIME,@CREATE_USER_ID,@CREATE_USER_NAME,@EXECUTESIT_YEAR,@PUR_UNIT_NAME,@PUR_UNIT_ID,@STATE,@PUR_UNIT_CODE,@UNIT_CODE,@PUR_ITEM_VERSION,@PUR_ITEM_CODE,@TYPE,@YEAR,@PERIOD";
+			// This local constant hides the class-level ColNames. It holds the same list and TYPE, YEAR, PERIOD, so a
 			// column added to the table must be added to both lists and to the parameter list.
-			const string ColNames = "[ID],[PROJECT_NAME],[PUR_ITEM_NAME],[LEFT_BUDGET_AMOUNT],[LEFT_BUDGET_OBJ],[LEFT_ACTUAL_AMOUNT],[LEFT_ACTUAL_OBJ],[NOT_GRANT_REASON],[CREATE_TIME],[CREATE_USER_ID],[CREATE_USER_NAME],[EXECUTESIT_YEAR],[PUR_UNIT_NAME],[PUR_UNIT_ID],[STATE],[PUR_UNIT_CODE],[UNIT_CODE],[PUR_ITEM_VERSION],[PUR_ITEM_CODE]";
+			const string ColNames = "[ID],[PROJECT_NAME],[PUR_ITEM_NAME],[LEFT_BUDGET_AMOUNT],[LEFT_BUDGET_OBJ],[LEFT_ACTUAL_AMOUNT],[LEFT_ACTUAL_OBJ],[NOT_GRANT_REASON],[CREATE_TIME],[CREATE_USER_ID],[CREATE_USER_NAME],[EXECUTESIT_YEAR],[PUR_UNIT_NAME],[PUR_UNIT_ID],[STATE],[PUR_UNIT_CODE],[UNIT_CODE],[PUR_ITEM_VERSION],[PUR_ITEM_CODE],[TYPE],[YEAR],[PERIOD]";
             try
             {                
 				if( PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
@@ -211,6 +211,8 @@ namespace ZENROVIA.Financial.Access
 				if(pEntrSpare2015.PurItemCode != null && pEntrSpare2015.PurItemCode.Length == 0)
 					pEntrSpare2015.PurItemCode = null;
 				collection.Add("@PUR_ITEM_CODE", pEntrSpare2015.PurItemCode);
+                // 预留份额表为年度表（ReportSumType.EntrSpareReportAmount，期间 0）：导出与删除按类型、年度、期间查找
+                collection.Add("@TYPE", (int)ZENROVIA.Comm.SysEnum.ReportSumType.EntrSpareReportAmount); collection.Add("@YEAR", pEntrSpare2015.ExecutesitYear); collection.Add("@PERIOD", 0);
                 // This is true only when the statement reports at least one affected row.
                 result = DataAccess.ExecuteNonQuery(strSql, collection) > 0;
             }

@@ -224,8 +224,8 @@ namespace ZENROVIA.Financial.Access
             // Placeholders are listed in the same order as ColNames; adding, removing or
             // reordering a column means changing both strings together, or values land in the
             // wrong columns.
-            string Values = "@ID,@PROJECT_NAME,@PUR_ITEM_NAME,@LEFT_BUDGET_AMOUNT,@LEFT_BUDGET_OBJ,@LEFT_ACTUAL_AMOUNT,@LEFT_ACTUAL_OBJ,@NOT_GRANT_REASON,@CREATE_TIME,@CREATE_USER_ID,@CREATE_USER_NAME,@EXECUTESIT_YEAR,@PUR_UNIT_NAME,@PUR_UNIT_ID,@STATE,@PUR_UNIT_CODE,@UNIT_CODE,@PUR_ITEM_VERSION,@PUR_ITEM_CODE";
-            string valuesCol =  ColNames;
+            string Values = "@ID,@PROJECT_NAME,@PUR_ITEM_NAME,@LEFT_BUDGET_AMOUNT,@LEFT_BUDGET_OBJ,@LEFT_ACTUAL_AMOUNT,@LEFT_ACTUAL_OBJ,@NOT_GRANT_REASON,@CREATE_TIME,@CREATE_USER_ID,@CREATE_USER_NAME,@EXECUTESIT_YEAR,@PUR_UNIT_NAME,@PUR_UNIT_ID,@STATE,@PUR_UNIT_CODE,@UNIT_CODE,@PUR_ITEM_VERSION,@PUR_ITEM_CODE,@TYPE,@YEAR,@PERIOD";
+            string valuesCol =  ColNames + ",[TYPE],[YEAR],[PERIOD]";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
@@ -335,6 +335,8 @@ namespace ZENROVIA.Financial.Access
                 }
                 collection.Add("@PUR_ITEM_CODE", pEntrSpare.PurItemCode);
 
+               // 预留份额表为年度表（ReportSumType.EntrSpareReportAmount，期间 0）：导出与删除按类型、年度、期间查找
+               collection.Add("@TYPE", (int)ZENROVIA.Comm.SysEnum.ReportSumType.EntrSpareReportAmount); collection.Add("@YEAR", pEntrSpare.ExecutesitYear); collection.Add("@PERIOD", 0);
                // Returns true only when at least one row was affected; a database error is logged
                // and rethrown rather than turned into false.
                result= DataAccess.ExecuteNonQuery(strSQL, collection) > 0;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Xunit;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
@@ -329,16 +330,21 @@ namespace ZENROVIA.Financial.Tests
             var unit = NewUnit(NewUnit(null, "1"), "1");
             var share = new SpareDeptAmountModel { Id = unit.OrgCode + Year, ExecutesitYear = Year, PurUnitId = unit.PurUnitId, PurUnitCode = unit.OrgCode, DeptAmount = 500, SmallPercent = 30, MidlePercent = 10 };
             Assert.True(new SpareDeptAmountBll().Insert(share));
+            // A reserved project, as the share table's entry saves it.
+            var project = new EntrSpareModel { Id = NewId(), ProjectName = "预留项目", ExecutesitYear = Year, PurUnitId = unit.PurUnitId, LeftActualAmount = 120, State = "1" };
+            Assert.True(new EntrSpareBll().Insert(project));
 
-            // 数据导入导出 with 向中小企业预留份额 checked: the unit's share of the year, as the screen reads it.
+            // 数据导入导出 with 向中小企业预留份额 checked: the unit's share of the year and the year's
+            // projects, as the screen reads them (the yearly report type, period 0).
             string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".zip");
             new ReportImpExp().Export(file, null, null, null, new List<SpareDeptAmountModel> { new SpareDeptAmountBll().SelectOneByPrimary(share.Id) },
-                new List<EntrSpareModel>(), null, null, unit, new UsersModel { OperatorCode = "admin" }, "1");
+                new EntrSpareBll().getEntrSpaceModel((int)SysEnum.ReportSumType.EntrSpareReportAmount, int.Parse(Year), 0, 0), null, null, unit, new UsersModel { OperatorCode = "admin" }, "1");
 
             var package = Unpack<PackageData>(file);
             Assert.Equal(unit.PurUnitId, package.Header.ReportUnitId);
             Assert.Equal(500, package.Body.SpareDeptAmountList[0].DeptAmount);
             Assert.Equal(30, package.Body.SpareDeptAmountList[0].SmallPercent);
+            Assert.Equal(120, package.Body.EntrSpareList.Single(p => p.Id == project.Id).LeftActualAmount);
         }
 
         [Fact]
