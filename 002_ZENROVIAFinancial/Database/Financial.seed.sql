@@ -20,11 +20,12 @@ INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('1'
 INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES ('0', '停用', 'BASE_DATA_STATE', 1, 3);
 -- The code lists whose codes the program names (no package or screen brings them, and the editors
 -- that bind them cannot save without a choice). Captions from the designers and the code's comments.
--- Agency types (BASE_DATA type 016, CtrlAgencyEdit, the execution editors): dljglx001 the
+-- Agency types (BASE_DATA type 016, CtrlAgencyEdit, the execution editors; the names are those the
+-- statistics' organisation-form sheet lists them under): dljglx001 the
 -- centralized purchasing body, 002 a department's centralized purchasing body, 003 a unit's agency
 -- (the editor's own choice), 004 no agency (the execution editors disable the agency picker).
-INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx001', '016', '集中采购机构', 'dljglx001', 1, '1');
-INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx002', '016', '部门集中采购机构', 'dljglx002', 2, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx001', '016', '集中采购代理机构', 'dljglx001', 1, '1');
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx002', '016', '部门集中采购代理机构', 'dljglx002', 2, '1');
 INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx003', '016', '社会代理机构', 'dljglx003', 3, '1');
 INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES ('dljglx004', '016', '自行采购', 'dljglx004', 4, '1');
 -- Catalogue types (027, CtrlDirectoryTypeManage): mllx001 and 002 the public catalogues (the batch
@@ -101,3 +102,49 @@ INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES
   ('9', '审批', 'SPSQLX', 1, 8),
   ('10', '部分进口', 'SPSQLX', 1, 9),
   ('11', '部分进口（替换）', 'SPSQLX', 1, 10);
+
+-- The code lists the statistics read by code (信息统计: the sheets list the rows of a type and sum the
+-- executions under each; the report SQL names the codes), which the execution and plan editors offer
+-- and no import job brings in. Names from the code's own captions, comments and SQL.
+-- Organisation forms (007): the 集中采购f/部门集中采购f/分散采购f columns of the report SQL.
+-- Procurement methods (009) and those changed from public tender (011): the sheets sort them by code
+-- (cgfs00N, bgcgfs00N) and match the names the organisation-form sheet lists; cgfs003001 and
+-- bgcgfs002001 (竞争性磋商) and cgfs006001 (网上竞价 under 协议供货) as the SQL adds them up.
+-- Places of origin (024, cdlx002 是进口), supplier sizes (025, the execution editors' items from
+-- 2015), special properties (035, 监狱企业 tsxz001 and 其他 tsxz009 as the editors set them),
+-- service kinds (036, as the editors set them from the item's service type), pay kinds (002,
+-- zclx001/002 as the budget import maps 基本支出/项目支出) and fund types (005, zjxz001-003 as the
+-- budget import maps 一般预算/基金/财政专户; the plan summaries count them as budget funds).
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES
+  ('zzxs001', '007', '集中采购', 'zzxs001', 1, '1'),
+  ('zzxs002', '007', '部门集中采购', 'zzxs002', 2, '1'),
+  ('zzxs003', '007', '分散采购', 'zzxs003', 3, '1'),
+  ('cgfs001', '009', '公开招标', 'cgfs001', 1, '1'),
+  ('cgfs002', '009', '邀请招标', 'cgfs002', 2, '1'),
+  ('cgfs003', '009', '竞争性谈判', 'cgfs003', 3, '1'),
+  ('cgfs003001', '009', '竞争性磋商', 'cgfs003001', 4, '1'),
+  ('cgfs004', '009', '询价', 'cgfs004', 5, '1'),
+  ('cgfs005', '009', '单一来源', 'cgfs005', 6, '1'),
+  ('cgfs006', '009', '协议供货', 'cgfs006', 7, '1'),
+  ('cgfs006001', '009', '协议供货-网上竞价', 'cgfs006001', 8, '1'),
+  ('cgfs007', '009', '定点采购', 'cgfs007', 9, '1'),
+  ('bgcgfs001', '011', '邀请招标-由公开招标方式改变', 'bgcgfs001', 1, '1'),
+  ('bgcgfs002', '011', '竞争性谈判-由公开招标方式改变', 'bgcgfs002', 2, '1'),
+  ('bgcgfs002001', '011', '竞争性磋商-由公开招标方式改变', 'bgcgfs002001', 3, '1'),
+  ('bgcgfs003', '011', '询价-由公开招标方式改变', 'bgcgfs003', 4, '1'),
+  ('bgcgfs004', '011', '单一来源-由公开招标方式改变', 'bgcgfs004', 5, '1'),
+  ('cdlx001', '024', '国内', 'cdlx001', 1, '1'),
+  ('cdlx002', '024', '进口', 'cdlx002', 2, '1'),
+  ('gysgm002', '025', '小微企业', 'gysgm002', 1, '1'),
+  ('gysgm003', '025', '中型企业', 'gysgm003', 2, '1'),
+  ('gysgm004', '025', '大型企业', 'gysgm004', 3, '1'),
+  ('tsxz001', '035', '监狱企业', 'tsxz001', 1, '1'),
+  ('tsxz009', '035', '其他', 'tsxz009', 2, '1'),
+  ('fwlxmlb001', '036', '保障政府自身运转', 'fwlxmlb001', 1, '1'),
+  ('fwlxmlb002', '036', '政府履行职能服务', 'fwlxmlb002', 2, '1'),
+  ('fwlxmlb003', '036', '向社会提供公共服务', 'fwlxmlb003', 3, '1'),
+  ('zclx001', '002', '基本支出', 'zclx001', 1, '1'),
+  ('zclx002', '002', '项目支出', 'zclx002', 2, '1'),
+  ('zjxz001', '005', '一般预算', 'zjxz001', 1, '1'),
+  ('zjxz002', '005', '基金', 'zjxz002', 2, '1'),
+  ('zjxz003', '005', '财政专户', 'zjxz003', 3, '1');

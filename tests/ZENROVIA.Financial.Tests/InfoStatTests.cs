@@ -62,31 +62,6 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>
-        /// The base data the statistics group by, as the base-data package brings it: organisation
-        /// forms (007), agency kinds (016), procurement methods (009) and changed methods (011).
-        /// </summary>
-        private static void BaseData()
-        {
-            var bll = new BaseDataBll();
-            string[][] rows =
-            {
-                new[] { "007", "集中采购", "部门集中采购", "分散采购" },
-                new[] { "016", "集中采购代理机构", "部门集中采购代理机构", "社会代理机构", "自行采购" },
-                new[] { "009", "公开招标", "邀请招标", "竞争性谈判", "竞争性磋商", "询价", "单一来源", "协议供货", "定点采购" },
-                new[] { "011", "邀请招标-由公开招标方式改变", "竞争性谈判-由公开招标方式改变", "询价-由公开招标方式改变", "竞争性磋商-由公开招标方式改变", "单一来源-由公开招标方式改变", "协议供货-网上竞价" },
-            };
-            foreach (string[] type in rows)
-            {
-                for (int i = 1; i < type.Length; i++)
-                {
-                    string id = "is" + type[0] + i;
-                    if (bll.SelectOneByPrimary(id) == null)
-                        Assert.True(bll.Insert(new BaseDataModel { BaseDataId = id, BaseDataTypeId = type[0], DataName = type[i], DataCode = id, SortInfo = i, IsAvailable = "1" }));
-                }
-            }
-        }
-
-        /// <summary>
         /// A confirmed execution (state 8) of a plan for a goods item, as the execution screens leave
         /// it: its contract counted in the given quarter, the plan's and the contract's money.
         /// </summary>
@@ -185,7 +160,6 @@ namespace ZENROVIA.Financial.Tests
         [Fact]
         public void GeneratedQuarterReportSumsTheUnitsConfirmedExecutionsOfThatQuarter()
         {
-            BaseData();
             var top = NewUnit(null, "1");
             var unit = NewUnit(top, "2");
             NewExecution(unit, Year + "04", 100, 80);
@@ -208,7 +182,6 @@ namespace ZENROVIA.Financial.Tests
         [Fact]
         public void ReportedPackageImportedByTheSupervisorIsReceivedAndSummarized()
         {
-            BaseData();
             var unit = NewUnit(NewUnit(null, "1"), "4");
             NewExecution(unit, Year + "02", 100, 80);
             Generate(unit, "2");
@@ -256,7 +229,6 @@ namespace ZENROVIA.Financial.Tests
         {
             // A year of its own: the summary by detail counts every unit's executions of the period.
             string year = (2100 + Math.Abs(NewId().GetHashCode()) % 800).ToString();
-            BaseData();
             var supervisor = NewUnit(NewUnit(null, "1"), "4");
             var first = NewUnit(supervisor, "4");
             var second = NewUnit(supervisor, "4");
@@ -291,7 +263,6 @@ namespace ZENROVIA.Financial.Tests
         [Fact]
         public void DeletedReportIsGeneratedAgainWithoutCountingTwiceAndReportedAgain()
         {
-            BaseData();
             var unit = NewUnit(NewUnit(null, "1"), "2");
             NewExecution(unit, Year + "03", 60, 50);
             Generate(unit, "3");

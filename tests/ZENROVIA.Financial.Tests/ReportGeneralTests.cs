@@ -47,11 +47,8 @@ namespace ZENROVIA.Financial.Tests
         public void OrganisationFormReportCountsAndSumsContractsByForm()
         {
             // The sheet's rows: the organisation forms, agency kinds and procurement methods (and
-            // those changed from public tender, which it adds to their method) of the base data.
-            string centralized = BaseData("007", "集中采购", "部门集中采购", "分散采购");
-            BaseData("016", "集中采购代理机构", "部门集中采购代理机构", "社会代理机构", "自行采购");
-            BaseData("009", "公开招标", "邀请招标", "竞争性谈判", "竞争性磋商", "询价", "单一来源", "协议供货", "定点采购");
-            BaseData("011", "邀请招标-由公开招标方式改变", "竞争性谈判-由公开招标方式改变", "询价-由公开招标方式改变", "竞争性磋商-由公开招标方式改变", "单一来源-由公开招标方式改变", "协议供货-网上竞价");
+            // those changed from public tender, which it adds to their method) the database ships with.
+            const string centralized = "zzxs001";
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2015, "A02010104", 100, (i, p, e) => e.OrganForm = centralized);
             Execution(unit, 2015, "A02010104", 200, (i, p, e) => e.OrganForm = centralized);
@@ -88,7 +85,7 @@ namespace ZENROVIA.Financial.Tests
         [Fact]
         public void ContractReportSumsAndCountsContractsByOrigin()
         {
-            string domestic = BaseData("024", "国内", "进口");
+            const string domestic = "cdlx001";
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2026, "A02010104", 100, (i, p, e) => i.PlaceType = domestic);
             Execution(unit, 2026, "A02010104", 200, (i, p, e) => i.PlaceType = domestic);

@@ -134,7 +134,7 @@ namespace ZENROVIA.Financial.Tests
         public void ServiceReportSumsAServiceItemByFormAndMethod()
         {
             string item = NewItem("C0299", "物业管理服务");
-            string ownRunning = BaseData("036", "保障政府自身运转", "政府履行职能服务", "向社会提供公共服务");
+            const string ownRunning = "fwlxmlb001";
             PurchaseUnitModel unit = NewUnit();
             Execution(unit, 2026, item, 100, (i, p, e) => { p.ServProjTypeCode = ownRunning; e.OrganForm = "zzxs001"; e.OrganMode = "cgfs001"; });
             Execution(unit, 2026, item, 50, (i, p, e) => { p.ServProjTypeCode = ownRunning; e.OrganForm = "zzxs003"; e.OrganMode = "cgfs004"; });

@@ -30,9 +30,8 @@ namespace ZENROVIA.Financial.Tests
 
             public QuarterReport()
             {
-                // The method sheet's rows: the procurement methods of the base data (and those changed from public tender).
-                string publicTender = BaseData("009", "公开招标", "邀请招标", "竞争性谈判", "竞争性磋商", "询价", "单一来源", "协议供货", "定点采购");
-                BaseData("011", "邀请招标-由公开招标方式改变", "竞争性谈判-由公开招标方式改变", "询价-由公开招标方式改变", "竞争性磋商-由公开招标方式改变", "单一来源-由公开招标方式改变", "协议供货-网上竞价");
+                // The method sheet's rows: the procurement methods the database ships with (and those changed from public tender).
+                const string publicTender = "cgfs001";
                 Unit = NewUnit();
                 // Once in the catalogue (the database outlives a run).
                 if (new PurchaseItemsBll().SelectOneByPrimary(Item, "2016") == null)

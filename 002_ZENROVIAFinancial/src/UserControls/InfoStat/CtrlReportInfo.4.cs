@@ -142,7 +142,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             try
             {
                 //标题
-                string str = excelName.Substring(excelName.LastIndexOf('\\') + 1, excelName.Length - excelName.LastIndexOf('\\') - 1);
+                string str = excelName.Substring(excelName.LastIndexOf(Path.DirectorySeparatorChar) + 1, excelName.Length - excelName.LastIndexOf(Path.DirectorySeparatorChar) - 1);
                 // Drops the extension, so "C:\out\Report.xls" becomes "Report". A name with no '.'
                 // makes Substring throw.
                 str = str.Substring(0, str.LastIndexOf('.'));

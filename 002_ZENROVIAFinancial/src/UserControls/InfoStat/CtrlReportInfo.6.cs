@@ -365,11 +365,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             try
             {
                 #region 表头
-                // Takes the file name after the last backslash and drops the extension, so
+                // Takes the file name after the last path separator and drops the extension, so
                 // "C:\out\Report.xls" gives "Report". The name must contain a '.', or Substring
                 // throws.
-                string report = excelName.Substring(excelName.LastIndexOf('\\') + 1,
-                        excelName.Length - excelName.LastIndexOf('\\') - 1);
+                string report = excelName.Substring(excelName.LastIndexOf(Path.DirectorySeparatorChar) + 1,
+                        excelName.Length - excelName.LastIndexOf(Path.DirectorySeparatorChar) - 1);
                 report = report.Substring(0, report.LastIndexOf('.'));
                 SetCellRange(sheetDef, 2, 0, report);
 

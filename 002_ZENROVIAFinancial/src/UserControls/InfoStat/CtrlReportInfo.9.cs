@@ -601,7 +601,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             // The sheet title is taken from the file name without its folder or extension. For
             // example, "C:\out\采购00表.xls" becomes "采购00表". The path must contain a '.', otherwise
             // Substring throws.
-            string timeStr = excelName.Substring(excelName.LastIndexOf('\\') + 1, excelName.Length - excelName.LastIndexOf('\\') - 1);
+            string timeStr = excelName.Substring(excelName.LastIndexOf(Path.DirectorySeparatorChar) + 1, excelName.Length - excelName.LastIndexOf(Path.DirectorySeparatorChar) - 1);
             timeStr = timeStr.Substring(0, timeStr.LastIndexOf('.'));
 
             this.SetCellRange(sheet, 2, 0, timeStr);
