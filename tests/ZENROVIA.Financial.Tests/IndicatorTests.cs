@@ -477,5 +477,35 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(bll.DeleteByPrimary(project.PurProId));
             Assert.Null(bll.SelectOneByPrimary(project.PurProId));
         }
+
+        /// <summary>
+        /// The batch-agreement audit records screen searches by plan code, plan year and audit
+        /// window; a search with no filter at all is refused (the screen opened from the menu
+        /// starts with this year filled in).
+        /// </summary>
+        [Fact]
+        public void BatchAgreementAuditRecordsAreFoundByCodeYearAndAuditWindow()
+        {
+            var bll = new BatchProtPlanRecBll();
+            string code = "PB" + NewId().Substring(0, 8);
+            var early = new BatchProtPlanRecModel { Uuid = NewId(), PurchasePlanId = NewId(), PurchasePlanCode = code + "-1", ProjectName = "台式计算机批量购置", PurItemCode = "A020101", PurItemName = "台式计算机", Version = "1", PurchaseAmount = 20, PurUnitId = "100001", UnitName = "部委A", PlanPurchaseTime = new DateTime(2041, 3, 1), AuditTime = new DateTime(2041, 3, 10, 9, 30, 0) };
+            var late = new BatchProtPlanRecModel { Uuid = NewId(), PurchasePlanId = NewId(), PurchasePlanCode = code + "-2", ProjectName = "打印机批量购置", PurItemCode = "A020201", PurItemName = "打印机", Version = "1", PurchaseAmount = 5, PurUnitId = "100001", UnitName = "部委A", PlanPurchaseTime = new DateTime(2041, 6, 1), AuditTime = new DateTime(2041, 6, 20, 16, 0, 0) };
+            Assert.True(bll.Insert(early));
+            Assert.True(bll.Insert(late));
+            try
+            {
+                Assert.Equal(2, bll.SelectAllByCondation(code, "", "", "", null, null).Rows.Count);
+                DataTable march = bll.SelectAllByCondation("", "", "", "2041", new DateTime(2041, 3, 1), new DateTime(2041, 3, 10).AddDays(1));
+                Assert.Equal(early.Uuid, march.Rows.Cast<DataRow>().Single()["UUID"]);
+                Assert.Equal(late.Uuid, bll.SelectAllByCondation(code, "", "打印机", "2041", null, null).Rows.Cast<DataRow>().Single()["UUID"]);
+                Assert.Empty(bll.SelectAllByCondation(code, "", "", "2040", null, null).Rows.Cast<DataRow>());
+                Assert.ThrowsAny<Exception>(() => bll.SelectAllByCondation("", "", "", "", null, null));
+            }
+            finally
+            {
+                bll.DeleteByPrimary(early.Uuid);
+                bll.DeleteByPrimary(late.Uuid);
+            }
+        }
     }
 }

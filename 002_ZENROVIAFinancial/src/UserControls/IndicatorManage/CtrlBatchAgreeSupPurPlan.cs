@@ -11,6 +11,10 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         public CtrlBatchAgreeSupPurPlan()
         {
             InitializeComponent();
+            // Opened from the menu: the year is a filter of one's own, this year at first (the query
+            // refuses a search with no filter), and no close button (it would close the main window).
+            txtPlanYear.Properties.ReadOnly = btnReturn.Visible = false;
+            txtPlanYear.Text = DateTime.Now.Year.ToString();
         }
         //带参数的构造函数
         public CtrlBatchAgreeSupPurPlan(string ItemCode,string Version,string year)

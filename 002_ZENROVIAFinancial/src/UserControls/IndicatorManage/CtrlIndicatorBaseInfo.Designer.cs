@@ -52,7 +52,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.labPurPro = new DevExpress.XtraEditors.LabelControl();
             this.imgCboFundType = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.labFundType = new DevExpress.XtraEditors.LabelControl();
-            this.txtPurPro = new DevExpress.XtraEditors.TextEdit();
+            this.txtPurPro = new DevExpress.XtraEditors.ButtonEdit();
             this.txtIndicatorNo = new DevExpress.XtraEditors.TextEdit();
             this.imgCboExpensesType = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.imgCboSecurityLevelType = new DevExpress.XtraEditors.ImageComboBoxEdit();
@@ -570,6 +570,9 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             // 
             this.txtPurPro.Location = new System.Drawing.Point(519, 197);
             this.txtPurPro.Name = "txtPurPro";
+            this.txtPurPro.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.txtPurPro.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnPurPro_Click);
             this.txtPurPro.Size = new System.Drawing.Size(225, 21);
             this.txtPurPro.TabIndex = 8;
             // 
@@ -1446,7 +1449,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         private DevExpress.XtraEditors.LabelControl labelControl20;
         private DevExpress.XtraEditors.LabelControl labelControl17;
         private DevExpress.XtraEditors.LabelControl labelControl16;
-        private DevExpress.XtraEditors.TextEdit txtPurPro;
+        private DevExpress.XtraEditors.ButtonEdit txtPurPro;
         private DevExpress.XtraEditors.LabelControl labEcoSubName;
         private DevExpress.XtraEditors.PopupContainerControl ppcFunSubName;
         private DevExpress.XtraTreeList.TreeList tlFunSubName;

@@ -246,11 +246,11 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 gpcIndicatorBaseInfo.Text = "编辑预算指标信息";
 
                 // In Update, View and Check the caller must fill ValueList with at least 33
-                // entries, because index 32 is read below. Index 21 must also hold at least four
-                // characters, since its first four are taken as the year.
+                // entries, because index 32 is read below. Index 21 must hold the budget year's date
+                // as the row printed it; its year is read back whatever the culture's date format.
                 budgetCode = ValueList[1].Trim();
                 txtDeptName.Text = ValueList[3].Trim();
-                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, ValueList[21].Substring(0, 4));
+                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, DateTime.Parse(ValueList[21]).Year.ToString());
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorType, ValueList[11]);
                 txtIndicatorNo.Text = ValueList[0].Trim();
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorSource, ValueList[9]);
@@ -317,7 +317,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 gpcIndicatorBaseInfo.Text = "预算指标信息";
                 budgetCode = ValueList[1].Trim();
                 txtDeptName.Text = ValueList[3].Trim();
-                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, ValueList[21].Substring(0, 4));
+                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, DateTime.Parse(ValueList[21]).Year.ToString());
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorType, ValueList[11]);
                 txtIndicatorNo.Text = ValueList[0].Trim();
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorSource, ValueList[9]);
@@ -382,7 +382,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 gpcIndicatorBaseInfo.Text = "预算指标信息审核";
                 budgetCode = ValueList[1].Trim();
                 txtDeptName.Text = ValueList[3].Trim();
-                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, ValueList[21].Substring(0, 4));
+                ImageComboBoxEditHelper.SelectItemByValue(imgCboYear, DateTime.Parse(ValueList[21]).Year.ToString());
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorType, ValueList[11]);
                 txtIndicatorNo.Text = ValueList[0].Trim();
                 ImageComboBoxEditHelper.SelectItemByValue(imgCboIndicatorSource, ValueList[9]);
@@ -1357,8 +1357,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         }
 
         /// <summary>
-        /// The picker returns [id, code, name] through its ValueList. An empty list means nothing
-        /// was picked, and the fields keep their values.
+        /// The picker returns its row [id, name, code, ...] through its ValueList: the code fills the
+        /// code box and the name the name box. An empty list means nothing was picked.
         /// </summary>
         private void btnPurPro_Click(object sender, EventArgs e)
         {
@@ -1370,8 +1370,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             {
                 FC.Close();
                 txtPurPro.Tag = _ctrlBudgetItem.ValueList[0].ToString();
-                txtPurPro.Text = _ctrlBudgetItem.ValueList[1].ToString();
-                txtPurPro.ToolTip = _ctrlBudgetItem.ValueList[2].ToString();
+                txtPurPro.Text = _ctrlBudgetItem.ValueList[2].ToString();
+                textEdit2.Text = _ctrlBudgetItem.ValueList[1].ToString();
             }
         }
 

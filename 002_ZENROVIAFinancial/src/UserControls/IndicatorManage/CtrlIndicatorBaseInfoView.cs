@@ -67,7 +67,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.labFunSubNameInfo.Text = dr["FUNCTION_SUBJECT_NAME"].ToString();//功能科目
             // Only the first four characters are kept, so GPMS_YEAR must hold at least four
             // characters.
-            this.labYear.Text = dr["GPMS_YEAR"].ToString().Substring(0, 4);//年度
+            this.labYear.Text = Convert.ToDateTime(dr["GPMS_YEAR"]).Year.ToString();//年度
             this.labPurProCodeInfo.Text = dr["PUR_PRO_CODE"].ToString();//集成项目编码
             this.labFunSubCodeInfo.Text = dr["FUNCTION_SUBJECT"].ToString();//功能科目编码
 

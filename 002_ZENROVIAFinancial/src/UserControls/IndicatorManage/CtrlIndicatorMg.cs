@@ -1003,6 +1003,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 btnOK.Visible = false;
                 btnImprot.Visible = false;
                 btnDelete.Visible = false;
+                // The Excel import and its template belong to the managing row, as the package import does.
+                btnImprotExcel.Visible = simpleButton1.Visible = false;
             }
         }
 

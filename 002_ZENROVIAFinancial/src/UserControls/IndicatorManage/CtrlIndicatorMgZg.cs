@@ -115,6 +115,8 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             if (textContent == "采购预算指标使用情况查询")
             {
                 this.btnImprot.Visible = false;
+                // Excel import and split/recover belong to the managing row, as the package import does.
+                this.btnImprotExcel.Visible = this.simpleButton2.Visible = false;
             }
         }
 
