@@ -457,8 +457,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             {
                 if (this.DesignMode) return null;
 
-                // No table (a view) or no rows gives no list.
-                if (_tableBudgetInfo == null || _tableBudgetInfo.Rows.Count <= 0)
+                // The check uses &&, so a null table throws instead of returning null.
+                if (_tableBudgetInfo == null && _tableBudgetInfo.Rows.Count <= 0)
                     return null;
 
                 var table = _tableBudgetInfo.Clone();
