@@ -30,8 +30,8 @@ namespace ZENROVIA.Comm
             PARTIMPORT = 10,
             /// <summary>部分进口（替换）</summary>
             PARTIMPORTREPLACE = 11,
-            /// <summary>常规申请。常规申请、计划 与 Apply 含义相同，取同一值</summary>
-            Apply = 20,
+            /// <summary>常规申请。常规申请、计划 与 Apply 含义相同，取同一值：采购申请的 APPLY_TYPE '1'（计划），超限额采购申请的 ORDER_TYPE 1</summary>
+            Apply = 1,
             常规申请 = Apply,
             计划 = Apply,
             /// <summary>变更申请</summary>
