@@ -147,6 +147,16 @@ namespace ZENROVIA.Financial.Bll
                 // The reply is written before the budget rows because each link row below points
                 // at purPlan.ReplyPurplanId.
                 _replyPurchasePlanDal.Insert(purPlan);
+                // The approved plan itself, as an approved-plan package brings it beside its reply: the
+                // execution editor and its budget and used-money queries read PURCHASE_PLAN.
+                PurchasePlanModel plan = new PurchasePlanModel();
+                foreach (var property in typeof(PurchasePlanModel).GetProperties())
+                {
+                    var source = typeof(ReplyPurchasePlanModel).GetProperty(property.Name);
+                    if (source != null && property.CanWrite && source.PropertyType == property.PropertyType)
+                        property.SetValue(plan, source.GetValue(purPlan));
+                }
+                new PurchasePlanDal(da).Insert(plan);
 
                 // A null or empty budget list still commits the reply on its own.
                 if (budgetList != null && budgetList.Count > 0)

@@ -256,9 +256,12 @@ namespace ZENROVIA.Financial.Access
             // fixed.
             string itemCode = "";
             StringBuilder sql = new StringBuilder();
-            sql.Append("select PUR_ITEM_CODE from PURCHASE_ITEMS where PUR_ITEM_NAME=@PUR_ITEM_NAME");
+            // The execution editor's rows hold the item's code where this reads a name: a code is
+            // taken as itself.
+            sql.Append("select PUR_ITEM_CODE from PURCHASE_ITEMS where PUR_ITEM_NAME=@PUR_ITEM_NAME or PUR_ITEM_CODE=@PUR_ITEM_CODE");
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add("@PUR_ITEM_NAME", itemName);
+            collection.Add("@PUR_ITEM_CODE", itemName);
             DataTable dt = new DataTable();
             dt = this.DataAccess.ExecuteDataset(sql.ToString(), collection).Tables[0];
             foreach (DataRow dr in dt.Rows)

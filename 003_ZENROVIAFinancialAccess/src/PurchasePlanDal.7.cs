@@ -395,9 +395,10 @@ namespace ZENROVIA.Financial.Access
         {
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add("PurPlanCode", code);
-            // Only an approved (Check) plan is returned. If the code matches several rows, only
-            // the first row returned is used.
-            DataTable table = SelectByCondation(string.Format(" PURCHASE_PLAN_CODE=@PurPlanCode AND PUR_PLAN_STATE='{0:D}'", ProcurePlanStateEnum.Check), collection);
+            // Only an approved plan is returned: 执行中, the state the approved-plan import stores and
+            // the execution's budget and used-money queries read. If the code matches several rows,
+            // only the first row returned is used.
+            DataTable table = SelectByCondation(string.Format(" PURCHASE_PLAN_CODE=@PurPlanCode AND PUR_PLAN_STATE='{0:D}'", ProcurePlanStateEnum.执行中), collection);
             if ((table != null) && (table.Rows.Count > 0))
             {
                 return DataRowToModel(table.Rows[0]);

@@ -108,6 +108,37 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ApprovedPlanEnteredAtTheExecutingSideFeedsTheExecutionEditor()
+        {
+            // CtrlExecuteCreatePlan's save: the reply with its budget row, executing at once
+            PurchaseUnitModel unit = NewUnit();
+            string id = NewId();
+            string code = "P" + id.Substring(0, 8);
+            var plan = new ReplyPurchasePlanModel { ReplyPurplanId = id, PurchasePlanId = id, PurchasePlanCode = code, GpmsYear = "2026", PurUnitId = unit.PurUnitId,
+                OrgCode = unit.OrgCode, UnitName = unit.UnitName, PurItemCode = "A01", Version = "1", PurchaseAmount = 5, PurchaseTotalAmount = 50000,
+                OrgForm = "zzxs001", PurForm = "ssxs001", PurMet = "cgfs001", PurPlanType = "1", ImportType = "2", DataSources = "1", CompileTime = DateTime.Now,
+                CompilePurUnitId = unit.PurUnitId, PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString(), CompileType = "1" };
+            var budget = new BudgetInfoModel { OrgCode = unit.OrgCode, IndexFileCode = "B" + id.Substring(0, 6), FundType = "zjxz001", PayKind = "zclx001", BudgetType = "yslx001", BudgetTotalAmount = 50000, GovPurTotalAmount = 0, DataSign = "1", IsImport = "1" };
+            Assert.True(new ReplyPurchasePlanBll().Insert(plan, new List<BudgetInfoModel> { budget }));
+
+            // CtrlExecuteSelectPlan lists it; the editor resolves the chosen code and reads its budget
+            DataTable executable = new ReplyPurchasePlanBll().SelectExecutableTable(null, null, null, null, null, null, null, null, unit.PurUnitId);
+            Assert.Contains(executable.Rows.Cast<DataRow>(), r => r["PURCHASE_PLAN_CODE"].ToString() == code);
+            PurchasePlanModel approved = new PurchasePlanBll().SelectByPurPlanCode(code);
+            Assert.NotNull(approved);
+            Assert.Equal(id, approved.PurchasePlanId);
+            Assert.Equal("1", approved.CompileType);
+            List<BudgetPurplanModel> budgets = new BudgetPurplanBll().SelectByApprovedPrePurchasePlanId(id);
+            Assert.Equal(50000, budgets.Single().MakeAmount);
+
+            // the editor's rows keep the item's code where its checks read a name
+            string itemCode = "T" + id.Substring(0, 6);
+            Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = itemCode, Version = "1", PurItemName = "品目" + itemCode, IsAvailable = "1", IsLeaf = "1" }));
+            Assert.Equal(itemCode, new PurchaseItemsBll().SelectCodeByPurItemName(itemCode));
+            Assert.Equal(itemCode, new PurchaseItemsBll().SelectCodeByPurItemName("品目" + itemCode));
+        }
+
+        [Fact]
         public void ReportedExecutionReturnedIsListedAsReturnedAndReEditedGoesBackToEditing()
         {
             PurchaseUnitModel unit = NewUnit();

@@ -272,6 +272,9 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     // written with the same data sign.
                     _budGetInfoModel.GovPurTotalAmount = 0.0f;
                     _budGetInfoModel.DataSign = "1";
+                    // It comes with the approved plan, as an imported budget does: the budget package
+                    // import reads IS_IMPORT of every budget row and treats "0" as a local indicator.
+                    _budGetInfoModel.IsImport = "1";
                     BudGetInfoModels.Add(_budGetInfoModel);
                 }
             }
@@ -342,6 +345,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             purPlan.OrgForm = imgcboOrgForms.EditValue.ToString();
             purPlan.PurForm = imgcboPurImpForms.EditValue.ToString();
             purPlan.PurMet = imgcboSuggestPurForms.EditValue.ToString();
+            // An approved plan entered at the executing side is executing at once: the plan pickers of the
+            // execution editor list only replies in 执行中.
+            purPlan.PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString();
+            // It is filled in as a centralized plan (item, quantity, organisation form), which the editor
+            // checks the remaining quantity of.
+            purPlan.CompileType = ((int)SysEnum.PurPlanCompilTypeEnum.填报).ToString();
             purPlan.PurPlanType = "1";
             purPlan.ImportType = "2";
             purPlan.DataSources = "1";

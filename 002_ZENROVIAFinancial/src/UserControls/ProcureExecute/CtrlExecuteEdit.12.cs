@@ -271,6 +271,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             dr[this.gcProjectPlanNoBudget.FieldName] = plans[3];
             dr[this.gcProjectPlanOtherFunds.FieldName] = plans[4];
             dr[this.gcProjectBudgetSum.FieldName] = plans[0] + plans[1] + plans[2] + plans[3] + plans[4];
+            // As the loader of saved rows does: a fund the plan has money in is spent in this execution.
+            DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] actualColumns = { this.gcProjectGeneralBudget, this.gcProjectFund, this.gcProjectAccount, this.gcProjectNoBudget, this.gcProjectOtherFunds };
+            for (int i = 0; i < actualColumns.Length; i++)
+            {
+                if (Math.Abs(plans[i]) > 0.000001) actualColumns[i].OptionsColumn.ReadOnly = false;
+            }
 
             // 已用：其他执行情况中已使用的数量与各资金性质的金额
             if (this.executeSituationId == null) this.executeSituationId = Guid.NewGuid().ToString("N");
