@@ -148,3 +148,43 @@ INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA
   ('zjxz001', '005', '一般预算', 'zjxz001', 1, '1'),
   ('zjxz002', '005', '基金', 'zjxz002', 2, '1'),
   ('zjxz003', '005', '财政专户', 'zjxz003', 3, '1');
+
+-- The code lists the budget, unit and plan editors cannot do their jobs without on a new database,
+-- none of which a package brings (the approval-version package brings the courses, COURSE_INFO).
+-- Only the codes the code names, named from its captions, comments and designers.
+-- The budget editor (预算指标管理 新增: each list a required choice; the budget view reads every
+-- budget's codes by name): 指标类型 (001) zblx001 预算数 as the Excel import and the editor's
+-- sub-type rule name it, zblx002 二上预算数 (the designer's item; the plan editors' 二上预算) and
+-- zblx003 临时预算, which the plan editors refuse with it once the formal budget is out; 预算来源
+-- (003) ysly001 当年预算 and ysly002 上年结余 as the Excel import maps them; 密级 (004) mj001 非密,
+-- the import's default (the designer's first item; the system is 非涉密); 资金性质 (005) zjxz004
+-- 非财政性资金 and zjxz005 项目概算 as the Excel import maps them, zjxz006 非指标性财政性资金 as the
+-- plan's budget list labels it (the editor offers only the first three); 预算子类型 (006, BaseDataBll's
+-- yszl codes) yszl001 年初预算 and yszl002 调整追加预算, the designer's items in their order (yszl003
+-- has no name); 手工预算类型 (034) yslx005 粮油项目, the kind the editor takes without attachments.
+-- Unit grades (019, ORG_GRADE '1'-'7' as PurchaseUnitBll reads them, named by its comments): a new
+-- purchasing unit takes its grade from this list. Configuration classes (029, BaseDataBll.pzfl001-003,
+-- the items of the plan's configuration choice, which the list replaces).
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES
+  ('zblx001', '001', '预算数', 'zblx001', 1, '1'),
+  ('zblx002', '001', '二上预算数', 'zblx002', 2, '1'),
+  ('zblx003', '001', '临时预算', 'zblx003', 3, '1'),
+  ('ysly001', '003', '当年预算', 'ysly001', 1, '1'),
+  ('ysly002', '003', '上年结余', 'ysly002', 2, '1'),
+  ('mj001', '004', '非密', 'mj001', 1, '1'),
+  ('zjxz004', '005', '非财政性资金', 'zjxz004', 4, '1'),
+  ('zjxz005', '005', '项目概算', 'zjxz005', 5, '1'),
+  ('zjxz006', '005', '非指标性财政性资金', 'zjxz006', 6, '1'),
+  ('yszl001', '006', '年初预算', 'yszl001', 1, '1'),
+  ('yszl002', '006', '调整追加预算', 'yszl002', 2, '1'),
+  ('yslx005', '034', '粮油项目', 'yslx005', 1, '1'),
+  ('1', '019', '一级预算单位', '1', 1, '1'),
+  ('2', '019', '二级预算单位', '2', 2, '1'),
+  ('3', '019', '本级采购单位', '3', 3, '1'),
+  ('4', '019', '一级基层采购单位', '4', 4, '1'),
+  ('5', '019', '二级基层预算单位', '5', 5, '1'),
+  ('6', '019', '兼一级预算一级基层', '6', 6, '1'),
+  ('7', '019', '兼二级预算二级基层', '7', 7, '1'),
+  ('pzfl001', '029', '中央配置', 'pzfl001', 1, '1'),
+  ('pzfl002', '029', '部门通用配置', 'pzfl002', 2, '1'),
+  ('pzfl003', '029', '部门专用配置', 'pzfl003', 3, '1');
