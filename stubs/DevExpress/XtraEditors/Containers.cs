@@ -37,6 +37,14 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; private set; }
 
+        /// <summary>The content keeps the designer's coordinates: the font scaling of the form
+        /// (Mono's CJK font is taller than the 6x12 the designers measured) stops at the panel,
+        /// whose size the form's own layout gives.</summary>
+        protected override bool ScaleChildren
+        {
+            get { return false; }
+        }
+
         public void BeginInit()
         {
         }

@@ -65,6 +65,14 @@ namespace DevExpress.XtraEditors
             base.OnResize(e);
             FitHeight();
         }
+
+        /// <summary>A label of fixed size is at least one line of its font high (Mono draws no
+        /// line that does not fit whole, and its CJK font is taller than the designers' 14 pixels).</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (autoSizeMode == LabelAutoSizeMode.None) height = Math.Max(height, Font.Height);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
 
     /// <summary>

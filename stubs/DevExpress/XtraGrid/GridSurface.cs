@@ -39,6 +39,9 @@ namespace DevExpress.XtraGrid
         private bool syncing;
         private bool inCurrentCellChanged;
         private bool downOnFocusedCell;
+        // The horizontal offset the column headers were last painted at (Mono's
+        // HorizontalScrollingOffset runs past it once the last column is scrolled in).
+        private int scrollX;
 
         public GridSurface(GridControl grid)
         {
@@ -211,7 +214,7 @@ namespace DevExpress.XtraGrid
         /// <summary>Left edge of a shown column in this control's coordinates (unclipped).</summary>
         internal int ColumnLeft(int index)
         {
-            int x = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
+            int x = (RowHeadersVisible ? RowHeadersWidth : 0) - scrollX;
             for (int i = 0; i < index && i < Columns.Count; i++) x += Columns[i].Width;
             return x;
         }
@@ -282,6 +285,7 @@ namespace DevExpress.XtraGrid
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            if (e.RowIndex < 0 && e.ColumnIndex >= 0) scrollX += ColumnLeft(e.ColumnIndex) - e.CellBounds.X;
             if (view == null || e.Handled) return;
             e.Handled = true;
             // A row the view no longer holds (its data source just changed) is not painted.

@@ -90,6 +90,15 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public AdvBandedGridView() { }
 
         public AdvBandedGridView(GridControl ownerGrid) : base(ownerGrid) { }
+
+        /// <summary>An advanced banded view keeps its columns' widths unless told to fit them
+        /// (its ColumnAutoWidth is false at first).</summary>
+        protected override GridOptionsView CreateOptionsView()
+        {
+            GridOptionsView options = base.CreateOptionsView();
+            options.ColumnAutoWidth = false;
+            return options;
+        }
     }
 
     public class BandedGridOptionsView : GridOptionsView
