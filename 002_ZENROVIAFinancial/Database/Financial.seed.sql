@@ -110,7 +110,8 @@ INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES
 -- Procurement methods (009) and those changed from public tender (011): the sheets sort them by code
 -- (cgfs00N, bgcgfs00N) and match the names the organisation-form sheet lists; cgfs003001 and
 -- bgcgfs002001 (竞争性磋商) and cgfs006001 (网上竞价 under 协议供货) as the SQL adds them up.
--- Places of origin (024, cdlx002 是进口), supplier sizes (025, the execution editors' items from
+-- Implementation forms (008: the centralized sheets count ssxs001 as batch, ssxs005 as non-batch
+-- purchases; 批量采购是 ssxs001), places of origin (024, cdlx002 是进口), supplier sizes (025, the execution editors' items from
 -- 2015), special properties (035, 监狱企业 tsxz001 and 其他 tsxz009 as the editors set them),
 -- service kinds (036, as the editors set them from the item's service type), pay kinds (002,
 -- zclx001/002 as the budget import maps 基本支出/项目支出) and fund types (005, zjxz001-003 as the
@@ -133,6 +134,8 @@ INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA
   ('bgcgfs002001', '011', '竞争性磋商-由公开招标方式改变', 'bgcgfs002001', 3, '1'),
   ('bgcgfs003', '011', '询价-由公开招标方式改变', 'bgcgfs003', 4, '1'),
   ('bgcgfs004', '011', '单一来源-由公开招标方式改变', 'bgcgfs004', 5, '1'),
+  ('ssxs001', '008', '批量采购', 'ssxs001', 1, '1'),
+  ('ssxs005', '008', '非批量采购', 'ssxs005', 2, '1'),
   ('cdlx001', '024', '国内', 'cdlx001', 1, '1'),
   ('cdlx002', '024', '进口', 'cdlx002', 2, '1'),
   ('gysgm002', '025', '小微企业', 'gysgm002', 1, '1'),

@@ -37,6 +37,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         //窗体加载
         private void CtrlReport17_Load(object sender, EventArgs e)
         {
+            // 无数据时本控件已自行释放，Mono 会再次引发 Load
+            if (IsDisposed) return;
             // BindData must run before SetSheetStyle, because the border loop covers only the rows
             // present at that time.
             this.gpcPurSearchCondition.Text = this.Text;

@@ -49,6 +49,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 
         private void CtrlReport18_Load(object sender, EventArgs e)
         {
+            // 无数据时本控件已自行释放，Mono 会再次引发 Load
+            if (IsDisposed) return;
             // 标题
             this.gpcPurSearchCondition.Text = this.Text;
             BindData();
