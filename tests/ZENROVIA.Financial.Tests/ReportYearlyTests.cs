@@ -76,6 +76,14 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void CentralizedMethodsTableSplitsByImplementationForm()
+        {
+            DataRow row = Row(bll.Select2016CentralizedGovOrgFormInfo("1", "1", "4", "2026", 1, report.Unit.OrgCode, "0", ExecType), "采购方式", "批量采购");
+            Assert.Equal(300, Convert.ToDouble(row["集中采购货物"]));
+            Assert.Equal(50, Convert.ToDouble(row["部门集中采购货物"]));
+        }
+
+        [Fact]
         public void CentralizedItemsTableCountsBatchPurchasesOfEachItem()
         {
             DataRow row = Row(bll.Select2016AllCentralizedPurchasingItemsData("1", "1", "4", "2026", 1, report.Unit.OrgCode, "0", ExecType), "品目", "触控一体机");
