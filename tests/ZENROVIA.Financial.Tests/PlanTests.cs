@@ -199,6 +199,26 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void DecentralizedPlanIsSavedWithTheFundTypeRowsOfItsBudgetList()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            PurchasePlanModel plan = NewPlan(unit);
+            plan.CompileType = ((int)CompileTypeEnum.Decentralized).ToString();
+
+            // CtrlDecentralizedPurchasing's save: the budget list gives its fund-type rows (no budget) marked Modify
+            var bll = new PurchasePlanBll { PurchasePlan = plan };
+            bll.BudgetPurPlanList = new List<BudgetPurplanModel> { Use(budget, OperEnum.Add.ToString(), 400),
+                new BudgetPurplanModel { RelationCode = OperEnum.Modify.ToString(), FundType = "zjxz004", MakeAmount = 0 } };
+            Assert.True(bll.SavePurPlanAllData(PurPlanTypeEnum.CommonPurPlan, OperEnum.Add, false, false, false,
+                new Dictionary<PurchaseConsigneeModel, DataRowState>(), null));
+            string id = bll.PurchasePlan.PurchasePlanId;
+            Assert.Equal(new[] { "zjxz001", "zjxz004" }, new BudgetPurplanBll().SelectByPurchasePlanId(id).Select(b => b.FundType).OrderBy(f => f));
+            Assert.Equal(600, UsableGoods(budget));
+            Assert.Equal("0", PlanOf(id).IsPurchaseServicePoint);
+        }
+
+        [Fact]
         public void ReturnPackageOfTheSuperiorIsImportedBackByTheUnitAndGivesTheBudgetBack()
         {
             PurchaseUnitModel parent = NewUnit(null, "1");

@@ -93,9 +93,9 @@ namespace ZENROVIA.Comm
             /// <summary>上级审核</summary>
             PrefectAudit = 25,
             AddSelfChange = 27,
-            /// <summary>新增的无指标预算行（资金性质行、自定义预算）：预算列表记作 Modify，保存时读作 AddWarm，取同一值</summary>
+            /// <summary>新增的无指标预算行（资金性质行、自定义预算）：预算列表记作 Modify，保存时读作 AddWarm 或 重分配预算，取同一值</summary>
             AddWarm = Modify,
-            重分配预算 = 29,
+            重分配预算 = Modify,
             /// <summary>已上报</summary>
             REPORTED = 30,
             SCHEDULING = 31,
