@@ -100,7 +100,8 @@ namespace DevExpress.XtraEditors
             int width = b.Width > 0 ? b.Width : c.Text.Length > 1 ? TextRenderer.MeasureText(c.Text, Font).Width + 12 : 20;
             if (b.Image != null && b.Width <= 0) width = Math.Max(width, b.Image.Width + 8);
             c.Width = width;
-            c.Click += (s, e) => OnClickButton(new EditorButtonObjectInfoArgs(b));
+            // A click on a button is a click on the editor too (the popup editors fill their lists in Click).
+            c.Click += (s, e) => { OnClickButton(new EditorButtonObjectInfoArgs(b)); OnClick(e); };
             return c;
         }
 
