@@ -61,6 +61,9 @@ namespace ZENROVIA.Comm
                 case ProcurePlanOperEnum.Check:
                     PurPlanState = pIsGradeOne ? ProcurePlanStateEnum.Approved : ProcurePlanStateEnum.Check;
                     break;
+                case ProcurePlanOperEnum.Report:
+                    PurPlanState = ProcurePlanStateEnum.Check;
+                    break;
                 case ProcurePlanOperEnum.Import:
                     PurPlanState = ProcurePlanStateEnum.Import;
                     break;

@@ -178,11 +178,13 @@ namespace ZENROVIA.Financial.Tests
                 ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
             Assert.Equal(((int)ProcurePlanStateEnum.Passed).ToString(), PlanOf(id).PurPlanState);
 
-            // 上报 from the wait-reported list to the superior, and the summarized plan package
+            // 上报 from the wait-reported list to the superior: it leaves that list, submitted; the summarized plan package
             List<DataRow> waiting = Rows(unit, ProcurePlanStateEnum.Passed, id);
             Assert.Single(waiting);
             Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(waiting, ProcurePlanStateEnum.EndAuditing, ProcurePlanOperEnum.Report,
                 parent.PurUnitId, true, false, DateTime.Now));
+            Assert.Empty(Rows(unit, ProcurePlanStateEnum.Passed, id));
+            Assert.Equal(((int)ProcurePlanStateEnum.SUBMITED).ToString(), PlanOf(id).PurPlanState);
             Assert.Equal(parent.PurUnitId, PlanOf(id).CurAccUnitId);
             Assert.NotNull(PlanOf(id).ReportTime);
             string file = NewFile();

@@ -38,13 +38,12 @@ namespace ZENROVIA.Comm
             变更申请 = 21,
             /// <summary>自动生成</summary>
             Auto = 22,
-            ZMJZ = 23,
-            /// <summary>公开采购：编辑界面的 0（直接待上报；需进口报关时加 3）</summary>
+            /// <summary>公开采购：编辑界面的 0（直接待上报；需进口报关时加 3）。分散采购编辑界面的 ZMJZ 与 PublicPurchase 含义相同，取同一值</summary>
             PublicPurchase = 0,
-            /// <summary>超限额采购：编辑界面的 1（需进口报关时加 3）</summary>
+            ZMJZ = PublicPurchase,
+            /// <summary>超限额采购：编辑界面的 1（需进口报关时加 3）。分散采购编辑界面的 YJ（超过限额依据文件报批）与 OverLimitPurchase 含义相同，取同一值</summary>
             OverLimitPurchase = 1,
-            /// <summary>依据文件报批</summary>
-            YJ = 26,
+            YJ = OverLimitPurchase,
             /// <summary>订单采购</summary>
             Order = 27,
             /// <summary>不属于任何申请类型</summary>
