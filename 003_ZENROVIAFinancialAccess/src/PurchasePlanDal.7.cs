@@ -573,9 +573,9 @@ namespace ZENROVIA.Financial.Access
 
             purchasePlanModel.PurItemName = purItemName;
 
-            // DateTime.Parse throws on null, empty or unparseable strings, so both dates are
-            // required and are read with the current culture.
-            string filter = this.GetPurchasePlanConditionByModel(purchasePlanModel, null, null, DateTime.Parse(startDate), DateTime.Parse(endDate), coll);
+            // An empty date (the picker left blank) sets no bound; a date is read with the current culture.
+            string filter = this.GetPurchasePlanConditionByModel(purchasePlanModel, null, null, string.IsNullOrEmpty(startDate) ? (DateTime?)null : DateTime.Parse(startDate),
+                string.IsNullOrEmpty(endDate) ? (DateTime?)null : DateTime.Parse(endDate), coll);
 
             if (!string.IsNullOrEmpty(filter))
                 builder.Append(filter);

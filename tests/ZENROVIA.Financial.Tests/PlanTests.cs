@@ -407,6 +407,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void PlansToChangeAfterAFailedTenderAreListedWithTheDatesLeftEmpty()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            PurchasePlanModel plan = PlanOf(SavePlan(unit, OperEnum.Add, NewPlan(unit), false));
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.Check).ToString();
+            plan.ApplyType = ((int)PurPlanApplyTypeEnum.Import).ToString();
+            plan.PurMet = "cgfs002";
+            Assert.True(new PurchasePlanBll().Update(plan));
+
+            // FrmSelPlanListToImportChange's search with both fill-in dates blank
+            DataTable found = new PurchasePlanBll().GetImportChangePurchasePlans(new PurchasePlanModel { PurUnitId = unit.PurUnitId }, "", "", "");
+            Assert.Equal(plan.PurchasePlanId, found.Rows.Cast<DataRow>().Single()["PURCHASE_PLAN_ID"].ToString());
+        }
+
+        [Fact]
         public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
         {
             var bll = new SysLimitConditionBll();
