@@ -175,7 +175,22 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         public bool ReturnByContractCodes(List<string> contractCodes, string reciveUnitID)
         {
-            return _executesituationDal.ReturnByContractCodes(contractCodes, reciveUnitID);
+            bool ret = _executesituationDal.ReturnByContractCodes(contractCodes, reciveUnitID);
+            // 执行情况单中退回的项记为主管已退回（单的查看按此列出状态，重新上报只导出已上报的项）
+            OrderExeSitDal orderExeSitDal = new OrderExeSitDal();
+            foreach (string code in contractCodes)
+            {
+                QueryParameterCollection para = new QueryParameterCollection();
+                para.Add("@ExecutesituationID", GetExecutesituationModelByContractCode(code).ExecutesituationId);
+                para.Add("@State", ((int)ItemReportState.ManagerReported).ToString());
+                foreach (DataRow dr in orderExeSitDal.SelectByCondation("EXECUTESITUATION_ID=@ExecutesituationID AND STATE=@State", para).Rows)
+                {
+                    OrderExeSitModel relation = orderExeSitDal.DataRowToModel(dr);
+                    relation.State = ((int)ItemReportState.ManagerReturned).ToString();
+                    orderExeSitDal.Update(relation);
+                }
+            }
+            return ret;
         }
 
         public bool ReEditReportedByContractCodes(List<string> contractCode)

@@ -146,7 +146,8 @@ namespace ZENROVIA.Financial.Tests
             string returned = SaveExecution(unit, NewId(), 100, ProcureExecuteState.Uncommited);
             string reEdited = SaveExecution(unit, NewId(), 100, ProcureExecuteState.Uncommited);
             var codes = new List<string> { returned, reEdited };
-            Assert.True(bll.Report(codes, false, false, unit));
+            var order = new ExeSitOrdersModel { ExeSitOrdersId = NewId(), ExeSitOrdersCode = new ExeSitOrdersBll().GenerateOrderCode("0"), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, ReportTime = DateTime.Now, ReportUnitId = unit.PurUnitId, ReceiveUnitId = unit.PurUnitId, Type = Central, OperatorId = "admin", DataSources = "1" };
+            Assert.True(bll.Report(order, codes, false, false, unit));
             Assert.Equal(unit.PurUnitId, bll.GetExecutesituationModelByContractCode(returned).ReceiveUnitId);
 
             // 退回 (the receiving unit) and 重新编辑 (the reporting unit)
@@ -160,6 +161,10 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(Lists(returnedList, returned));
             Assert.False(Lists(returnedList, reEdited));
             Assert.Null(bll.GetExecutesituationModelByContractCode(reEdited).ReceiveUnitId);
+            // the report order shows the returned one as returned (已退回), and only the other is reported again
+            DataTable orderItems = new ContractinfoBll().SelectReportedOrderDetailesTable(order.ExeSitOrdersId, null, null, null, null, null, null, Central);
+            Assert.Equal("2", orderItems.Rows.Cast<DataRow>().Single(r => r["CONTRACT_CODE"].ToString() == returned)["RELATIONSTATE"].ToString());
+            Assert.Single(new OrderExeSitBll().SelectByOrderID(order.ExeSitOrdersId));
         }
 
         [Fact]
