@@ -168,6 +168,41 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ExecutionReturnedByTheSupervisorIsTakenBackFromTheUnitsNextPackage()
+        {
+            PurchaseUnitModel unit = NewUnit(), supervisor = NewUnit();
+            var bll = new ExecutesituationBll();
+            var contracts = new ContractinfoBll();
+            string code = SaveExecution(unit, NewId(), 800, ProcureExecuteState.towaitreported);
+            var order = new ExeSitOrdersModel { ExeSitOrdersId = NewId(), ExeSitOrdersCode = new ExeSitOrdersBll().GenerateOrderCode("0"), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, ReportTime = DateTime.Now, ReportUnitId = unit.PurUnitId, ReceiveUnitId = supervisor.PurUnitId, Type = Central, OperatorId = "admin", DataSources = "1" };
+            Assert.True(bll.Report(order, new List<string> { code }, false, false, unit));
+            string file = Path.Combine(Path.GetTempPath(), "zf-execute-" + NewId() + ".zip");
+            try
+            {
+                var exp = new ExecuteSituationExp(new List<string> { order.ExeSitOrdersId }, new UsersModel { OperatorCode = "admin" }, unit, supervisor.PurUnitId, "1");
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+                new ProcureExecuteBll().DeleteContractInfo(code);
+
+                // the supervisor imports the unit's package and returns the execution (待上报: 退回)
+                ExecuteSituationData conflict;
+                Assert.True(new ExecuteSituationImp(supervisor).Import(file, out conflict));
+                bll.ReturnByContractCodes(new List<string> { code }, supervisor.PurUnitId);
+                Assert.True(Lists(contracts.SelectReturnedTable(null, null, null, null, null, supervisor.PurUnitId, Central), code));
+
+                // the unit's next package of it is taken without an overwrite question
+                Assert.Empty(contracts.GetConflictContractCodes(new List<string> { code }));
+                var imp = new ExecuteSituationImp(supervisor);
+                Assert.True(imp.Import(file, out conflict), imp.ErrorMsg);
+                Assert.Equal(((int)ProcureExecuteState.已上报).ToString(), StateOf(code));
+                Assert.False(Lists(contracts.SelectReturnedTable(null, null, null, null, null, supervisor.PurUnitId, Central), code));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void DirectorOfAGradeOneUnitReportsToTheParentAsConfirmed()
         {
             PurchaseUnitModel unit = NewUnit();
