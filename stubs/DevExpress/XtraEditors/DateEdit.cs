@@ -131,6 +131,8 @@ namespace DevExpress.XtraEditors
             MaskBox.Multiline = true;
             MaskBox.AcceptsReturn = true;
             MaskBox.WordWrap = true;
+            // Mono gives the box the one-line height it had when its window was made; it fills the editor again
+            MaskBox.SizeChanged += (s, e) => { if (IsHandleCreated && MaskBox.Height != ClientSize.Height) BeginInvoke(new MethodInvoker(PerformLayout)); };
         }
 
         internal override RepositoryItem CreateRepositoryItem()
