@@ -212,9 +212,14 @@ namespace ZENROVIA.Financial.Tests
             var bll = new PurchasePlanBll { PurchasePlan = plan };
             bll.BudgetPurPlanList = new List<BudgetPurplanModel> { Use(budget, OperEnum.Add.ToString(), 400),
                 new BudgetPurplanModel { RelationCode = OperEnum.Modify.ToString(), FundType = "zjxz004", MakeAmount = 0 } };
+            bll.PurchasePlanItemList = new List<PurchasePlanItemModel> { new PurchasePlanItemModel { PurItemCode = plan.PurItemCode, PurItemVersion = plan.Version } };
             Assert.True(bll.SavePurPlanAllData(PurPlanTypeEnum.CommonPurPlan, OperEnum.Add, false, false, false,
                 new Dictionary<PurchaseConsigneeModel, DataRowState>(), null));
             string id = bll.PurchasePlan.PurchasePlanId;
+            // the plan is the first of its chain (an addition's PRE_PURCHASE_PLAN_ID), with its items
+            Assert.Equal(id, PlanOf(id).PrePurchasePlanId);
+            Assert.Single(new PurchasePlanBll().SelectByPrePurPlanId(id));
+            Assert.Equal(plan.PurItemCode, new PurchasePlanItemBll().SelectByPurchasePlanId(id).Single().PurItemCode);
             Assert.Equal(new[] { "zjxz001", "zjxz004" }, new BudgetPurplanBll().SelectByPurchasePlanId(id).Select(b => b.FundType).OrderBy(f => f));
             Assert.Equal(600, UsableGoods(budget));
             Assert.Equal("0", PlanOf(id).IsPurchaseServicePoint);

@@ -32,6 +32,8 @@ namespace ZENROVIA.Comm
             EditPlan = Normal,
             Budgets = Normal,
             Centralized = Normal,
+            /// <summary>分散采购编辑界面保存的常规采购申请（原采购申请指向自身，保存物项、收货人）</summary>
+            预算库计划 = Normal,
             /// <summary>批量采购计划</summary>
             Batch = 2,
             /// <summary>追加（增减）采购计划（PUR_PLAN_TYPE “3”）。Add、追加采购、AddiMinus、临时补报、AddSubPurPlan、ADD_SUB、追加采购计划、采购增补计划、Subtraction、AddWithState、RepAddSub 与 Addition 含义相同，取同一值</summary>
@@ -54,14 +56,14 @@ namespace ZENROVIA.Comm
             BudgetRegister = Addition,
             TechnologyPurPlan = Addition,
             Supplement = Addition,
+            /// <summary>分散采购编辑界面的追加：编码取原采购申请编码加序号，带原采购申请，预算按追加减校验</summary>
+            CouldBuyAgain = Addition,
             /// <summary>预算项目计划</summary>
             PreProject = 4,
             /// <summary>物资与实施：常规采购计划（招标失败变更选取的计划）</summary>
             物资与实施 = Normal,
-            预算库计划 = 11,
             BatchCentralized = 13,
             TempPlan = 15,
-            CouldBuyAgain = 16,
             Replace = 17,
             UpdatedPurchase = 18,
             ProxyBuy = 19,

@@ -95,7 +95,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             txtPurItemName.Text = lModel.PurItemName;
             txtPurItemName.Properties.AccessibleName = lModel.PurItemCode;
             txtPurItemName.Properties.AccessibleDescription = lModel.Version;
-            _ctrlBudgetInfo.PurItemCodes = lModel.PurItemCode;
             memoRemark.Text = lModel.PurchaseRemark;
             txtAgencyName.Text = lModel.AgencyName;
             txtAgencyName.Tag = lModel.AgencyCode;
@@ -121,6 +120,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 imgcboIsThreeYearServ.SelectedIndex = 1;
             }
+            //预算可填的货物、工程、服务按品目（选“服务一签三年”时其事件先放开或只留服务）
+            _ctrlBudgetInfo.PurItemCodes = lModel.PurItemCode;
 
             //收货人
             List<string> consignees = new List<string>();
