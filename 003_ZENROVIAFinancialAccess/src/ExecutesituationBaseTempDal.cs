@@ -97,7 +97,7 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReport2017Dal report2017Dal = new PurchaseExecuteReport2017Dal();
-                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.ALL, Comm.SysEnum.ReportType.ALL, type.Value, false);
+                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.financial, Comm.SysEnum.ReportType.ALL, type.Value, false);
                 foreach (DataRow dr in dt.Rows)
                 {
                     QueryParameterCollection pCollection = new QueryParameterCollection();
@@ -204,7 +204,7 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReport2017Dal report2017Dal = new PurchaseExecuteReport2017Dal();
-                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.ALL, Comm.SysEnum.ReportType.ALL, type.Value, true);
+                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.financial, Comm.SysEnum.ReportType.ALL, type.Value, true);
                 foreach (DataRow dr in dt.Rows)
                 {
                     QueryParameterCollection pCollection = new QueryParameterCollection();
@@ -311,7 +311,7 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReport2017Dal report2017Dal = new PurchaseExecuteReport2017Dal();
-                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.Decentral, Comm.SysEnum.ReportType.ALL, type.Value, false);
+                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.non_financial, Comm.SysEnum.ReportType.ALL, type.Value, false);
                 foreach (DataRow dr in dt.Rows)
                 {
                     QueryParameterCollection pCollection = new QueryParameterCollection();
@@ -418,7 +418,7 @@ namespace ZENROVIA.Financial.Access
             try
             {
                 PurchaseExecuteReport2017Dal report2017Dal = new PurchaseExecuteReport2017Dal();
-                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.Decentral, Comm.SysEnum.ReportType.ALL, type.Value, true);
+                DataTable dt = report2017Dal.SelectReportData(isManager ? 1 : 0, dt1, dt2, pUnit.PurUnitId, Comm.SysEnum.PayKind.non_financial, Comm.SysEnum.ReportType.ALL, type.Value, true);
                 foreach (DataRow dr in dt.Rows)
                 {
                     QueryParameterCollection pCollection = new QueryParameterCollection();

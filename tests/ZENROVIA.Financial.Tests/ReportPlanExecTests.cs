@@ -256,6 +256,25 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ExecutionSummary2017CountsThePeriodsExecutionsUnderTheirPlansPayKind()
+        {
+            // 生成 of the 2026 year report: a basic and a project expenditure bought in the year, and
+            // a basic one bought the year before.
+            PurchaseUnitModel unit = ReportData.NewUnit();
+            string basic = ApprovedPlan(unit, 2026, 400), project = ApprovedPlan(unit, 2026, 900, "zclx002");
+            ReportData.Execution(unit, 2026, "A020201", 300, (i, p, e) => i.PurchasePlanId = p.PurchasePlanId = basic);
+            ReportData.Execution(unit, 2026, "A020201", 800, (i, p, e) => i.PurchasePlanId = p.PurchasePlanId = project);
+            ReportData.Execution(unit, 2025, "A020201", 50, (i, p, e) => i.PurchasePlanId = p.PurchasePlanId = basic);
+            string state = NewState(unit, "2026", 3, "0");
+            Assert.True(new ExecutesituationBaseTempDal().AddAutoReport(state, 3, "2026", "0", unit, ReportData.ExecType, false));
+
+            // 执行汇总报表 (按品目填报)基本支出 and 项目支出: indexes 21 and 24
+            var bll = new ExecutesituationBaseTempBll();
+            Assert.Equal(300, Number(ReportData.Row(bll.SelectReportData(state, "1", "zclx001"), "品目", "总计"), "实际采购金额_一般公共预算"));
+            Assert.Equal(800, Number(ReportData.Row(bll.SelectReportData(state, "1", "zclx002"), "品目", "总计"), "实际采购金额_一般公共预算"));
+        }
+
+        [Fact]
         public void ExecutionSummary2017ShowsTheCompileTypeAndPayKindOfItsTreeEntry()
         {
             PurchaseUnitModel unit = ReportData.NewUnit();
