@@ -58,6 +58,8 @@ namespace ZENROVIA.Comm
             Supplement = Addition,
             /// <summary>分散采购编辑界面的追加：编码取原采购申请编码加序号，带原采购申请，预算按追加减校验</summary>
             CouldBuyAgain = Addition,
+            /// <summary>集中采购编辑界面的追加，同 CouldBuyAgain</summary>
+            改变集中采购购物车 = Addition,
             /// <summary>预算项目计划</summary>
             PreProject = 4,
             /// <summary>物资与实施：常规采购计划（招标失败变更选取的计划）</summary>
@@ -68,7 +70,6 @@ namespace ZENROVIA.Comm
             UpdatedPurchase = 18,
             ProxyBuy = 19,
             PurPlan = 21,
-            改变集中采购购物车 = 22,
             IsNew = 25,
             BacthCentralization = 26,
             Purchase = 28,
