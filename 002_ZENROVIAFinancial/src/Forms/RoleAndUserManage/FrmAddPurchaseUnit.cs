@@ -147,9 +147,9 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
                           imgcboJGLB.SelectedIndex = int.Parse(md.Jglb.Substring(md.Jglb.Length-1));
                         }
                     }
-                    // The grade combo index is the parent's OrgGrade plus two, so a parent grade
-                    // of 1 selects item 3.
-                    imgcboOrgGrade.SelectedIndex = int.Parse(ParentUnit.OrgGrade.ToString()) + 2;
+                    // The grade combo index is the parent's OrgGrade plus one (index 0 is "-选择-"),
+                    // so a parent grade of 1 selects grade 2.
+                    imgcboOrgGrade.SelectedIndex = int.Parse(ParentUnit.OrgGrade.ToString()) + 1;
 
                     // The department combo is selected by value, so it must already be bound;
                     // binding happens on Load, before the picker button can be clicked.

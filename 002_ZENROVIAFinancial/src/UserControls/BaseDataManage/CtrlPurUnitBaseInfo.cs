@@ -78,9 +78,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             ImageComboBoxEditHelper.SelectItemByValue(imgcboUnitNature, _pPurUnitModel.OrgProp);
             ImageComboBoxEditHelper.SelectItemByValue(imgcboOrgType, _pPurUnitModel.OrgType);
             ImageComboBoxEditHelper.SelectItemByValue(imgcboOrgGrade, _pPurUnitModel.OrgGrade);
-            // This overrides the selection made by the line above. The index is OrgGrade plus one:
-            // OrgGrade "2" selects index 3. A non-integer OrgGrade throws a FormatException here.
-            imgcboOrgGrade.SelectedIndex = int.Parse(_pPurUnitModel.OrgGrade) + 1;
+            // The index is OrgGrade: the list holds "-选择-" and then the grades 1-7 (019) in order,
+            // so OrgGrade "2" selects index 2. A non-integer OrgGrade throws a FormatException here.
+            imgcboOrgGrade.SelectedIndex = int.Parse(_pPurUnitModel.OrgGrade);
             ImageComboBoxEditHelper.SelectItemByValue(imgcboBelongSystem, _pPurUnitModel.HostOrg);
             ImageComboBoxEditHelper.SelectItemByValue(imgcboAttachedRelationship, _pPurUnitModel.Relation);
             ImageComboBoxEditHelper.SelectItemByValue(imgcboAttachedLevel, _pPurUnitModel.RelationGrade);
