@@ -581,6 +581,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             // 登记方式：根据采购申请或根据追加采购申请
             ZENROVIA.Financial.Forms.ProcureExecute.FrmSelectItemProcType frmType = new ZENROVIA.Financial.Forms.ProcureExecute.FrmSelectItemProcType();
             if (frmType.ShowDialog(this) != DialogResult.OK) return;
+            // Scrolled back to the top before this control is hidden for the picker (Mono shortens a hidden control's scroll area by its scroll position)
+            AutoScrollPosition = System.Drawing.Point.Empty;
             if (frmType.SelectedType == 1)
             {
                 CtrlExecuteSelectAdditionalPlan ctrlAdditionalPlan = new CtrlExecuteSelectAdditionalPlan();
