@@ -101,7 +101,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             // 
             // col6
             // 
-            this.col6.Caption = "实际采购金额";
+            this.col6.Caption = "实际采购数量";
             this.col6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.col6.FieldName = "实际采购数量";
             this.col6.Name = "col6";
