@@ -110,8 +110,8 @@ namespace ZENROVIA.Comm
             Replace = 38,
             残余计算 = 39,
             SubmitToSign = 40,
-            /// <summary>选择预算</summary>
-            SelectBudget = 41,
+            /// <summary>选择预算（临时预算替换界面），同 Select</summary>
+            SelectBudget = Select,
             改变集中采购 = 42,
             改变集中采购购物车 = 43,
             ManageEdit = 44,

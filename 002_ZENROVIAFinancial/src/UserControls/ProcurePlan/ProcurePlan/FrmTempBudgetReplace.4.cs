@@ -82,7 +82,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     InitTable();
                     break;
                 case SysEnum.OperEnum.Edit: //修改
-                case SysEnum.OperEnum.Check: //查看
+                case SysEnum.OperEnum.Check:
+                case SysEnum.OperEnum.View: //查看
                 case SysEnum.OperEnum.Approve: //审批
                     _tableBudgetInfo = _budgetPurplanBll.SelectAllByPurchasePlanId(_purPlanId);
                     PurchasePlanModel purchasePlanModel = new PurchasePlanBll().SelectOneByPrimary(_purPlanId);

@@ -294,6 +294,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             // gcBugetPuer
             // 
             this.gcBugetPuer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcBugetPuer.MainView = this.gridView1;
             // 
             // gridView1
             // 
@@ -835,6 +836,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             // gridControl1
             // 
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.MainView = this.bandedGridView1;
             // 
             // bandedGridView1
             // 
