@@ -47,10 +47,26 @@ namespace ZENROVIA.Financial.Tests
             var execute = new ExecutesituationModel { ExecutesituationId = NewId(), ContractCode = code, CompilePurUnitId = unit.PurUnitId, State = ((int)state).ToString(), Type = Central, IsLocal = "0", DataSources = "1", EditOrImport = "0" };
             var pay = new PaystatusModel { PaymentCode = NewId(), ContractCode = code, PaymentCondition = "验收后", PaymentDate = DateTime.Today, PaymentInform = "一次付清" };
             var item = new ItemProcinfoModel { ExecuteCode = executeCode, ContractCode = code, PurchasePlanId = planId, PurchaseOrgCode = unit.OrgCode, PurItemCode = "A01", ItemVersion = "1", ActualPurchaseNum = 2, GeneralBudgetMoney = money, ActualPurchaseMoneySum = money, PurPlanType = "1" };
-            var product = new ProConInfoModel { ProConInfoid = NewId(), ExecuteCode = executeCode, ContractCode = code, SupplyName = "供应商", GoodsNum = 2, GoodsPrice = money / 2, DealMoney = money, PurItemCode = "A01" };
+            var product = new ProConInfoModel { ProConInfoid = NewId(), ExecuteCode = executeCode, ContractCode = code, SupplyName = "供应商", GoodsNum = 2, ActualPurchaseNum = 2, GoodsPrice = money / 2, DealMoney = money, PurItemCode = "A01" };
             Assert.True(new ProcureExecuteBll().Insert(contract, execute, new List<PaystatusModel> { pay }, new List<ItemProcinfoModel> { item },
                 new List<BaseInfoModel>(), new List<ProConInfoModel> { product }, new List<T2AttachFilesModel>()));
             return code;
+        }
+
+        /// <summary>
+        /// An approved plan entered at the executing side as CtrlExecuteCreatePlan saves it: the
+        /// reply with its budget row (财政性资金), executing at once; returns its id.
+        /// </summary>
+        private static string EnterApprovedPlan(PurchaseUnitModel unit)
+        {
+            string id = NewId();
+            var plan = new ReplyPurchasePlanModel { ReplyPurplanId = id, PurchasePlanId = id, PurchasePlanCode = "P" + id.Substring(0, 8), GpmsYear = "2026", PurUnitId = unit.PurUnitId,
+                OrgCode = unit.OrgCode, UnitName = unit.UnitName, PurItemCode = "A01", Version = "1", PurchaseAmount = 5, PurchaseTotalAmount = 50000,
+                OrgForm = "zzxs001", PurForm = "ssxs001", PurMet = "cgfs001", PurPlanType = "1", ImportType = "2", DataSources = "1", CompileTime = DateTime.Now,
+                CompilePurUnitId = unit.PurUnitId, PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString(), CompileType = "1" };
+            var budget = new BudgetInfoModel { OrgCode = unit.OrgCode, IndexFileCode = "B" + id.Substring(0, 6), FundType = "zjxz001", PayKind = "zclx001", BudgetType = "yslx001", BudgetTotalAmount = 50000, GovPurTotalAmount = 0, DataSign = "1", IsImport = "1" };
+            Assert.True(new ReplyPurchasePlanBll().Insert(plan, new List<BudgetInfoModel> { budget }));
+            return id;
         }
 
         private static bool Lists(DataTable dt, string code)
@@ -112,14 +128,8 @@ namespace ZENROVIA.Financial.Tests
         {
             // CtrlExecuteCreatePlan's save: the reply with its budget row, executing at once
             PurchaseUnitModel unit = NewUnit();
-            string id = NewId();
+            string id = EnterApprovedPlan(unit);
             string code = "P" + id.Substring(0, 8);
-            var plan = new ReplyPurchasePlanModel { ReplyPurplanId = id, PurchasePlanId = id, PurchasePlanCode = code, GpmsYear = "2026", PurUnitId = unit.PurUnitId,
-                OrgCode = unit.OrgCode, UnitName = unit.UnitName, PurItemCode = "A01", Version = "1", PurchaseAmount = 5, PurchaseTotalAmount = 50000,
-                OrgForm = "zzxs001", PurForm = "ssxs001", PurMet = "cgfs001", PurPlanType = "1", ImportType = "2", DataSources = "1", CompileTime = DateTime.Now,
-                CompilePurUnitId = unit.PurUnitId, PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString(), CompileType = "1" };
-            var budget = new BudgetInfoModel { OrgCode = unit.OrgCode, IndexFileCode = "B" + id.Substring(0, 6), FundType = "zjxz001", PayKind = "zclx001", BudgetType = "yslx001", BudgetTotalAmount = 50000, GovPurTotalAmount = 0, DataSign = "1", IsImport = "1" };
-            Assert.True(new ReplyPurchasePlanBll().Insert(plan, new List<BudgetInfoModel> { budget }));
 
             // CtrlExecuteSelectPlan lists it; the editor resolves the chosen code and reads its budget
             DataTable executable = new ReplyPurchasePlanBll().SelectExecutableTable(null, null, null, null, null, null, null, null, unit.PurUnitId);
@@ -200,6 +210,25 @@ namespace ZENROVIA.Financial.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void ExecutionReportForAPeriodCountsTheUnitsExecutionsSignedInIt()
+        {
+            // 执行情况报表: the period chosen in CtrlStatCondation, each report of CtrlReportList by fund kind
+            PurchaseUnitModel unit = NewUnit();
+            string planId = EnterApprovedPlan(unit);
+            SaveExecution(unit, planId, 1200, ProcureExecuteState.Uncommited);
+            string later = SaveExecution(unit, planId, 300, ProcureExecuteState.Uncommited);
+            ContractinfoModel contract = new ContractinfoBll().SelectOneByPrimary(later);
+            contract.SignDate = DateTime.Today.AddMonths(2);
+            Assert.True(new ContractinfoBll().Update(contract));
+
+            var bll = new GALLAREN.Financial.Bll.PurchaseExecuteReportBll();
+            Func<SysEnum.PayKind, double> bought = kind => Convert.ToDouble(bll.SelectReportData(0, DateTime.Today, DateTime.Today.AddDays(1), unit.PurUnitId,
+                kind, SysEnum.ReportType.协议供货额, 1).Rows.Cast<DataRow>().Single(r => r["品目"].ToString() == "总计")["实际采购数量"]);
+            Assert.Equal(2.0, bought(SysEnum.PayKind.财政性资金));
+            Assert.Equal(0.0, bought(SysEnum.PayKind.other));
         }
 
         [Fact]

@@ -64,14 +64,22 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute.Report
             TreeListNode group = AppendGroup(root, "采购执行情况表（按品目归类）");
             foreach (ReportType rt in types1)
             {
-                ReportType t = rt;
-                AppendReport(group, t.ToString(), () => new PurchaseExecuteReportBll().SelectReportData(role, startDate, endDate, unitId, PayKind.ALL, t, type));
+                for (int j = 0; j < payKinds.Length; j++)
+                {
+                    ReportType t = rt;
+                    PayKind k = payKinds[j];
+                    AppendReport(group, t.ToString() + "-" + payKindNames[j], () => new PurchaseExecuteReportBll().SelectReportData(role, startDate, endDate, unitId, k, t, type));
+                }
             }
             group = AppendGroup(root, "采购执行情况表（按项目归类）");
             foreach (ReportType rt in types1)
             {
-                ReportType t = rt;
-                AppendReport(group, t.ToString(), () => new PurchaseExecuteReportBll().SelectReportData(role, startDate, endDate, unitId, PayKind.ALL, t, type, true));
+                for (int j = 0; j < payKinds.Length; j++)
+                {
+                    ReportType t = rt;
+                    PayKind k = payKinds[j];
+                    AppendReport(group, t.ToString() + "-" + payKindNames[j], () => new PurchaseExecuteReportBll().SelectReportData(role, startDate, endDate, unitId, k, t, type, true));
+                }
             }
 
             group = AppendGroup(root, "采购执行情况汇总表");
