@@ -101,7 +101,8 @@ namespace ZENROVIA.Comm
             SCHEDULING = 31,
             ADD2 = 32,
             BRow = 33,
-            calcperbudget = 34,
+            /// <summary>选择预算（项目概算剩余核销界面），同 Select</summary>
+            calcperbudget = Select,
             appraisal = 35,
             /// <summary>补录</summary>
             supplement = 36,

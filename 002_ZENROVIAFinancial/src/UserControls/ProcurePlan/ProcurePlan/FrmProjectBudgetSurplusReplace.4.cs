@@ -185,6 +185,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     case OperEnum.modify:
                     case OperEnum.appraisal:
                     case OperEnum.supplement:
+                    case OperEnum.display: //编辑界面查看采购申请时打开（查看、明细）
                         // Edit, appraisal and supplement modes all load the plan's existing
                         // indicators, and each row starts in the display state.
                         _tableBudgetInfo = _budgetPurplanBll.SelectAllByPurchasePlanId(_purPlanId);
@@ -254,8 +255,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         }
                         break;
                     case OperEnum.delete:
-                        break;
-                    case OperEnum.display:
                         break;
                 }
                 BindData();
