@@ -189,8 +189,8 @@ namespace System.Data.OleDb
                     if (order == depth)
                     {
                         tokens.Insert(i, new Token { Kind = Kind.Symbol, Text = ")" });
-                        tokens.InsertRange(start, Lex("SELECT * FROM ("));
-                        i += 8;
+                        tokens.InsertRange(start, Lex(" SELECT * FROM ("));
+                        i += 9;
                     }
                     order = -1;
                     int next = Skip(tokens, i, 1);

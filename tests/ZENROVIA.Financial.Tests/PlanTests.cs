@@ -427,6 +427,36 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void PlanGenerationReportSumsTheMonthsApprovedPlansByItem()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            budget.PayKind = "zclx001";
+            Assert.True(new BudgetInfoBll().Update(budget));
+            PurchasePlanModel plan = PlanOf(SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400)));
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.执行中).ToString();
+            Assert.True(new PurchasePlanBll().Update(plan));
+            // the item kinds the report lists (PARENT_CODE 0), as the item package brings them
+            string version = NewId().Substring(0, 6);
+            var roots = new[] { "A", "B" }.Select(c => new PurchaseItemsModel { PurItemCode = c, Version = version, ParentCode = "0", PurItemName = "计划报表" + c + version }).ToList();
+            roots.ForEach(r => Assert.True(new PurchaseItemsBll().Insert(r)));
+            try
+            {
+                // 采购计划生成报表, the month's 基本支出 table by item (CtrlReport01 under Role=0)
+                DateTime month = plan.PlanPurchaseTime.Value;
+                DataTable table = new Bll.Report.PurchasePlanReportBll().SelectReportData(0, month, month.AddMonths(1), unit.PurUnitId, PayKind.Individual, ReportType.Two, 1);
+                Func<string, double> amount = name => Convert.ToDouble(table.Rows.Cast<DataRow>().First(r => r["品目"].ToString() == name)["计划采购金额_小计"]);
+                Assert.Equal(400, amount("总计"));
+                Assert.Equal(400, amount(roots[0].PurItemName));
+                Assert.Equal(0, amount(roots[1].PurItemName));
+            }
+            finally
+            {
+                roots.ForEach(r => new PurchaseItemsBll().DeleteByPrimary(r.PurItemCode, r.Version));
+            }
+        }
+
+        [Fact]
         public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
         {
             var bll = new SysLimitConditionBll();
