@@ -385,6 +385,64 @@ namespace ZENROVIA.Financial.Tests
             }
         }
 
+        /// <summary>
+        /// The public base data package the level above (czb) issues to a unit (no exporter of this
+        /// kind ships with the program, so the test writes it through the exporters' base).
+        /// </summary>
+        private class PublicBaseDataExp : BaseExp<BaseDataComm>
+        {
+            private readonly BaseDataComm body;
+
+            public PublicBaseDataExp(BaseDataComm pBody, PurchaseUnitModel pReceiver)
+                : base(SysEnum.ImpExpType.CommBaseData, Admin, new PurchaseUnitModel { PurUnitId = "czb", Orgsign = "0" }, pReceiver.PurUnitId, "1")
+            {
+                body = pBody;
+            }
+
+            protected override BaseDataComm BuildBody()
+            {
+                return body;
+            }
+        }
+
+        [Fact]
+        public void ApprovalVersionPackageImportedBringsItsItemsAndBecomesThePackageInUseOnce()
+        {
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), Orgsign = NewCode(), UnitName = "部门" };
+            string version = NewCode().Substring(0, 8);
+            var update = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "公共基础数据", UpdatesVersion = version, Orgsign = "0", PreviousUpdatesId = "0", CreatDate = DateTime.Now };
+            var body = new BaseDataComm
+            {
+                BasicDataUpdatesModelList = new List<BasicDataUpdatesModel> { update },
+                PurchaseItemsModelList = new List<PurchaseItemsModel> { new PurchaseItemsModel { PurItemCode = "A02010104", PurItemName = "台式计算机", Version = version, IsLeaf = "1" } }
+            };
+            string file = TempFile();
+            try
+            {
+                Assert.True(new PublicBaseDataExp(body, unit).Export(file));
+                // As CtrlSysUpdate's 审批版更新包 导入 imports it.
+                var imp = new BaseDataCommImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.CommBaseData;
+                BaseDataComm imported;
+                Assert.True(imp.Import(file, out imported), imp.ErrorMsg);
+
+                // The item catalogue of the package's version lists its items, and the package is
+                // the approval-version package in use.
+                Assert.Contains(new PurchaseItemsBll().SelectAllValidByVersion(version), n => n.PurItemCode == "A02010104");
+                Assert.Equal(update.UpdatesId, new BasicDataUpdatesBll().SelectLatestUpdate("0").UpdatesId);
+                Assert.Equal(Available, new BasicDataUpdatesBll().SelectOneByPrimary(update.UpdatesId).UpdatesState);
+
+                // The same package again is refused.
+                imp = new BaseDataCommImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.CommBaseData;
+                Assert.False(imp.Import(file, out imported));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void ANewDatabaseCarriesTheCodeListsTheBaseDataEditorsCannotSaveWithout()
         {
