@@ -20,13 +20,14 @@ namespace ZENROVIA.Comm
         Import = 5,
         /// <summary>编制完成，转待上报</summary>
         WaitReport = 6,
-        /// <summary>上报：一级单位上报即审核通过，其余单位上报后待上级审核。上报、BudgetReReport、BudgetReReported 与 Check 含义相同，取同一值</summary>
+        /// <summary>上报：一级单位上报即审核通过，其余单位上报后待上级审核。上报 与 Check 含义相同，取同一值</summary>
         Check = 7,
         /// <summary>待上报列表的上报（及生成订单）：审核通过的采购申请送上级审核</summary>
         Report = 10,
         上报 = Check,
-        BudgetReReport = Check,
-        BudgetReReported = Check,
+        /// <summary>退回列表的重新编辑、重新审核：回到传入的列表状态。BudgetReReported 与 BudgetReReport 含义相同，取同一值</summary>
+        BudgetReReport = 11,
+        BudgetReReported = BudgetReReport,
         /// <summary>退回。Sendback、Back、HandleRetreatBackAudit 与 Reject 含义相同，取同一值</summary>
         Reject = 8,
         Sendback = Reject,

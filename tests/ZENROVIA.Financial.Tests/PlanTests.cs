@@ -457,6 +457,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ReturnedPlanReEditedGoesBackToTheEditingList()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            PurchasePlanModel plan = PlanOf(SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100)));
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.Back).ToString();
+            Assert.True(new PurchasePlanBll().Update(plan));
+
+            // 重新编辑 on the returned list (CtrlPlanWaitSendBacked, Role=0)
+            Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.Back, plan.PurchasePlanId), ProcurePlanStateEnum.Documents,
+                ProcurePlanOperEnum.BudgetReReport, unit.PurUnitId, true, false));
+            Assert.Single(Rows(unit, ProcurePlanStateEnum.待上报, plan.PurchasePlanId));
+        }
+
+        [Fact]
         public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
         {
             var bll = new SysLimitConditionBll();

@@ -469,7 +469,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(1147, 30);
             this.flowLayoutPanel1.TabIndex = 21;
-            this.flowLayoutPanel1.Visible = false;
             // 
             // btnImport
             // 

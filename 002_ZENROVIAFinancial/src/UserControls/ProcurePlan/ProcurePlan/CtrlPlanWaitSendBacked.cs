@@ -404,7 +404,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 this.SetMoneyUnit();
                 this.SetDisplayMode();
-                _devGridHeaderCheck = new DevGridHeaderCheck(gdcPurPlanList);
+                _devGridHeaderCheck = new DevGridHeaderCheck(gvwPurPlanList.Columns.IndexOf(gcCheckBox), gdcPurPlanList);
                 this.SelectPurPlanListByCondition();
             }
         }
