@@ -95,17 +95,17 @@ namespace ZENROVIA.Comm
             [Description("指标分配")]
             xxfs = 20,
             AssignBudget = xxfs,
-            /// <summary>部门基础数据。ImpBaseDataDept、UpLevelUnit、UnitExportDir、DeptBaseData 与 BASE_DATA_DEFINITION 含义相同，取同一值</summary>
+            /// <summary>部门基础数据。ImpBaseDataDept、UnitExportDir、DeptBaseData 与 BASE_DATA_DEFINITION 含义相同，取同一值</summary>
             [Description("部门基础数据")]
             BASE_DATA_DEFINITION = 21,
             ImpBaseDataDept = BASE_DATA_DEFINITION,
-            UpLevelUnit = BASE_DATA_DEFINITION,
             UnitExportDir = BASE_DATA_DEFINITION,
             DeptBaseData = BASE_DATA_DEFINITION,
-            /// <summary>公共基础数据。CommBaseData 与 Comm 含义相同，取同一值</summary>
+            /// <summary>公共基础数据（上级下发）。CommBaseData、UpLevelUnit 与 Comm 含义相同，取同一值</summary>
             [Description("公共基础数据")]
             Comm = 22,
             CommBaseData = Comm,
+            UpLevelUnit = Comm,
             /// <summary>部门配置数据。BasicSet 与 ConfigDataDept 含义相同，取同一值</summary>
             [Description("部门配置数据")]
             ConfigDataDept = 23,

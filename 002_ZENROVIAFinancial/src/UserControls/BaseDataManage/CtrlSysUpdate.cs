@@ -577,9 +577,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
             string mFileName = myOpenFileDialog.FileName;
             BaseDataCommImp mBaseDataCommImp = new BaseDataCommImp(SysParam.CurrentPurchaseUnit);
-            // The package is the public base data the level above (czb) issues: the importer
-            // checks its header as CommBaseData (UpLevelUnit stands for department base data).
-            mBaseDataCommImp.ImpExpTypeEnum = ImpExpType.CommBaseData;
+            // The import is marked as coming from the parent unit, which is what fills the
+            // approval list rebuilt below.
+            mBaseDataCommImp.ImpExpTypeEnum = ImpExpType.UpLevelUnit;
             try
             {
                 ZENROVIA.Financial.ImpExp.Model.BaseDataComm mBaseDataComm = new ZENROVIA.Financial.ImpExp.Model.BaseDataComm();
