@@ -1453,6 +1453,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     switch (pReportIndex)
                     {
+                        case "01":
                         case "012016":
                         case "11":
                         case "21":
@@ -1919,6 +1920,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     switch (pReportIndex)
                     {
+                        case "01":
                         case "012016":
                         case "11":
                         case "21":
