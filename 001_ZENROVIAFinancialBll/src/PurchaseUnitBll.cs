@@ -293,6 +293,24 @@ namespace ZENROVIA.Financial.Bll
         }
 
         /// <summary>
+        /// 按上级单位的树编码生成下级单位的树编码：上级编码后接三位顺序号（001起，取已有下级的下一个）
+        /// </summary>
+        public string GenerateTreeCode(PurchaseUnitModel pParentUnit)
+        {
+            string parentCode = pParentUnit.BugRalTreeCode;
+            int maxCode = 0;
+            foreach (PurchaseUnitModel unit in _purchaseUnitDal.GetMyPurchaseUnits(parentCode))
+            {
+                int code;
+                if (unit.BugRalTreeCode.Length == parentCode.Length + 3 && int.TryParse(unit.BugRalTreeCode.Substring(parentCode.Length), out code) && code > maxCode)
+                {
+                    maxCode = code;
+                }
+            }
+            return parentCode + (maxCode + 1).ToString("000");
+        }
+
+        /// <summary>
         /// 按编号查询该条记录
         /// </summary>
         public PurchaseUnitModel SelectOneByPrimary(string pPurUnitId)

@@ -285,6 +285,31 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ANewPurchasingUnitTakesTheNextTreeCodeUnderItsParentAndIsListedInTheParentsBranch()
+        {
+            var bll = new PurchaseUnitBll();
+            string parentId = NewCode();
+            var parent = new PurchaseUnitModel { PurUnitId = parentId, ParentUnitId = parentId, UnitName = "上级单位", OrgGrade = "1", BugRalTreeCode = "u" + parentId.Substring(0, 8), IsLeaf = "1", State = "1" };
+            Assert.True(bll.Insert(parent));
+
+            // As FrmAddPurchaseUnit saves a unit under the parent picked in the tree.
+            var first = new PurchaseUnitModel { PurUnitId = bll.GeneratePrimarykey(), ParentUnitId = parentId, UnitName = "本级", OrgGrade = "2", BugRalTreeCode = bll.GenerateTreeCode(parent), IsLeaf = "1", State = "1" };
+            Assert.True(bll.Insert(first));
+            Assert.Equal(parent.BugRalTreeCode + "001", first.BugRalTreeCode);
+            var grandchild = new PurchaseUnitModel { PurUnitId = bll.GeneratePrimarykey(), ParentUnitId = first.PurUnitId, UnitName = "下级", BugRalTreeCode = bll.GenerateTreeCode(first), IsLeaf = "1", State = "1" };
+            Assert.True(bll.Insert(grandchild));
+            Assert.Equal(parent.BugRalTreeCode + "001001", grandchild.BugRalTreeCode);
+
+            // The next child counts only the parent's own children.
+            Assert.Equal(parent.BugRalTreeCode + "002", bll.GenerateTreeCode(parent));
+
+            // The unit trees list the parent's branch by its tree code and hang each unit under its parent.
+            List<PurchaseUnitModel> branch = bll.GetMyPurchaseUnits(parent.BugRalTreeCode);
+            Assert.Contains(branch, n => n.PurUnitId == first.PurUnitId && n.ParentUnitId == parentId);
+            Assert.Contains(branch, n => n.PurUnitId == grandchild.PurUnitId && n.ParentUnitId == first.PurUnitId);
+        }
+
+        [Fact]
         public void QuantityCapsOfAYearAreGeneratedForTheSevenItemsAndKeepTheSavedFigures()
         {
             var bll = new LimitConditionResultBll();

@@ -65,7 +65,7 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             ZENROVIA.Financial.Bll.PurchaseUnitBll bll = new ZENROVIA.Financial.Bll.PurchaseUnitBll();
             ZENROVIA.Financial.Model.PurchaseUnitModel mode = new ZENROVIA.Financial.Model.PurchaseUnitModel();
             mode.Address = txtAddress.Text.ToString();
-            mode.BugRalTreeCode = "";
+            mode.BugRalTreeCode = bll.GenerateTreeCode(ParentUnit);
             mode.Comm = memoComm.Text.Trim().ToString();
             mode.FaxNo = txtLinkPersonFax.Text.ToString();
             mode.HostOrg = imgcboBelongSystem.EditValue.ToString();
