@@ -650,6 +650,19 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Enter and Esc in a one-line cell editor come here as the editor's parent's dialog
+            // keys, before (under Mono instead of) its KeyDown.
+            if (view != null && view.IsEditing && !view.IsEditorPopupOpen && (keyData == Keys.Enter || keyData == Keys.Escape))
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                OnEditorKeyDown(view.ActiveEditor, e);
+                if (e.Handled) return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void OnEditorLeave(object sender, EventArgs e)
         {
             Control editor = (Control)sender;
