@@ -486,6 +486,7 @@ namespace DevExpress.XtraGrid
                 downOnFocusedCell = h.Type == DataGridViewHitTestType.Cell && h.RowIndex == view.FocusedRowHandle
                     && h.ColumnIndex < shown.Count && shown[h.ColumnIndex] == view.FocusedColumn;
             }
+            if (!Focused && CanFocus) Focus();
             base.OnMouseDown(e);
             grid.SurfaceMouseDown(this, e);
         }
