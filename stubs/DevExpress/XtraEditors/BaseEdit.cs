@@ -48,6 +48,9 @@ namespace DevExpress.XtraEditors
 
         public object OldEditValue { get; private set; }
 
+        /// <summary>Whether a new value was stored since it was last cleared (a cell editor: since it opened).</summary>
+        internal bool IsModified { get; set; }
+
         public bool ReadOnly
         {
             get { return properties.ReadOnly; }
@@ -155,6 +158,7 @@ namespace DevExpress.XtraEditors
             }
             OldEditValue = editValue;
             editValue = e.NewValue;
+            IsModified = true;
             UpdateDisplay();
             OnEditValueChanged();
             return true;

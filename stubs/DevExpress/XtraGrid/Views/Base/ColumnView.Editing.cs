@@ -87,7 +87,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 object value = activeEditor.Value;
                 object old = GetRowCellValue(editingRowHandle, editingColumn);
-                if (GridCellText.SameValue(old, value)) return true;
+                // A value entered is posted even where it equals the cell's (its CellValueChanged
+                // handlers run: the execution editor copies a product's amount to its deal money).
+                if (!activeEditor.Modified && GridCellText.SameValue(old, value)) return true;
                 BaseContainerValidateEditorEventArgs ve = new BaseContainerValidateEditorEventArgs(value);
                 if (ValidatingEditor != null) ValidatingEditor(this, ve);
                 if (!ve.Valid)

@@ -40,8 +40,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value
         {
             get { return edit.EditValue; }
-            set { edit.EditValue = value is DBNull ? null : value; }
+            set { edit.EditValue = value is DBNull ? null : value; edit.IsModified = false; }
         }
+
+        /// <summary>Whether a value was entered since the cell's value was shown.</summary>
+        public bool Modified { get { return edit.IsModified; } }
 
         /// <summary>Whether the editor has a drop-down open (the focus is then in the drop-down).</summary>
         public bool IsPopupOpen
