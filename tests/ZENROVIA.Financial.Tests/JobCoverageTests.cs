@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Comm.Enums;
+using ZENROVIA.Financial.Bll;
+using ZENROVIA.Financial.Model;
+using static ZENROVIA.Comm.SysEnum;
+
+namespace ZENROVIA.Financial.Tests
+{
+    /// <summary>
+    /// The menu screens whose job no other test takes: the Bll calls each screen's load, query
+    /// or view handler makes, in its order, on the program's database file.
+    /// </summary>
+    public class JobCoverageTests
+    {
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+
+        private static PurchaseUnitModel NewUnit(string treeCode)
+        {
+            string id = NewId();
+            var unit = new PurchaseUnitModel { PurUnitId = id, OrgCode = id.Substring(0, 9), UnitName = "覆盖单位" + id.Substring(0, 4), OrgGrade = "1", ParentUnitId = id, BugRalTreeCode = treeCode };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            return unit;
+        }
+
+        private static bool Lists(DataTable table, string column, string value)
+        {
+            return table != null && table.Rows.Cast<DataRow>().Any(r => r[column].ToString() == value);
+        }
+
+        [Fact]
+        public void PolicyAttributeIsListedAndItsItemsAreShownFromTheList()
+        {
+            // 采购政策属性列表 (CtrlPolicyProperty): load lists every attribute; 查看属性项 reads the
+            // focused row's attribute, whose items CtrlPurAttributeItem shows
+            var attribute = new PolicyAttributeModel { PolicyAttributeId = NewId(), PolicyAttributeName = "节能产品" + NewId().Substring(0, 4), PolicyAttributeCode = NewId().Substring(0, 8), IsRadio = "1", IsAvailable = "1", SortInfo = 1 };
+            Assert.True(new PolicyAttributeBll().Insert(attribute));
+            var item = new AttributeItmeModel { AttrItmeCode = NewId(), PolicyAttributeId = attribute.PolicyAttributeId, AttrItmeName = "强制节能", IsDefult = "0", SortInfo = 1 };
+            Assert.True(new AttributeItmeBll().Insert(item));
+
+            DataTable list = new PolicyAttributeBll().SelectAllPolicyAttribute();
+            DataRow row = list.Rows.Cast<DataRow>().Single(r => r["POLICY_ATTRIBUTE_ID"].ToString() == attribute.PolicyAttributeId);
+            PolicyAttributeModel model = new PolicyAttributeBll().SelectPolicAttributeById(row["POLICY_ATTRIBUTE_ID"].ToString());
+            Assert.Equal(attribute.PolicyAttributeName, model.PolicyAttributeName);
+            DataTable items = new AttributeItmeBll().SelectByID(model.PolicyAttributeId);
+            Assert.Equal(item.AttrItmeName, items.Rows.Cast<DataRow>().Single()["ATTR_ITME_NAME"].ToString());
+        }
+
+        [Fact]
+        public void TemplateIsListedAndOpensWithItsApplyReasonItems()
+        {
+            // 模板信息列表 (CtrlTemplateManage): load lists the templates; 操作 opens the apply-reason
+            // editor (CtrlTempApplyReason) when the template has items of type 0
+            var template = new PurPlanConfigTemplateModel { TemplatCode = NewId().Substring(0, 10), TemplatName = "公开招标申请模板", TemplatType = "1", IsAvailable = "1", AppFlow = "1", CreateDate = DateTime.Today };
+            Assert.True(new PurPlanConfigTemplateBll().Insert(template));
+            var reason = new TemplateItemModel { ItmeCode = NewId().Substring(0, 10), TemplatCode = template.TemplatCode, ItmeName = "申请理由", ItemType = "0", SeqNum = 1 };
+            var attachment = new TemplateItemModel { ItmeCode = NewId().Substring(0, 10), TemplatCode = template.TemplatCode, ItmeName = "论证意见", ItemType = "1", SeqNum = 2 };
+            Assert.True(new TemplateItemBll().Insert(reason));
+            Assert.True(new TemplateItemBll().Insert(attachment));
+
+            DataTable list = new PurPlanConfigTemplateBll().GetAllPurPlanConfigTemplate();
+            Assert.True(Lists(list, "TEMPLAT_CODE", template.TemplatCode));
+            DataTable items = new TemplateItemBll().SelectAllByTemplatCode(template.TemplatCode, "0");
+            Assert.Equal(reason.ItmeCode, items.Rows.Cast<DataRow>().Single()["ITME_CODE"].ToString());
+        }
+
+        [Fact]
+        public void SummarizedPlanIsFoundByTheQueryScreenByItsCode()
+        {
+            // 汇总采购申请查询 (CtrlCollectPlanQuery): own unit and code, the month left empty as the
+            // screen opens; the 全部 combos give ""
+            PurchaseUnitModel unit = NewUnit(null);
+            var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var gat = new GatPurPlanModel { GatPurPlanId = NewId(), GatPurPlanCode = "HZ" + NewId().Substring(0, 10), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, CurAccUnitId = unit.PurUnitId, PlanPurchaseTime = month, GatTime = DateTime.Now, PurPlanState = "0", OrgForm = "zzxs001", PurMet = "cgfs001" };
+            Assert.True(new GatPurPlanBll().Insert(gat));
+
+            Func<string, DataTable> search = code => new GatPurPlanBll().GetAllGatPurPlanInfosByGatPurPlanInfo(
+                new GatPurPlanModel { PurUnitId = unit.PurUnitId, GatPurPlanCode = code, OrgForm = "", PurMet = "" }, string.Empty, null, null);
+            Assert.True(Lists(search(gat.GatPurPlanCode.Substring(2, 6)), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+            Assert.False(Lists(search(gat.GatPurPlanCode + "X"), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+        }
+
+        [Fact]
+        public void ExecutionQueryListsTheExecutionsOfTheSupervisorsBranchOfItsKind()
+        {
+            // 执行情况查询 (CtrlExecuteQuery, Role=1, Type=1): the supervisor's branch by tree code
+            string tree = NewId().Substring(0, 6);
+            PurchaseUnitModel supervisor = NewUnit(tree);
+            PurchaseUnitModel below = NewUnit(tree + "001");
+            PurchaseUnitModel outside = NewUnit(NewId().Substring(0, 6));
+            Func<PurchaseUnitModel, string> enter = unit =>
+            {
+                string code = NewId();
+                var contract = new ContractinfoModel { ContractCode = code, ContractName = "合同" + code.Substring(0, 4), ContractMoney = 800, SignUnit = unit.PurUnitId, SignDate = DateTime.Today, EntryDate = DateTime.Today, ContractState = "1" };
+                var execute = new ExecutesituationModel { ExecutesituationId = NewId(), ContractCode = code, CompilePurUnitId = unit.PurUnitId, State = ((int)ProcureExecuteState.Uncommited).ToString(), Type = "zxqkfl001", IsLocal = "0", DataSources = "1", EditOrImport = "0" };
+                Assert.True(new ProcureExecuteBll().Insert(contract, execute, new List<PaystatusModel>(), new List<ItemProcinfoModel>(),
+                    new List<BaseInfoModel>(), new List<ProConInfoModel>(), new List<T2AttachFilesModel>()));
+                return code;
+            };
+            string mine = enter(below);
+            string other = enter(outside);
+
+            DataTable found = new ContractinfoBll().SelectComplexTable("", null, null, "", "", supervisor.BugRalTreeCode, true, "zxqkfl001");
+            Assert.True(Lists(found, "CONTRACT_CODE", mine));
+            Assert.False(Lists(found, "CONTRACT_CODE", other));
+            Assert.False(Lists(new ContractinfoBll().SelectComplexTable("", null, null, "", "", supervisor.BugRalTreeCode, true, "zxqkfl002"), "CONTRACT_CODE", mine));
+        }
+
+        [Fact]
+        public void PlanComplexQueryFindsTheUnitsPlanByItsCode()
+        {
+            // 采购申请综合查询 (CtrlPlanComplexQuery, Role=0): a saved plan found by its code, the
+            // other conditions at 全部
+            PurchaseUnitModel unit = NewUnit(NewId().Substring(0, 6));
+            var plan = new PurchasePlanModel
+            {
+                PurchasePlanCode = unit.OrgCode + DateTime.Today.ToString("yyyyMM") + NewId().Substring(0, 5),
+                PurUnitId = unit.PurUnitId, CompilePurUnitId = unit.PurUnitId, CurAccUnitId = unit.PurUnitId, UnitName = unit.UnitName, OrgCode = unit.OrgCode,
+                ProjectName = "复印机采购", PurItemCode = "A020201", PurItemName = "打印设备", Version = "2016",
+                PlanPurchaseTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), PurchaseAmount = 1, PurchaseTotalAmount = 300, GpmsYear = DateTime.Today.Year.ToString(),
+                PurPlanState = ((int)PlanStateEnum.草稿).ToString(), PurPlanType = ((int)PurPlanTypeEnum.Normal).ToString(), CompileType = ((int)PurPlanCompilTypeEnum.填报).ToString(),
+                EditOrImport = ((int)EditOrImportEnum.默认).ToString(), OrderType = "0", ReportType = "1", IsImpResEqu = "0", IsImport = "0", IsLocal = "0", IsSummarize = "0",
+                CompileTime = DateTime.Now, CompilePerson = "admin",
+            };
+            var bll = new PurchasePlanBll { PurchasePlan = plan, BudgetPurPlanList = new List<BudgetPurplanModel>() };
+            Assert.True(bll.SavePurPlanAllData(PurPlanTypeEnum.PurchasePlan, OperEnum.Add, false, false,
+                new Dictionary<PurchaseConsigneeModel, DataRowState>(), new Dictionary<TakeGoodsDetailModel, DataRowState>()));
+
+            Func<string, DataTable> query = code => new PurchasePlanBll().GetAllPurchasePlanByCondition(new PurchasePlanModel
+            {
+                PurchasePlanCode = code, OrderType = "0", PurMet = "", OrgForm = "", PurItemName = "", UnitName = "", ProjectName = "", PurPlanState = "",
+                IsImpResEqu = "0", PurPlanType = ((int)PurPlanTypeEnum.New).ToString(), PurForm = "",
+            }, null, null, "1", unit, null, null);
+            Assert.True(Lists(query(plan.PurchasePlanCode), "PURCHASE_PLAN_ID", bll.PurchasePlan.PurchasePlanId));
+            Assert.False(Lists(query(plan.PurchasePlanCode + "X"), "PURCHASE_PLAN_ID", bll.PurchasePlan.PurchasePlanId));
+        }
+    }
+}
