@@ -141,5 +141,71 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(Lists(query(plan.PurchasePlanCode), "PURCHASE_PLAN_ID", bll.PurchasePlan.PurchasePlanId));
             Assert.False(Lists(query(plan.PurchasePlanCode + "X"), "PURCHASE_PLAN_ID", bll.PurchasePlan.PurchasePlanId));
         }
+    
+
+        /// <summary>系统配置's 保存 (CtrlSysConfig): each setting's row updated, or inserted when missing.</summary>
+        private static void SaveSysConfig(string overBudget, string reportCheck)
+        {
+            var bll = new SysConfigParmBll();
+            List<SysConfigParmModel> saved = bll.SelectAll();
+            foreach (var setting in new[] { new[] { "yskzjb", overBudget, "是否超预算编制采购申请" }, new[] { "xxtjbbyz", reportCheck, "是否校验信息统计上报的数据" } })
+            {
+                SysConfigParmModel m = saved == null ? null : saved.Find(n => n.ConfigCode.ToLower().Trim() == setting[0]);
+                if (m != null)
+                {
+                    m.ConfigDate = DateTime.Now.ToString();
+                    m.ConfigItemValue = setting[1];
+                    m.DataSign = "1";
+                    m.ConfigPerson = "admin";
+                    bll.Update(m);
+                }
+                else
+                {
+                    m = new SysConfigParmModel { ConfigCode = setting[0], ConfigDate = DateTime.Now.ToString(), ConfigItemValue = setting[1], DataSign = "1", ConfigName = setting[2], ConfigPerson = "admin" };
+                    m.ConfigItmeId = bll.GeneratePrimarykey();
+                    bll.Insert(m);
+                }
+            }
+        }
+
+        [Fact]
+        public void SystemConfigurationSavedAgainKeepsOneRowPerSettingWithTheLastValues()
+        {
+            // saved once (inserted on a new database) and again (updated); the screen's load reads
+            // the values back by code
+            SaveSysConfig("qk", "0");
+            SaveSysConfig("ts", "1");
+            List<SysConfigParmModel> items = new SysConfigParmBll().SelectAll();
+            Assert.Equal("ts", items.Single(n => n.ConfigCode == "yskzjb").ConfigItemValue);
+            Assert.Equal("1", items.Single(n => n.ConfigCode == "xxtjbbyz").ConfigItemValue);
+        }
+
+        [Fact]
+        public void OwnUnitSavedKeepsItsContactsAndPassesItsNatureToItsExecutionItems()
+        {
+            // 单位基本信息 保存 (CtrlPurUnitBaseInfo.SaveData): the unit's nature goes to the execution
+            // items it purchased, then the unit is updated
+            PurchaseUnitModel unit = NewUnit(NewId().Substring(0, 6));
+            string code = NewId();
+            string executeCode = NewId();
+            var contract = new ContractinfoModel { ContractCode = code, ContractName = "合同" + code.Substring(0, 4), ContractMoney = 500, SignUnit = unit.PurUnitId, SignDate = DateTime.Today, EntryDate = DateTime.Today, ContractState = "1" };
+            var execute = new ExecutesituationModel { ExecutesituationId = NewId(), ContractCode = code, CompilePurUnitId = unit.PurUnitId, State = ((int)ProcureExecuteState.Uncommited).ToString(), Type = "zxqkfl001", IsLocal = "0", DataSources = "1", EditOrImport = "0" };
+            var item = new ItemProcinfoModel { ExecuteCode = executeCode, ContractCode = code, PurchasePlanId = NewId(), PurchaseOrgCode = unit.OrgCode, PurItemCode = "A01", ItemVersion = "1", ActualPurchaseNum = 1, ActualPurchaseMoneySum = 500, PurPlanType = "1" };
+            Assert.True(new ProcureExecuteBll().Insert(contract, execute, new List<PaystatusModel>(), new List<ItemProcinfoModel> { item },
+                new List<BaseInfoModel>(), new List<ProConInfoModel>(), new List<T2AttachFilesModel>()));
+
+            PurchaseUnitModel model = new PurchaseUnitBll().SelectOneByPrimary(unit.PurUnitId);
+            model.OrgProp = "dwxz002";
+            model.LinkPerson = "张三";
+            model.LinkPersonTel = "010-12345678";
+            Assert.True(new ItemProcinfoBll().UpdatePropByOrgCode(model.OrgProp, model.OrgCode));
+            Assert.True(new PurchaseUnitBll().Update(model));
+
+            PurchaseUnitModel saved = new PurchaseUnitBll().SelectOneByPrimary(unit.PurUnitId);
+            Assert.Equal("张三", saved.LinkPerson);
+            Assert.Equal("010-12345678", saved.LinkPersonTel);
+            Assert.Equal("dwxz002", saved.OrgProp);
+            Assert.Equal("dwxz002", new ItemProcinfoBll().SelectOneByPrimary(executeCode).PurchaseOrgProp);
+        }
     }
 }
