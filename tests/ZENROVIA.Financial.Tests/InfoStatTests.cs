@@ -215,6 +215,11 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(2, Convert.ToInt32(received.Rows[0]["STATE"]));
             Receive(received.Rows[0]);
 
+            // 接收情况查询: the unit's report date under its period, as the receipt-status screen asks.
+            DataTable status = new StaStatisticsCodeBll().SelectReportInfoByModel(new StaStatisticsCodeModel { Type = 1, ExecutesitYear = Year, ReportUnitId = unit.PurUnitId, ExecType = ExecType });
+            Assert.Equal(code, status.Rows[0]["PUR_STATISTICS_CODE"].ToString());
+            Assert.False(Convert.IsDBNull(status.Rows[0]["2"]));
+
             var selected = new List<DataRow> { received.Rows[0] };
             Assert.True(new StaStatisticsCodeBll().SummaryReport(Period(null, "2"), unit, selected));
 
