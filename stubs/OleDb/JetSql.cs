@@ -685,6 +685,12 @@ namespace System.Data.OleDb
             {
                 return (double)(decimal)value;
             }
+            // Text written as a date (yyyy/M/d), which Jet takes as a date against a date column.
+            string text = value as string;
+            if (text != null && Regex.IsMatch(text, @"^\d{4}/\d{1,2}/\d{1,2}( \d{1,2}:\d{2}(:\d{2})?)?$"))
+            {
+                return ParseDate(text).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
             return value;
         }
 

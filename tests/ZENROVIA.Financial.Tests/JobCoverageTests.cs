@@ -75,16 +75,19 @@ namespace ZENROVIA.Financial.Tests
         public void SummarizedPlanIsFoundByTheQueryScreenByItsCode()
         {
             // 汇总采购申请查询 (CtrlCollectPlanQuery): own unit and code, the month left empty as the
-            // screen opens; the 全部 combos give ""
+            // screen opens or picked; the 全部 combos give ""
             PurchaseUnitModel unit = NewUnit(null);
             var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             var gat = new GatPurPlanModel { GatPurPlanId = NewId(), GatPurPlanCode = "HZ" + NewId().Substring(0, 10), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, CurAccUnitId = unit.PurUnitId, PlanPurchaseTime = month, GatTime = DateTime.Now, PurPlanState = "0", OrgForm = "zzxs001", PurMet = "cgfs001" };
             Assert.True(new GatPurPlanBll().Insert(gat));
 
-            Func<string, DataTable> search = code => new GatPurPlanBll().GetAllGatPurPlanInfosByGatPurPlanInfo(
-                new GatPurPlanModel { PurUnitId = unit.PurUnitId, GatPurPlanCode = code, OrgForm = "", PurMet = "" }, string.Empty, null, null);
-            Assert.True(Lists(search(gat.GatPurPlanCode.Substring(2, 6)), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
-            Assert.False(Lists(search(gat.GatPurPlanCode + "X"), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+            Func<string, DateTime?, DataTable> search = (code, time) => new GatPurPlanBll().GetAllGatPurPlanInfosByGatPurPlanInfo(
+                new GatPurPlanModel { PurUnitId = unit.PurUnitId, GatPurPlanCode = code, OrgForm = "", PurMet = "", PlanPurchaseTime = time }, string.Empty, null, null);
+            Assert.True(Lists(search(gat.GatPurPlanCode.Substring(2, 6), null), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+            Assert.False(Lists(search(gat.GatPurPlanCode + "X", null), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+            // a month picked: the plan of that month, not of the next
+            Assert.True(Lists(search(gat.GatPurPlanCode, month.AddDays(16)), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
+            Assert.False(Lists(search(gat.GatPurPlanCode, month.AddMonths(1)), "GAT_PUR_PLAN_ID", gat.GatPurPlanId));
         }
 
         [Fact]
