@@ -282,12 +282,15 @@ namespace ZENROVIA.Comm
             get { return GetSetting("AppMode"); }
         }
 
+        private static bool? isAllowOverBudget;
+
         /// <summary>
-        /// 是否允许采购计划超出预算
+        /// 是否允许采购计划超出预算：登录及保存系统配置时取系统配置（yskzjb）的值，此前取配置文件
         /// </summary>
         public static bool IsAllowOverBudget
         {
-            get { return GetBool("IsAllowOverBudget"); }
+            get { return isAllowOverBudget ?? GetBool("IsAllowOverBudget"); }
+            set { isAllowOverBudget = value; }
         }
         #endregion
     }

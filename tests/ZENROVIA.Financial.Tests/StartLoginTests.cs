@@ -75,5 +75,30 @@ namespace ZENROVIA.Financial.Tests
             Assert.Null(Login(user.OperatorCode, ""));
             Assert.Equal(user.OperatorCode, SysParam.CurrentUser.OperatorCode);
         }
+
+        [Fact]
+        public void TheSystemConfigurationsOverBudgetChoiceIsInForceAfterLogin()
+        {
+            // 系统配置 stores 是否超预算编制采购申请 as yskzjb ("ts" allows); the plan rules read SysConfig
+            UsersModel user = NewOperator("pw");
+            var bll = new SysConfigParmBll();
+            foreach (string value in new[] { "ts", "qk" })
+            {
+                SysConfigParmModel m = bll.SelectAll()?.Find(n => n.ConfigCode == "yskzjb");
+                if (m == null)
+                {
+                    m = new SysConfigParmModel { ConfigCode = "yskzjb", ConfigItemValue = value, DataSign = "1", ConfigDate = DateTime.Now.ToString() };
+                    m.ConfigItmeId = bll.GeneratePrimarykey();
+                    Assert.True(bll.Insert(m));
+                }
+                else
+                {
+                    m.ConfigItemValue = value;
+                    Assert.True(bll.Update(m));
+                }
+                Assert.Null(Login(user.OperatorCode, "pw"));
+                Assert.Equal(value == "ts", ZENROVIA.Comm.SysConfig.IsAllowOverBudget);
+            }
+        }
     }
 }

@@ -65,6 +65,8 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             }
             //系统级金额单位
             SysParam.MoneyUnit = GetMoneyUnit();
+            //系统配置：是否允许超预算编制采购申请
+            ZENROVIA.Comm.SysConfig.IsAllowOverBudget = new SysConfigParmBll().IsAllowOverBudgetValue;
             return null;
         }
 

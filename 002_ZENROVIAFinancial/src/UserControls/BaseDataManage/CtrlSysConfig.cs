@@ -98,6 +98,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     m.ConfigItmeId = _sysConfigParmBll.GeneratePrimarykey();
                     _sysConfigParmBll.Insert(m);
                 }
+                ZENROVIA.Comm.SysConfig.IsAllowOverBudget = _sysConfigParmBll.IsAllowOverBudgetValue;
                 // Success is shown only after both settings are written; a failure in either lands
                 // in the catch and shows the failure message.
                 SysMessageBox.ShowInformation(this, Resources.SAVE_SUCCESS);
