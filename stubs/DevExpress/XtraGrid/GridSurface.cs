@@ -667,6 +667,9 @@ namespace DevExpress.XtraGrid
         private void OnEditorLeave(object sender, EventArgs e)
         {
             Control editor = (Control)sender;
+            // The value is posted as the focus leaves (a button's Click, which may read the row,
+            // comes next); the editor closes once the focus has settled outside it.
+            if (view != null && view.ActiveEditor == editor && !view.IsEditorPopupOpen && !view.PostEditor()) return;
             BeginInvoke(new MethodInvoker(() =>
             {
                 if (view != null && view.ActiveEditor == editor && !editor.ContainsFocus && !view.IsEditorPopupOpen)

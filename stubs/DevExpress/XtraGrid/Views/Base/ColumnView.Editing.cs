@@ -114,6 +114,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     throw;
                 }
                 if (editingRowHandle == FocusedRowHandle) MarkFocusedRowModified();
+                if (activeEditor != null) activeEditor.Modified = false;
                 return true;
             }
             finally

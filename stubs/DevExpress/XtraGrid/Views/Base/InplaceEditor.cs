@@ -44,7 +44,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Whether a value was entered since the cell's value was shown.</summary>
-        public bool Modified { get { return edit.IsModified; } }
+        public bool Modified { get { return edit.IsModified; } set { edit.IsModified = value; } }
 
         /// <summary>Whether the editor has a drop-down open (the focus is then in the drop-down).</summary>
         public bool IsPopupOpen
