@@ -330,20 +330,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>
-        /// A closing-period package as the level above issues it (no exporter of this kind ships
-        /// with the program, so the test writes it through the exporters' base).
+        /// A package as the level above (czb) issues it to a unit: the closing periods, the public
+        /// base data (no exporter of these kinds ships with the program, so the test writes it
+        /// through the exporters' base).
         /// </summary>
-        private class ClosingPeriodExp : BaseExp<StaDataTimeConfigData>
+        private class UpperLevelExp<T> : BaseExp<T>
         {
-            private readonly StaDataTimeConfigData body;
+            private readonly T body;
 
-            public ClosingPeriodExp(StaDataTimeConfigData pBody, PurchaseUnitModel pReceiver)
-                : base(SysEnum.ImpExpType.ConfigTimeImp, Admin, new PurchaseUnitModel { PurUnitId = "czb", Orgsign = "0" }, pReceiver.PurUnitId, "1")
+            public UpperLevelExp(SysEnum.ImpExpType pType, T pBody, PurchaseUnitModel pReceiver)
+                : base(pType, Admin, new PurchaseUnitModel { PurUnitId = "czb", Orgsign = "0" }, pReceiver.PurUnitId, "1")
             {
                 body = pBody;
             }
 
-            protected override StaDataTimeConfigData BuildBody()
+            protected override T BuildBody()
             {
                 return body;
             }
@@ -374,7 +375,7 @@ namespace ZENROVIA.Financial.Tests
             string file = TempFile();
             try
             {
-                Assert.True(new ClosingPeriodExp(data, unit).Export(file));
+                Assert.True(new UpperLevelExp<StaDataTimeConfigData>(SysEnum.ImpExpType.ConfigTimeImp, data, unit).Export(file));
                 StaDataTimeConfigData imported;
                 // As CtrlSysConfig imports it.
                 var imp = new ZENROVIA.Financial.Bll.ImpExp.StaDataTimeConfigImp(unit);
@@ -398,7 +399,7 @@ namespace ZENROVIA.Financial.Tests
             string other = TempFile();
             try
             {
-                Assert.True(new ClosingPeriodExp(data, new PurchaseUnitModel { PurUnitId = NewCode() }).Export(other));
+                Assert.True(new UpperLevelExp<StaDataTimeConfigData>(SysEnum.ImpExpType.ConfigTimeImp, data, new PurchaseUnitModel { PurUnitId = NewCode() }).Export(other));
                 StaDataTimeConfigData imported;
                 var imp = new ZENROVIA.Financial.Bll.ImpExp.StaDataTimeConfigImp(unit);
                 imp.ImpExpTypeEnum = SysEnum.ImpExpType.ConfigTimeImp;
@@ -407,26 +408,6 @@ namespace ZENROVIA.Financial.Tests
             finally
             {
                 File.Delete(other);
-            }
-        }
-
-        /// <summary>
-        /// The public base data package the level above (czb) issues to a unit (no exporter of this
-        /// kind ships with the program, so the test writes it through the exporters' base).
-        /// </summary>
-        private class PublicBaseDataExp : BaseExp<BaseDataComm>
-        {
-            private readonly BaseDataComm body;
-
-            public PublicBaseDataExp(BaseDataComm pBody, PurchaseUnitModel pReceiver)
-                : base(SysEnum.ImpExpType.CommBaseData, Admin, new PurchaseUnitModel { PurUnitId = "czb", Orgsign = "0" }, pReceiver.PurUnitId, "1")
-            {
-                body = pBody;
-            }
-
-            protected override BaseDataComm BuildBody()
-            {
-                return body;
             }
         }
 
@@ -444,7 +425,7 @@ namespace ZENROVIA.Financial.Tests
             string file = TempFile();
             try
             {
-                Assert.True(new PublicBaseDataExp(body, unit).Export(file));
+                Assert.True(new UpperLevelExp<BaseDataComm>(SysEnum.ImpExpType.CommBaseData, body, unit).Export(file));
                 // As CtrlSysUpdate's 审批版更新包 导入 imports it.
                 var imp = new BaseDataCommImp(unit);
                 imp.ImpExpTypeEnum = SysEnum.ImpExpType.CommBaseData;
