@@ -118,7 +118,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
-        public void ReportedApplicationPackageIsImportedBackAtTheSupervisingUnit()
+        public void ReportedApplicationPackageImportedAtTheSupervisingUnitIsListedForItsAudit()
         {
             PurchaseUnitModel parent = NewUnit(null, "1");
             PurchaseUnitModel unit = NewUnit(parent.PurUnitId, "2");
@@ -143,6 +143,7 @@ namespace ZENROVIA.Financial.Tests
                 Assert.Null(bll.SelectOneByPrimary(apply.Id));
                 Assert.Null(groups.SelectOneByPrimary(group.Id));
 
+                // its 待上报 list's 导入 (btnImprot2)
                 var imp = new T2ApplyMainImp(parent);
                 imp.ImpExpTypeEnum = ImpExpType.PurPlanApplyExport;
                 Assert.True(imp.Import(file, out _), imp.ErrorMsg);
@@ -151,7 +152,7 @@ namespace ZENROVIA.Financial.Tests
                 Assert.Equal("变更采购方式申请", imported.ApplyFileName);
                 Assert.Equal(((int)EditOrImportEnum.Import).ToString(), imported.EditOrImport);
                 Assert.Equal("第一包", groups.SelectOneByPrimary(group.Id).GroupName);
-                Assert.Single(ListOf(TListType.Reported, parent, true, apply.Id));
+                Assert.Single(ListOf(TListType.Review, parent, true, apply.Id));
             }
             finally
             {

@@ -148,6 +148,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             flpEdit.Visible = (ListType == TListType.Edit);
             flpRequest.Visible = (ListType == TListType.Review);
             flpWaitReported.Visible = (ListType == TListType.Report);
+            btnImprot2.Visible = _isManagerEdit;
             flpReported.Visible = (ListType == TListType.Reported);
             if (flpReported.Visible && SysConfig.AppMode.Equals("3"))
             {
