@@ -412,6 +412,31 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void SubmittedPlanAuditedAsPassedWaitsToBeReportedAndARefusedOneIsReturned()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "2");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            string passed = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100));
+            string refused = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 100));
+            var bll = new PurchasePlanBll();
+            Assert.True(bll.UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, passed, refused), ProcurePlanStateEnum.待上报,
+                ProcurePlanOperEnum.上报, unit.PurUnitId, false, false));
+
+            // 审核 (CtrlAudit): passed once, refused once with its reason
+            Assert.True(bll.PLAudit(false, "", new List<PurchasePlanModel> { PlanOf(passed) },
+                new AuditInfoModel { IsPass = "1", TransactOperate = "2", AuditTime = DateTime.Now }, false));
+            Assert.True(bll.PLAudit(false, "", new List<PurchasePlanModel> { PlanOf(refused) },
+                new AuditInfoModel { IsPass = "0", TransactOperate = "3", AuditOpinion = "预算不足", AuditTime = DateTime.Now }, false));
+
+            // 待上报采购申请's query (CtrlPlanWaitReported.btnSearchO_Click)
+            var model = new PurchasePlanModel { PurPlanState = ((int)ProcurePlanStateEnum.Passed).ToString(), PurPlanType = ((int)PurPlanTypeEnum.Normal).ToString(), OrderType = "0", IsImpResEqu = "0", PurForm = "" };
+            DataRow waiting = new PurchasePlanBll().GetAllPurchasePlanByCondition(model, null, null, "1", unit, null, null).Rows.Cast<DataRow>().Single();
+            Assert.Equal(passed, waiting["PURCHASE_PLAN_ID"].ToString());
+            Assert.Equal("1", waiting["IS_PASS"].ToString());
+            Assert.Equal(((int)ProcurePlanStateEnum.Back).ToString(), PlanOf(refused).PurPlanState);
+        }
+
+        [Fact]
         public void PlansToChangeAfterAFailedTenderAreListedWithTheDatesLeftEmpty()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");

@@ -77,6 +77,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.lblProjectName = new DevExpress.XtraEditors.LabelControl();
             this.btnQuery = new DevExpress.XtraEditors.SimpleButton();
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAudit = new DevExpress.XtraEditors.SimpleButton();
             this.txtProjectName = new DevExpress.XtraEditors.TextEdit();
             this.detReportEnd = new DevExpress.XtraEditors.DateEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
@@ -504,6 +505,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.gpcPurPlanManage.Controls.Add(this.lblProjectName);
             this.gpcPurPlanManage.Controls.Add(this.btnQuery);
             this.gpcPurPlanManage.Controls.Add(this.btnReset);
+            this.gpcPurPlanManage.Controls.Add(this.btnAudit);
             this.gpcPurPlanManage.Controls.Add(this.txtProjectName);
             this.gpcPurPlanManage.Controls.Add(this.detReportEnd);
             this.gpcPurPlanManage.Controls.Add(this.labelControl9);
@@ -682,6 +684,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.btnReset.TabIndex = 21;
             this.btnReset.Text = "重置";
             this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            // 
+            // btnAudit
+            // 
+            this.btnAudit.Location = new System.Drawing.Point(996, 45);
+            this.btnAudit.Name = "btnAudit";
+            this.btnAudit.Size = new System.Drawing.Size(55, 23);
+            this.btnAudit.TabIndex = 22;
+            this.btnAudit.Text = "审核";
+            this.btnAudit.Click += new System.EventHandler(this.btnAudit_Click);
             // 
             // txtProjectName
             // 
@@ -873,6 +884,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         private DevExpress.XtraEditors.LabelControl lblPurMet;
         private DevExpress.XtraEditors.SimpleButton btnReset;
         private DevExpress.XtraEditors.SimpleButton btnQuery;
+        private DevExpress.XtraEditors.SimpleButton btnAudit;
         private DevExpress.XtraEditors.LabelControl lblDateRegion;
         private ZENROVIA.Comm.DateEditEx detBegin;
         private DevExpress.XtraEditors.LabelControl lblPurItemName;

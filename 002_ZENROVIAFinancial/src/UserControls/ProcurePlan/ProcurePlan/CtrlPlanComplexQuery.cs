@@ -132,6 +132,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 _isStuOrReg = args["isStuOrReg"] == "1" ? true : false;
             }
+            btnAudit.Visible = _isManagerEdit;
         }
         /// <summary>
         /// 加载窗体事件
@@ -424,6 +425,22 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             gdcPurPlanList.DataSource = dt;
 
             gridView1.BestFitColumns();
+        }
+
+        /// <summary>
+        /// 审核
+        /// </summary>
+        private void btnAudit_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gridView1.GetFocusedDataRow();
+            if (dr == null)
+            {
+                SysMessageBox.ShowInformation(this, Financial.Properties.Resources.LIST_NO_SELECT);
+                return;
+            }
+            CtrlAudit ctrlAudit = new CtrlAudit("", new List<string> { dr["PURCHASE_PLAN_ID"].ToString() }, SysEnum.PurPlanTypeEnum.PurPlan);
+            new ZENROVIA.Financial.Forms.Common.FrmContainer(ctrlAudit, "审核").ShowDialog(this);
+            btnQuery_Click(sender, e);
         }
 
         /// <summary>
