@@ -330,7 +330,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal object GetItemValue(object item, GridColumn column)
         {
             object value;
-            if (column.UnboundType == UnboundColumnType.Bound && TryGetFieldValue(item, column.FieldName, out value))
+            // A column is bound to the field of its FieldName wherever the data source has one,
+            // whatever its UnboundType; only a name the source lacks holds the column's own values.
+            if (TryGetFieldValue(item, column.FieldName, out value))
                 return value;
             Dictionary<GridColumn, object> stored;
             if (unboundValues.TryGetValue(RowKey(item), out stored) && stored.TryGetValue(column, out value))
@@ -372,7 +374,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dataLock++;
             try
             {
-                if (!(column.UnboundType == UnboundColumnType.Bound && TrySetFieldValue(item, column.FieldName, value)))
+                if (!TrySetFieldValue(item, column.FieldName, value))
                 {
                     Dictionary<GridColumn, object> stored;
                     object key = RowKey(item);
