@@ -177,9 +177,16 @@ namespace ZENROVIA.Financial.Bll
                         budgetPurplan.RelationCode = Guid.NewGuid().ToString("N");
                         budgetPurplan.BudgetCode = budgetInfo.BudgetCode;
                         budgetPurplan.FundType = budgetInfo.FundType;
-                        // The link starts with the whole budget total as its arranged amount; the
-                        // goods, project and service parts are left unset here.
+                        // The link starts with the whole budget total as its arranged amount, all
+                        // of it the part of the plan's one item's kind (goods A, project B, service
+                        // C), which the execution editor reads as the money its products may use.
                         budgetPurplan.MakeAmount = budgetInfo.BudgetTotalAmount;
+                        switch (purPlan.PurItemCode.Substring(0, 1))
+                        {
+                            case "A": budgetPurplan.MakeGoodsType = budgetPurplan.MakeAmount; break;
+                            case "B": budgetPurplan.MakeProjectType = budgetPurplan.MakeAmount; break;
+                            case "C": budgetPurplan.MakeServiceType = budgetPurplan.MakeAmount; break;
+                        }
                         budgetPurplan.PurchasePlanId = purPlan.ReplyPurplanId;
                         // Replies recorded through this method are always linked as the Normal
                         // plan type.

@@ -149,6 +149,17 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void SavedExecutionOpenedAgainFindsItsPlansMoneyForItsProductsItemKind()
+        {
+            // 修改 of a saved execution reads its product rows' money to use as the plan's budget
+            // for the kind of the product's item (A goods); the plan entered at the executing side
+            // has the goods item A01 and 50000 of general budget
+            string id = EnterApprovedPlan(NewUnit());
+            DataTable planned = new ProConInfoBll().SelectBudget("P" + id.Substring(0, 8), "A01");
+            Assert.Equal(50000, Convert.ToDouble(planned.Rows[0][0]));
+        }
+
+        [Fact]
         public void ReportedExecutionReturnedIsListedAsReturnedAndReEditedGoesBackToEditing()
         {
             PurchaseUnitModel unit = NewUnit();
