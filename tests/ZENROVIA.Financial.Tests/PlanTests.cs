@@ -437,6 +437,50 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void UnitsReportedPackageImportedAtTheSupervisorIsCollectedOnceAudited()
+        {
+            PurchaseUnitModel parent = NewUnit(null, "1");
+            PurchaseUnitModel unit = NewUnit(parent, "2");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            PurchasePlanModel plan = NewPlan(unit);
+            plan.ApplyType = "1";
+            plan.OrgForm = "zzxs002";
+            string id = SavePlan(unit, OperEnum.Add, plan, false, Use(budget, OperEnum.Add.ToString(), 400));
+            var bll = new PurchasePlanBll();
+            var pass = new AuditInfoModel { IsPass = "1", TransactOperate = "2", AuditTime = DateTime.Now };
+            Assert.True(bll.UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, id), ProcurePlanStateEnum.待上报, ProcurePlanOperEnum.上报, unit.PurUnitId, false, false));
+            Assert.True(bll.PLAudit(false, "", new List<PurchasePlanModel> { PlanOf(id) }, pass, false));
+
+            // the unit's 待上报采购申请 → 上报 to the superior, its package
+            List<DataRow> waiting = Rows(unit, ProcurePlanStateEnum.Passed, id);
+            Assert.True(bll.UpdatePurPlanGradeAndState(waiting, ProcurePlanStateEnum.EndAuditing, ProcurePlanOperEnum.Report, parent.PurUnitId, false, false, DateTime.Now));
+            string file = NewFile();
+            try
+            {
+                var exp = new GatPurPlanExp(waiting, Admin, unit, parent.PurUnitId, "1") { ImpExpType = ImpExpType.BatchRec };
+                Assert.True(exp.Export(file), exp.ErrorMsg);
+
+                // At the supervising unit (a fresh database there): its 待上报采购申请's 导入, then 审核
+                Assert.True(bll.DeleteByPrimary(id));
+                var imp = new PurPlanImp(parent, PurOrdersType.Order) { ImpExpTypeEnum = ImpExpType.BatchRec };
+                Assert.True(imp.Import(file, out _), imp.ErrorMsg);
+                Assert.Equal(parent.PurUnitId, PlanOf(id).CurAccUnitId);
+                Assert.True(bll.PLAudit(true, "", new List<PurchasePlanModel> { PlanOf(id) }, pass, false));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            // 待汇总采购申请 lists it, 汇总 summarizes it
+            DataTable collect = bll.GetCollectPurchasePlanInfo(new PurchasePlanModel { CurAccUnitId = parent.PurUnitId, PurPlanState = "3" }, "");
+            Assert.Single(collect.Rows.Cast<DataRow>().Where(r => r["PURCHASE_PLAN_ID"].ToString() == id));
+            var gat = new GatPurPlanModel { PurUnitId = parent.PurUnitId, UnitName = parent.UnitName, CurAccUnitId = parent.PurUnitId, GatLevel = "1", PlanPurchaseTime = plan.PlanPurchaseTime, Orgsign = parent.Orgsign };
+            Assert.True(new GatPurPlanBll().InsertGatPurPlans(gat, "('" + id + "')", parent.OrgCode, false));
+            Assert.Equal("1", PlanOf(id).IsSummarize);
+        }
+
+        [Fact]
         public void PlansToChangeAfterAFailedTenderAreListedWithTheDatesLeftEmpty()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");

@@ -83,6 +83,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.pnlActionP = new DevExpress.XtraEditors.PanelControl();
             this.btnListUpdate = new DevExpress.XtraEditors.SimpleButton();
             this.btnListReport = new DevExpress.XtraEditors.SimpleButton();
+            this.btnImport = new DevExpress.XtraEditors.SimpleButton();
             this.lblJEDW1 = new DevExpress.XtraEditors.LabelControl();
             this.gpcPlanWaitReported = new DevExpress.XtraGrid.GridControl();
             this.gdvPurPlanList = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -657,6 +658,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.pnlActionP.Controls.Add(this.lblJEDW1);
             this.pnlActionP.Controls.Add(this.btnListReport);
             this.pnlActionP.Controls.Add(this.btnListUpdate);
+            this.pnlActionP.Controls.Add(this.btnImport);
             this.pnlActionP.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlActionP.Location = new System.Drawing.Point(0, 45);
             this.pnlActionP.Name = "pnlActionP";
@@ -681,9 +683,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.btnListReport.Text = "生成订单";
             this.btnListReport.Click += new System.EventHandler(this.btnListReport_Click);
             // 
+            // btnImport
+            // 
+            this.btnImport.Location = new System.Drawing.Point(172, 6);
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Size = new System.Drawing.Size(75, 23);
+            this.btnImport.TabIndex = 2;
+            this.btnImport.Text = "导入";
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
             // lblJEDW1
             // 
-            this.lblJEDW1.Location = new System.Drawing.Point(190, 10);
+            this.lblJEDW1.Location = new System.Drawing.Point(271, 10);
             this.lblJEDW1.Name = "lblJEDW1";
             this.lblJEDW1.Text = "金额单位：";
             // 
@@ -1250,6 +1261,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         private DevExpress.XtraEditors.PanelControl pnlActionP;
         private DevExpress.XtraEditors.SimpleButton btnListUpdate;
         private DevExpress.XtraEditors.SimpleButton btnListReport;
+        private DevExpress.XtraEditors.SimpleButton btnImport;
         private DevExpress.XtraEditors.LabelControl lblJEDW1;
         private DevExpress.XtraGrid.GridControl gpcPlanWaitReported;
         private DevExpress.XtraGrid.Views.Grid.GridView gdvPurPlanList;

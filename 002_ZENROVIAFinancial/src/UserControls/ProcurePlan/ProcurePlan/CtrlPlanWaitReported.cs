@@ -71,6 +71,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             _isStuOrReg = pPrams.ContainsKey("isStuOrReg") && pPrams["isStuOrReg"] == "1";
 
             btnListUpdateO.Text = role == 1 ? "退回审核" : "重新编辑";
+            btnImport.Visible = role == 1;
         }
 
         #endregion
@@ -229,6 +230,39 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             SetPurchaseOrder(waitReportedList, SysEnum.PurOrdersType.Order);
         }   
       
+        /// <summary>
+        /// 导入下级单位上报的采购申请
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            ImportFileDialog dialog = new ImportFileDialog();
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            Bll.ImpExp.PurPlanImp imp = new Bll.ImpExp.PurPlanImp(SysParam.CurrentPurchaseUnit, SysEnum.PurOrdersType.Order);
+            //上报导出的数据类型
+            imp.ImpExpTypeEnum = _isAddition ? SysEnum.ImpExpType.Addition : (_isStuOrReg ? SysEnum.ImpExpType.StuReg : SysEnum.ImpExpType.BatchRec);
+            ImpExp.Model.PurPlanData data;
+            try
+            {
+                if (imp.Import(dialog.FileName, out data))
+                {
+                    SysMessageBox.ShowInformation(this, Resources.SYS_IMPORT_SUCCESS);
+                    btnSearch_Click(null, null);
+                    return;
+                }
+                if (imp.Canceled)
+                {
+                    return;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            SysMessageBox.ShowInformation(this, Resources.SYS_IMPORT_FAILED + Environment.NewLine + imp.ErrorMsg);
+        }
+
         private void CtrlPlanWaitReported_Load(object sender, EventArgs e)
         {
             // The designer has no database or session parameters, so loading stops here in design
