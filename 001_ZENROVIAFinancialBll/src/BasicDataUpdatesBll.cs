@@ -305,9 +305,10 @@ namespace ZENROVIA.Financial.Bll
 
                 //查询是否是有审批数据变更表数据，如果没有就不从数据库查询其他表的数据了
                 BasicDataUpdatesDal tDal = new BasicDataUpdatesDal(_basicDataUpdatesDal.DataAccess);
-                // Only Draft package records of the org are exported. With none, every other list
-                // stays null and the package comes back empty.
-                tBaseData.BasicDataUpdatesModelList = tDal.SelectAllByOrgSignAndStateList(pOrgSign, ((byte)BaseDataStateEnum.Draft).ToString());
+                // Only the org's packages waiting to be synchronised are exported: the update screen
+                // offers 导出 once a draft is saved as unVerified (停用), before it is enabled. With
+                // none, every other list stays null and the package comes back empty.
+                tBaseData.BasicDataUpdatesModelList = tDal.SelectAllByOrgSignAndStateList(pOrgSign, ((byte)BaseDataStateEnum.unVerified).ToString());
                 if (tBaseData.BasicDataUpdatesModelList != null && tBaseData.BasicDataUpdatesModelList.Count > 0)
                 {
                     //获取目录类型

@@ -164,6 +164,9 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(updatesBll.Insert(package));
             var dir = NewDeptDir(orgsign);
             Assert.True(new ItmeDirBll().Insert(new List<ItmeDirModel> { DirItem(dir.DirCode, "A0201") }));
+            // The update screen offers 导出 once the draft is saved as unverified (停用).
+            package.UpdatesState = ((int)SysEnum.BaseDataStateEnum.unVerified).ToString();
+            Assert.True(updatesBll.Update(package));
 
             string file = TempFile();
             try
