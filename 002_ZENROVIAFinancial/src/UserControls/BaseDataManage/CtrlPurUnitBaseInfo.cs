@@ -385,6 +385,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
                     List<PurchaseUnitModel> l = pPurUnitBll.GetMyPurchaseUnits(SysParam.CurrentPurchaseUnit.BugRalTreeCode);
 
+                    this.ctrlPurUnitTree1.LoadData(l, SysParam.CurrentPurchaseUnit.PurUnitId);
+
                     // After an import, the selected unit is re-read by its id so the form shows
                     // the imported values rather than the stale copy.
                     if (_pPurUnitModel != null)
