@@ -126,7 +126,11 @@ namespace DevExpress.XtraGrid.Views.Base
             LayoutChanged();
             if (rows.Count != oldCount) RaiseRowCountChanged();
             RaiseDataSourceChanged();
-            if (rows.Count > 0 || prev != focusedRowHandle) RaiseFocusedRowChanged(prev, focusedRowHandle);
+            // DevExpress takes a grid's data once the grid is shown: a grid hidden on a shown parent
+            // (a view the screen hides) raises no focused-row change.
+            GridControl grid = GridControl;
+            bool hidden = grid != null && !grid.Visible && grid.Parent != null && grid.Parent.Visible;
+            if ((rows.Count > 0 || prev != focusedRowHandle) && !hidden) RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
         private static IList ResolveList(object source)
