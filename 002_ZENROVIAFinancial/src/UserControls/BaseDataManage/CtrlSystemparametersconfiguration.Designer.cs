@@ -124,8 +124,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </remarks>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            FrmContainer frm = Parent as FrmContainer;
-            frm.Close();
+            // The menu opens the screen in a tab page: close the page as its close button does.
+            Parent.Dispose();
         }
 
         /// <summary>
