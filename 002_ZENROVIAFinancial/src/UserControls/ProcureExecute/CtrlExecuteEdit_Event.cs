@@ -208,7 +208,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             gcProjectOtherFunds1.OptionsColumn.ReadOnly = gcProjectOtherFunds.OptionsColumn.ReadOnly;
 
             //设置采购合同的实际采购量金额
-            gvwProduct.SetRowCellValue(rowNum, gcProjectActualPurchaseSum, actualPurchaseSum);
+            gvwProduct.SetRowCellValue(rowNum, gcProjectActualPurchaseSum1, actualPurchaseSum);
         }
 
         private void ctrlSupplierArea_FocusedNodeChanged(MbAreaModel obj)
