@@ -559,5 +559,31 @@ namespace ZENROVIA.Financial.Tests
                 limits.ForEach(l => bll.DeleteByPrimary(l.LimitConditionId));
             }
         }
+
+        [Fact]
+        public void PlanViewedFromTheCombinedQueryShowsItsDataAndBudgetRowsReadOnly()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            var bll = new PurchasePlanBll { PurchasePlan = NewPlan(unit), BudgetPurPlanList = new List<BudgetPurplanModel> { Use(budget, OperEnum.Add.ToString(), 400) } };
+            bll.PurchasePlan.CompileType = ((int)CompileTypeEnum.Decentralized).ToString();
+            bll.PurchasePlan.IsRepay = "0";
+            bll.PurchasePlan.PurMet = "cgfs001";
+            Assert.True(bll.SavePurPlanAllData(PurPlanTypeEnum.CommonPurPlan, OperEnum.Add, false, false, false, new Dictionary<PurchaseConsigneeModel, DataRowState>(), null));
+
+            // 查看 on the combined query (CtrlPlanComplexQuery) opens a decentralized plan's editor in FUZHI_VIEW:
+            // the plan read-only, with its budget rows
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var editor = new UserControls.ProcurePlan.ProcurePlan.CtrlDecentralizedPurchasing(PurPlanTypeEnum.New, OperEnum.FUZHI_VIEW, bll.PurchasePlan.PurchasePlanId, null, false, false, null);
+                form.Controls.Add(editor);
+                form.Show();
+                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+                Assert.Equal("打印机采购", ((System.Windows.Forms.Control)field(editor, "txtProjectName")).Text);
+                Assert.False(((System.Windows.Forms.Control)field(editor, "btnSave")).Visible);
+                DataTable rows = (DataTable)field(field(editor, "_ctrlBudgetInfo"), "_tableBudgetInfo");
+                Assert.Equal(budget.BudgetCode, rows.Rows.Cast<DataRow>().Single()["BUDGET_CODE"]);
+            }
+        }
     }
 }

@@ -86,8 +86,8 @@ namespace ZENROVIA.Comm
             Edit_Repack = 20,
             ZJXZ_ADD = 21,
             ZJXZ001 = 22,
-            /// <summary>复制后查看</summary>
-            FUZHI_VIEW = 23,
+            /// <summary>查看（采购申请综合查询的查看），同 View</summary>
+            FUZHI_VIEW = View,
             /// <summary>本级审核</summary>
             LocalAudit = 24,
             /// <summary>上级审核</summary>
