@@ -191,3 +191,13 @@ INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA
   ('pzfl001', '029', '中央配置', 'pzfl001', 1, '1'),
   ('pzfl002', '029', '部门通用配置', 'pzfl002', 2, '1'),
   ('pzfl003', '029', '部门专用配置', 'pzfl003', 3, '1');
+
+-- 合同状态 (022, 执行情况编制 and 地方预算单位执行情况编制: their rules key on the names 执行中, which asks
+-- for the planned finish date, and 执行完成, the actual one; the editor's default is the second) and
+-- 二级项目分类 (037, required of a 项目支出 budget in 预算指标管理 新增; named as its list's designer items).
+-- The code names no codes of these two: they take their lists' initials, as the lists above do.
+INSERT INTO [BASE_DATA] ([BASE_DATA_ID], [BASE_DATA_TYPE_ID], [DATA_NAME], [DATA_CODE], [SORT_INFO], [IS_AVAILABLE]) VALUES
+  ('htzt001', '022', '执行中', 'htzt001', 1, '1'),
+  ('htzt002', '022', '执行完成', 'htzt002', 2, '1'),
+  ('ejxmfl001', '037', '年初预算', 'ejxmfl001', 1, '1'),
+  ('ejxmfl002', '037', '调整追加预算', 'ejxmfl002', 2, '1');

@@ -463,6 +463,10 @@ namespace ZENROVIA.Financial.Tests
             Assert.Contains(baseDataBll.SelectByBaseDataTypeId("027"), n => n.BaseDataId == "mllx003");
             Assert.Equal(new[] { "bmpzfl001", "bmpzfl002" }, baseDataBll.SelectByBaseDataTypeId("030").Select(n => n.BaseDataId));
             Assert.Contains(new MbAreaBll().SelectAllArea(), n => n.Code == "110000");
+            // The execution editors' contract states, by the names their rules key on, and a project
+            // budget's required second-level project class.
+            Assert.Equal(new[] { "执行中", "执行完成" }, baseDataBll.SelectByBaseDataTypeId("022").Select(n => n.DataName));
+            Assert.Equal(new[] { "ejxmfl001", "ejxmfl002" }, baseDataBll.SelectByBaseDataTypeId("037").Select(n => n.BaseDataId));
         }
     }
 }
