@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (namespace DevExpress.XtraTreeList): the tree list, written for this
 // project's calls and shown on a TreeView. Nodes are appended with their column values; the
-// focused node, expanding and clicks on state images raise the tree list's events.
+// first node of an empty tree is focused; the focused node, expanding and clicks on state images
+// raise the tree list's events.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -106,18 +107,19 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
+            return AppendNode(nodeData, parentNode, null);
+        }
+
+        /// <summary>Appends a node with its tag; the first node of an empty tree takes the focus.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
+        {
             TreeListNodes owner = parentNode == null ? Nodes : parentNode.Nodes;
             TreeListNode node = CreateNode(nextId++, owner);
             node.SetData(nodeData);
+            node.Tag = tag;
             owner.Attach(node);
             node.ViewNode.Text = NodeText(node);
-            return node;
-        }
-
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
-        {
-            TreeListNode node = AppendNode(nodeData, parentNode);
-            node.Tag = tag;
+            if (Nodes.Count == 1 && owner == Nodes) SetFocusedNode(node);
             return node;
         }
 
