@@ -107,6 +107,15 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Has its parent laid out once its window is made: Mono lays out a flow panel as it is
+        /// shown, not when its screen is put into a shown tab, so a button row whose first button the
+        /// designer hid kept the designer's places of the others, cut off at the row's width.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Parent != null) Parent.PerformLayout();
+        }
+
         public override string Text
         {
             get { return painting ? string.Empty : base.Text; }
