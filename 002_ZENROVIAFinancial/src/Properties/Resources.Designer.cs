@@ -107,7 +107,7 @@ namespace ZENROVIA.Financial.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to 请选中一条需要{0}的记录！.
+        ///   Looks up a localized string similar to 请只勾选一条需要操作的记录！.
         /// </summary>
         internal static string LIST_JUST_SELECT_ONE {
             get {
@@ -116,7 +116,7 @@ namespace ZENROVIA.Financial.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to 请勾选需要{0}的记录！.
+        ///   Looks up a localized string similar to 请勾选需要操作的记录！.
         /// </summary>
         internal static string LIST_NO_SELECT {
             get {
