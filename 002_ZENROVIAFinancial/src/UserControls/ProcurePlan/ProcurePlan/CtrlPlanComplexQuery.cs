@@ -438,6 +438,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 SysMessageBox.ShowInformation(this, Financial.Properties.Resources.LIST_NO_SELECT);
                 return;
             }
+            // Only a plan submitted to this unit (state 2, held by it, as the audit lists take it) waits for its audit.
+            if (dr["PUR_PLAN_STATE"].ToString() != ((int)ProcurePlanStateEnum.Check).ToString() || dr["CUR_ACC_UNIT_ID"].ToString() != _purchaseUnitModel.PurUnitId)
+            {
+                SysMessageBox.ShowInformation(this, "编码为【" + dr["PURCHASE_PLAN_CODE"].ToString() + "】的采购申请不是提交到本单位待审核的申请，不能审核！");
+                return;
+            }
             CtrlAudit ctrlAudit = new CtrlAudit("", new List<string> { dr["PURCHASE_PLAN_ID"].ToString() }, SysEnum.PurPlanTypeEnum.PurPlan);
             new ZENROVIA.Financial.Forms.Common.FrmContainer(ctrlAudit, "审核").ShowDialog(this);
             btnQuery_Click(sender, e);
