@@ -697,7 +697,8 @@ namespace System.Data.OleDb
         /// <summary>
         /// Reads the rows into a table. A column of the file keeps its declared type (DATETIME text in
         /// another format is read as a date); an expression column is typed by its values, numbers as
-        /// Double. Names that occur twice are qualified as Jet qualifies them: "alias.COLUMN".
+        /// Double. Names that occur twice are qualified as Jet qualifies them: "alias.COLUMN", but for the
+        /// one the select list gives with AS ("T.*, T.A AS A"), which keeps its name as written.
         /// </summary>
         internal static DataTable ReadTable(SqliteDataReader reader, string sql)
         {
@@ -772,7 +773,8 @@ namespace System.Data.OleDb
                 seen[names[i]] = seen.TryGetValue(names[i], out n) ? n + 1 : 1;
             }
             DataTable schema = null;
-            for (int i = 0; i < count; i++)
+            HashSet<string> kept = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            for (int i = count - 1; i >= 0; i--)
             {
                 if (seen[names[i]] < 2)
                 {
@@ -782,7 +784,14 @@ namespace System.Data.OleDb
                 string baseTable = schema.Rows[i]["BaseTableName"] as string;
                 if (!string.IsNullOrEmpty(baseTable))
                 {
-                    names[i] = AliasOf(baseTable, sql) + "." + names[i];
+                    // Jet keeps a name given with AS ("T.*, T.A AS A") on its column, here the last the item can
+                    // stand for, and qualifies the other repeats.
+                    string alias = AliasOf(baseTable, sql);
+                    string given = @"(?<![\w.])(?:\[?" + Regex.Escape(alias) + @"\]?\.)?\[?" + Regex.Escape(schema.Rows[i]["BaseColumnName"] as string) + @"\]?\s+as\s+\[?" + Regex.Escape(names[i]) + @"\]?(?!\w)";
+                    if (!Regex.IsMatch(sql, given, RegexOptions.IgnoreCase) || !kept.Add(names[i]))
+                    {
+                        names[i] = alias + "." + names[i];
+                    }
                 }
             }
             HashSet<string> used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

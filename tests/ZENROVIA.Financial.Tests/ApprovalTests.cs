@@ -255,8 +255,12 @@ namespace ZENROVIA.Financial.Tests
 
                 imp = new T2ApplyMainImp(unit) { ImpExpTypeEnum = ImpExpType.ApprovedPurchasePlan };
                 Assert.True(imp.Import(approved, out _), imp.ErrorMsg);
-                Assert.Equal(((int)EditOrImportEnum.Import).ToString(), bll.SelectOneByPrimary(apply.Id).EditOrImport);
-                Assert.Single(ListOf(TListType.Approved, unit, false, apply.Id));
+                T2ApplyMainModel imported = bll.SelectOneByPrimary(apply.Id);
+                Assert.Equal(((int)EditOrImportEnum.Import).ToString(), imported.EditOrImport);
+                // 已批复 lists it with its 导入日期
+                DataRow row = Assert.Single(ListOf(TListType.Approved, unit, false, apply.Id));
+                Assert.NotNull(imported.ImportDate);
+                Assert.Equal(imported.ImportDate.Value, (DateTime)row["IMPORT_DATE"]);
 
                 // a package addressed to another unit is refused
                 imp = new T2ApplyMainImp(parent) { ImpExpTypeEnum = ImpExpType.ApprovedPurchasePlan };
