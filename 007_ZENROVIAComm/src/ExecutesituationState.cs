@@ -6,6 +6,6 @@ namespace ZENROVIA.Comm
     public enum ExecutesituationState
     {
         /// <summary>失败</summary>
-        Failure = 1
+        Failure = 4
     }
 }

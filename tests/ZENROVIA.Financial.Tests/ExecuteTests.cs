@@ -262,7 +262,7 @@ namespace ZENROVIA.Financial.Tests
             PurchaseUnitModel unit = NewUnit();
             string planId = NewId();
             string first = SaveExecution(unit, planId, 300, ProcureExecuteState.Uncommited);
-            SaveExecution(unit, planId, 500, ProcureExecuteState.Uncommited);
+            SaveExecution(unit, planId, 500, ProcureExecuteState.WaitForReport);
             string failed = SaveExecution(unit, planId, 7000, ProcureExecuteState.Uncommited);
             var bll = new ExecutesituationBll();
             ExecutesituationModel failedModel = bll.GetExecutesituationModelByContractCode(failed);
