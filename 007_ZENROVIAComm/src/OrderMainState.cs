@@ -6,6 +6,6 @@ namespace ZENROVIA.Comm
     public enum OrderMainState
     {
         /// <summary>成交后作废</summary>
-        SuccessfulInvalid = 1
+        SuccessfulInvalid = 4
     }
 }

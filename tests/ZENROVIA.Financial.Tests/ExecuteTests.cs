@@ -262,7 +262,7 @@ namespace ZENROVIA.Financial.Tests
             PurchaseUnitModel unit = NewUnit();
             string planId = NewId();
             string first = SaveExecution(unit, planId, 300, ProcureExecuteState.Uncommited);
-            SaveExecution(unit, planId, 500, ProcureExecuteState.WaitForReport);
+            string waiting = SaveExecution(unit, planId, 500, ProcureExecuteState.WaitForReport);
             string failed = SaveExecution(unit, planId, 7000, ProcureExecuteState.Uncommited);
             var bll = new ExecutesituationBll();
             ExecutesituationModel failedModel = bll.GetExecutesituationModelByContractCode(failed);
@@ -274,6 +274,9 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(2.0, Convert.ToDouble(used.Rows[0]["已用数量"]));
             Assert.Equal(500.0, Convert.ToDouble(used.Rows[0]["已用一般预算"]));
             Assert.Equal(500.0, Convert.ToDouble(used.Rows[0]["已用合计"]));
+            List<string> listed = new ItemProcinfoBll().SelectByPurchasePlanId(planId).Select(i => i.ContractCode).ToList();
+            Assert.Contains(waiting, listed);
+            Assert.DoesNotContain(failed, listed);
         }
     }
 }
