@@ -192,9 +192,7 @@ namespace ZENROVIA.Financial.Bll
                                     {
                                         old.MakeServiceType = 0;
                                     }
-                                    // This uses nullable addition, so if any part is null,
-                                    // MakeAmount is null and UsableAmount is left unchanged below.
-                                    old.MakeAmount = old.MakeGoodsType + old.MakeProjectType + old.MakeServiceType;
+                                    old.MakeAmount = (old.MakeGoodsType ?? 0) + (old.MakeProjectType ?? 0) + (old.MakeServiceType ?? 0);
                                     if (old != null)
                                     {
                                         // The stored amounts are given back to the budget before

@@ -393,6 +393,25 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void BudgetRowRemovedInTheEditorGivesItsWholeAmountBack()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel a = NewBudget(unit, "zjxz001", 1000);
+            BudgetInfoModel b = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(a, OperEnum.Add.ToString(), 400));
+
+            // CtrlBudgetList: A's row removed (预算 删除), B picked (选择), goods part only
+            string relation = new BudgetPurplanBll().SelectByPurchasePlanId(id).Single().RelationCode;
+            SavePlan(unit, OperEnum.Edit, PlanOf(id), false, Use(a, relation + "&DELETE", 400), Use(b, OperEnum.Add.ToString(), 300));
+            BudgetInfoModel backA = new BudgetInfoBll().SelectOneByPrimary(a.BudgetCode);
+            BudgetInfoModel chargedB = new BudgetInfoBll().SelectOneByPrimary(b.BudgetCode);
+            Assert.Equal(1000, backA.UsableAmount);
+            Assert.Equal(1000, backA.UsableGoodsType);
+            Assert.Equal(700, chargedB.UsableAmount);
+            Assert.Equal(700, chargedB.UsableGoodsType);
+        }
+
+        [Fact]
         public void RetreatSendsTheUnitsOwnPlanBackToEditingAndAnImportedOneToTheReturnedList()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");
