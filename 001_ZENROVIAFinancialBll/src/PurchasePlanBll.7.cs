@@ -401,7 +401,7 @@ namespace ZENROVIA.Financial.Bll
                     && !pPurchasePlanModel.PurMet.ToString().Contains("cgfs006"))
                 {
                     //如果是在集采范围内的采购计划，保存相关信息到批量采购项目表(T_BATCH_PURCH_PROJECT)中
-                    var batchProtPlanRecBll = new BatchProtPlanRecBll();
+                    var batchProtPlanRecBll = new BatchProtPlanRecDal(pDataAccess);
                     var batchProtPlanRecModel = new BatchProtPlanRecModel();
                     batchProtPlanRecModel.Uuid = Guid.NewGuid().ToString("N");
                     batchProtPlanRecModel.PurchasePlanId = pPurchasePlanModel.PurchasePlanId;
@@ -418,11 +418,11 @@ namespace ZENROVIA.Financial.Bll
                     res = batchProtPlanRecBll.Insert(batchProtPlanRecModel);
 
                     //修改集采寄存器信息（更新集采计划 已用数量）
-                    var limitConditionResultBll = new LimitConditionResultBll();
+                    var limitConditionResultBll = new LimitConditionResultDal(pDataAccess);
                     // The counter row is looked up with _purchasePlanModel rather than the
                     // parameter. A missing row makes the next line throw, which rolls back the
                     // outer transaction.
-                    var limitConditionResultModel = limitConditionResultBll.SelectOneByDeptYearBatchPurItem(_purchasePlanModel.Orgsign, _purchasePlanModel.GpmsYear, _purchasePlanModel.PurItemCode, _purchasePlanModel.Version);
+                    var limitConditionResultModel = limitConditionResultBll.SelectOneByDeptYearPurItem(_purchasePlanModel.Orgsign, _purchasePlanModel.GpmsYear, _purchasePlanModel.PurItemCode, _purchasePlanModel.Version, "1");
                     // The used count grows by the plan's purchase amount on every qualifying
                     // audit, so auditing the same plan twice counts it twice.
                     limitConditionResultModel.UsedNumber = limitConditionResultModel.UsedNumber + batchProtPlanRecModel.PurchaseAmount;

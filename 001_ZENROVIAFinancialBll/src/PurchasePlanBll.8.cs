@@ -100,7 +100,7 @@ namespace ZENROVIA.Financial.Bll
                             // The record written here is what UpdateRecheckedInfo later looks up
                             // by plan id. It uses that record to give back the same quantity on a
                             // return.
-                            BatchProtPlanRecBll bprbll = new BatchProtPlanRecBll();
+                            BatchProtPlanRecDal bprbll = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
                             BatchProtPlanRecModel bprmodel = new BatchProtPlanRecModel();
                             bprmodel.Uuid = Guid.NewGuid().ToString("N");
                             bprmodel.PurchasePlanId = planModel.PurchasePlanId;
@@ -121,16 +121,16 @@ namespace ZENROVIA.Financial.Bll
                             mark = bprbll.Insert(bprmodel);
 
                             #region 属于批量采购的采购计划 变更 该预算归口下标准物料批量采购数量已占用值
-                            LimitConditionResultBll lcrbll = new LimitConditionResultBll();
+                            LimitConditionResultDal lcrbll = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
                             // The quota row is keyed by department, year, catalogue item and
                             // version, the same key used when the quota is given back on a return.
                             // The row is dereferenced without a null check, so one is expected to
                             // exist for every item in the batch catalogue.
-                            LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearBatchPurItem(
+                            LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearPurItem(
                                 list[i].Orgsign,
                                 list[i].GpmsYear,
                                 list[i].PurItemCode,
-                                list[i].Version);
+                                list[i].Version, "1");
                             // UsedNumber grows by the plan's purchase amount. For example, 40 used
                             // plus 15 gives 55.
                             lcrmodel.UsedNumber = lcrmodel.UsedNumber + bprmodel.PurchaseAmount;
@@ -402,19 +402,19 @@ namespace ZENROVIA.Financial.Bll
                                     plans.PurMet.IsNullOrDBNull() == false &&
                                     plans.PurMet.ToString().Contains("cgfs006"))
                             {
-                                BatchProtPlanRecBll bprbll = new BatchProtPlanRecBll();
+                                BatchProtPlanRecDal bprbll = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
                                 BatchProtPlanRecModel bprmodel = bprbll.SelectOneByPurchasePlanId(plans.PurchasePlanId);
                                 // Only plans that have a batch record written at audit time give
                                 // quantity back. Others leave the quota unchanged.
                                 if (bprmodel != null && bprmodel.Uuid != null)
                                 {
                                     #region 属于批量采购的采购计划 变更 该预算归口下标准物料批量采购数量已占用值
-                                    LimitConditionResultBll lcrbll = new LimitConditionResultBll();
-                                    LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearBatchPurItem(
+                                    LimitConditionResultDal lcrbll = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
+                                    LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearPurItem(
                                         plans.Orgsign,
                                         plans.GpmsYear,
                                         plans.PurItemCode,
-                                        plans.Version);
+                                        plans.Version, "1");
                                     // UsedNumber shrinks by the amount recorded at audit time, not
                                     // by the plan's current amount. For example, 55 used minus a
                                     // recorded 15 gives 40.
@@ -424,7 +424,7 @@ namespace ZENROVIA.Financial.Bll
                                     // The batch record is deleted after the quota update, so a
                                     // second return of the same plan finds no record and subtracts
                                     // nothing.
-                                    mark = bprbll.DeleteByPrimary(bprmodel.Uuid);
+                                    mark = bprbll.DeleteOneByPrimary(bprmodel.Uuid);
                                     #endregion
 
                                 }

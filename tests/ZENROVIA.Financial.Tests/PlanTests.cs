@@ -500,6 +500,33 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void GradeOneManagersPassingAuditOfABatchItemAgreementPlanRecordsItAndChargesTheQuota()
+        {
+            PurchaseUnitModel parent = NewUnit(null, "1");
+            PurchaseUnitModel unit = NewUnit(parent, "2");
+            // the level above's packages: the batch catalogue (mllx002) holding 便携式计算机, the ministry's quota row
+            var dir = new DirectoryTypeModel { DirCode = NewId(), DirTypeCode = "mllx002", DirName = "批量集中采购目录", Orgsign = "", IsAvailable = "1", Attachment = "", CreatData = DateTime.Now };
+            Assert.True(new DirectoryTypeBll().Insert(dir));
+            Assert.True(new ItmeDirBll().Insert(new ItmeDirModel { ItemDirCode = NewId(), DirCode = dir.DirCode, PurItemCode = "A02010105", Version = "1", Comm = "" }));
+            var quota = new LimitConditionResultModel { LcrId = NewId(), Type = "1", Orgsign = parent.Orgsign, Year = DateTime.Today.Year.ToString(), PurItemCode = "A02010105", ItemVersion = "1", PurItemName = "便携式计算机", TotalNumber = 10, UsedNumber = 4, ExecNumber = 0, Opertime = DateTime.Now };
+            Assert.True(new LimitConditionResultBll().Insert(quota));
+
+            PurchasePlanModel plan = NewPlan(unit);
+            plan.Orgsign = parent.Orgsign;
+            plan.PurItemCode = "A02010105";
+            plan.PurItemName = "便携式计算机";
+            plan.Version = "1";
+            plan.PurMet = "cgfs006";
+            plan.PurchaseAmount = 3;
+            string id = SavePlan(unit, OperEnum.Add, plan, false);
+            Assert.True(new PurchasePlanBll().PLAudit(true, "", new List<PurchasePlanModel> { PlanOf(id) },
+                new AuditInfoModel { IsPass = "1", TransactOperate = "2", AuditTime = DateTime.Now }, false));
+
+            Assert.Equal(3, new BatchProtPlanRecBll().SelectOneByPurchasePlanId(id).PurchaseAmount);
+            Assert.Equal(7, new LimitConditionResultBll().SelectOneByPrimary(quota.LcrId).UsedNumber);
+        }
+
+        [Fact]
         public void PlansToChangeAfterAFailedTenderAreListedWithTheDatesLeftEmpty()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");
