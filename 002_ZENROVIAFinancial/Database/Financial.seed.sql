@@ -75,8 +75,10 @@ INSERT INTO [MB_AREA] ([CODE], [NAME], [LEVEL]) VALUES ('820000', '澳门特别�
 
 -- The program's fixed code lists (BASE_ENUM_DATA by TYPE, read by SysFormat and the combo and
 -- radio helpers; no import job brings them in): yes/no, the states of plans and applications
--- (ZENROVIA.Comm.ProcurePlanStateEnum) and the approval application types
--- (ZENROVIA.Comm.SysEnum.ApplyTypeEnum, T_2_APPLY_MAIN.TYPE).
+-- (ZENROVIA.Comm.ProcurePlanStateEnum), the approval application types
+-- (ZENROVIA.Comm.SysEnum.ApplyTypeEnum, T_2_APPLY_MAIN.TYPE), a research plan's equipment 国内有无
+-- (ISHOME, IMPORT_PROJ_INFO.IS_HOME_PRES: 有 / 无 coded as YESNO) and the research units
+-- (STU_OR_REG, PURCHASE_UNIT.IS_STU_OR_RES as the research plan and grant screens compare it).
 INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES
   ('0', '否', 'YESNO', 1, 1),
   ('1', '是', 'YESNO', 1, 2),
@@ -101,7 +103,11 @@ INSERT INTO [BASE_ENUM_DATA] ([ID], [MC], [TYPE], [IS_VALID], [SEQ]) VALUES
   ('8', '复审', 'SPSQLX', 1, 7),
   ('9', '审批', 'SPSQLX', 1, 8),
   ('10', '部分进口', 'SPSQLX', 1, 9),
-  ('11', '部分进口（替换）', 'SPSQLX', 1, 10);
+  ('11', '部分进口（替换）', 'SPSQLX', 1, 10),
+  ('1', '有', 'ISHOME', 1, 1),
+  ('0', '无', 'ISHOME', 1, 2),
+  ('1', '中央高校', 'STU_OR_REG', 1, 1),
+  ('2', '科研院所', 'STU_OR_REG', 1, 2);
 
 -- The code lists the statistics read by code (信息统计: the sheets list the rows of a type and sum the
 -- executions under each; the report SQL names the codes), which the execution and plan editors offer

@@ -458,6 +458,9 @@ namespace ZENROVIA.Financial.Tests
             // The agency editor's state and type, the department catalogue's type, the department
             // configuration's type and the consignee's area.
             Assert.Equal(new[] { "9", "1", "0" }, new BaseEnumDataBll().SelectByBaseEunmDataType("BASE_DATA_STATE").Select(n => n.Id));
+            // A research plan's 国内有无 and a unit's 是否中央高校或科研院所, by the codes their readers compare.
+            Assert.Equal(new[] { "1", "0" }, new BaseEnumDataBll().SelectByBaseEunmDataType("ISHOME").Select(n => n.Id));
+            Assert.Equal(new[] { "1", "2" }, new BaseEnumDataBll().SelectByBaseEunmDataType("STU_OR_REG").Select(n => n.Id));
             var baseDataBll = new BaseDataBll();
             Assert.Contains(baseDataBll.SelectByBaseDataTypeId("016"), n => n.BaseDataId == "dljglx003");
             Assert.Contains(baseDataBll.SelectByBaseDataTypeId("027"), n => n.BaseDataId == "mllx003");
