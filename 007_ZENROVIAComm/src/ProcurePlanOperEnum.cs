@@ -28,11 +28,12 @@ namespace ZENROVIA.Comm
         /// <summary>退回列表的重新编辑、重新审核：回到传入的列表状态。BudgetReReported 与 BudgetReReport 含义相同，取同一值</summary>
         BudgetReReport = 11,
         BudgetReReported = BudgetReReport,
-        /// <summary>退回。Sendback、Back、HandleRetreatBackAudit 与 Reject 含义相同，取同一值</summary>
+        /// <summary>退回。Sendback、Back 与 Reject 含义相同，取同一值</summary>
         Reject = 8,
         Sendback = Reject,
         Back = Reject,
-        HandleRetreatBackAudit = Reject,
+        /// <summary>退回审核（审核列表的采购申请回到本单位待审核）</summary>
+        HandleRetreatBackAudit = 12,
         /// <summary>退回编辑（自己的预算调剂重新编辑）。Goback 与 HandleRetreatBackEdit 含义相同，取同一值</summary>
         HandleRetreatBackEdit = 9,
         Goback = HandleRetreatBackEdit

@@ -62,6 +62,7 @@ namespace ZENROVIA.Comm
                     PurPlanState = pIsGradeOne ? ProcurePlanStateEnum.Approved : ProcurePlanStateEnum.Check;
                     break;
                 case ProcurePlanOperEnum.Report:
+                case ProcurePlanOperEnum.HandleRetreatBackAudit:
                     PurPlanState = ProcurePlanStateEnum.Check;
                     break;
                 case ProcurePlanOperEnum.Import:

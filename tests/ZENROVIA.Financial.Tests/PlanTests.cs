@@ -412,7 +412,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
-        public void RetreatSendsTheUnitsOwnPlanBackToEditingAndAnImportedOneToTheReturnedList()
+        public void RetreatSendsTheUnitsOwnPlanBackToEditingAndAnImportedOneBackToItsAuditAtThisUnit()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");
             BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
@@ -427,7 +427,8 @@ namespace ZENROVIA.Financial.Tests
             // 退回 on the wait-reported list (CtrlPlanWaitReported)
             Assert.True(bll.RetreatPurPlan(Rows(unit, ProcurePlanStateEnum.Passed, own, imported), unit.PurUnitId, true));
             Assert.Equal(((int)PlanStateEnum.草稿).ToString(), PlanOf(own).PurPlanState);
-            Assert.Equal(((int)ProcurePlanStateEnum.Back).ToString(), PlanOf(imported).PurPlanState);
+            Assert.Equal(((int)ProcurePlanStateEnum.Check).ToString(), PlanOf(imported).PurPlanState);
+            Assert.Equal(unit.PurUnitId, PlanOf(imported).CurAccUnitId);
         }
 
         [Fact]
