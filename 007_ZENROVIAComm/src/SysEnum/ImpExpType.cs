@@ -13,11 +13,10 @@ namespace ZENROVIA.Comm
         /// </remarks>
         public enum ImpExpType
         {
-            /// <summary>采购申请数据。PurchaseApproval、PurPlanApply、PurPlanApplyExport 与 T2ApplyMain 含义相同，取同一值</summary>
+            /// <summary>采购申请数据。PurchaseApproval、PurPlanApplyExport 与 T2ApplyMain 含义相同，取同一值</summary>
             [Description("采购申请数据")]
             T2ApplyMain = 1,
             PurchaseApproval = T2ApplyMain,
-            PurPlanApply = T2ApplyMain,
             PurPlanApplyExport = T2ApplyMain,
             /// <summary>采购申请数据（辅助）。PurPlanApplyForAuxiliary 与 PurPlanApplyOfStu 含义相同，取同一值</summary>
             [Description("采购申请数据（辅助）")]
@@ -26,9 +25,10 @@ namespace ZENROVIA.Comm
             /// <summary>已批复采购申请</summary>
             [Description("已批复采购申请")]
             ApprovedPurchasePlan = 3,
-            /// <summary>已批复采购申请（辅助）</summary>
+            /// <summary>已批复采购申请（辅助）。PurPlanApply 与 ApprovedPurchasePlanOfStu 含义相同，取同一值</summary>
             [Description("已批复采购申请（辅助）")]
             ApprovedPurchasePlanOfStu = 4,
+            PurPlanApply = ApprovedPurchasePlanOfStu,
             /// <summary>已批复汇总采购申请。ApprovedGatPurPlanXML 与 ApprovedGatPurPlan 含义相同，取同一值</summary>
             [Description("已批复汇总采购申请")]
             ApprovedGatPurPlan = 5,

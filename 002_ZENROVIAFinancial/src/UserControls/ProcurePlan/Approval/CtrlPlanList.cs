@@ -1178,8 +1178,6 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 // Report and Reported lists import application files, the others import approved
                 // plans; _isStuOrReg picks the auxiliary or plain variant of each.
                 t2ApplyMainImp.ImpExpTypeEnum = ((ListType == TListType.Report) || (ListType == TListType.Reported)) ? (_isStuOrReg ? ImpExpType.PurPlanApplyForAuxiliary : ImpExpType.PurPlanApplyExport) : (_isStuOrReg ? ImpExpType.PurPlanApply : ImpExpType.ApprovedPurchasePlan);
-                // The ApprovedPurchasePlanOfStu check cannot match the type set above, so this
-                // branch runs for ApprovedPurchasePlan only.
                 if (t2ApplyMainImp.ImpExpTypeEnum == ImpExpType.ApprovedPurchasePlan || t2ApplyMainImp.ImpExpTypeEnum == ImpExpType.ApprovedPurchasePlanOfStu)
                 {
                     if (t2ApplyMainImp.ImpExpTypeEnum == ImpExpType.ApprovedPurchasePlan)
