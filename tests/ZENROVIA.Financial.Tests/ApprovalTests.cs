@@ -244,6 +244,11 @@ namespace ZENROVIA.Financial.Tests
             // the supervising unit's 批复 (the reported list's approval) and its approved list's export
             Assert.True(bll.UpdateApplyState(ids, ProcurePlanStateEnum.Edited, ProcurePlanOperEnum.Import, unit.PurUnitId, true, true, DateTime.Now, null, false));
             string approved = Export(Rows(apply.Id), parent, unit.PurUnitId, ImpExpType.ApprovedPurchasePlan);
+            // a research application, approved and exported as the supervisor's research 已批复 list exports it
+            T2ApplyMainModel research = SaveApplication(unit, NewPlan(unit), ApplyTypeEnum.modify);
+            var researchIds = new List<string> { research.Id };
+            Assert.True(bll.UpdateApplyState(researchIds, ProcurePlanStateEnum.Edited, ProcurePlanOperEnum.Import, unit.PurUnitId, true, true, DateTime.Now, null, false));
+            string approvedOfStu = Export(Rows(research.Id), parent, unit.PurUnitId, ImpExpType.ApprovedPurchasePlanOfStu);
             try
             {
                 // back at the unit, whose own copy is still the reported one
@@ -262,6 +267,13 @@ namespace ZENROVIA.Financial.Tests
                 Assert.NotNull(imported.ImportDate);
                 Assert.Equal(imported.ImportDate.Value, (DateTime)row["IMPORT_DATE"]);
 
+                // the unit's research 已批复 import takes it with the type that list gives its file
+                Assert.True(bll.UpdateApplyState(researchIds, ProcurePlanStateEnum.Audit, ProcurePlanOperEnum.DeclareProcurePlans, parent.PurUnitId, false, true, DateTime.Now, null, false));
+                imp = new T2ApplyMainImp(unit) { ImpExpTypeEnum = ImpExpType.PurPlanApply };
+                Assert.True(imp.Import(approvedOfStu, out _), imp.ErrorMsg);
+                Assert.Equal(((int)ProcurePlanStateEnum.Import).ToString(), StateOf(research.Id));
+                Assert.NotNull(bll.SelectOneByPrimary(research.Id).ImportDate);
+
                 // a package addressed to another unit is refused
                 imp = new T2ApplyMainImp(parent) { ImpExpTypeEnum = ImpExpType.ApprovedPurchasePlan };
                 Assert.False(imp.Import(approved, out _));
@@ -271,6 +283,7 @@ namespace ZENROVIA.Financial.Tests
             {
                 File.Delete(reported);
                 File.Delete(approved);
+                File.Delete(approvedOfStu);
             }
         }
     }
