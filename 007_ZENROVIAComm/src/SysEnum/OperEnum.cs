@@ -85,7 +85,8 @@ namespace ZENROVIA.Comm
             /// <summary>重新分包</summary>
             Edit_Repack = 20,
             ZJXZ_ADD = 21,
-            ZJXZ001 = 22,
+            /// <summary>选中的预算（项目概算剩余核销界面），同 Add</summary>
+            ZJXZ001 = Add,
             /// <summary>查看（采购申请综合查询的查看），同 View</summary>
             FUZHI_VIEW = View,
             /// <summary>本级审核</summary>
