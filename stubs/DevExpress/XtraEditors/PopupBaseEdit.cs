@@ -58,6 +58,8 @@ namespace DevExpress.XtraEditors
             if (form == null || content == null) return;
             popup = content;
             if (content.Parent != form) form.Controls.Add(content);
+            // Adding it may close the editor (a grid's, as the form's binding context is made).
+            if (IsDisposed) return;
             content.Location = PopupLocation(form, content.Size);
             content.Visible = true;
             content.BringToFront();

@@ -193,6 +193,22 @@ namespace DevExpress.XtraGrid
             Invalidate();
         }
 
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            // Mono's grid moves its current cell to the first cell when its binding context
+            // changes (the form makes one as an open editor first adds its drop-down to it); the
+            // view's focused cell, and the editor open on it, stay.
+            if (view == null || !view.IsEditing)
+            {
+                base.OnBindingContextChanged(e);
+                return;
+            }
+            syncing = true;
+            try { base.OnBindingContextChanged(e); }
+            finally { syncing = false; }
+            SyncCurrentCell();
+        }
+
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             base.OnColumnWidthChanged(e);
