@@ -53,7 +53,7 @@ namespace ZENROVIA.Comm
             审核 = Audit,
             Check = Audit,
             check = Audit,
-            /// <summary>复制。复制 与 Copy 含义相同，取同一值</summary>
+            /// <summary>复制。复制、Replace 与 Copy 含义相同，取同一值</summary>
             Copy = 6,
             复制 = Copy,
             /// <summary>选择。select、Choose、OtherTxt（预算指标的选择界面）与 Select 含义相同，取同一值</summary>
@@ -108,8 +108,8 @@ namespace ZENROVIA.Comm
             /// <summary>补录</summary>
             supplement = 36,
             ChooseAdjust = 37,
-            /// <summary>替换</summary>
-            Replace = 38,
+            /// <summary>替换：查看本次核销预算以 Copy 打开 FrmProjectBudgetSurplusReplaceQuery，其载入按 Replace 读本次核销的预算，同 Copy</summary>
+            Replace = Copy,
             残余计算 = 39,
             SubmitToSign = 40,
             /// <summary>选择预算（临时预算替换界面），同 Select</summary>
