@@ -137,7 +137,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>A package as the receiving side opens it: decrypted when encryption is on, unzipped, its XML read.</summary>
-        private static ImpExpContent<T> Unpack<T>(string file)
+        internal static ImpExpContent<T> Unpack<T>(string file)
         {
             string dir = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId());
             try

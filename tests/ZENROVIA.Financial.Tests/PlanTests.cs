@@ -7,7 +7,6 @@ using Xunit;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
 using ZENROVIA.Financial.Bll.ImpExp;
-using ZENROVIA.Financial.ImpExp;
 using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Financial.Model;
 using static ZENROVIA.Comm.SysEnum;
@@ -327,20 +326,15 @@ namespace ZENROVIA.Financial.Tests
             {
                 var exp = new ProjectBudgetPurPlanExp(new List<string> { verif.VerifUuid }, user, unit, unit.PurUnitId, "1") { ImpExpType = ImpExpType.ProjectBudgetPurPlan };
                 Assert.True(exp.Export(file), exp.ErrorMsg);
-                // the package, opened as the receiving side opens it, carries the picked budget's BUDGET_PURPLAN_PROJ_EXT row
-                if (SysConfig.IsEncryption) new CryptoTransform().Decrypt(file, file + ".plain"); else File.Copy(file, file + ".plain");
-                string xml = Directory.GetFiles(new Zip().ExtractZipFile(file + ".plain", file + ".dir"), "*.xml")[0];
-                var sent = (ImpExpContent<ProjectBudgetPurPlanData>)SerializerHelper.ReadDataFromFile(xml, typeof(ImpExpContent<ProjectBudgetPurPlanData>));
-                Assert.Equal(real.BudgetCode, Assert.Single(sent.Body.BudgetPurplanProjExtList).BudgetCode);
                 ProjectBudgetPurPlanData data;
                 var imp = new ProjectBudgetPurPlanImp(unit) { ImpExpTypeEnum = ImpExpType.ProjectBudgetPurPlan };
                 Assert.True(imp.Import(file, out data), imp.ErrorMsg);
+                // the package carries the picked budget's BUDGET_PURPLAN_PROJ_EXT row
+                Assert.Equal(real.BudgetCode, Assert.Single(InfoStatTests.Unpack<ProjectBudgetPurPlanData>(file).Body.BudgetPurplanProjExtList).BudgetCode);
             }
             finally
             {
                 File.Delete(file);
-                File.Delete(file + ".plain");
-                if (Directory.Exists(file + ".dir")) Directory.Delete(file + ".dir", true);
             }
             Assert.Equal(700, UsableGoods(real));
             Assert.Single(new ProjExtVerifInfoBll().SelectAll().Where(v => v.PurchasePlanId == id));
