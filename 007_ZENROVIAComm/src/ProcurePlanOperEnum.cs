@@ -9,9 +9,10 @@ namespace ZENROVIA.Comm
         EditingProcurePlans = 0,
         /// <summary>撤回审核</summary>
         RetrialForEdit = 1,
-        /// <summary>送审：编制的送审核，审核通过的转待上报。Submit 与 WaitApprovedForDeclare 含义相同，取同一值</summary>
+        /// <summary>送审：编制的送审核，审核通过的转待上报</summary>
         WaitApprovedForDeclare = 2,
-        Submit = WaitApprovedForDeclare,
+        /// <summary>提交（采购申请的采购计划退还所占预算）</summary>
+        Submit = 13,
         /// <summary>重置为审核通过</summary>
         ResetPass = 3,
         /// <summary>审批申请上报上级</summary>

@@ -118,6 +118,27 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ApplicationSentOnAndPassedAtTheUnitsAuditLeavesItsPlansBudgetCharged()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "2");
+            BudgetInfoModel budget = PlanTests.NewBudget(unit, "zjxz001", 200000);
+            PurchasePlanModel plan = PlanTests.NewPlan(unit);
+            plan.OrderType = "3";
+            plan.PurchaseTotalAmount = 10000;
+            PlanTests.SavePlan(unit, OperEnum.Add, plan, false, PlanTests.Use(budget, OperEnum.Add.ToString(), 10000));
+            T2ApplyMainModel apply = SaveApplication(unit, plan, ApplyTypeEnum.modify);
+            var bll = new T2ApplyMainBll();
+            var ids = new List<string> { apply.Id };
+
+            // 待上报, then 审核 passed, as CtrlPlanList gives them
+            Assert.True(bll.UpdateApplyState(ids, ProcurePlanStateEnum.Addnew, ProcurePlanOperEnum.WaitApprovedForDeclare, unit.PurUnitId, false, false, DateTime.Now, null, false));
+            var audit = new AuditInfoModel { AuditInfoId = NewId(), AuditOpinion = "同意", IsPass = "1", PurchasePlanId = apply.Id, PurPlanType = "1", TransactOperate = "2", AuditTime = DateTime.Now };
+            Assert.True(bll.UpdateApplyState(ids, ProcurePlanStateEnum.Edited, ProcurePlanOperEnum.WaitApprovedForDeclare, unit.PurUnitId, false, false, DateTime.Now, new List<AuditInfoModel> { audit }, false));
+
+            Assert.Equal(190000, new BudgetInfoBll().SelectOneByPrimary(budget.BudgetCode).UsableAmount);
+        }
+
+        [Fact]
         public void ReportedApplicationPackageImportedAtTheSupervisingUnitIsListedForItsAudit()
         {
             PurchaseUnitModel parent = NewUnit(null, "1");

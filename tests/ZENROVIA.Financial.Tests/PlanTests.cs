@@ -50,7 +50,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         /// <summary>A unit's own budget (IS_IMPORT 0) as the budget screens save it.</summary>
-        private static BudgetInfoModel NewBudget(PurchaseUnitModel unit, string fundType, double goods)
+        internal static BudgetInfoModel NewBudget(PurchaseUnitModel unit, string fundType, double goods)
         {
             var budget = new BudgetInfoModel
             {
@@ -84,7 +84,7 @@ namespace ZENROVIA.Financial.Tests
             return budget;
         }
 
-        private static BudgetPurplanModel Use(BudgetInfoModel budget, string relationCode, double goods)
+        internal static BudgetPurplanModel Use(BudgetInfoModel budget, string relationCode, double goods)
         {
             return new BudgetPurplanModel { RelationCode = relationCode, BudgetCode = budget.BudgetCode, FundType = budget.FundType, MakeGoodsType = goods, MakeAmount = goods };
         }
@@ -93,7 +93,7 @@ namespace ZENROVIA.Financial.Tests
         /// A centralized plan saved as the editor saves it (CtrlCentralizedPurchasing: the plan's
         /// base data and its budget rows, then SavePurPlanAllData).
         /// </summary>
-        private static string SavePlan(PurchaseUnitModel unit, OperEnum oper, PurchasePlanModel plan, bool allowOverBudget, params BudgetPurplanModel[] budgets)
+        internal static string SavePlan(PurchaseUnitModel unit, OperEnum oper, PurchasePlanModel plan, bool allowOverBudget, params BudgetPurplanModel[] budgets)
         {
             var bll = new PurchasePlanBll();
             bll.PurchasePlan = plan;
@@ -103,7 +103,7 @@ namespace ZENROVIA.Financial.Tests
             return bll.PurchasePlan.PurchasePlanId;
         }
 
-        private static PurchasePlanModel NewPlan(PurchaseUnitModel unit)
+        internal static PurchasePlanModel NewPlan(PurchaseUnitModel unit)
         {
             return new PurchasePlanModel
             {
