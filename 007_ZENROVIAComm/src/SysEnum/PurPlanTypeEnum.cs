@@ -36,7 +36,7 @@ namespace ZENROVIA.Comm
             预算库计划 = Normal,
             /// <summary>批量采购计划</summary>
             Batch = 2,
-            /// <summary>追加（增减）采购计划（PUR_PLAN_TYPE “3”）。Add、追加采购、AddiMinus、临时补报、AddSubPurPlan、ADD_SUB、追加采购计划、采购增补计划、Subtraction、AddWithState、RepAddSub 与 Addition 含义相同，取同一值</summary>
+            /// <summary>追加（增减）采购计划（PUR_PLAN_TYPE “3”）。Add、追加采购、AddiMinus、临时补报、AddSubPurPlan、ADD_SUB、追加采购计划、采购增补计划、Subtraction、AddWithState、RepAddSub、UpdatedPurchase、ZengJian 与 Addition 含义相同，取同一值</summary>
             Addition = 3,
             Add = Addition,
             追加采购 = Addition,
@@ -49,6 +49,8 @@ namespace ZENROVIA.Comm
             Subtraction = Addition,
             AddWithState = Addition,
             RepAddSub = Addition,
+            UpdatedPurchase = Addition,
+            ZengJian = Addition,
             /// <summary>编辑界面按追加（增补）采购申请打开（带原采购申请）</summary>
             PreAudit = Addition,
             ProjectPur = Addition,
@@ -67,13 +69,11 @@ namespace ZENROVIA.Comm
             BatchCentralized = 13,
             TempPlan = 15,
             Replace = 17,
-            UpdatedPurchase = 18,
             ProxyBuy = 19,
             PurPlan = 21,
             IsNew = 25,
             BacthCentralization = 26,
             Purchase = 28,
-            ZengJian = 29,
             申报购买 = 31,
             申报补助 = 32,
             申报捐赠 = 33,
