@@ -13,8 +13,8 @@ namespace ZENROVIA.Comm
             Define = 1,
             /// <summary>重新招标</summary>
             Rebidding = 2,
-            /// <summary>框架协议</summary>
-            frame = 3,
+            /// <summary>框架协议。frame 与 Define 含义相同，取同一值：采购申请编辑界面保存的 APPLY_TYPE '1'（ApplyTypeEnum.计划）</summary>
+            frame = Define,
             备份 = 4,
             /// <summary>计划外采购</summary>
             UnPlanPur = 5,
