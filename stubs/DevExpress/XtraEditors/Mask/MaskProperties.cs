@@ -62,11 +62,11 @@ namespace DevExpress.XtraEditors.Mask
             }
         }
 
-        /// <summary>The value of a numeric entry: a decimal, or null when the box is empty.</summary>
+        /// <summary>The value of a numeric entry: a decimal (0 when the box is emptied), or null for text that is no number.</summary>
         internal object ParseNumber(string text)
         {
             decimal d;
-            if (text == "-" || text == ".") return 0m;
+            if (text.Length == 0 || text == "-" || text == ".") return 0m;
             if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) return d;
             return null;
         }
