@@ -30,14 +30,14 @@ namespace ZENROVIA.Comm
             PARTIMPORT = 10,
             /// <summary>部分进口（替换）</summary>
             PARTIMPORTREPLACE = 11,
-            /// <summary>常规申请。常规申请、计划 与 Apply 含义相同，取同一值：采购申请的 APPLY_TYPE '1'（计划），超限额采购申请的 ORDER_TYPE 1</summary>
+            /// <summary>常规申请。常规申请、计划、Auto 与 Apply 含义相同，取同一值：采购申请的 APPLY_TYPE '1'（按品目编辑界面的计划、按项目编辑界面的 Auto），超限额采购申请的 ORDER_TYPE 1</summary>
             Apply = 1,
             常规申请 = Apply,
             计划 = Apply,
             /// <summary>变更申请</summary>
             变更申请 = 21,
-            /// <summary>自动生成</summary>
-            Auto = 22,
+            /// <summary>自动生成：与 Apply 含义相同，取同一值</summary>
+            Auto = Apply,
             /// <summary>公开采购：编辑界面的 0（直接待上报；需进口报关时加 3）。分散采购编辑界面的 ZMJZ 与 PublicPurchase 含义相同，取同一值</summary>
             PublicPurchase = 0,
             ZMJZ = PublicPurchase,
