@@ -66,7 +66,7 @@ namespace DevExpress.XtraEditors.Mask
         internal object ParseNumber(string text)
         {
             decimal d;
-            if (text.Length == 0 || text == "-" || text == ".") return 0m;
+            if (string.IsNullOrEmpty(text) || text == "-" || text == ".") return 0m;
             if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) return d;
             return null;
         }
