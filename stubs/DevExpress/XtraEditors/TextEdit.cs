@@ -33,8 +33,8 @@ namespace DevExpress.XtraEditors
             box = new TextBoxMaskBox(this);
             box.BorderStyle = BorderStyle.FixedSingle;
             box.TextChanged += OnBoxTextChanged;
-            // The box takes the focus at Enter (under Mono it is not yet Focused there): the edit text comes now,
-            // before a click places the caret or Tab selects all.
+            // The box takes the focus at Enter (under Mono it is not yet Focused there): the edit
+            // text comes now, before a click places the caret or Tab selects all.
             box.Enter += (s, e) => SetBoxText(TextTypable ? Properties.GetEditText(EditValue) : Properties.GetDisplayText(EditValue));
             box.Leave += (s, e) => BeginShowText();
             SetInner(box);
