@@ -16,6 +16,7 @@ namespace ZENROVIA.Financial.Bll
 	public class AssignBudgetMainRecBll
     {
         private ZENROVIA.Financial.Access.AssignBudgetMainRecDal _assignBudgetMainRecDal;
+        private List<string> _filesToDelete = new List<string>();
 
         public DataTable SelectAssignBudgetMainRecView(AssignBudgetMainRecModel model, DateTime? ds, DateTime? de, PurchaseUnitModel unit, bool isManager, string state)
         {
@@ -101,6 +102,7 @@ namespace ZENROVIA.Financial.Bll
             {
                 _assignBudgetMainRecDal.DataAccess.Open();
                 trans = _assignBudgetMainRecDal.DataAccess.BeginTransaction();
+                _filesToDelete.Clear();
                 Import(data);
                 trans.Commit();
             }
@@ -121,6 +123,12 @@ namespace ZENROVIA.Financial.Bll
                     _assignBudgetMainRecDal.DataAccess.Close();
                 }
             }
+            foreach (string fullFile in _filesToDelete)
+            {
+                FileInfo info = new FileInfo(fullFile);
+                if (info.Exists) info.Delete();
+            }
+            _filesToDelete.Clear();
         }
 
         /// <summary>
@@ -179,13 +187,12 @@ namespace ZENROVIA.Financial.Bll
                             // attachment root, so a stored path cannot point the delete elsewhere.
                             if (IsUnderFolder(attachRoot, fullFile))
                             {
-                                FileInfo info = new FileInfo(fullFile);
-                                if (info.Exists) info.Delete();
+                                _filesToDelete.Add(fullFile);
                             }
                         }
                     }
-                    // Rows are deleted after their files, because the loop above reads these rows
-                    // to find the files.
+                    // Rows are deleted after their files are listed, because the loop above reads
+                    // these rows to find the files.
                     t2AttachFilesDal.DeleteByApplyInfoId(item.AssignRecId);
                     // Upsert by primary key: update if the record exists, otherwise insert.
                     if (assignBudgetMainRecDal.SelectOneByPrimary(item.AssignRecId) != null)
