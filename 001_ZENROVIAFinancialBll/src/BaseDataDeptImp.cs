@@ -29,14 +29,13 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         protected override bool ImportOuter(Header header, BaseData pData, string pUnzipDir)
         {
-            // The result is never set to true, so this import always reports false, even after the
-            // department data has been written.
+            // The result is true once the department data has been written.
             bool result = false;
 
            
             BasicDataUpdatesBll bBll = new BasicDataUpdatesBll();
             // Department data is imported under the current unit's Orgsign.
-            bBll.ImportDeptBaseData(pData, CurrUnit.Orgsign);
+            result = bBll.ImportDeptBaseData(pData, CurrUnit.Orgsign);
             return result;
         }
         #endregion
