@@ -1019,7 +1019,7 @@ namespace ZENROVIA.Financial.Bll
                             //查询是否有记录,没有Insert有Update
                             if ((tTempItemElementModel = tItemElementDal.SelectOneByPrimary(tElementModel.ItemElementCode)) != null)
                             {
-                                tItemElementDal.Update(tTempItemElementModel);
+                                tItemElementDal.Update(tElementModel);
                             }
                             else
                             {
@@ -1038,7 +1038,7 @@ namespace ZENROVIA.Financial.Bll
                             //查询是否有记录,没有Insert有Update
                             if ((tTempItemElementParameterModel = tItemElementParameterDal.SelectOneByPrimary(tParameterModel.ParameterCode)) != null)
                             {
-                                tItemElementParameterDal.Update(tTempItemElementParameterModel);
+                                tItemElementParameterDal.Update(tParameterModel);
                             }
                             else
                                 tItemElementParameterDal.Insert(tParameterModel);
