@@ -216,7 +216,7 @@ namespace ZENROVIA.Financial.Bll
                                 }
                                 // Funds of type ZJXZ004 or ZJXZ005 do not draw on the budget's
                                 // usable amounts.
-                                if (item.FundType != null && !BaseDataBll.IsZJXZ004(item.FundType) && !BaseDataBll.IsZJXZ005(item.FundType))
+                                if (item.FundType != null && item.BudgetCode != null && !BaseDataBll.IsZJXZ004(item.FundType) && !BaseDataBll.IsZJXZ005(item.FundType))
                                 {
                                     budgetInfoModel = budgetInfoDal.SelectOneByPrimary(item.BudgetCode);
                                     // Deletions were already refunded above and must not be
