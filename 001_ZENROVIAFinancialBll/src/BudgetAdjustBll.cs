@@ -537,7 +537,13 @@ namespace ZENROVIA.Financial.Bll
         public bool DeleteByList(List<DataRow> delList)
         {
             bool result = true;
-
+            // All rows are deleted in one transaction: a failed row undoes the others.
+            BudgetInfoDal infoDal = new BudgetInfoDal(_budgetAdjustDal.DataAccess);
+            IDbTransaction trans = null;
+            try
+            {
+            _budgetAdjustDal.DataAccess.Open();
+            trans = _budgetAdjustDal.DataAccess.BeginTransaction();
             foreach (DataRow row in delList)
             {
                 //如果为调出的话，将说有的预算调剂申请全部删除，并将改地方预算置为可用,(*******目前直接删除)
@@ -546,13 +552,13 @@ namespace ZENROVIA.Financial.Bll
                     string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
                     string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
 
-                    result = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
+                    bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
 
-                    if (result)
+                    if (rowResult)
                     {
-                        BudgetInfoBll infoBll = new BudgetInfoBll();
-                        result = infoBll.DeleteByPrimary(BudgetCode);
+                        rowResult = infoDal.DeleteOneByPrimary(BudgetCode);
                     }
+                    result = result && rowResult;
                 }
                 //如果是调入，删除预算调剂申请，并将对应预算置为可用
                 else if (row["BUDGET_ADJUST_TYPE"].ToString().Trim().Equals("1"))
@@ -560,15 +566,39 @@ namespace ZENROVIA.Financial.Bll
                     string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
                     string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
 
-                    result = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
-                    if (result)
+                    bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
+                    if (rowResult)
                     {
-                        BudgetInfoBll infoBll = new BudgetInfoBll();
-                        BudgetInfoModel infoModel =  infoBll.SelectOneByPrimary(BudgetCode);
+                        BudgetInfoModel infoModel =  infoDal.SelectOneByPrimary(BudgetCode);
                         infoModel.IsAvailable = "1";
-                        result = infoBll.Update(infoModel);
+                        rowResult = infoDal.Update(infoModel);
                     }
+                    result = result && rowResult;
 
+                }
+            }
+                if (result)
+                {
+                    trans.Commit();
+                }
+                else
+                {
+                    trans.Rollback();
+                }
+            }
+            catch
+            {
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
+                throw;
+            }
+            finally
+            {
+                if (!_budgetAdjustDal.DataAccess.IsClosed)
+                {
+                    _budgetAdjustDal.DataAccess.Close();
                 }
             }
 
