@@ -187,9 +187,12 @@ namespace ZENROVIA.Financial.Bll
                         // budget total is the starting point. Example: total 1000, usable null,
                         // MakeAmount 200 gives usable 1200.
                         double UseAmount = budgetInfoModel.UsableAmount == null ? budgetInfoModel.BudgetTotalAmount : budgetInfoModel.UsableAmount.Value;
-                        // Only the overall usable amount is restored here; the goods, project and
-                        // service usable amounts are left unchanged.
+                        // The overall usable amount and the goods, project and service usable
+                        // amounts are all restored here.
                         budgetInfoModel.UsableAmount = UseAmount + (budgetPurModel.MakeAmount == null ? 0 : budgetPurModel.MakeAmount.Value);
+                        budgetInfoModel.UsableGoodsType = (budgetInfoModel.UsableGoodsType ?? budgetInfoModel.GoodsType ?? 0) + (budgetPurModel.MakeGoodsType ?? 0);
+                        budgetInfoModel.UsableProjectType = (budgetInfoModel.UsableProjectType ?? budgetInfoModel.ProjectType ?? 0) + (budgetPurModel.MakeProjectType ?? 0);
+                        budgetInfoModel.UsableServiceType = (budgetInfoModel.UsableServiceType ?? budgetInfoModel.ServiceType ?? 0) + (budgetPurModel.MakeServiceType ?? 0);
                         budgetInfoDal.Update(budgetInfoModel);
                     }
                     //删除采购预算信息
