@@ -83,6 +83,11 @@ namespace ZENROVIA.Financial.Bll
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
         }
 
+        protected override void OnClearComplete()
+        {
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
         /// <summary>
         /// Binding consumers are expected to check SupportsSorting and SupportsSearching, both
         /// false, before calling these members, which all throw NotSupportedException.
