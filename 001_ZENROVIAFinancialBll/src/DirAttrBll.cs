@@ -96,11 +96,18 @@ namespace ZENROVIA.Financial.Bll
             try
             {
                 _dirAttrDal.DataAccess.Open();
-                // This calls the method with the same signature, not the data layer.
-                tDirAttrModelList = SelectAllByDirs(pDirectoryTypeModelList);
+                // The data layer is asked for each directory's attributes.
+                tDirAttrModelList = new List<DirAttrModel>();
+                foreach (DirectoryTypeModel tDir in pDirectoryTypeModelList)
+                {
+                    List<DirAttrModel> tAttrs = _dirAttrDal.SelectAllByDirTypeAndVersion(tDir.DirCode);
+                    if (tAttrs != null) tDirAttrModelList.AddRange(tAttrs);
+                }
             }
             catch
-            { }
+            {
+                tDirAttrModelList = null;
+            }
             finally
             {
                 _dirAttrDal.DataAccess.Close();
