@@ -384,8 +384,12 @@ namespace ZENROVIA.Financial.Bll
                         model.CompilePersonName = gatPurPlanModel.CompilePersonName;
                         model.MinOrgCode = gatPurPlanModel.MinOrgCode;
 
-                        _gatPurPlanDal.Insert(model);
-                        _gatPurPlanDal.InsertCollectPlanRelation(model, codes);
+                        result = _gatPurPlanDal.Insert(model) && _gatPurPlanDal.InsertCollectPlanRelation(model, codes);
+                        if (!result)
+                        {
+                            sTrans.Rollback();
+                            return result;
+                        }
                     }
                     sTrans.Commit();
                     result = true;
@@ -711,10 +715,18 @@ namespace ZENROVIA.Financial.Bll
                         }
 
                         result = _gatPurPlanDal.Insert(model);
-                        result = _gatPurPlanDal.InsertCollectPlanRelation(model, purPlanIds);
-                        if (_gatPurPlanDal.GetConfigCount(model, purPlanIds))
+                        if (result)
+                        {
+                            result = _gatPurPlanDal.InsertCollectPlanRelation(model, purPlanIds);
+                        }
+                        if (result && _gatPurPlanDal.GetConfigCount(model, purPlanIds))
                         {
                             result = _gatPurPlanDal.InsertCollectPlanConfig(model, purPlanIds);
+                        }
+                        if (!result)
+                        {
+                            sTrans.Rollback();
+                            return result;
                         }
                     }
                     sTrans.Commit();
@@ -723,6 +735,7 @@ namespace ZENROVIA.Financial.Bll
             catch (Exception)
             {
                 sTrans.Rollback();
+                result = false;
             }
             finally
             {
