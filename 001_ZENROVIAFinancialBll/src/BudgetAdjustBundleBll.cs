@@ -159,6 +159,7 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isSuccess = true;
             SingleTransaction trans = new SingleTransaction(_budgetAdjustBundleDal.DataAccess);
+            List<FileInfo> lstDeletedFiles = new List<FileInfo>();
             try
             {
                 _budgetAdjustBundleDal.DataAccess.Open();
@@ -176,9 +177,8 @@ namespace ZENROVIA.Financial.Bll
                     {
                         string filePath = Path.Combine(t2attachMolde.AppInfoCode, t2attachMolde.FilePath).Replace(@"/", "/");
                         FileInfo filenInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
-                        if (filenInfo.Exists) filenInfo.Delete();
-                        // The attachment file is deleted from disk at once and is not restored if
-                        // the batch later rolls back.
+                        // The attachment file is deleted from disk only after the commit succeeds.
+                        lstDeletedFiles.Add(filenInfo);
                         t2AttachDal.DeleteByApplyInfoId(t2attachMolde.Id);
                     }
                     _budgetAdjustBundleDal.DeleteOneByPrimary(model.BudgetAdjustBundleId);
@@ -201,6 +201,11 @@ namespace ZENROVIA.Financial.Bll
             finally
             {
                 _budgetAdjustBundleDal.DataAccess.Close();
+            }
+            foreach (FileInfo fiDeleted in lstDeletedFiles)
+            {
+                fiDeleted.Refresh();
+                if (fiDeleted.Exists) fiDeleted.Delete();
             }
             return isSuccess;
         }

@@ -237,6 +237,7 @@ namespace ZENROVIA.Financial.Bll
             Dictionary<T2AttachFilesModel, DataRowState> dicT2AttachFiles)
         {
             IDbTransaction trans = null;
+            List<FileInfo> lstDeletedFiles = new List<FileInfo>();
             try
             {
                 dalContractinfo.DataAccess.Open();
@@ -432,17 +433,15 @@ namespace ZENROVIA.Financial.Bll
                                     File.Copy(SysConfig.GetTempDirPath() + sFinalPath, SysConfig.GetPurPlanSALT() + sFinalPath);
                                     break;
                                 case DataRowState.Deleted:
-                                    // The row is deleted by Id. The stored file is then removed
-                                    // from the destination directory, and that deletion is not
-                                    // undone by a later rollback.
+                                    // The row is deleted by Id. The stored file is removed from
+                                    // the destination directory only after the commit succeeds.
                                     if (!dalT2AttachFiles.DeleteOneByPrimary(iter.Key.Id))
                                     {
                                         trans.Rollback();
                                         return false;
                                     }
 
-                                    if (fiSource.Exists)
-                                        fiSource.Delete();
+                                    lstDeletedFiles.Add(fiSource);
                                     break;
                                 // States other than Added and Deleted, Modified included, change
                                 // neither the attachment row nor the file.
@@ -474,6 +473,12 @@ namespace ZENROVIA.Financial.Bll
                 {
                     dalContractinfo.DataAccess.Close();
                 }
+            }
+            foreach (FileInfo fiDeleted in lstDeletedFiles)
+            {
+                fiDeleted.Refresh();
+                if (fiDeleted.Exists)
+                    fiDeleted.Delete();
             }
             return true;
         }
