@@ -173,9 +173,10 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public static string SelectTemplateByApplyID(string pPurMet)
         {
-            // Throws a NullReferenceException when no valid template of that type exists, since
+            // Returns an empty string when no valid template of that type exists, since
             // SelectValidByTemplateType then returns null.
-            return new PurPlanConfigTemplateBll().SelectValidByTemplateType(pPurMet).TemplatCode;
+            PurPlanConfigTemplateModel templateModel = new PurPlanConfigTemplateBll().SelectValidByTemplateType(pPurMet);
+            return templateModel == null ? string.Empty : templateModel.TemplatCode;
         }
 
         /// <summary>
