@@ -511,7 +511,7 @@ namespace ZENROVIA.Financial.Bll
                                         var deleteList = attachList.FindAll(x => x.Path == temp.Path);
                                         if (deleteList != null && deleteList.Count > 1)
                                         {
-                                            if ((deleteList.Find(x => x.FileName == temp.FileName) != null || deleteList[0].FileState != AttachFileState.DELETE))
+                                            if (deleteList.Find(x => x.FileName == temp.FileName && x.FileState != AttachFileState.DELETE) != null)
                                             {
                                                 fileInfoList.Remove(fileInfo);
                                             }
@@ -525,10 +525,14 @@ namespace ZENROVIA.Financial.Bll
                                         }
                                     }
                                 }
+                                if (_ctrlPurItemConfigInfoModel != null && BaseDataBll.IsPZFL003(_ctrlPurItemConfigInfoModel.ConfigType) && !string.IsNullOrEmpty(_ctrlPurItemConfigInfoModel.SpecConfigInfo.ApproveFileName))
+                                {
+                                    var proofPath = Path.GetFullPath(Path.Combine(pconfig_path, _ctrlPurItemConfigInfoModel.SpecConfigInfo.ApproveFileName));
+                                    fileInfoList.RemoveAll(x => string.Equals(x.FullName, proofPath, StringComparison.OrdinalIgnoreCase));
+                                }
                                 // Every file under the plan folder that was not matched to a kept
-                                // attachment is deleted, including the configuration proof file
-                                // unless it is listed. This happens on disk and is not undone by a
-                                // rollback.
+                                // attachment or to the current configuration proof file is deleted.
+                                // This happens on disk and is not undone by a rollback.
                                 fileInfoList.ForEach(x => x.Delete());
                             }
                         }       
