@@ -188,6 +188,7 @@ namespace ZENROVIA.Financial.Bll
                             {
                                 //删除
                                 budgetPurPlan = budgetPurplanDal.SelectOneByPrimary(id[0]);
+                                if (budgetPurPlan == null) continue;
                                 // Negative parts are clamped to 0 before the total is rebuilt, so
                                 // a negative stored value is never added back to the budget.
                                 if (budgetPurPlan.MakeGoodsType < 0)
@@ -207,8 +208,8 @@ namespace ZENROVIA.Financial.Bll
 
                                 budgetPurPlan.MakeAmount = (budgetPurPlan.MakeGoodsType ?? 0) + (budgetPurPlan.MakeProjectType ?? 0) + (budgetPurPlan.MakeServiceType ?? 0);
 
-                                // This check runs after the record has already been dereferenced
-                                // above, so it does not stop a missing record from failing first.
+                                // A missing record has already been skipped above, so this check
+                                // always passes here.
                                 if (budgetPurPlan != null)
                                 {
                                     //从预算表，修改已使用金额
@@ -262,8 +263,8 @@ namespace ZENROVIA.Financial.Bll
                             item.MakeAmount = (item.MakeGoodsType ?? 0) + (item.MakeProjectType ?? 0) + (item.MakeServiceType ?? 0);
 
                             // Delete markers were already handled above and must not be charged
-                            // against the budget again.
-                            if (!item.RelationCode.EndsWith("DELETE"))
+                            // against the budget again; a copied allocation has no budget yet.
+                            if (!item.RelationCode.EndsWith("DELETE") && item.BudgetCode != null)
                             {
                                 double budgetPurPlanGoods = 0;
                                 double budgetPurPlanServices = 0;
