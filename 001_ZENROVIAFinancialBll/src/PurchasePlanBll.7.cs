@@ -461,9 +461,8 @@ namespace ZENROVIA.Financial.Bll
                 BudgetInfoModel budgetInfoModel = null;
                 foreach (BudgetPurplanModel model in result)
                 {
-                    // Fund types zjxz004 and zjxz005 never touch budget records here; zjxz006 is
-                    // not excluded in this method.
-                    if (model.FundType != null && !BaseDataBll.IsZJXZ004(model.FundType) && !BaseDataBll.IsZJXZ005(model.FundType))
+                    // Fund types zjxz004, zjxz005 and zjxz006 never touch budget records here.
+                    if (model.FundType != null && !BaseDataBll.IsZJXZ004(model.FundType) && !BaseDataBll.IsZJXZ005(model.FundType) && !BaseDataBll.IsZJXZ006(model.FundType))
                     {
                         budgetInfoModel = dalBudget.SelectOneByPrimary(model.BudgetCode);
                         //预算分解文件单仅一级能编辑
