@@ -70,14 +70,14 @@ namespace ZENROVIA.Financial.Bll
                 DeptYearBudgetModel deptYesrBudgetModel = deptYearBudgetDal.SelectOneByDeptYearType(purPlan.Orgsign, purPlan.GpmsYear, "1");
                 if (deptYesrBudgetModel == null)
                 {
-                    // With no existing row, UsedMoney starts at budgetRestore rather than its
-                    // negative. The update branch subtracts instead. For example, restoring 300
-                    // gives a new row of 300, but turns an existing 1000 into 700.
+                    // With no existing row, UsedMoney starts at the negative of budgetRestore,
+                    // matching the update branch, which subtracts. For example, restoring 300
+                    // gives a new row of -300, and turns an existing 1000 into 700.
                     deptYesrBudgetModel = new DeptYearBudgetModel();
                     deptYesrBudgetModel.DeptYearBudgetId = Guid.NewGuid().ToString("N");
                     deptYesrBudgetModel.Orgsign = purPlan.Orgsign;
                     deptYesrBudgetModel.Year = purPlan.GpmsYear;
-                    deptYesrBudgetModel.UsedMoney = budgetRestore;
+                    deptYesrBudgetModel.UsedMoney = -budgetRestore;
                     deptYesrBudgetModel.Type = "1";
                     IsInsert = deptYearBudgetDal.Insert(deptYesrBudgetModel);
                 }
