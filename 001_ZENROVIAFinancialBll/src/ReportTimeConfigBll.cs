@@ -195,11 +195,11 @@ namespace ZENROVIA.Financial.Bll
                     if (isSeason)
                     {
                         var d = GetFirstMonthOfQuarter(reportTime);
-                        // Appends the shifted quarter's months from earliest to latest: offset-2,
-                        // offset-1, offset.
+                        // Appends the shifted quarter's months from earliest to latest: offset,
+                        // offset+1, offset+2.
                         for (int i = span - 1; i >= 0; i--)
                         {
-                            list.Add(d.AddMonths(offset - i));
+                            list.Add(d.AddMonths(offset + span - 1 - i));
                         }
                     }
                     else
@@ -480,7 +480,7 @@ namespace ZENROVIA.Financial.Bll
                                 // (Month+1)%12 carries December's look-ahead into January of the
                                 // next year. The count check below keeps a month added here from
                                 // being added twice.
-                                if (i <= (DateTime.Now.Month + 1) % 12)
+                                if (DateTime.Now.Month == 12 && i <= (DateTime.Now.Month + 1) % 12)
                                 {
                                     if (DateTime.Now.Day <= 10 && i > DateTime.Now.Month % 12)
                                     {
