@@ -136,6 +136,11 @@ namespace ZENROVIA.Financial.Bll
             {
                 return false;
             }
+            // A period outside 1 to 4 has no end time, so no deadline can have passed.
+            if (model.ConfigEndTime == null)
+            {
+                return false;
+            }
             DateTime configDelayData = ((DateTime)model.ConfigEndTime).AddDays(((int)model.ConfigDelayDays));
 
             // Strictly later than the deadline counts as passed. At exactly the deadline this
