@@ -514,7 +514,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyEnergyModel model in data.StaGovBuyEnergyList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyEnergyDal.Insert(model);
                         }
                     }
@@ -522,7 +522,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyEnvModel model in data.StaGovBuyEnvList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyEnvDal.Insert(model);
                         }
                     }
@@ -530,7 +530,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyFundModel model in data.StaGovBuyFundList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyFundDal.Insert(model);
                         }
                     }
@@ -538,7 +538,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyOtherModel model in data.StaGovBuyOtherList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyOtherDal.Insert(model);
                         }
                     }
@@ -546,7 +546,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyStatisticsModel model in data.StaGovBuyStatisticsList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyStatisticsDal.Insert(model);
                         }
                     }
@@ -554,7 +554,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovImportantItemModel model in data.StaGovImportantItemList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovImportantItemDal.Insert(model);
                         }
                     }
@@ -563,7 +563,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyBus2015Model model in data.StaGovBuyBus2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyBus2015Dal.Insert(model);
                         }
                     }
@@ -571,7 +571,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyComputer2015Model model in data.StaGovBuyComputer2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyComputer2015Dal.Insert(model);
                         }
                     }
@@ -579,7 +579,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyEnergy2015Model model in data.StaGovBuyEnergy2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyEnergy2015Dal.Insert(model);
                         }
                     }
@@ -587,7 +587,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyEnv2015Model model in data.StaGovBuyEnv2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyEnv2015Dal.Insert(model);
                         }
                     }
@@ -595,7 +595,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyFund2015Model model in data.StaGovBuyFund2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyFund2015Dal.Insert(model);
                         }
                     }
@@ -603,7 +603,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyOther2015Model model in data.StaGovBuyOther2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyOther2015Dal.Insert(model);
                         }
                     }
@@ -611,7 +611,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyStatistics2015Model model in data.StaGovBuyStatistics2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyStatistics2015Dal.Insert(model);
                         }
                     }
@@ -619,7 +619,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovImportantItem2015Model model in data.StaGovImportantItem2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovImportantItem2015Dal.Insert(model);
                         }
                     }
@@ -627,7 +627,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovServiceItem2015Model model in data.StaGovServiceItem2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovServiceItem2015Dal.Insert(model);
                         }
                     }
@@ -635,7 +635,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovServiceItemHjModel model in data.StaGovServiceItemHjList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovServiceItemHjDal.Insert(model);
                         }
                     }
@@ -643,7 +643,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaPppMode2015Model model in data.StaPppMode2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staPppMode2015Dal.Insert(model);
                         }
                     }
@@ -651,7 +651,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaPurBuyerinfo2015Model model in data.StaPurBuyerinfo2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staPurBuyerinfo2015Dal.Insert(model);
                         }
                     }
@@ -659,7 +659,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaPurExpandinfo2015Model model in data.StaPurExpandinfo2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staPurExpandinfo2015Dal.Insert(model);
                         }
                     }
@@ -667,7 +667,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaPurSupplier2015Model model in data.StaPurSupplier2015List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staPurSupplier2015Dal.Insert(model);
                         }
                     }
@@ -675,7 +675,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyCgpmzx2016Model model in data.StaGovBuyCgpmzx2016List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyCgpmzx2016Dal.Insert(model);
                         }
                     }
@@ -683,7 +683,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyCgsstj2016Model model in data.StaGovBuyCgsstj2016List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyCgsstj2016Dal.Insert(model);
                         }
                     }
@@ -691,7 +691,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyFund2016Model model in data.StaGovBuyFund2016List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyFund2016Dal.Insert(model);
                         }
                     }
@@ -699,7 +699,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (StaGovBuyXyddzx2016Model model in data.StaGovBuyXyddzx2016List)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                                 success = staGovBuyXyddzx2016Dal.Insert(model);
                         }
                     }
@@ -712,7 +712,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (CenProExecModel model in data.CenProExecList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                             {
                                 if (prodal.SelectOneByPrimary(model.Id) == null) success = prodal.Insert(model);
                                 else success = prodal.Update(model);
@@ -724,7 +724,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (CenGoodExecModel model in data.CenGoodExecList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                             {
                                 if (gooddal.SelectOneByPrimary(model.Id) == null) success = gooddal.Insert(model);
                                 else success = gooddal.Update(model);
@@ -736,7 +736,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (CenPurExecModel model in data.CenPurExecList)
                         {
-                            if (!ObjectExtra.IsNullOrDBNull(model))
+                            if (success && !ObjectExtra.IsNullOrDBNull(model))
                             {
                                 if (purdal.SelectOneByPrimary(model.Id) == null) success = purdal.Insert(model);
                                 else success = purdal.Update(model);
