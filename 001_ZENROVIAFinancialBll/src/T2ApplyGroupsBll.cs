@@ -151,9 +151,9 @@ namespace ZENROVIA.Financial.Bll
             List<T2AttachFilesModel> pT2AttachFiles,
             PurchasePlanModel pPurchasePlanModel)
         {
-            // This holds the result of the last step that reported one. Later inserts and updates
-            // overwrite it, so only the final step's outcome decides whether the transaction
-            // commits.
+            // This holds the combined result of the steps that report one. Item and attachment
+            // writes are folded into it, so any failure among them stops the transaction from
+            // committing.
             bool vResult = true;
 
             // Every DAL below is built on the same DataAccess, so each write joins the single
@@ -246,11 +246,11 @@ namespace ZENROVIA.Financial.Bll
 
                                     if (vApplicationInfoDal.SelectOneByPrimary(tApplicationInfoModel.AppInfoCode) != null)
                                     {
-                                        vResult = vApplicationInfoDal.Update(tApplicationInfoModel);
+                                        vResult &= vApplicationInfoDal.Update(tApplicationInfoModel);
                                     }
                                     else
                                     {
-                                        vResult = vApplicationInfoDal.Insert(tApplicationInfoModel);
+                                        vResult &= vApplicationInfoDal.Insert(tApplicationInfoModel);
                                     }
                                 }
                             }
@@ -264,11 +264,11 @@ namespace ZENROVIA.Financial.Bll
                     {
                         if (vT2AttachFilesDal.SelectOneByPrimary(t2AttachFiles.Id) != null)
                         {
-                            vResult = vT2AttachFilesDal.Update(t2AttachFiles);
+                            vResult &= vT2AttachFilesDal.Update(t2AttachFiles);
                         }
                         else
                         {
-                            vResult = vT2AttachFilesDal.Insert(t2AttachFiles);
+                            vResult &= vT2AttachFilesDal.Insert(t2AttachFiles);
                         }
                     }
                     #endregion
@@ -579,9 +579,9 @@ namespace ZENROVIA.Financial.Bll
                                 approvalApplicationDal.DeleteOneByPrimary(itemApprovalApplicationModel.ApplicationCode);
                             }
                         }
-                        // Only the last group's delete result is kept, and it alone decides commit
-                        // or rollback.
-                        vResult = _t2ApplyGroupsDal.DeleteOneByPrimary(item.Id);
+                        // Every group's delete result is combined, and any failure leads to
+                        // rollback.
+                        vResult &= _t2ApplyGroupsDal.DeleteOneByPrimary(item.Id);
                     }
 
                     #region 更新组号
