@@ -899,11 +899,15 @@ namespace ZENROVIA.Financial.Bll
                     }
 
 
-                    // The main rows are committed here, before any child rows are written. If the
+                    // The main rows are committed here when every save succeeded, before any child
+                    // rows are written. Otherwise they are rolled back. If the
                     // group, attachment, info, application, file or treasury steps fail later, the
                     // main rows and the earlier deletions by DeleteApplysRelationTable are not
                     // undone.
-                    st.Commit();
+                    if (result)
+                        st.Commit();
+                    else
+                        st.Rollback();
                     // This opens a second transaction for the child rows. The closing Commit or
                     // Rollback applies only to this second transaction.
                     st.Begin();
