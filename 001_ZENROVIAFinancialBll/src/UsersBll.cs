@@ -190,15 +190,15 @@ namespace ZENROVIA.Financial.Bll
                 _usersDal.DataAccess.Open();
                 tran.Begin();
 
-                UserRolesDal dal = new UserRolesDal();
+                UserRolesDal dal = new UserRolesDal(_usersDal.DataAccess);
                 // Role rows are removed before the user row.
                 dal.DeleteRoleUserbyUersCode(operateCode);
                
-                // The result reflects only the user delete. The commit below runs whatever its
-                // value is.
+                // The result reflects only the user delete. The commit below runs only when it
+                // succeeds; otherwise the role delete is rolled back too.
                 ret = _usersDal.DeleteOneByPrimary(operateCode);
 
-                tran.Commit();
+                if (ret) { tran.Commit(); } else { tran.Rollback(); }
 
             }
             catch (Exception ex)
