@@ -21,12 +21,12 @@ namespace ZENROVIA.Financial.Common
         {
             for (int i = 0; i < pGridView.Columns.Count; i++)
             {
-                // Every check-edit column is bound to the same field name, so a second such column
-                // adds a duplicate "_chk" column to the table, which DataTable rejects with an
-                // exception.
+                // Every check-edit column is bound to the same field name, so the "_chk" column is
+                // added to the table only once.
                 if (pGridView.Columns[i].ColumnEdit != null && pGridView.Columns[i].ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)
                 {
-                    pTb.Columns.Add(new System.Data.DataColumn("_chk", typeof(System.Boolean)));
+                    if (!pTb.Columns.Contains("_chk"))
+                        pTb.Columns.Add(new System.Data.DataColumn("_chk", typeof(System.Boolean)));
                     pGridView.Columns[i].FieldName = "_chk";
                 }
                 else
@@ -187,16 +187,16 @@ namespace ZENROVIA.Financial.Common
                     // Children start below this band's own rows; the depth returned is the larger
                     // of the deepest child row and the tallest band seen so far, so a later
                     // shallow band never lowers it.
-                    maxRow = Math.Max(ExportGridBands(sheet, band.Children, rowIndex + band.RowCount, lastBandCol),
-                        rowIndex + maxBandRow);
+                    maxRow = Math.Max(maxRow, Math.Max(ExportGridBands(sheet, band.Children, rowIndex + band.RowCount, lastBandCol),
+                        rowIndex + maxBandRow));
                 }
 
                 lastBandCol += bandWidth;
             }
 
             // Returns the number of sheet rows used by the headers, which becomes the first data
-            // row offset. A level with no children returns rowIndex unchanged.
-            return maxRow;
+            // row offset. A level with no children returns the row below its tallest band.
+            return Math.Max(maxRow, rowIndex + maxBandRow);
         }
 
         private static void SetBandRangeStyle(GridBand band, Microsoft.Office.Interop.Excel.Range currentRange)
