@@ -5,6 +5,7 @@ namespace ZENROVIA.Financial.Common
     public class SingleMethodHelper
     {
         private static volatile bool doing = false;
+        private static readonly object doingLock = new object();
 
         public static void DoAction(object mutexObj, Action action)
         {
@@ -12,9 +13,12 @@ namespace ZENROVIA.Financial.Common
             {
                 // A static flag is shared across all callers, so a second call made while any
                 // action runs returns silently, including a re-entrant call on the same thread.
-                if (doing) return;
+                lock (doingLock)
+                {
+                    if (doing) return;
 
-                doing = true;
+                    doing = true;
+                }
                 try
                 {
                     action();
