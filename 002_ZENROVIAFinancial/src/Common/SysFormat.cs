@@ -345,8 +345,8 @@ namespace ZENROVIA.Financial.Common
             RepositoryItemTextEdit repositoryItemTextEdit = gridColumn.ColumnEdit as RepositoryItemTextEdit;
             if (repositoryItemTextEdit != null)
             {
-                MoneyFormatterEdit m = new MoneyFormatterEdit(SysParam.MoneyUnit, supportNegative);//不支持负数
-                m.SupportNegative = false;
+                MoneyFormatterEdit m = new MoneyFormatterEdit(SysParam.MoneyUnit, supportNegative);//是否支持负数
+                m.SupportNegative = supportNegative;
                 repositoryItemTextEdit.EditFormat.Format = m;
                 repositoryItemTextEdit.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                 repositoryItemTextEdit.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(editMoney_EditValueChanging);
