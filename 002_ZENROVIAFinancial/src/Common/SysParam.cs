@@ -135,7 +135,7 @@ namespace ZENROVIA.Financial.Common
                 // The setter discards any earlier value and rebuilds the path from the application
                 // base directory plus an upload subfolder, so the assigned value becomes only the
                 // last path segment.
-                _attachFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"/UpLoadFiles/");
+                _attachFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"UpLoadFiles/");
                 // A null value throws here through ToString, so callers must pass a non-null
                 // folder name.
                 _attachFilePath = System.IO.Path.Combine(_attachFilePath, value.ToString()); 
