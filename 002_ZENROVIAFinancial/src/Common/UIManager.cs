@@ -434,7 +434,7 @@ namespace ZENROVIA.Financial.Common
                 node.Tag = (object)model;
 
                 //获取子节点
-                List<ModelsModel> subModels = _modelBll.SelectSubMenu(model.Id, pListModelsModel);
+                List<ModelsModel> subModels = _modelBll.SelectSubMenu(model.Id, _listModel);
                 AppendNode(node, subModels);
 
             }
