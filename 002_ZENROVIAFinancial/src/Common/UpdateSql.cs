@@ -16,6 +16,7 @@ namespace ZENROVIA.Financial.Common
         public void updateSql()
         {
             int i = 1;
+            int prev = int.MaxValue;
             while (i > 0)
             {
                 DirectoryInfo dir1 = new DirectoryInfo("UPDATE/");
@@ -31,6 +32,11 @@ namespace ZENROVIA.Financial.Common
                         }
                     }
                 }
+                if (i >= prev)
+                {
+                    break;
+                }
+                prev = i;
                 try
                 {
                     DirectoryInfo dir = new DirectoryInfo("UPDATE/");
