@@ -56,7 +56,10 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
             bll.Insert(purUnitModel);
             // The parent is marked as having children only after the new unit is inserted.
             ParentUnit.IsLeaf = "0";
-            bll.Update(ParentUnit);          
+            bll.Update(ParentUnit);
+            ZENROVIA.Plover.Forms.MessageBox.SysMessageBox.ShowInformation(this, "保存成功。");
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         //得到model
