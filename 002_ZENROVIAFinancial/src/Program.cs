@@ -136,7 +136,13 @@ namespace ZENROVIA.Financial
                 ProcessStartInfo processStartInfo = new ProcessStartInfo();
                 processStartInfo.FileName = Application.ExecutablePath;
                 processStartInfo.Verb = "runas";
-                Process.Start(processStartInfo);
+                try
+                {
+                    Process.Start(processStartInfo);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
                 Application.Exit();
             }
         }
