@@ -178,10 +178,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             var imgItemAuditLic =(ImageComboBoxItem)imgcboAuditLic.SelectedItem;
             _agencyModel.OrgApproveCred = imgItemAuditLic.Value.ToString() != string.Empty ? imgItemAuditLic.Value.ToString() : ""; 
 
-            // OrgPerson is filled from the legal-person box here. In Add mode btnSave overwrites
-            // it with the operator code afterwards; in Edit mode the value set here is what gets
-            // stored.
-            _agencyModel.OrgPerson = txtLegalPerson.Text;
+            // OrgPerson is filled from the legal-person box here only in Add mode, where btnSave
+            // overwrites it with the operator code afterwards; in Edit mode the stored operator is
+            // kept.
+            if (_operEnum == OperEnum.Add) _agencyModel.OrgPerson = txtLegalPerson.Text;
             _agencyModel.OrgLinkman = txtLinkPersion.Text;
             _agencyModel.OrgTel = txtTel.Text;
             _agencyModel.OrgMoble = txtPhone.Text;
