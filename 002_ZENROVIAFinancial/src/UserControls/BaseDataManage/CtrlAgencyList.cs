@@ -383,8 +383,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             if (row != null)
             {
                 var result = SysMessageBox.ShowQuestion(this, Resources.SYS_DELETE_CONFIRM);
-                // Any answer other than No, including Cancel, goes ahead with the delete.
-                if (result != DialogResult.No)
+                // Only a confirming answer goes ahead with the delete.
+                if (result == DialogResult.Yes || result == DialogResult.OK)
                 {
                     string id = row["AGENCY_CODE"].ToString();
                     SocialAgencyBll sagenctbs = new SocialAgencyBll();
