@@ -32,9 +32,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         private ItmeDirModel _currentItemDir = null;
         private OperEnum _dirBaseDataOperType = OperEnum.NONE;
         /// <summary>
-        /// Latches to true once a loaded catalogue is in draft state, or once draft is picked while
-        /// no operation is active. Nothing resets it to false, so a later catalogue loaded in
-        /// UPDATE mode can still be switched to publish.
+        /// Set to true once a loaded catalogue is in draft state, or once draft is picked while
+        /// no operation is active. It is reset to false each time a catalogue is loaded.
         /// </summary>
         private bool _flag = false;
         /// <summary>
@@ -190,8 +189,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     rdgIsBeiJingUse.SelectedIndex = string.IsNullOrEmpty(itmedir.IsApplyInbeijing) ? 1 : rdgIsBeiJingUse.Properties.Items.GetItemIndexByValue(itmedir.IsApplyInbeijing);
                     txtAmountLimit.MoneyText = itmedir.AmountLimit == null ? "" : itmedir.AmountLimit.Value.ToString();
                     txtDirItemComm.Text = itmedir.Comm == null ? "" : itmedir.Comm.Trim();
-                    // Set only when a record exists. On the clear paths the previous item's record
-                    // is kept, so saving then writes the form values to that old item.
+                    // Set only when a record exists. The clear paths drop the previous item's
+                    // record, so saving then writes nothing.
                     _currentItemDir = itmedir;
                 }
                 else
@@ -215,6 +214,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             rdgIsBeiJingUse.SelectedIndex = 0;
             txtAmountLimit.MoneyText = string.Empty;
             txtDirItemComm.Text = string.Empty;
+            _currentItemDir = null;
         }
 
         /// <summary>
@@ -253,7 +253,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </summary>
         private void btnSelectPurItem_Click(object sender, EventArgs e)
         {
-            // Throws if no catalogue is current, since the reload below uses its DirCode.
+            // Does nothing if no saved catalogue is current, since the reload below uses its DirCode.
+            if (_currentDirectoryTypeModel == null || _dirBaseDataOperType == OperEnum.INSERT) return;
             CtrlMutiSelectPurItems itemsForm = new CtrlMutiSelectPurItems(_currentDirectoryTypeModel);
             FrmContainer frm = new FrmContainer(itemsForm, "品目选择");
             DialogResult result = frm.ShowDialog(this);
@@ -601,6 +602,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 // state. The mode switches to UPDATE only after the radio has been set, further
                 // down.
                 _dirBaseDataOperType = OperEnum.NONE;
+                _flag = false;
                 ImageComboBoxEditHelper.SelectItemByValue(imgcboDirType, dirTypeModel.DirTypeCode);
                 // The stored state is compared as the enum's integer as a string. GetHashCode on
                 // an enum returns its underlying value, so the values must match the designer
