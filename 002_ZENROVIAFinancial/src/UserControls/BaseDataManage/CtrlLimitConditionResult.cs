@@ -144,6 +144,15 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </summary>
         private void simpleButton3_Click(object sender, EventArgs e)
         {
+            double parsed;
+            foreach (string amountText in new string[] { txtAmount1.Text, txtAmount2.Text, txtAmount3.Text, txtAmount4.Text, txtAmount5.Text, txtAmount6.Text, txtAmount7.Text })
+            {
+                if (!double.TryParse(amountText, out parsed))
+                {
+                    SysMessageBox.ShowInformation("执行情况（购买）数量必须为数字");
+                    return;
+                }
+            }
             //数据顺序按照ui定
             //执行情况（购买）数量
             listLimitConditionResultModel.Find(n => n.PurItemCode.Equals("A02010104")).ExecNumber = double.Parse(txtAmount1.Text.ToString());
@@ -195,11 +204,14 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             // The cast assumes only TextEdit controls are wired to this handler. Another sender
             // type would leave txt null.
             TextEdit txt = sender as TextEdit;
+            double amount;
+            if (!double.TryParse(txt.Text, out amount))
+                return;
             switch (txt.Name)
             {
                 case "txtAmount1":
-                    // This runs on every keystroke, so each intermediate text must parse as a
-                    // number. The result is appended to "" to turn it into text for the label.
+                    // This runs on every keystroke; text that does not parse as a number leaves
+                    // the label as it was. The result is appended to "" to turn it into text for the label.
                     lbTotal1.Text = Math.Round(double.Parse(txtAmount1.Text.ToString()) * 0.3, 0, MidpointRounding.AwayFromZero) + "";
                     break;
                 case "txtAmount2":
