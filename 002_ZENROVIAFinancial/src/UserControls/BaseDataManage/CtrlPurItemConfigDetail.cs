@@ -327,9 +327,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             }
             else
             {
-                // A failed save sets DialogResult to Cancel but leaves the dialog open so the user
+                // A failed save sets DialogResult to None, which leaves the dialog open so the user
                 // can retry.
-                this.ParentForm.DialogResult = DialogResult.Cancel;
+                this.ParentForm.DialogResult = DialogResult.None;
                 SysMessageBox.ShowInformation(this, Resources.SAVE_FAILED);
             }
         }

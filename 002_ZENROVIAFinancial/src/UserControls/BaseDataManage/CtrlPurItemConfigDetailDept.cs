@@ -892,7 +892,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             else
             {
                 if (ParentForm!=null)
-                this.ParentForm.DialogResult = DialogResult.Cancel;
+                this.ParentForm.DialogResult = DialogResult.None;
                 SysMessageBox.ShowInformation(this, ZENROVIA.Financial.Properties.Resources.SAVE_FAILED);
             }
             #endregion

@@ -168,9 +168,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 }
                 catch (Exception)
                 {
-                    // On Insert or Update failure the form stays open with Cancel set, so the user
+                    // On Insert or Update failure the form stays open with None set, so the user
                     // can retry.
-                    ParentForm.DialogResult = DialogResult.Cancel;
+                    ParentForm.DialogResult = DialogResult.None;
                     SysMessageBox.ShowInformation(this, Resources.SAVE_FAILED);
                 }
             }
