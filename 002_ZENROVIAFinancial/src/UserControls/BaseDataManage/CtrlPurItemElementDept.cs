@@ -125,7 +125,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             {
                 rgpDeptConfigType.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "中央配置"));
             }
+            rgpDeptConfigType.Properties.EditValueChanging -= new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.rgpConfigState_Properties_EditValueChanging);
             rgpDeptConfigType.EditValue = pItmeConfigModel.ConfigType.ToString();
+            rgpDeptConfigType.Properties.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.rgpConfigState_Properties_EditValueChanging);
         }
 
         /// <summary> 
@@ -213,9 +215,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 }
                 catch (Exception)
                 {
-                    // Any failure from insert, update or leaf refresh sets Cancel and leaves the
+                    // Any failure from insert, update or leaf refresh sets None, which leaves the
                     // dialog open for another attempt.
-                    ParentForm.DialogResult = DialogResult.Cancel;
+                    ParentForm.DialogResult = DialogResult.None;
                     SysMessageBox.ShowInformation(this, Resources.SAVE_FAILED);
                 }
             }
