@@ -31,7 +31,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.rgpDeptConfigType.Properties.Appearance.Options.UseBackColor = true;
             this.rgpDeptConfigType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "部门普通配置"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "部门专用配置")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("2", "部门专用配置")});
             this.rgpDeptConfigType.Size = new System.Drawing.Size(210, 24);
             this.rgpDeptConfigType.TabIndex = 202;
             // 
