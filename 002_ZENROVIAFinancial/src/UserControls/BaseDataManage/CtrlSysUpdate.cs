@@ -251,6 +251,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 {
                     // The row's id no longer loads a package, so the form falls back to a new,
                     // unsaved draft.
+                    _deptOperEnum = OperEnum.Add;
                     _currentDeptUpdatesModel = null;
                     ClearDeptData();
                     btnDeptAdd.Enabled = true;
@@ -765,6 +766,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 }
                 else
                 {
+                    _deptOperEnum = OperEnum.Add;
                     _currentDeptUpdatesModel = null;
                     ClearDeptData();
                     btnDeptAdd.Enabled = true;
