@@ -142,6 +142,28 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             XmlNodeList xNodeList = xDoc.GetElementsByTagName("add");
             for (int i = 0; i < xNodeList.Count; i++)
             {
+                XmlAttribute xSetKey = xNodeList[i].Attributes["key"];
+                XmlAttribute xSetValue = xNodeList[i].Attributes["value"];
+                if (xSetKey == null || xSetValue == null)
+                {
+                    continue;
+                }
+                int iSetValue;
+                if (xSetKey.Value == "MoneyUnit" && int.TryParse(xSetValue.Value, out iSetValue))
+                {
+                    rdgMoneyUnit.EditValue = iSetValue;
+                }
+                else if (xSetKey.Value == "ReportType" && int.TryParse(xSetValue.Value, out iSetValue))
+                {
+                    rdgReportType.EditValue = iSetValue;
+                }
+                else if (xSetKey.Value == "Access")
+                {
+                    txtAceessPath.Text = xSetValue.Value;
+                }
+            }
+            for (int i = 0; i < xNodeList.Count; i++)
+            {
                 XmlAttribute xKey = xNodeList[i].Attributes["key"];
                 if (xKey != null && xKey.Value == "PurItemDirPath")
                 {
