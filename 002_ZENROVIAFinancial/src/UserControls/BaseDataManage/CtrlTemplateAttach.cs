@@ -130,6 +130,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 FileInfo fileInfo = new FileInfo(ofdAttach.FileName);
                 AttachFileInfo attachFileInfo = new AttachFileInfo();
                 int idx = fileInfo.Name.LastIndexOf('.');
+                if (idx < 0)
+                {
+                    idx = fileInfo.Name.Length;
+                }
                 attachFileInfo.FileName = this.ofdAttach.SafeFileName;
                 // Names containing any character in CheckSpecialChar's set are refused before
                 // anything is added to the list.
