@@ -15,6 +15,7 @@ namespace DevExpress.XtraTreeList.Nodes
         private readonly List<object> values = new List<object>();
         private int stateImageIndex = -1;
         private bool visible = true;
+        private bool hasChildren;
 
         public TreeListNode(int id, TreeListNodes owner)
         {
@@ -39,7 +40,9 @@ namespace DevExpress.XtraTreeList.Nodes
             get { return Owner == null ? null : Owner.ParentNode; }
         }
 
-        public bool HasChildren { get { return Nodes.Count > 0; } }
+        /// <summary>Whether the node has children, or is marked as having children that are added
+        /// when it is expanded.</summary>
+        public bool HasChildren { get { return Nodes.Count > 0 || hasChildren; } set { hasChildren = value; } }
 
         /// <summary>Whether the node (and its children) is shown.</summary>
         public bool Visible

@@ -89,8 +89,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
 
                 AppendNode(rootNode, purchaseUnitsModelList);
 
-                // Expanding the root raises BeforeExpand, so in lazy mode its children get their
-                // own children loaded here.
+                // Expanding the root shows its children. In lazy mode each child gets its own
+                // children loaded when it is expanded.
                 rootNode.Expanded = true;
             }
         }
@@ -114,6 +114,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                 if (this.rtn)
                 {
                     AppendNode(rootNode, list);
+                }
+                else
+                {
+                    rootNode.HasChildren = list.Count > 0;
                 }
             }
         }
