@@ -180,12 +180,12 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
             bool retValue = true;
             for (int i = 0; i < this.gdvPurItemElements.RowCount; i++)
             {
-                // Only cells with non-blank text are checked, so blank optional rows pass. The
+                // Required rows and cells with non-blank text are checked, so blank optional rows pass. The
                 // first failing row gets the focus, and the loop stops there.
-                if (this.gdvPurItemElements.GetRowCellDisplayText(i, colValue).ToString().Trim() != string.Empty)
+                if (this.gdvPurItemElements.GetRowCellDisplayText(i, this.colReguired).ToString() == "1" || this.gdvPurItemElements.GetRowCellDisplayText(i, colValue).ToString().Trim() != string.Empty)
                 {
                     string _value = this.gdvPurItemElements.GetRowCellDisplayText(i, colValue);
-                    if (string.IsNullOrEmpty(_value))
+                    if (string.IsNullOrEmpty(_value.Trim()))
                     {
                         this.gdvPurItemElements.FocusedRowHandle = i;
                         this.gdvPurItemElements.SetColumnError(this.colValue, Resources.NOTNULL);
