@@ -14,6 +14,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
         public CtrlZenroviaMoneyWithUnit()
         {
             InitializeComponent();
+            this.txtMoney.MouseWheel += txtMoney_MouseWheel;
         }
 
         /// <summary>
@@ -23,6 +24,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
         public CtrlZenroviaMoneyWithUnit(ZENROVIA.Comm.SysEnum.MoneyUnitEnum pMoneyUnitEnum, bool pAllowNegative)
         {
             InitializeComponent();
+            this.txtMoney.MouseWheel += txtMoney_MouseWheel;
             _enumMoneyUnit = pMoneyUnitEnum;
             this.AllowNegative = pAllowNegative;
         }
@@ -113,7 +115,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                         }
                     }
                 }
-                return this.txtMoney.EditValue.ToString();
+                return Convert.ToString(this.txtMoney.EditValue);
             }
             set
             {
@@ -361,6 +363,11 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
         public void SetError(string pErrorTxt,DXErrorProvider pDXErrorProvider)
         {
             pDXErrorProvider.SetError(this.txtMoney, pErrorTxt);
+        }
+
+        private void txtMoney_MouseWheel(object sender, MouseEventArgs e)
+        {
+            DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e).Handled = true;
         }
     }
 }
