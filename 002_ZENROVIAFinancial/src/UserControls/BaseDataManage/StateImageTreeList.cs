@@ -230,7 +230,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 }
                 m_CheckedNode.Add(node);
             }
-            else if (!SingleCheck && check == CheckState.Checked)
+            else if (!SingleCheck && check == CheckState.Checked && !m_CheckedNode.Contains(node))
             {
                 m_CheckedNode.Add(node);
             }
