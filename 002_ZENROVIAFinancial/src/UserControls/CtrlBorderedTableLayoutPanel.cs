@@ -9,7 +9,7 @@ namespace ZENROVIA.Financial.UserControls {
 
         public Pen BorderPen {
             get {
-                return Pens.DarkGray;
+                return borderPen ?? Pens.DarkGray;
             }
 
             set {
@@ -24,7 +24,7 @@ namespace ZENROVIA.Financial.UserControls {
             // Built-in cell borders are turned off so they do not overlap the lines drawn in
             // OnCellPaint.
             this.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
-            borderPen = Pens.DarkGray;
+            borderPen = borderPen ?? Pens.DarkGray;
             this.ControlAdded += delegate(object o, ControlEventArgs e) {
                 // Setting the array to null makes the next paint or indexer access rebuild it from
                 // the current controls and spans.
