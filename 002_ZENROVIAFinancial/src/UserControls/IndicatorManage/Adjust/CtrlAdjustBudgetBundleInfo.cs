@@ -241,6 +241,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
             }
 
             BudgetAdjustBundleBll bll = new BudgetAdjustBundleBll();
+            bool saved = false;
             if (null == _budgetAdjustBundleModel)
             {
                 
@@ -288,6 +289,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                 if (bll.Save(_budgetAdjustBundleModel, listId, _t2AttachFilesModel))
                 {
                     SysMessageBox.ShowInformation("新增汇总批次成功");
+                    saved = true;
                 }
             
             }
@@ -322,11 +324,12 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                 if (bll.Save(_budgetAdjustBundleModel, listId, _t2AttachFilesModel))
                 {
                     SysMessageBox.ShowInformation("修改汇总批次成功");
+                    saved = true;
                 }
 
             }
-            // The parent form's DialogResult is set to OK after either branch.
-            this.ParentForm.DialogResult = DialogResult.OK;
+            // The parent form's DialogResult is set to OK after a successful save in either branch.
+            if (saved) this.ParentForm.DialogResult = DialogResult.OK;
         }
 
         private double GetSumAdjustMoney()
