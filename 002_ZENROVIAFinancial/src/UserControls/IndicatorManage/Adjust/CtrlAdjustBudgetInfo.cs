@@ -515,7 +515,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                 }
 
                 // The audit opinion is required only when the pass choice has the value "0".
-                if (imgcbolblIsPass.EditValue.ToString() == "0" && String.IsNullOrEmpty(memoAuditOpinion.Text.Trim()))
+                if (Convert.ToString(imgcbolblIsPass.EditValue) == "0" && String.IsNullOrEmpty(memoAuditOpinion.Text.Trim()))
                 {
                     MessageBox.SysMessageBox.ShowInformation(this, "审核意见不能为空。");
                     result = false;
