@@ -60,14 +60,16 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         {
             InitializeComponent();
 
-            this.txtAuditor.Text = model.TransactOperate;
+            this.txtAuditor.Text = model.AuditPerson;
             // This mode needs AuditTime to be set; Value throws when it is null.
             this.txtAuditDate.Text = model.AuditTime.Value.ToString("yyyy-MM-dd");
 
             this.txtAuditor.Properties.ReadOnly = true;
             this.txtAuditDate.Properties.ReadOnly = true;
             ImageComboBoxEditHelper.BindData(imgcbolblIsPass, "YESNO", 1);
-            this.imgcbolblIsPass.SelectedIndex = 1;
+            for (int i = 0; i < this.imgcbolblIsPass.Properties.Items.Count; i++)
+                if (Convert.ToString(this.imgcbolblIsPass.Properties.Items[i].Value) == model.IsPass)
+                    this.imgcbolblIsPass.SelectedIndex = i;
             this.memoAuditOpinion.Text = model.AuditOpinion;
 
             // This is the read-only view of an earlier review. Nothing can be edited, and the save
