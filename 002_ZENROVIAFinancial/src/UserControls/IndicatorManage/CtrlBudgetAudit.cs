@@ -60,15 +60,24 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         public CtrlBudgetAudit(BudgetAuditInfoModel model)
         {
             InitializeComponent();
-            // The auditor box shows the model's TransactOperate, not AuditPerson.
-            txtAuditor.Text = model.TransactOperate;
+            // The auditor box shows the model's AuditPerson.
+            txtAuditor.Text = model.AuditPerson;
             // AuditTime must have a value here, or .Value throws.
             txtAuditDate.Text = model.AuditTime.Value.ToString("yyyy-MM-dd");
             txtAuditor.Properties.ReadOnly = true;
             txtAuditDate.Properties.ReadOnly = true;
             ImageComboBoxEditHelper.BindData(this.imgcbolblIsPass, "YESNO", 1);
-            // The choice is always set to index 1, whatever the model's IsPass holds.
-            this.imgcbolblIsPass.SelectedIndex = 1;
+            // The choice follows the model's IsPass: "0" selects the "No" item, anything else a non-empty other item.
+            string noValue = YesNoEnum.No.GetHashCode().ToString();
+            foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem item in this.imgcbolblIsPass.Properties.Items)
+            {
+                string itemValue = item.Value == null ? string.Empty : item.Value.ToString();
+                if (model.IsPass == "0" ? itemValue == noValue : (itemValue != noValue && itemValue != string.Empty))
+                {
+                    this.imgcbolblIsPass.SelectedItem = item;
+                    break;
+                }
+            }
             memoAuditOpinion.Text = model.AuditOpinion;
             imgcbolblIsPass.Properties.ReadOnly = true;
             memoAuditOpinion.Properties.ReadOnly = true;
