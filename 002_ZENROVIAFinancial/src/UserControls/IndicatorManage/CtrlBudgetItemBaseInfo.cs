@@ -134,10 +134,16 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 pPurProModel.PurProName = txtBudgetItemName.Text.Trim();
                 pPurProModel.PurProCode = txtProItemCode.Text.Trim();
                 // With an empty order box PurProOrder keeps the model's default; non-numeric text
-                // makes int.Parse throw.
+                // is marked on the box and nothing is saved.
                 if (txtOrder.Text.Trim() != string.Empty)
                 {
-                    pPurProModel.PurProOrder = int.Parse(txtOrder.Text.Trim());
+                    int order;
+                    if (!int.TryParse(txtOrder.Text.Trim(), out order))
+                    {
+                        dxeErrorCheck.SetError(txtOrder, "请输入整数");
+                        return;
+                    }
+                    pPurProModel.PurProOrder = order;
                 }
                 pPurProModel.PurProPayment = this.imgCboPay.EditValue.ToString();
                 pPurProModel.PurProGrade = this.imgcItemCategories.EditValue.ToString();
