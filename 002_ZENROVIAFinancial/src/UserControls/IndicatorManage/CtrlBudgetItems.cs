@@ -277,24 +277,24 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
 
                 if (dialogResult == DialogResult.Yes)
                 {
-                    // Each row's delete call overwrites m_bl, so only the last row's result
-                    // decides which message shows and whether the rows leave the grid.
+                    // m_bl stays true only if every row's delete call succeeds; that decides
+                    // which message shows. Only the rows whose delete succeeded leave the grid.
+                    m_bl = true;
                     foreach (DataRow dr in drs)
                     {
                         m_PurProId = dr["PUR_PRO_ID"].ToString();
 
-                        m_bl = m_PurProBll.DeleteByPrimary(m_PurProId);
+                        // DataRow.Delete only marks rows in the bound table; RefreshData
+                        // afterwards drops them from the view without reloading from the
+                        // database.
+                        if (m_PurProBll.DeleteByPrimary(m_PurProId))
+                            dr.Delete();
+                        else
+                            m_bl = false;
                     }
 
                     if (m_bl == true)
                     {
-                        foreach (DataRow dr in drs)
-                        {
-                            // DataRow.Delete only marks rows in the bound table; RefreshData
-                            // afterwards drops them from the view without reloading from the
-                            // database.
-                            dr.Delete();
-                        }
                         SysMessageBox.ShowInformation(this, Resources.SYS_DELETE_SUCCESS);
                     }
                     else if (m_bl == false)
@@ -325,9 +325,9 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 if (ldrs != null && ldrs.Count > 0)
                 {
                     m_CtrlBaseInfoView = new CtrlBudgetItemBaseInfo(pOper);
-                    // The values come from the focused row, not from the checked rows tested
-                    // above; with two rows checked, the focused one is edited.
-                    DataRow drSelect = gvwBudgetItem.GetDataRow(gvwBudgetItem.FocusedRowHandle);//选中列
+                    // The values come from the first checked row found above; with two rows
+                    // checked, the upper one is edited.
+                    DataRow drSelect = ldrs[0];//选中列
 
                     foreach (object drrow in drSelect.ItemArray)//将选中的传入这个list集合
                     {
@@ -371,11 +371,11 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             {
                 this.Visible = false;
                 m_CtrlBaseInfoView = new CtrlBudgetItemBaseInfo(pOper);
-                DataRow drSelect = gvwBudgetItem.GetDataRow(gvwBudgetItem.FocusedRowHandle);//选中列
+                DataRow drSelect = ldrs[0];//选中列
 
                 foreach (object drrow in drSelect.ItemArray)//将选中的传入这个list集合
                 {
-                    // Same layout as the edit list: one string per column of the focused row. The
+                    // Same layout as the edit list: one string per column of the checked row. The
                     // calling form reads ValueList after its form closes.
                     ValueList.Add(drrow.ToString());
                 }
