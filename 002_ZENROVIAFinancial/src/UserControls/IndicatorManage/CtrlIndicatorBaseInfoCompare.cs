@@ -22,16 +22,24 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             labDeptNameInfo.Text = dr["UNIT_NAME"].ToString();
             ZENROVIA.Financial.Bll.BaseDataBll dataBll = new ZENROVIA.Financial.Bll.BaseDataBll();
             ZENROVIA.Financial.Model.BaseDataModel dataModel = new ZENROVIA.Financial.Model.BaseDataModel();
-            // For the first-round data, only the security-level lookup checks for null. If the
-            // lookups for type "001", "003", "002" or "005" find no entry, reading DataName
-            // throws.
+            // For the first-round data, every lookup checks for null. If a lookup finds no entry,
+            // its label keeps its designer text.
             dataModel = dataBll.SelectByBaseDataTypeAndCode("001", dr["BUDGET_TYPE"].ToString());
-            labIndicatorTypeInfo.Text = dataModel.DataName;
+            if (dataModel != null)
+            {
+                labIndicatorTypeInfo.Text = dataModel.DataName;
+            }
             labIndicatorNoInfo.Text = dr["INDEX_FILE_CODE"].ToString();
             dataModel = dataBll.SelectByBaseDataTypeAndCode("003", dr["BUDGET_SOURDE"].ToString());
-            labIndicatorSourceInfo.Text = dataModel.DataName;
+            if (dataModel != null)
+            {
+                labIndicatorSourceInfo.Text = dataModel.DataName;
+            }
             dataModel = dataBll.SelectByBaseDataTypeAndCode("002", dr["PAY_KIND"].ToString());
-            labExpensesTypeInfo.Text = dataModel.DataName;
+            if (dataModel != null)
+            {
+                labExpensesTypeInfo.Text = dataModel.DataName;
+            }
             dataModel = dataBll.SelectByBaseDataTypeAndCode("004", dr["SECURITY_LEVEL_TYPE"].ToString());
             // If no security level is found, the label keeps its designer text, and that text
             // takes part in the comparison below.
@@ -40,7 +48,10 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 labSecurityLevelTypeInfo.Text = dataModel.DataName;
             }
             dataModel = dataBll.SelectByBaseDataTypeAndCode("005", dr["FUND_TYPE"].ToString());
-            labFundTypeInfo.Text = dataModel.DataName;
+            if (dataModel != null)
+            {
+                labFundTypeInfo.Text = dataModel.DataName;
+            }
             labFunSubNameInfo.Text = dr["FUNCTION_SUBJECT_NAME"].ToString();
             // The economic subject is cleared on both sides, so that pair always compares equal.
             labEconomySubjectInfo.Text = "";
