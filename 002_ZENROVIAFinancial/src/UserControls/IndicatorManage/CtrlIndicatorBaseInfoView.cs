@@ -240,8 +240,15 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 // program Process.Start uses.
                 string name = SysConfig.GetTempDirPath() + dr["FILE_NAME"].ToString()+"."+ dr["SUFFIX_NAME"].ToString();
                        // Overwrite is true, so opening the same attachment again replaces the
-                       // earlier copy.
-                       File.Copy(pathTemp, name, true); //拷贝临时文件
+                       // earlier copy, unless that copy is still locked, in which case it is opened as is.
+                       try
+                       {
+                           File.Copy(pathTemp, name, true); //拷贝临时文件
+                       }
+                       catch (IOException)
+                       {
+                           if (!File.Exists(name)) throw;
+                       }
 
                     Process.Start(name);
             }

@@ -374,8 +374,16 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
                     
                     string _sourceFile = SysConfig.GetTempDirPath() + _t2AttachFilesModel.FileName + "." + _t2AttachFilesModel.SuffixName;//源文件
                     // The file is copied under its display name, with overwrite set to true, so
-                    // opening it again replaces the previous copy.
-                    File.Copy(filepath, _sourceFile, true);
+                    // opening it again replaces the previous copy, unless that copy is still
+                    // locked, in which case it is opened as is.
+                    try
+                    {
+                        File.Copy(filepath, _sourceFile, true);
+                    }
+                    catch (IOException)
+                    {
+                        if (!File.Exists(_sourceFile)) throw;
+                    }
 
                     System.Diagnostics.Process.Start(_sourceFile);
                 }

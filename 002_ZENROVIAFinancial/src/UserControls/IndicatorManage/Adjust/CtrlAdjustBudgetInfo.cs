@@ -770,9 +770,16 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
             {
                 // The file is copied under its original name so the program opened by
                 // Process.Start shows a readable name. Overwrite is on because the same file may
-                // be viewed repeatedly.
+                // be viewed repeatedly; a copy still locked by an earlier viewing is opened as is.
                 string toFile = SysConfig.GetTempDirPath() + dr[FILE_NAME.FieldName].ToString() + "." + dr[SUFFIX_NAME.FieldName].ToString();
-                File.Copy(fromFile, toFile, true);
+                try
+                {
+                    File.Copy(fromFile, toFile, true);
+                }
+                catch (IOException)
+                {
+                    if (!File.Exists(toFile)) throw;
+                }
                 System.Diagnostics.Process.Start(toFile);
             }
         }
