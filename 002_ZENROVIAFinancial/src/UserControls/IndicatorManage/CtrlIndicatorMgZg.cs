@@ -646,7 +646,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             {
                 BudgetInfoModel b = _budgetInfoBll.SelectOneByPrimary(drOne["BUDGET_CODE"].ToString());
                 // The result starts as Yes, and each failed check sets it to No. A later question
-                // overwrites it with the user's answer.
+                // is asked only while it is still Yes, and takes the user's answer.
                 DialogResult dialogResult = DialogResult.Yes;
                 // Manually entered budgets (IsImport "1") other than self type yslx005 need at
                 // least one attachment before use.
@@ -675,13 +675,13 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                 }
                 if (_tableSelect != null)
                 {
-                    // Each question is asked when the selected table already holds a row with this
-                    // budget's value.
-                    if (_tableSelect.Select(string.Format("PAY_KIND='{0}'", b.PayKind)).Length > 0)
+                    // Each question is asked when the selected table already holds a row whose
+                    // value differs from this budget's.
+                    if (dialogResult == DialogResult.Yes && _tableSelect.Select(string.Format("PAY_KIND<>'{0}'", b.PayKind)).Length > 0)
                     {
                         dialogResult = SysMessageBox.ShowQuestion(this, "你选择了不同支出类型的预算，确定吗？");
                     }
-                    if (_tableSelect.Select(string.Format("FUND_TYPE='{0}'", b.FundType)).Length > 0)
+                    if (dialogResult == DialogResult.Yes && _tableSelect.Select(string.Format("FUND_TYPE<>'{0}'", b.FundType)).Length > 0)
                     {
                         dialogResult = SysMessageBox.ShowQuestion(this, "你选择了不同资金性质的预算，确定吗？");
                     }
