@@ -89,10 +89,22 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     dt.Rows[i]["行"] = i + 1;
 
                 }
-                // Added last so it lands at column 10 under the 总计 header. No values are put into
-                // it here; the designer gives column 10 the formula
-                // SUM(RC[-4],RC[-3],RC[-2],RC[-1]) over columns 6 to 9, e.g. 2, 3, 0, 1 gives 6.
-                DataColumn columnTotal = dt.Columns.Add("合计");
+                // Added last so it lands at column 10 under the 总计 header, and filled with the
+                // sum of the four level columns 6 to 9 (e.g. 2, 3, 0, 1 gives 6), because binding
+                // replaces the designer's SUM formula on column 10.
+                DataColumn columnTotal = dt.Columns.Add("合计", typeof(decimal));
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    decimal sum = 0;
+                    for (int c = 6; c <= 9; c++)
+                    {
+                        if (dt.Rows[i][c] != DBNull.Value)
+                        {
+                            sum += Convert.ToDecimal(dt.Rows[i][c]);
+                        }
+                    }
+                    dt.Rows[i][columnTotal] = sum;
+                }
                 // 加载数据
                 fpSpread.Sheets[0].Rows.Count = dt.Rows.Count;
                 fpSpread.DataSource = dt;

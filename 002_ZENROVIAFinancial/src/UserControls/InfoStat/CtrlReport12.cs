@@ -75,9 +75,21 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     dt.Rows[i]["行"] = i + 1;
                 }
-                // Added with no values. The "总计" header and the designer's SUM formula over the
-                // four level columns are both on column 7.
-                DataColumn Total = dt.Columns.Add("合计");
+                // Filled with the sum of the four level columns, because binding replaces the
+                // designer's SUM formula on column 7, under the "总计" header.
+                DataColumn Total = dt.Columns.Add("合计", typeof(decimal));
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    decimal sum = 0;
+                    for (int c = 3; c <= 6; c++)
+                    {
+                        if (dt.Rows[i][c] != DBNull.Value)
+                        {
+                            sum += Convert.ToDecimal(dt.Rows[i][c]);
+                        }
+                    }
+                    dt.Rows[i][Total] = sum;
+                }
                 // Sizes the sheet to the result before binding, so row count and data stay in
                 // step.
                 fpSpread.Sheets[0].Rows.Count = dt.Rows.Count;
