@@ -33,6 +33,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         private int type;
         private int year;
         private int period;
+        private bool isLoaded;
 
         public CtrlReport18()
         {
@@ -49,6 +50,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 
         private void CtrlReport18_Load(object sender, EventArgs e)
         {
+            if (isLoaded)
+                return;
+            isLoaded = true;
             // 无数据时本控件已自行释放，Mono 会再次引发 Load
             if (IsDisposed) return;
             // 标题
@@ -80,8 +84,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 // An empty amount becomes "0.00". Any other amount is reformatted with ".##",
                 // which keeps at most two decimals and drops trailing zeros and the leading zero.
                 // For example, 12.50 shows as "12.5" and 0.3 as ".3".
-                dt.Rows[2][3] = dt.Rows[2][3].ToString().Equals("")?"0.00":double.Parse(dt.Rows[2][3].ToString()).ToString(".##");
-                dt.Rows[2][6] = dt.Rows[2][6].ToString().Equals("")?"0.00":double.Parse(dt.Rows[2][6].ToString()).ToString(".##");
+                if (dt.Rows.Count > 2)
+                {
+                    dt.Rows[2][3] = dt.Rows[2][3].ToString().Equals("")?"0.00":double.Parse(dt.Rows[2][3].ToString()).ToString(".##");
+                    dt.Rows[2][6] = dt.Rows[2][6].ToString().Equals("")?"0.00":double.Parse(dt.Rows[2][6].ToString()).ToString(".##");
+                }
 
                 // Columns 4 and 6 arrive as category codes 0, 1 or 2 and are replaced by their
                 // display text. Any other value is left as it is.
