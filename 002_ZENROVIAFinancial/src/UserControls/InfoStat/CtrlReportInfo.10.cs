@@ -207,6 +207,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)
@@ -335,6 +336,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)
@@ -486,6 +488,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)
@@ -672,6 +675,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)

@@ -370,6 +370,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate,
                                                 FileAccess.ReadWrite);
                 }
+                fileStream.SetLength(0);
                 hWorkbook.Write(fileStream);
             }
             catch (Exception ex)
@@ -558,6 +559,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate,
                                                 FileAccess.ReadWrite);
                 }
+                fileStream.SetLength(0);
                 hWorkbook.Write(fileStream);
             }
             catch (Exception ex)

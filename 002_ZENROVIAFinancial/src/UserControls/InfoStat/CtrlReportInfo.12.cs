@@ -392,6 +392,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 
                 // The whole workbook, including all untouched sheets, is written back through the
                 // same stream it was read from.
+                fs.SetLength(0);
                 workbook.Write(fs);
 
 
@@ -645,6 +646,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 
                 // The whole workbook is written back, so sheets filled by other exports in the
                 // same file are kept.
+                fs.SetLength(0);
                 workbook.Write(fs);
 
 

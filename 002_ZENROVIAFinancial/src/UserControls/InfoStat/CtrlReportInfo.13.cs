@@ -217,6 +217,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fieStr = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fieStr.SetLength(0);
                 workbook.Write(fieStr); //写入到excel
             }
             catch (Exception ex)
@@ -391,6 +392,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fieStr = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fieStr.SetLength(0);
                 workbook.Write(fieStr); //写入到excel
             }
             catch (Exception ex)
@@ -598,6 +600,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fieStr = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fieStr.SetLength(0);
                 workbook.Write(fieStr); //写入到excel
             }
             catch (Exception ex)
@@ -774,6 +777,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fieStr = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fieStr.SetLength(0);
                 workbook.Write(fieStr); //写入到excel
             }
             catch (Exception ex)

@@ -195,6 +195,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     }
                     // When there are no rows this is never reached, so the template on disk stays
                     // unchanged.
+                    files.SetLength(0);
                     workbook.Write(files);
                 }
 
@@ -387,6 +388,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         files = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
+                    files.SetLength(0);
                     workbook.Write(files);
                 }
 
@@ -566,6 +568,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         files = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
+                    files.SetLength(0);
                     workbook.Write(files);
                 }
 

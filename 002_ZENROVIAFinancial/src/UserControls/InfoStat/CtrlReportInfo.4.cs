@@ -227,6 +227,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 if (!fs.CanWrite) fs = new FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                 // Writes the full workbook back into the same file, replacing the template
                 // contents on disk.
+                fs.SetLength(0);
                 workbook.Write(fs);
              
             }
@@ -417,6 +418,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
 
                     //写入保存
                     if (!fs.CanWrite) fs = new FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    fs.SetLength(0);
                     workbook.Write(fs);
                 }
             }
@@ -577,6 +579,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     }
                     //写入保存
                     if (!fs.CanWrite) fs = new FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    fs.SetLength(0);
                     workbook.Write(fs);
                 }
             }
@@ -722,6 +725,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     }
                     //写入保存
                     if (!fs.CanWrite) fs = new FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    fs.SetLength(0);
                     workbook.Write(fs);
                 }
             }
@@ -889,6 +893,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     }
                     //写入保存
                     if (!fs.CanWrite) fs = new FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    fs.SetLength(0);
                     workbook.Write(fs);
                 }
             }

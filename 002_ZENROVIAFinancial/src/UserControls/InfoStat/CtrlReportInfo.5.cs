@@ -192,6 +192,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 // The stream stays open until the finally clause, so this reopen only happens if
                 // it can no longer be written.
                 if (!fs.CanWrite) fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception)
@@ -325,6 +326,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 // The workbook is written back through the stream that was opened for reading, as
                 // in the 05 table.
                 if (!fs.CanWrite) fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)
@@ -490,6 +492,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     iRow++;
                 }
                 if (!fs.CanWrite) fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)
@@ -618,6 +621,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     iRow++;
                 }
                 if (!fs.CanWrite) fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
             }
             catch (Exception ex)

@@ -167,6 +167,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     }
                     // Saving happens only when there is data, so headings written above are kept
                     // only in that case.
+                    fileStream.SetLength(0);
                     hssfWorkbook.Write(fileStream);
                 }
                 #endregion
@@ -331,6 +332,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
+                    fileStream.SetLength(0);
                     hssfWorkbook.Write(fileStream);
                 }
                 #endregion
@@ -439,6 +441,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 {
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
+                fileStream.SetLength(0);
                 hssfWorkbook.Write(fileStream);
             }
             catch (Exception ex)
@@ -600,6 +603,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
+                    fileStream.SetLength(0);
                     hssfWorkbook.Write(fileStream);
                 }
             }
@@ -788,6 +792,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
+                    fileStream.SetLength(0);
                     hssfWorkbook.Write(fileStream);
                 }
             }

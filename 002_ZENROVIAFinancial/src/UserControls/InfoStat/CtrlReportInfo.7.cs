@@ -156,6 +156,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 if (!fs.CanWrite)
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
 
                 #endregion
@@ -330,6 +331,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
 
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
 
                 #endregion
@@ -535,6 +537,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
 
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
 
                 #endregion
@@ -695,6 +698,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 if (!fs.CanWrite)
                     fs = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
+                fs.SetLength(0);
                 hssfworkbook.Write(fs);
 
                 #endregion

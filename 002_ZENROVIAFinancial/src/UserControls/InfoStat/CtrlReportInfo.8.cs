@@ -557,6 +557,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fStream = new System.IO.FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     }
+                    fStream.SetLength(0);
                     workbook.Write(fStream);
 
                 }
@@ -759,6 +760,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fStream = new System.IO.FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     }
+                    fStream.SetLength(0);
                     workbook.Write(fStream);
 
                 }

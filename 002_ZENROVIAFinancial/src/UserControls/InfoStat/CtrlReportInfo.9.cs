@@ -241,6 +241,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
 
+                fileStream.SetLength(0);
                 workBook.Write(fileStream);
             }
             catch (Exception ex)
@@ -559,6 +560,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
 
+                fileStream.SetLength(0);
                 workBook.Write(fileStream);
             }
             catch (Exception ex)
@@ -711,6 +713,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             {
                 fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             }
+            fileStream.SetLength(0);
             workBook.Write(fileStream);
             fileStream.Close();
             return IsSuccess;
@@ -937,6 +940,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     fileStream = new FileStream(excelName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
 
+                fileStream.SetLength(0);
                 workBook.Write(fileStream);
             }
             catch (Exception ex)
