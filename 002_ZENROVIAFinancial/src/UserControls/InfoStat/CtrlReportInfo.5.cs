@@ -172,11 +172,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     SmallTitle = dr["cgsl1"].ToString();
                     SetCellRange(ObjSheet, iRow, iCol, SmallTitle);
                     iCol++;
-                    // Rows that only the right half filled have DBNull in cgje1. Its ToString() is
-                    // empty, and double.Parse throws on it, so in that case the generic error
-                    // message is thrown. The same holds for cgje2 on rows that only the left half
+                    // Rows that only the right half filled have DBNull in cgje1, and that cell is
+                    // written empty. The same holds for cgje2 on rows that only the left half
                     // filled.
-                    SmallTitle = (double.Parse(dr["cgje1"].ToString()) / dw).ToString();
+                    SmallTitle = dr["cgje1"] == DBNull.Value ? "" : (double.Parse(dr["cgje1"].ToString()) / dw).ToString();
                     SetCellRange(ObjSheet, iRow, iCol, SmallTitle);
                     iCol = 10;
                     SmallTitle = dr["Unit2"].ToString();
@@ -185,7 +184,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     SmallTitle = dr["cgsl2"].ToString();
                     SetCellRange(ObjSheet, iRow, iCol, SmallTitle);
                     iCol++;
-                    SmallTitle = (double.Parse(dr["cgje2"].ToString()) / dw).ToString();
+                    SmallTitle = dr["cgje2"] == DBNull.Value ? "" : (double.Parse(dr["cgje2"].ToString()) / dw).ToString();
                     SetCellRange(ObjSheet, iRow, iCol, SmallTitle);
                     iRow++;
                 }
