@@ -328,6 +328,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     {
                         fStream = new System.IO.FileStream(excelName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     }
+                    fStream.Position = 0;
+                    fStream.SetLength(0);
                     // Writes the whole workbook, including the sheets this method did not touch.
                     workbook.Write(fStream);
                 }
