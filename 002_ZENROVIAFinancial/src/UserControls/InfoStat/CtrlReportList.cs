@@ -1333,14 +1333,16 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             else if (year == 2016)
             {
 
-                // In 2016 the funds table is reached only through "012016" in this branch. "11"
-                // and "21" have no case here, although the branches with a level route them to
-                // CtrlReport201601.
+                // In 2016 the funds table is reached through "012016", "01", "11" and "21" in this
+                // branch, as in the branches with a level, which route them to CtrlReport201601.
                 if (level.IsNullOrDBNull())
                 {
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
+                        case "11":
+                        case "21":
                             c = new CtrlReport201601(role, pReportIndex, period, type, year, execType);
                             break;
                         case "02":
@@ -1508,18 +1510,19 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         case "32":
                         case "33":
                             // In this branch and its later twin, "31"–"33" and the three 2016
-                            // tables are built with the role-only constructor, so level is not
-                            // passed to them.
-                            c = new CtrlReport31(role, pReportIndex, period, year, type, execType);
+                            // tables are given level when one is set (the role-only constructors
+                            // leave it empty, which reads by role); the 2016 tables have no
+                            // level-only constructor and take an empty unit instead.
+                            c = new CtrlReport31(string.IsNullOrEmpty(level) ? null : level, role, pReportIndex, period, year, type, execType);
                             break;
                         case "0112016":
-                            c = new CtrlReport201611(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201611(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "0122016":
-                            c = new CtrlReport201612(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201612(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "0132016":
-                            c = new CtrlReport201613(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201613(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "4":
                             c = new CtrlReport11(type, year, period);
@@ -1573,6 +1576,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
                         case "11":
                         case "21":
                             c = new CtrlReport201601(unitCode, level, role, pReportIndex, period, type, year, execType);
@@ -1688,6 +1692,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
                         case "11":
                         case "21":
                             c = new CtrlReport201601(unitCode, level, role, pReportIndex, period, type, year, code, execType);
@@ -1808,6 +1813,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
+                        case "11":
+                        case "21":
                             c = new CtrlReport201601(role, pReportIndex, period, type, year, execType);
                             break;
                         case "02":
@@ -1974,16 +1982,16 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         case "31":
                         case "32":
                         case "33":
-                            c = new CtrlReport31(role, pReportIndex, period, year, type, execType);
+                            c = new CtrlReport31(string.IsNullOrEmpty(level) ? null : level, role, pReportIndex, period, year, type, execType);
                             break;
                         case "0112016":
-                            c = new CtrlReport201611(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201611(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "0122016":
-                            c = new CtrlReport201612(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201612(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "0132016":
-                            c = new CtrlReport201613(role, pReportIndex, period, type, year, execType);
+                            c = new CtrlReport201613(null, level, role, pReportIndex, period, type, year, execType);
                             break;
                         case "4":
                             c = new CtrlReport11(type, year, period);
@@ -2037,6 +2045,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
                         case "11":
                         case "21":
                             c = new CtrlReport201601(unitCode, level, role, pReportIndex, period, type, year, execType);
@@ -2152,6 +2161,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     switch (pReportIndex)
                     {
                         case "012016":
+                        case "01":
                         case "11":
                         case "21":
                             c = new CtrlReport201601(unitCode, level, role, pReportIndex, period, type, year, code, execType);
