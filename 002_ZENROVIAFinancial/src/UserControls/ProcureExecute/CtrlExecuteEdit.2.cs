@@ -528,8 +528,13 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     this.dtYear.MinDate = (DateTime.Parse(dtStr));
                 }
                 // stateTemp reaches here empty when the contract has neither a stored quarter nor
-                // a sign date, and int.Parse throws on it; the same holds when no contract row is
-                // found.
+                // a sign date, or when no contract row is found; the earliest open year is used.
+                if (string.IsNullOrEmpty(stateTemp))
+                {
+                    this.dtYear.Value = this.dtYear.MinDate;
+                    this.imgcboPurdate.SelectedIndex = 0;
+                    return;
+                }
                 if (dateStaticInfoState >= int.Parse(stateTemp))
                 {
                     SysMessageBox.ShowInformation("原信息统计季度超过上报截止日期，请重新选择可填报季度");
@@ -587,9 +592,10 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             
             if (contractInfo != null)
             {
-                // tempExeModle is read without a null check; the displayed contract code comes
-                // from the execute-situation record, not from contractInfo.
-                this.txtContractCode.Text = tempExeModle.BugRalTreeCode;
+                // The displayed contract code comes from the execute-situation record, not from
+                // contractInfo; without that record the box is left as it is.
+                if (tempExeModle != null)
+                    this.txtContractCode.Text = tempExeModle.BugRalTreeCode;
                 this.contractCode = contractInfo.ContractCode;
                 this.txtContractName.Text = contractInfo.ContractName;
                 if (contractInfo.ContractMoney != null)
