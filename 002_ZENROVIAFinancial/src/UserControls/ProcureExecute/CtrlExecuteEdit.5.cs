@@ -379,6 +379,9 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     }
                     return false;
                 }
+                // Only a new record's entry date is today; an edited record keeps its first entry
+                // date, and a contract finished after it is recorded as finished then.
+                else if (_OperEnum == OperEnum.Add && imgcboContractState.Text.ToString().Equals("执行完成") && detRealFinishDate.DateTime > detEntryDate.DateTime) { dxErrorCheck.SetError(detRealFinishDate, "实际完成日期不能晚于录入日期。"); return false; }
                 else if (detSignDate.DateTime > detEntryDate.DateTime) { dxErrorCheck.SetError(detSignDate, "签订日期不能晚于录入日期。"); return false; }
 
                 ContractinfoBll bll = new ContractinfoBll();

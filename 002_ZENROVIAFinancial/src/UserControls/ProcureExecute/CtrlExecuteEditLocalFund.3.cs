@@ -200,6 +200,14 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 return false;
             }
 
+            // Only a new record's entry date is today; an edited record keeps its first entry
+            // date, and a contract finished after it is recorded as finished then.
+            if (this._OperEnum == OperEnum.Insert && this.imgcboContractState.Text.ToString().Equals("执行完成") && this.detRealFinishDate.DateTime > this.detEntryDate.DateTime)
+            {
+                this.dxErrorCheck.SetError(this.detRealFinishDate, "实际完成日期不能晚于录入日期。");
+                return false;
+            }
+
             if (this.detSignDate.Text.Trim().Length == 0)
             {
                 this.dxErrorCheck.SetError(this.detSignDate, "该项为必输项。");
