@@ -75,7 +75,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     // The PUR_ITEM_CODE column holds the item name shown to the user. The real
                     // item code is looked up from it, and that code drives the category, service
                     // and energy-saving rules below.
-                    string itemCode = pib.SelectCodeByPurItemName(dr["PUR_ITEM_CODE"].ToString()); //存放品目编码
+                    string itemCode = pib.SelectCodeByPurItemName(dr["PUR_ITEM_CODE"].ToString().Trim()); //存放品目编码
 
                     #region//品目不能为空
                     // The lookup above has already run by this point, so this emptiness test only
@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #region//品目为服务类（C）时，“服务类项目类别”不能为空
                     // The first letter of the item code gives the class: A for goods, B for works,
                     // C for services. Only service items must carry a service project type.
-                    if (itemCode.Substring(0, 1).ToString().Equals("C") && dr[this.SERV_PROJ_TYPE_NAME.FieldName].ToString().Equals(""))
+                    if (itemCode.StartsWith("C", StringComparison.Ordinal) && dr[this.SERV_PROJ_TYPE_NAME.FieldName].ToString().Equals(""))
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "品目为【" + dr["PUR_ITEM_CODE"].ToString() + "】的\"产品属性及其合同授予情况\"记录，其【(服务类)项目类别】不能为空！");
                         return false;
@@ -430,7 +430,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
 
                     //计算该采购项目下工程类的进度总和
                     if (drItemProc[this.gcProjectExecuteCode.FieldName].ToString().Equals(drProCon[this.gcProductExecuteCode.FieldName].ToString())
-                        && pib.SelectCodeByPurItemName(drItemProc["PUR_ITEM_CODE"].ToString()).Substring(0, 1).Equals("B"))
+                        && pib.SelectCodeByPurItemName(drItemProc["PUR_ITEM_CODE"].ToString().Trim()).Substring(0, 1).Equals("B"))
                     {
                         roadActualGeneralBudgetSum += drItemProc[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? 0 : double.Parse(drItemProc[this.gcProjectGeneralBudget1.FieldName].ToString());
                         roadActualFundSum += drItemProc[this.gcProjectFund1.FieldName].ToString().Equals("") ? 0 : double.Parse(drItemProc[this.gcProjectFund1.FieldName].ToString());
@@ -474,7 +474,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
 
                     //计算该采购项目下服务类的进度总和
                     if (drItemProc[this.gcProjectExecuteCode.FieldName].ToString().Equals(drProCon[this.gcProductExecuteCode.FieldName].ToString())
-                        && pib.SelectCodeByPurItemName(drItemProc["PUR_ITEM_CODE"].ToString()).Substring(0, 1).Equals("C"))
+                        && pib.SelectCodeByPurItemName(drItemProc["PUR_ITEM_CODE"].ToString().Trim()).Substring(0, 1).Equals("C"))
                     {
                         serviceActualGeneralBudgetSum += drItemProc[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? 0 : double.Parse(drItemProc[this.gcProjectGeneralBudget1.FieldName].ToString());
                         serviceActualFundSum += drItemProc[this.gcProjectFund1.FieldName].ToString().Equals("") ? 0 : double.Parse(drItemProc[this.gcProjectFund1.FieldName].ToString());
