@@ -241,11 +241,14 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     policyReqModel = policyReqBll.SelectOneByPurchasePlanIdAndPolicyAttributeId(drplan[gcProjectPurchasePlanID.FieldName].ToString(), "gysgm");
                     PolicyReqResultBll policyReqResultBll = new PolicyReqResultBll();
                     List<PolicyReqResultModel> listpolicyReqResult = new List<PolicyReqResultModel>();
-                    // This variant assumes that every plan has both policy records and at least
-                    // one result. The first result is the one checked.
-                    listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
-                    PolicyReqResultModel policyReqResultModel = listpolicyReqResult[0];
-                    if (policyReqResultModel.AttrItmeCode.Equals("xxqy"))
+                    // A plan without a policy record or without results is not counted. The first
+                    // result is the one checked.
+                    PolicyReqResultModel policyReqResultModel = null;
+                    if (policyReqModel != null)
+                        listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
+                    if (listpolicyReqResult != null && listpolicyReqResult.Count > 0)
+                        policyReqResultModel = listpolicyReqResult[0];
+                    if (policyReqResultModel != null && policyReqResultModel.AttrItmeCode.Equals("xxqy"))
                     {
                         yn = yn + 1;
                     }
@@ -253,9 +256,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     //公共服务保障类采购项目交付使用单位照单接收的情况说明
                     policyReqModel = policyReqBll.SelectOneByPurchasePlanIdAndPolicyAttributeId(drplan[gcProjectPurchasePlanID.FieldName].ToString(), "sfxmjyqy");
                     listpolicyReqResult = new List<PolicyReqResultModel>();
-                    listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
-                    policyReqResultModel = listpolicyReqResult[0];
-                    if (policyReqResultModel.AttrItmeCode.Equals("bxmjy"))
+                    policyReqResultModel = null;
+                    if (policyReqModel != null)
+                        listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
+                    if (listpolicyReqResult != null && listpolicyReqResult.Count > 0)
+                        policyReqResultModel = listpolicyReqResult[0];
+                    if (policyReqResultModel != null && policyReqResultModel.AttrItmeCode.Equals("bxmjy"))
                     {
                         ynservice = ynservice + 1;
                     }
@@ -319,8 +325,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     {
                         listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
 
-                        PolicyReqResultModel policyReqResultModel = listpolicyReqResult[0];
-                        if (policyReqResultModel.AttrItmeCode.Equals("xxqy"))
+                        // A record without results (null list) is not counted.
+                        if (listpolicyReqResult != null && listpolicyReqResult[0].AttrItmeCode.Equals("xxqy"))
                         {
                             yn=yn+1;
                         }
@@ -338,8 +344,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     {
                         listpolicyReqResult = policyReqResultBll.SelectAllByPurPlanPolicyReqCode(policyReqModel.PurPlanPolicyReqCode);
 
-                        PolicyReqResultModel policyReqResultModel = listpolicyReqResult[0];
-                        if (policyReqResultModel.AttrItmeCode.Equals("bxmjy"))
+                        // A record without results (null list) is not counted.
+                        if (listpolicyReqResult != null && listpolicyReqResult[0].AttrItmeCode.Equals("bxmjy"))
                         {
                             ynservice = ynservice + 1;
                         }
@@ -455,7 +461,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         {
             // The selected list text is written into whichever cell has focus, then the list is
             // hidden.
-            gvwProduct.SetFocusedValue(listBox1.SelectedItem.ToString());
+            if (listBox1.SelectedItem != null)
+                gvwProduct.SetFocusedValue(listBox1.SelectedItem.ToString());
             listBox1.Hide();
         }
 
