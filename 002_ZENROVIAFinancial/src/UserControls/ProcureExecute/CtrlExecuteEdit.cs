@@ -409,10 +409,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             //加载页面静态数据
             LoadStaticInfoState();
 
-            // Init runs inside the parameterless constructor, so when it is reached through
-            // CtrlExecuteEdit(OperEnum) the assignment of _OperEnum has not happened yet. At that
-            // point Init sees the enum's default value, and the mode-dependent switch below acts
-            // on that default.
+            // In the parameterless constructor Init sees the enum's default value of _OperEnum,
+            // and the mode-dependent switch acts on that default.
             Init();
         }
 
@@ -428,14 +426,17 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             dtStaticInfoState = ProcureExecuteBLL.CreateInstance().LoadStaticInfoState(new Hashtable());
         }
         /// <summary>
-        /// Chains to the parameterless constructor first, so static data is loaded and Init has
-        /// already run before _OperEnum is assigned here.
+        /// Assigns _OperEnum before static data is loaded and Init runs, so Init applies the
+        /// requested mode.
         /// </summary>
         public CtrlExecuteEdit(SysEnum.OperEnum operEnum)
-            : this()
         {
+            InitializeComponent();
             //给操作类型赋值
             _OperEnum = operEnum;
+            //加载页面静态数据
+            LoadStaticInfoState();
+            Init();
         }
         #endregion
         private void Init()
@@ -546,8 +547,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     this.imgcboOrganMode.SelectedIndexChanged += delegate(object sender, System.EventArgs e)
                     {
                         logList.Clear();
-                        // EditValue.ToString() throws if the combo is cleared to null.
-                        if (this.imgcboOrganMode.EditValue.ToString() == FunctionInterfaceType.SET_01)
+                        // A combo cleared to null hides the buttons.
+                        if (Convert.ToString(this.imgcboOrganMode.EditValue) == FunctionInterfaceType.SET_01)
                         {
                             this.btnReset.Visible = FunctionInterfaceType.SET_TRUE;
                             this.btnListAdd.Visible = FunctionInterfaceType.SET_TRUE;
@@ -851,13 +852,13 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         /// <returns></returns>
         private bool ProjectFundVerification()
         {
-            if (!this.gvwProject.IsFirstRow)
+            if (this.gvwProject.RowCount > 0)
             {
                 for (int i = 0; i < gvwProject.RowCount; i++)
                 {
                     object obRowResiduePayOutSum = this.gvwProject.GetRowCellValue(i, this.gcProjectGeneralBudget);
                     decimal intPayOutSum = Convert.ToDecimal(obRowResiduePayOutSum);
-                    object obRowPayOutSum = this.gvwProject.GetRowCellValue(this.gvwProject.RowCount - 1, this.gcProjectFund);
+                    object obRowPayOutSum = this.gvwProject.GetRowCellValue(i, this.gcProjectFund);
                     decimal intResiduePayOutSum = Convert.ToDecimal(obRowPayOutSum);
                     if (intPayOutSum > intResiduePayOutSum)
                     {
@@ -873,8 +874,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         /// <returns></returns>
         private bool ProductIsRepeat()
         {
-            // The check is skipped entirely while the focused row is the first row.
-            if (!this.gvwProduct.IsFirstRow)
+            // The check needs at least two rows.
+            if (this.gvwProduct.RowCount > 1)
             {
                 for (int i = 0; this.gvwProduct.RowCount > i; i++)
                 {
