@@ -32,9 +32,10 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             if (contractInfo != null)
             {
                 // The contract code box shows BugRalTreeCode from the execution record, not the
-                // contract key. The key itself is kept in contractCode. This reads mode without a
-                // null check, so a contract without an execution record throws here.
-                txtContractCode.Text = mode.BugRalTreeCode;
+                // contract key. The key itself is kept in contractCode. Without an execution
+                // record the box is left as it is.
+                if (mode != null)
+                    txtContractCode.Text = mode.BugRalTreeCode;
                 contractCode = contractInfo.ContractCode;
                 txtContractName.Text = contractInfo.ContractName;
 
