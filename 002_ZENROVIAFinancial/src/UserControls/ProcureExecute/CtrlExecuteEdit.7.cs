@@ -401,14 +401,14 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 return null;
             }
 
-            DataRow dmrow = gvwProject.GetDataRow(rowHandle);
+            DataRow dmrow = versionColumn.View.GetDataRow(rowHandle);
             if (dmrow.IsNullOrDBNull())
             {
                 return null;
             }
 
             // 先获取采购种类的版本号
-            object oversion = dmrow[this.gcProjectItemVersion.FieldName];
+            object oversion = dmrow[versionColumn.FieldName];
             string version = oversion.ConvertToString();
             if (string.IsNullOrEmpty(version) || version.Length == 0)
             {

@@ -252,11 +252,11 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             if (itemCodes.Length == 0)
                 return null;
 
-            var dataRow = gvwProject.GetDataRow(rowHandle);
+            var dataRow = versionColumn.View.GetDataRow(rowHandle);
             if (dataRow.IsNullOrDBNull())
                 return null;
 
-            var itemVerision = dataRow[gcProjectItemVersion.FieldName];
+            var itemVerision = dataRow[versionColumn.FieldName];
             string itemVersion = itemVerision.ConvertToString();
             // A row with no stored version is resolved against the current item version.
             if (string.IsNullOrEmpty(itemVersion) || itemVersion.Length == 0)
@@ -579,24 +579,24 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
 
                         if (hasType1 && !hasType2 && !hasType3)
                         {
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_NAME, "保障政府自身运转");
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_CODE, "fwlxmlb001");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_NAME, "保障政府自身运转");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_CODE, "fwlxmlb001");
                         }
                         if (hasType2 && !hasType1 && !hasType3)
                         {
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_NAME, "政府履行职能服务");
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_CODE, "fwlxmlb002");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_NAME, "政府履行职能服务");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_CODE, "fwlxmlb002");
                         }
                         if (hasType3 && !hasType2 && !hasType1)
                         {
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_NAME, "向社会提供公共服务");
-                            gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_CODE, "fwlxmlb003");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_NAME, "向社会提供公共服务");
+                            gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_CODE, "fwlxmlb003");
                         }
                     }
                     else
                     {
-                        gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_NAME, null);
-                        gvwProduct.SetFocusedRowCellValue(SERV_PROJ_TYPE_CODE, null);
+                        gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_NAME, null);
+                        gvwProduct.SetRowCellValue(i, SERV_PROJ_TYPE_CODE, null);
                     }
                 }
             }
