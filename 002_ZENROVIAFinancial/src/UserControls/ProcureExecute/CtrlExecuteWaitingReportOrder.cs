@@ -255,9 +255,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             {
                 ExecutesituationBll bll = new ExecutesituationBll();
                 bll.ReturnByContractCodes(chkListContractCodes, SysParam.CurrentPurchaseUnit.PurUnitId);
-                // Returned rows are removed by reloading from the order rather than deleting
-                // locally, so the grid matches the stored state.
-                this.SearchAndBindData();
+                // Returned rows are removed locally, since the order may not be stored yet and
+                // reloading by its id would drop the rows still waiting.
+                foreach (DataRow row in chkList)
+                {
+                    row.Delete();
+                }
                 // The progress window is closed on both the success and failure paths before any
                 // message box opens.
                 StaticProgress.Hide();
@@ -300,6 +303,10 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             // filter are still reported.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
+                if (dt.Rows[i].RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 string code = dt.Rows[i][this.gcContractCode.FieldName].ToString();
                 chkListContractCodes.Add(code);
             }
