@@ -210,6 +210,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     {
                         SysMessageBox.ShowInformation(this, ZENROVIA.Financial.Properties.Resources.SAVE_FAILED);
                     }
+                    return;
                 }
             }
             //修改
@@ -290,6 +291,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                         {
                             SysMessageBox.ShowInformation(this, ZENROVIA.Financial.Properties.Resources.SAVE_FAILED);
                         }
+                        return;
                     } 
             }
             //审核
@@ -360,14 +362,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                         }
                     }
                     SysMessageBox.ShowInformation(this, ZENROVIA.Financial.Properties.Resources.SYS_AUDIT_SUCCESS);
-                    // Success closes the control here. The Dispose at the end of the method also
-                    // runs on every path that reaches it, including failed saves and audits, so
-                    // the screen closes after any result message.
+                    // Success closes the control here. Failed saves and audits return before the
+                    // Dispose at the end of the method, so the screen stays open after a failure
+                    // message.
                     Dispose();
                 }
                 else
                 {
                     SysMessageBox.ShowInformation(this, ZENROVIA.Financial.Properties.Resources.SYS_AUDIT_FAILED);
+                    return;
                 }
             }
 
@@ -608,6 +611,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             _isWaitReport = true;
             SaveOrSaveSuditApplyMain();
             _isWaitReport = false;
+            if (!IsDisposed) return;
             _dialogResult = DialogResult.Cancel;
             Dispose();
         }
