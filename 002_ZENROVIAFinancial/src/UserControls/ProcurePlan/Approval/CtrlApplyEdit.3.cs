@@ -177,13 +177,19 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                         if (result2 == DialogResult.OK)
                         {
                             var model = f2.Tag as T2ApplyGroupsModel;                // 编辑后的值
-                            // Only the local reference is replaced. The grid cells below are
-                            // written to whichever row has focus.
+                            // The checked group is replaced in the list, and the grid cells below
+                            // are written to that group's row.
+                            var listIndex = _curT2ApplyGroupsModelList.FindIndex(m => m.Id == groupList[0].Id);
+                            if (listIndex != -1) _curT2ApplyGroupsModelList[listIndex] = model;
                             groupList[0] = model;
 
-                            gdvGroupList.SetFocusedRowCellValue(colGroupName, model.GroupName);
-                            gdvGroupList.SetFocusedRowCellValue(colPurMet, model.PurMet);
-                            gdvGroupList.SetFocusedRowCellValue(colIsImport, model.IsImport);
+                            var rowHandle = gdvGroupList.LocateByValue(colGroupId.FieldName, model.Id);
+                            if (rowHandle >= 0)
+                            {
+                                gdvGroupList.SetRowCellValue(rowHandle, colGroupName, model.GroupName);
+                                gdvGroupList.SetRowCellValue(rowHandle, colPurMet, model.PurMet);
+                                gdvGroupList.SetRowCellValue(rowHandle, colIsImport, model.IsImport);
+                            }
 
                             gdvGroupList.RefreshData();
                         }
@@ -263,10 +269,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         {
             SingleMethodHelper.DoAction(this, () =>
             {
-                // This assumes a row has focus. With an empty grid the cell value is null.
-                String tid = gdvGroupList.GetFocusedRowCellValue(colGroupId).ToString();
+                // With an empty grid or no focused row the cell value is null.
+                var focusedValue = gdvGroupList.GetFocusedRowCellValue(colGroupId);
+                if (focusedValue == null || _curT2ApplyGroupsModelList == null) return;
+                String tid = focusedValue.ToString();
 
                 var groupInfo = _curT2ApplyGroupsModelList.Find(n => n.Id == tid); //要查看的info
+                if (groupInfo == null) return;
 
                 var f2 = new CtrlApplyGroupEdit(_old_applyType, OperEnum.View, _curT2ApplyMainModel, _prePurchasePlanModel, groupInfo.Id, -1) { Text = "包组信息" };
                 var result2 = f2.ShowDialog(this);

@@ -328,6 +328,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return TryGetFieldValue(item, fieldName, out value) ? value : null;
         }
 
+        /// <summary>The handle of the first row whose field holds the value, or InvalidRowHandle.</summary>
+        public int LocateByValue(string fieldName, object value)
+        {
+            for (int i = 0; i < rows.Count; i++)
+                if (Equals(GetRowCellValue(i, fieldName), value)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
 
