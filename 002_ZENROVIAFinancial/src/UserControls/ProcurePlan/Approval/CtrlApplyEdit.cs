@@ -495,9 +495,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     if (deptBudget != null)
                     {
                         double totalMoney = ObjectExtra.ConvertToDouble(deptBudget.TotalMoney);
-                        // UsedMoney is read through .Value, so a department budget row with no
-                        // used amount throws here instead of counting as zero.
-                        double usedMoney = ObjectExtra.ConvertToDouble(deptBudget.UsedMoney.Value.ToString());
+                        // A department budget row with no used amount counts as zero.
+                        double usedMoney = deptBudget.UsedMoney.HasValue ? ObjectExtra.ConvertToDouble(deptBudget.UsedMoney.Value.ToString()) : 0;
                         double remainMoney = totalMoney - usedMoney;
                         double thisPurAmount = ObjectExtra.ConvertToDouble(purchasPlanBll.GetCompanyTotalAmount("1", _prePurchasePlanModel.PlanPurchaseTime.ToString()));
 
