@@ -366,6 +366,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 && _applyTypeEnum != ApplyTypeEnum.review && _applyTypeEnum != ApplyTypeEnum.purform && _applyTypeEnum != ApplyTypeEnum.modify))
             {
                 gpcPurForm.Visible = false;
+                if (this._ctrlPurformApplyInfo != null)
+                {
+                    this._ctrlPurformApplyInfo.Dispose();
+                    this._ctrlPurformApplyInfo = null;
+                }
                 return;
             }
 
@@ -382,6 +387,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 if (this._ctrlPurformApplyInfo != null)
                 {
                     this._ctrlPurformApplyInfo.Dispose();
+                    this._ctrlPurformApplyInfo = null;
                     this.gpcPurForm.Visible = false;
                 }
                 return;
@@ -613,6 +619,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 
                 // The Modify path does the same merge as the Add path. This dictionary is never
                 // null here because the constructor creates it.
+                // An import box unchecked here hides the import section, whose application is
+                // then not saved again.
+                if (!chkImport.Checked && !gpcImport.Visible)
+                {
+                    _importApplyDic.Clear();
+                }
                 foreach (var item in _importApplyDic.Keys)
                 {
                     ApprovalApplicationModel importApplicationModel = item;
