@@ -1453,11 +1453,16 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 }
             }
             //提示重新上报
-            bool ifSuccess = UpdateApplyState(isParentUnit, ProcurePlanOperEnum.DeclareProcurePlans, accUnitId);
-
             DialogResult result = SysMessageBox.ShowQuestion(this, Resources.SYS_REREPORT_CONFIRM);
             if (result == System.Windows.Forms.DialogResult.No)
                 return;
+
+            bool ifSuccess = UpdateApplyState(isParentUnit, ProcurePlanOperEnum.DeclareProcurePlans, accUnitId);
+            if (!ifSuccess)
+            {
+                SysMessageBox.ShowInformation(this, Resources.SYS_REPORT_FAILED);
+                return;
+            }
             Export(accUnitId, uName);
         }
 
