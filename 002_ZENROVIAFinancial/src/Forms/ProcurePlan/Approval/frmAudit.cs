@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.Approval
             if (model != null)
             {
                 double totalMoney = model.TotalMoney.ConvertToDouble();
-                double usedMoney = model.UsedMoney.Value.ToString().ConvertToDouble();
+                double usedMoney = (model.UsedMoney.HasValue ? model.UsedMoney.Value.ToString() : "0").ConvertToDouble();
                 double supportMoney = ppBll.GetCompanyTotalAmount("1").ConvertToDouble();//扶持中小企业金额
                 // Tag keeps the format template, so Text can be rebuilt from it without losing the
                 // placeholders.

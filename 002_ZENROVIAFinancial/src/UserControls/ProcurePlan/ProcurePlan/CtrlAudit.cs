@@ -119,7 +119,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (model != null)
             {
                 double totalMoney = ObjectExtra.ConvertToDouble(model.TotalMoney);
-                double usedMoney = ObjectExtra.ConvertToDouble(model.UsedMoney.Value.ToString());
+                double usedMoney = ObjectExtra.ConvertToDouble(model.UsedMoney.HasValue ? model.UsedMoney.Value.ToString() : "0");
 
                 double supTotalMoney = ObjectExtra.ConvertToDouble(_purchasePlanBll.GetCompanyTotalAmount("1"));
                 // The label Tag holds the format template, so Text can be rebuilt from it on each

@@ -318,8 +318,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     if (txtPurItemCodeAudit.Text.ToString().Equals("A02010104") || txtPurItemCodeAudit.Text.ToString().Equals("A02010105"))
                     {
                         // This relies on the panel from InitPurConfigInfo. When the config table
-                        // for the item was empty, the field is null and this call would throw.
-                        _ctrlPurItemConfigInfo.gridView1_OPERATE_SYSTEM_Visible(true);
+                        // for the item was empty, the field is null and the call is skipped.
+                        if (_ctrlPurItemConfigInfo != null)
+                            _ctrlPurItemConfigInfo.gridView1_OPERATE_SYSTEM_Visible(true);
                     }
                 }
                 //计划采购数量
@@ -450,9 +451,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (modelDYB != null)
             {
                 Double lTotalMoney = ObjectExtra.ConvertToDouble(modelDYB.TotalMoney);
-                Double lUsedMoney = ObjectExtra.ConvertToDouble(modelDYB.UsedMoney.Value.ToString());
+                Double lUsedMoney = ObjectExtra.ConvertToDouble(modelDYB.UsedMoney.HasValue ? modelDYB.UsedMoney.Value.ToString() : "0");
                 // Remaining budget is total minus used. For example, a total of 500000 with 320000
-                // used leaves 180000. UsedMoney.Value throws when UsedMoney is null.
+                // used leaves 180000. A null UsedMoney counts as 0.
                 Double lUnUsedMoney = lTotalMoney - lUsedMoney; //剩余的总额
                 Double lConpanyTotalAmount = ObjectExtra.ConvertToDouble(_purchasePlanBll.GetCompanyTotalAmount("1", detPlanPurDateAudit.Text.ToString()));//扶持中小企业采购数额
 

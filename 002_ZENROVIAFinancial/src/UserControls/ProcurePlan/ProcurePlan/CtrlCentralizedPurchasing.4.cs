@@ -577,7 +577,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     txtProjectNameAudit.Focus();
                     this.ScrollControlIntoView(txtProjectNameAudit);
                 }
-                if (_isBatch)
+                if (_isBatch && this._ctrlPurItemConfigInfo != null)
                 {
                     // Only these two item codes show the operating-system column in the config
                     // grid.

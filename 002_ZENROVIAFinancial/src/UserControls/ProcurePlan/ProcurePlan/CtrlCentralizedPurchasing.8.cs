@@ -447,7 +447,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 _currentPurchaseItem = purchaseItemsBll.SelectOneByPrimary(purchasePlanModel.PurItemCode, purchasePlanModel.Version);
                 this.txtPurItemNameAudit.Tag = _currentPurchaseItem;
 
-                if (_isBatch)
+                if (_isBatch && _ctrlPurItemConfigInfo != null)
                 {
                     // Only batch plans with these two item codes show the operating-system column
                     // in the configuration grid.
