@@ -307,15 +307,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         _ctrlBudgetInfo.Enabled = true;
                         btnSubAll.Enabled = true;
                         // The agency is prefilled from the first agency found for the current
-                        // department's category, and the model is kept in Tag.
-                        if (SysParam.CurrentMbPartyDeptModel != null && string.IsNullOrEmpty(SysParam.CurrentMbPartyDeptModel.Jglb))
+                        // department's category, and its agency code is kept in Tag.
+                        if (SysParam.CurrentMbPartyDeptModel != null && !string.IsNullOrEmpty(SysParam.CurrentMbPartyDeptModel.Jglb))
                         {
                             SocialAgencyBll socialAgencyBll = new SocialAgencyBll();
                             List<SocialAgencyModel> socialAgencyModels = socialAgencyBll.SelectAgencyByJGLB(SysParam.CurrentMbPartyDeptModel.Jglb);
-                            if (socialAgencyModels != null)
+                            if (socialAgencyModels != null && socialAgencyModels.Count > 0)
                             {
                                 txtAgencyName.Text = socialAgencyModels[0].OrgName;
-                                txtAgencyName.Tag = socialAgencyModels[0];
+                                txtAgencyName.Tag = socialAgencyModels[0].AgencyCode;
                             }
                         }
                     }
