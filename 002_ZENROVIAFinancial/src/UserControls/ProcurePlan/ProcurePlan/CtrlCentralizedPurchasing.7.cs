@@ -124,8 +124,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double doubleProjectSum = 0;
                     double doubleServeSum = 0;
                     //计算公开招标标采购限额的时候只统计职能科室的
-                    if (!BaseDataBll.IsZZXS001(limitUnitComboBoxItem.Value.ToString())
-                        && !BaseDataBll.IsZZXS002(limitUnitComboBoxItem.Value.ToString()))
+                    if (!BaseDataBll.IsZZXS001(limitUnitComboBoxItem == null ? string.Empty : limitUnitComboBoxItem.Value.ToString())
+                        && !BaseDataBll.IsZZXS002(limitUnitComboBoxItem == null ? string.Empty : limitUnitComboBoxItem.Value.ToString()))
                     {
                         foreach (BudgetPurplanModel budgetPurplanModel in lstBudPurplanModels2)//按照采购合同进行循环，预算信息只有项目类型。
                         {
@@ -293,8 +293,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 double doubleProjectSum = 0;
                 double doubleServeSum = 0;
                 //计算公开招标标采购限额的时候只统计职能科室的
-                if (!BaseDataBll.IsZZXS001(limitUnitComboBoxItem.Value.ToString())
-                    && !BaseDataBll.IsZZXS002(limitUnitComboBoxItem.Value.ToString()))
+                if (!BaseDataBll.IsZZXS001(limitUnitComboBoxItem == null ? string.Empty : limitUnitComboBoxItem.Value.ToString())
+                    && !BaseDataBll.IsZZXS002(limitUnitComboBoxItem == null ? string.Empty : limitUnitComboBoxItem.Value.ToString()))
                 {
                     foreach (BudgetPurplanModel budgetPurplanModel in lstBudPurplanModels3)//按照采购合同进行循环，预算信息只有项目类型。
                     {
