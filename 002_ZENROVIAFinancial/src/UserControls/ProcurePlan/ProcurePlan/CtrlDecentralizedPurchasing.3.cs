@@ -289,8 +289,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 // For the two org forms checked here the shift below is applied without any amount
                 // check. For all others the amount must reach the lowest import limit.
-                if (!BaseDataBll.IsZZXS001(selectedOrgForm.Value.ToString())
-                    && !BaseDataBll.IsZZXS002(selectedOrgForm.Value.ToString()))
+                if (selectedOrgForm == null || (!BaseDataBll.IsZZXS001(selectedOrgForm.Value.ToString())
+                    && !BaseDataBll.IsZZXS002(selectedOrgForm.Value.ToString())))
                 {
                     #region compare Purplan to sysLimitcondition
 
