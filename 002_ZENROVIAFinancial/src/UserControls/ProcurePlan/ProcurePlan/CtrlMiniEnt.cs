@@ -21,7 +21,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
     {
         #region Fields
 
-        private List<DataRow> _selList;
+        private List<DataRow> _selList = new List<DataRow>();
 
         private MiniEntConfigBll _miniEntConfigBll = null;
 
