@@ -119,6 +119,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             else  if (applyType == "3" || applyType == "4")
             {
                 // 此类申请不打开明细
+                return;
             }
             else
             {
