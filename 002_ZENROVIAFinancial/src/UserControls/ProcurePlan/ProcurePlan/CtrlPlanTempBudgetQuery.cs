@@ -76,12 +76,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             #endregion
             else
             {
-                // Apply types 3 and 4 open no view, but the query control is still hidden at the
-                // end of the method.
+                // Apply types 3 and 4 open no view, so the query control stays visible.
                 if (applyType == "3" || applyType == "4")
                 {
                     #region 政府定价和成本寻价暂时交给DAO来显示详细信息
                     #endregion
+                    return;
                 }
                 else
                 {
