@@ -360,7 +360,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             imgcboPurYear.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("", count++));
             foreach (DateTime dttime in dtlist)
             {
-                imgcboPurYear.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(dttime.Year + "", count++));
+                imgcboPurYear.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(dttime.Year + "", dttime.Year + ""));
+                count++;
             }
 
             ImageComboBoxEditHelper.BindData(imgcboOrgForm, "007", 0);
@@ -517,6 +518,16 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     }
                     this.SelectPurPlanListByCondition();
                     _devGridHeaderCheck.Checked = false;
+                }
+                else
+                {
+                    string failMsg = Resources.SYS_EXPORT_FAILED;
+                    if (!string.IsNullOrEmpty(exp.ErrorMsg))
+                    {
+                        failMsg = string.Format("{0}\n{1}", failMsg, exp.ErrorMsg);
+                    }
+                    SysMessageBox.ShowInformation(this, failMsg);
+                    return;
                 }
             }
             catch (Exception)
