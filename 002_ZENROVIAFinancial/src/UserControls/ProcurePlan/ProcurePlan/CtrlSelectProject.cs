@@ -159,33 +159,36 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 List<ItemProcinfoModel> itemMList = itemBll.SelectByPurchasePlanId(planModel.PurchasePlanId);
                 if (itemMList != null && itemMList.Count > 0)
                 {
-                    // Every item is looked up by its contract code. exeSitM and contractM are
-                    // dereferenced, and EntryDate.Value is read, without any null check.
+                    // Every item is looked up by its contract code. An item without an execution
+                    // record, a contract or an entry date is treated as not executed.
                     foreach (ItemProcinfoModel itemM in itemMList)
                     {
                         ExecutesituationBll exeSitBll = new ExecutesituationBll();
                         ExecutesituationModel exeSitM = exeSitBll.GetExecutesituationModelByContractCode(itemM.ContractCode);
+                        if (exeSitM == null)
+                            return false;
                         ContractinfoBll contractBll=new ContractinfoBll();
                         ContractinfoModel contractM = contractBll.SelectOneByPrimary(exeSitM.ContractCode);
+                        if (contractM == null || !contractM.EntryDate.HasValue)
+                            return false;
                        // Which state counts as executed depends on the contract's entry year:
                        // before 2016 it is "3" or "6", from 2016 on it is "8". The loop returns
-                       // true as soon as any single item matches; non-matching items are skipped
-                       // rather than rejecting the project.
+                       // false as soon as any single item does not match.
                        if(contractM.EntryDate.Value.Year<2016)
                        {
-                           if (exeSitM.State.Equals("3") || exeSitM.State.Equals("6"))
-                             return true;
+                           if (!(exeSitM.State.Equals("3") || exeSitM.State.Equals("6")))
+                             return false;
                        }
                        else
                        {
-                           if (exeSitM.State.Equals("8"))
-                               return true;
+                           if (!exeSitM.State.Equals("8"))
+                               return false;
                        }
                     }
+                    return true;
                 }
             }
-            // Reached when there is no plan for last year, the plan has no items, or no item's
-            // state matched.
+            // Reached when there is no plan for last year or the plan has no items.
             return false;
         }
 
