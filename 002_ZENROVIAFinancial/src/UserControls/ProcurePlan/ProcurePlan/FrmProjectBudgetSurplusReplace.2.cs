@@ -228,7 +228,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             ItemProcinfoBll procinfoBll = new ItemProcinfoBll();
             //可用申请采购计划资金（差额）
             List<ItemProcinfoModel> taskList = procinfoBll.SelectByPurchasePlanId(_prePurPlanId);
-            // Both values keep whatever the last ProConInfo record read sets. With no tasks or no
+            // Both values add up the amounts of every ProConInfo record read. With no tasks or no
             // records, they stay 0 and nothing is deducted from the caps below.
             double planNoUseAmount = 0, planOtherAmount=0;
             foreach (ItemProcinfoModel taskInfo in taskList)
@@ -238,8 +238,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 List<ProConInfoModel> conInfoList = conInfoBll.SelectByExecuteCode(taskInfo.ExecuteCode);
                 foreach (ProConInfoModel conInfo in conInfoList)
                 {
-                    planNoUseAmount = conInfo.NoBudgetMoney.Value;
-                    planOtherAmount = conInfo.OtherMoney.Value;
+                    planNoUseAmount += conInfo.NoBudgetMoney.Value;
+                    planOtherAmount += conInfo.OtherMoney.Value;
                 }
             }
 
