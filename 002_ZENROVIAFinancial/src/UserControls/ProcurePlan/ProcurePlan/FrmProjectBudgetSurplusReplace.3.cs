@@ -43,19 +43,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     // The first letter of the item code picks the category: A is goods, B is works
                     // and C is services. Any other letter leaves all three category amounts at
                     // zero, so only the non-budget and other funds are deducted for that contract.
-                    switch (i.PurItemCode.Substring(0,1).ToString())
+                    switch (i.PurItemCode == null ? "" : i.PurItemCode.Substring(0,1).ToString())
                     { 
                         case "A":
                             // The amount a contract has used is the sum of its fund, account and
-                            // general budget money. If any of the three is null, the sum is null
-                            // and .Value throws.
-                            GoodsMakeMoney = (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            // general budget money, a null amount counting as 0.
+                            GoodsMakeMoney = (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            ProjectMakeMoney = (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            ProjectMakeMoney = (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            ServicesMakeMoney = (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            ServicesMakeMoney = (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                     // Each contract's amounts are spread greedily over the budget rows in table
@@ -70,6 +69,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             // Example: the contract used 150 and the rows hold 100 and then 80.
                             // The first row drops to 0, MAKE_AMOUNT falls by 100, and 50 remains.
                             // The second row drops to 30, and its MAKE_AMOUNT falls by 50.
+                            if (budgetItem["MAKE_GOODS_TYPE"].ToString().Equals("")) budgetItem["MAKE_GOODS_TYPE"] = 0;
                             if (GoodsMakeMoney - double.Parse(budgetItem["MAKE_GOODS_TYPE"].ToString()) > 0.000001)
                             {
                                 GoodsMakeMoney = GoodsMakeMoney - double.Parse(budgetItem["MAKE_GOODS_TYPE"].ToString());
@@ -89,6 +89,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
                         if (ProjectMakeMoney > 0)
                         {
+                            if (budgetItem["MAKE_PROJECT_TYPE"].ToString().Equals("")) budgetItem["MAKE_PROJECT_TYPE"] = 0;
                             if (ProjectMakeMoney - double.Parse(budgetItem["MAKE_PROJECT_TYPE"].ToString()) > 0.000001)
                             {
                                 ProjectMakeMoney = ProjectMakeMoney - double.Parse(budgetItem["MAKE_PROJECT_TYPE"].ToString());
@@ -105,6 +106,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
                         if (ServicesMakeMoney > 0)
                         {
+                            if (budgetItem["MAKE_SERVICE_TYPE"].ToString().Equals("")) budgetItem["MAKE_SERVICE_TYPE"] = 0;
                             if (ServicesMakeMoney - double.Parse(budgetItem["MAKE_SERVICE_TYPE"].ToString()) > 0.000001)
                             {
                                 ServicesMakeMoney = ServicesMakeMoney - double.Parse(budgetItem["MAKE_SERVICE_TYPE"].ToString());
@@ -252,9 +254,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     {
                         dbVal = ObjectExtra.IsNullOrDBNull(r["USABLE_SERVICE_TYPE"]) ? double.NaN : double.Parse(r["USABLE_SERVICE_TYPE"].ToString());//可用于后代录入品目的采购预算额度 UsableBudget
                     }
-                    // For services, USABLE_SERVICE_TYPE is written back in both modes. Outside
-                    // edit mode, a missing value is therefore stored as NaN.
-                    r["USABLE_SERVICE_TYPE"] = dbVal;
+                    // As for goods and works, USABLE_SERVICE_TYPE is written back only in edit
+                    // mode.
+                    if (this._isMangerEdit) r["USABLE_SERVICE_TYPE"] = dbVal;
                     var result = double.IsNaN(dbVal) ? calcServiceBudget : dbVal + serviceNoBudget;
                     r["_usable_service"] = result;
                     if (!ObjectExtra.IsNullOrDBNull(r["MAKE_SERVICE_TYPE"])) r["MAKE_SERVICE_TYPE"] = -double.Parse(r["MAKE_SERVICE_TYPE"].ToString());
@@ -396,13 +398,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         switch (i.PurItemCode.Substring(0, 1).ToString())
                         {
                             case "A":
-                                GoodsMakeMoney = GoodsMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                                GoodsMakeMoney = GoodsMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                             case "B":
-                                ProjectMakeMoney = ProjectMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                                ProjectMakeMoney = ProjectMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                             case "C":
-                                ServicesMakeMoney = ServicesMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                                ServicesMakeMoney = ServicesMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                         }
                     }
@@ -503,18 +505,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 {
                     No_Budget_Money -= i.NoBudgetMoney.Value;
                     Other_Money -= i.OtherMoney.Value;
-                    // Unlike the other overload, this one does not check the item code for null
-                    // first, so a contract without one throws here.
-                    switch (i.PurItemCode.Substring(0, 1).ToString())
+                    // As in the other overload, a contract without an item code reduces no
+                    // category total.
+                    switch (i.PurItemCode == null ? "" : i.PurItemCode.Substring(0, 1).ToString())
                     {
                         case "A":
-                            GoodsMakeMoney = GoodsMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            GoodsMakeMoney = GoodsMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            ProjectMakeMoney = ProjectMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            ProjectMakeMoney = ProjectMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            ServicesMakeMoney = ServicesMakeMoney - (i.FundMoney + i.AccountMoney + i.GeneralBudgetMoney).Value;
+                            ServicesMakeMoney = ServicesMakeMoney - (i.FundMoney.GetValueOrDefault() + i.AccountMoney.GetValueOrDefault() + i.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                 }
