@@ -115,14 +115,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     }
                     dataRow["_state"] = OperEnum.delete.ToString();
                     dataRow.AcceptChanges();
-                    // The copy has to be taken before RemoveAt, because removing the row would
+                    // The copy has to be taken before Remove, because removing the row would
                     // detach it.
                     _tableDeleteBudgetInfo.Rows.Add(dataRow.ItemArray);
                 }
-                // This removes the row at the index given by the grid row handle, so it assumes
-                // the handle matches the table's row position. A sorted or filtered grid could
-                // break that.
-                _tableBudgetInfo.Rows.RemoveAt(pRowHandel);
+                // This removes the row object taken from the grid row handle, so the removed row
+                // is the one shown, whatever the grid's sort or filter.
+                _tableBudgetInfo.Rows.Remove(dataRow);
 
                 BindData();
                 // Totals are recalculated after rebinding so they no longer include the removed
