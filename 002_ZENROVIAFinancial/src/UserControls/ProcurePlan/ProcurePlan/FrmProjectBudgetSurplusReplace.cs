@@ -548,10 +548,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double sum = 0d;
                     foreach (BudgetPurplanModel pModel in budgetPurplanList)
                     {
-                        // Every row that passes the import filter must have MAKE_AMOUNT filled in;
-                        // otherwise MakeAmount is null and .Value throws
-                        // InvalidOperationException.
-                        sum = sum + pModel.MakeAmount.Value;   
+                        // A row that passes the import filter with an empty MAKE_AMOUNT has a
+                        // null MakeAmount and adds nothing to the sum.
+                        sum = sum + pModel.MakeAmount.GetValueOrDefault();   
                     }
 
                     return sum;
