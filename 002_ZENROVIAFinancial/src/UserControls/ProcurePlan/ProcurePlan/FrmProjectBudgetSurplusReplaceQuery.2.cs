@@ -318,7 +318,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 double TotalAmountImport = 0;
                 foreach (BudgetPurplanModel budgetPurplanMode in budgetPurplanList)
                 {
-                    TotalAmountImport += (double)budgetPurplanMode.MakeAmount;
+                    TotalAmountImport += budgetPurplanMode.MakeAmount ?? 0;
                 }
                 return TotalAmountImport;
             }
@@ -346,7 +346,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 DataTable dtBudgetInfo = null;
                 List<BudgetPurplanModel> budgetPurplanList = null;
                 BudgetPurplanModel budgetPurplanModel = null;
-                if (_tableBudgetInfo == null && _tableBudgetInfo.Rows.Count <= 0)
+                if (_tableBudgetInfo == null)
                 {
                     return null;
                 }
