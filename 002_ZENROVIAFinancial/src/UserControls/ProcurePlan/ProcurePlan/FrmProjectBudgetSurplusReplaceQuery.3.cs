@@ -137,10 +137,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 var conifoes = conifobll.SelectByExecuteCode(item.ExecuteCode);
                 foreach (ProConInfoModel conifo in conifoes)
                 {
-                    // Each pass overwrites both totals instead of adding, so only the last
-                    // contract row of the last procedure item is used as the deduction below.
-                    textMoneyHGFF = conifo.NoBudgetMoney.Value;
-                    textMoneyTVA = conifo.OtherMoney.Value;
+                    // Each pass adds to both totals, so every contract row of every procedure
+                    // item counts toward the deduction below.
+                    textMoneyHGFF += conifo.NoBudgetMoney.Value;
+                    textMoneyTVA += conifo.OtherMoney.Value;
                 }
             }
 
@@ -160,9 +160,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         // total of 10000 and OtherMoney 1500 the box may hold at most 8500.
                         this.txtZJXZ005.MaxValue = tModelZjxz005.MakeAmount.Value;
                         var tmBll = new BudgetPurplanBll();
-                        // textMoneyTVA holds only the OtherMoney of the last contract row read in
-                        // the loop above, not a sum, so the subtraction depends on the order the
-                        // contracts are returned in.
+                        // textMoneyTVA holds the OtherMoney summed over every contract row read in
+                        // the loop above.
                         this.txtZJXZ005.MaxValue =
                             tmBll.SelectAllAmountByPurchasePlanId(tModelZjxz005.PurchasePlanId,_purPlanId,"zjxz005")-
                             textMoneyTVA;
