@@ -46,18 +46,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double zjxz005_money = proConInfoModel.OtherMoney.Value;
                     // The first letter of the item code picks the category: A is goods, B is
                     // works, C is services. Any other letter adds nothing to a category, but its
-                    // fund-source money below is still netted. A null or empty code throws here.
-                    string itemCodePre = proConInfoModel.PurItemCode.Substring(0, 1).ToString();
+                    // fund-source money below is still netted. A null or empty code adds nothing to a category either.
+                    string itemCodePre = string.IsNullOrEmpty(proConInfoModel.PurItemCode) ? "" : proConInfoModel.PurItemCode.Substring(0, 1).ToString();
                     switch (itemCodePre)
                     {
                         case "A":
-                            goodMakeMoney = (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            goodMakeMoney = (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            projectMakeMoney = (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            projectMakeMoney = (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            serviceMakeMoney = (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            serviceMakeMoney = (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                     // Spent contract money is taken from the budget rows greedily, in table order.
@@ -71,6 +71,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             // The 0.000001 margin sends an exact or near-exact match to the else
                             // branch. The row then ends at about 0 and the remaining money is set
                             // to exactly 0.
+                            if (dr["MAKE_GOODS_TYPE"].ToString().Equals("")) dr["MAKE_GOODS_TYPE"] = 0;
                             if (goodMakeMoney - double.Parse(dr["MAKE_GOODS_TYPE"].ToString()) > 0.000001)
                             {
                                 goodMakeMoney = goodMakeMoney - double.Parse(dr["MAKE_GOODS_TYPE"].ToString());
@@ -86,6 +87,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         }
                         if (projectMakeMoney > 0)
                         {
+                            if (dr["MAKE_PROJECT_TYPE"].ToString().Equals("")) dr["MAKE_PROJECT_TYPE"] = 0;
                             if (projectMakeMoney - double.Parse(dr["MAKE_PROJECT_TYPE"].ToString()) > 0.000001)
                             {
                                 projectMakeMoney = projectMakeMoney - double.Parse(dr["MAKE_PROJECT_TYPE"].ToString());
@@ -101,6 +103,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         }
                         if (serviceMakeMoney > 0)
                         {
+                            if (dr["MAKE_SERVICE_TYPE"].ToString().Equals("")) dr["MAKE_SERVICE_TYPE"] = 0;
                             if (serviceMakeMoney - double.Parse(dr["MAKE_SERVICE_TYPE"].ToString()) > 0.000001)
                             {
                                 serviceMakeMoney = serviceMakeMoney - double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
@@ -380,13 +383,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     switch (itemCodePre)
                     {
                         case "A":
-                            goodsMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            goodsMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            projectMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            projectMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            serviceMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            serviceMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                 }
@@ -491,18 +494,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 {
                     zjxz004_money -= proConInfoModel.NoBudgetMoney.Value;
                     zjxz005_money -= proConInfoModel.OtherMoney.Value;
-                    // Each contract's item code must be non-empty for the category split.
-                    string itemCodePre = proConInfoModel.PurItemCode.Substring(0, 1).ToString();
+                    // A contract with a null or empty item code adds to no category.
+                    string itemCodePre = string.IsNullOrEmpty(proConInfoModel.PurItemCode) ? "" : proConInfoModel.PurItemCode.Substring(0, 1).ToString();
                     switch (itemCodePre)
                     {
                         case "A":
-                            goodsMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            goodsMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            projectMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            projectMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            serviceMakeMoney -= (proConInfoModel.FundMoney + proConInfoModel.AccountMoney + proConInfoModel.GeneralBudgetMoney).Value;
+                            serviceMakeMoney -= (proConInfoModel.FundMoney.GetValueOrDefault() + proConInfoModel.AccountMoney.GetValueOrDefault() + proConInfoModel.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                 }
