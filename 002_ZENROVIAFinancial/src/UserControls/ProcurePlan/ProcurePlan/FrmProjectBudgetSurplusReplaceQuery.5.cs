@@ -97,8 +97,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         }
 
         /// <summary>
-        /// The row handle is also used as the index into _tableBudgetInfo. This holds only while
-        /// the grid shows rows in the same order as the table, with no sorting or filtering.
+        /// The row handle only locates the grid row. The data row itself is removed from
+        /// _tableBudgetInfo, so sorting or filtering of the grid does not matter.
         /// </summary>
         private void DeleteBudget(int pRowHandel)
         {
@@ -146,7 +146,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 }
                 // The row is removed only after its copy is made, because ItemArray is read from
                 // the live row.
-                _tableBudgetInfo.Rows.RemoveAt(pRowHandel);
+                _tableBudgetInfo.Rows.Remove(curRow);
 
                 BindData();
                 // Totals are recalculated after the rebind, so the removed row no longer counts.
@@ -311,7 +311,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                 //预留使用金额
                                 double? useServiceMoney = double.NaN;
                                 useServiceMoney = row["USABLE_SERVICE_TYPE"].IsNullOrDBNull() == true ? double.NaN : double.Parse(row["USABLE_SERVICE_TYPE"].ToString());
-                                row["USABLE_SERVICE_TYPE"] = useServiceMoney;
+                                row["USABLE_SERVICE_TYPE"] = double.IsNaN(useServiceMoney.Value) ? (object)DBNull.Value : useServiceMoney.Value;
                                 double result = double.IsNaN(useServiceMoney.Value) ? originUsedServiceMoney.Value : useServiceMoney.Value + makeServiceMoney.Value;
                                 row["_usable_service"] = result;
                             }
@@ -400,7 +400,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                 else
                                 {
                                     gridView1.SetColumnError(colGoodsMakeMoney, "", ErrorType.None);
-                                    _isOverBudgetGoods = false;
+                                    _isOverBudgetGoods = IsAnyRowOverGoods();
                                     // The overall flag is rebuilt from all three categories, so
                                     // clearing one does not hide an overrun in another.
                                     _isOverBudget = _isOverBudgetProject || _isOverBudgetGoods || _isOverBudgetServices;
@@ -565,6 +565,21 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 }
             }
 
+        }
+
+        private bool IsAnyRowOverGoods()
+        {
+            foreach (DataRow row in _tableBudgetInfo.Rows)
+            {
+                string usable = row["_usable_goods"].IsNullOrDBNull() ? string.Empty : row["_usable_goods"].ToString();
+                double goodsMoney = string.IsNullOrEmpty(usable) ? 0 : double.Parse(usable.Trim());
+                double make = row["MAKE_GOODS_TYPE"].ConvertToNullableDouble() ?? 0;
+                if (make >= 0 && goodsMoney - make < 0)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
