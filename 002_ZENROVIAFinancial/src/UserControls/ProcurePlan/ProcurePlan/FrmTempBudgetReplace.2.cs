@@ -218,23 +218,23 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double Zj002 = (double)bill.OtherMoney;
                     // The first letter of the purchase item code picks the category: A is goods, B
                     // is works, C is services. Any other letter leaves all three category amounts
-                    // at zero. An empty code makes Substring throw.
-                    string itemcode = bill.PurItemCode.Substring(0, 1).ToString();
+                    // at zero, as does a null code. An empty code makes Substring throw.
+                    string itemcode = bill.PurItemCode == null ? "" : bill.PurItemCode.Substring(0, 1).ToString();
                     switch (itemcode)
                     {
                         case "A":
-                            Zj005 = (double)(bill.FundMoney + bill.AccountMoney);
-                            Zj004 = (double)(Zj005 + bill.GeneralBudgetMoney);
+                            Zj005 = bill.FundMoney.GetValueOrDefault() + bill.AccountMoney.GetValueOrDefault();
+                            Zj004 = Zj005 + bill.GeneralBudgetMoney.GetValueOrDefault();
                             good = (double)Zj004;
                             break;
                         case "B":
-                            Zj005 = (double)(bill.FundMoney + bill.AccountMoney);
-                            Zj004 = (double)(Zj005 + bill.GeneralBudgetMoney);
+                            Zj005 = bill.FundMoney.GetValueOrDefault() + bill.AccountMoney.GetValueOrDefault();
+                            Zj004 = Zj005 + bill.GeneralBudgetMoney.GetValueOrDefault();
                             pro = (double)Zj004;
                             break;
                         case "C":
-                            Zj005 = (double)(bill.FundMoney + bill.AccountMoney);
-                            Zj004 = (double)(Zj005 + bill.GeneralBudgetMoney);
+                            Zj005 = bill.FundMoney.GetValueOrDefault() + bill.AccountMoney.GetValueOrDefault();
+                            Zj004 = Zj005 + bill.GeneralBudgetMoney.GetValueOrDefault();
                             service = (double)Zj004;
                             break;
                         default:
@@ -248,12 +248,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     foreach (DataRow row in _tableBudgetInfo.Rows)
                     {
                         //货物
-                        if (good > 0)
+                        if (good > 0 && !string.IsNullOrEmpty(row["MAKE_GOODS_TYPE"].ToString()))
                         {
                             // The 1e-6 margin keeps a near-equal remainder from counting as an
                             // excess. When the two are equal, the else branch runs and the
-                            // remainder becomes 0. The MAKE_ columns must hold numbers here: an
-                            // empty value makes double.Parse throw.
+                            // remainder becomes 0. A row with an empty in-progress goods amount
+                            // is skipped.
                             if (good - double.Parse(row["MAKE_GOODS_TYPE"].ToString()) > 1e-6)
                             {
                                 good -= double.Parse(row["MAKE_GOODS_TYPE"].ToString());
@@ -271,7 +271,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             }
                         }
                         //工程
-                        if (pro > 0)
+                        if (pro > 0 && !string.IsNullOrEmpty(row["MAKE_PROJECT_TYPE"].ToString()))
                         {
                             if (pro - double.Parse(row["MAKE_PROJECT_TYPE"].ToString()) > 1e-6)
                             {
@@ -287,7 +287,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             }
                         }
                         //服务
-                        if (service > 0)
+                        if (service > 0 && !string.IsNullOrEmpty(row["MAKE_SERVICE_TYPE"].ToString()))
                         {
                             if (service - double.Parse(row["MAKE_SERVICE_TYPE"].ToString()) > 1e-6)
                             {
