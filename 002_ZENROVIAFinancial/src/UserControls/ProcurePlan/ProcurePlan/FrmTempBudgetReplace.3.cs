@@ -118,28 +118,16 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                 // GeneralBudgetMoney. For example, goods of 1000 saved plus 200 in
                                 // the grid, minus a contract of 500 + 300 + 100, leaves 300. The
                                 // check then passes.
-                                Goodsums = Goodsums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                    ? null
-                                    : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                     + (proconinfo.GeneralBudgetMoney == null
-                                    ? null
-                                    : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                                Goodsums = Goodsums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                    + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                             case "B":
-                                Projectsums = Projectsums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                    ? null
-                                    : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                     + (proconinfo.GeneralBudgetMoney == null
-                                    ? null
-                                    : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                                Projectsums = Projectsums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                    + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                             case "C":
-                                Servicesums = Servicesums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                    ? null
-                                    : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                     + (proconinfo.GeneralBudgetMoney == null
-                                    ? null
-                                    : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                                Servicesums = Servicesums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                    + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                                 break;
                         }
                     }
@@ -269,28 +257,16 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     switch (proconinfo.PurItemCode.Substring(0, 1).ToString())
                     {
                         case "A":
-                            Goodsums = Goodsums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                ? null
-                                : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                 + (proconinfo.GeneralBudgetMoney == null
-                                ? null
-                                : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                            Goodsums = Goodsums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "B":
-                            Projectsums = Projectsums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                ? null
-                                : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                 + (proconinfo.GeneralBudgetMoney == null
-                                ? null
-                                : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                            Projectsums = Projectsums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                         case "C":
-                            Servicesums = Servicesums - (proconinfo.FundMoney == null || proconinfo.AccountMoney == null
-                                ? null
-                                : (double?)(proconinfo.FundMoney + proconinfo.AccountMoney)
-                                 + (proconinfo.GeneralBudgetMoney == null
-                                ? null
-                                : (double?)proconinfo.GeneralBudgetMoney)).Value;
+                            Servicesums = Servicesums - ((double)proconinfo.FundMoney.GetValueOrDefault() + (double)proconinfo.AccountMoney.GetValueOrDefault()
+                                + (double)proconinfo.GeneralBudgetMoney.GetValueOrDefault());
                             break;
                     }
                 }
@@ -488,12 +464,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
                     dr.AcceptChanges();
 
-                    // Copied before removal, since the row itself is detached by RemoveAt.
+                    // Copied before removal, since the row itself is detached by Remove.
                     _tableDeleteBudgetInfo.Rows.Add(dr.ItemArray);
                 }
-                // The grid row handle is used as the table row index, so the grid must show rows
-                // in table order for the correct row to be removed.
-                _tableBudgetInfo.Rows.RemoveAt(pRowHandel);
+                // The focused grid row itself is removed from the table, whatever the grid order.
+                _tableBudgetInfo.Rows.Remove(dr);
                 BindData();
                 // Totals are recalculated after rebinding so they reflect the remaining rows.
                 CalcTotalAmount();
