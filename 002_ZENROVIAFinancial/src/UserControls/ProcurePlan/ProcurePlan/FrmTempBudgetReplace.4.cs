@@ -150,7 +150,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             service = dr["SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["SERVICE_TYPE"].ToString());
                             make_total = dr["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? 0 : double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
                             var usable = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString());
-                            dr["USABLE_SERVICE_TYPE"] = usable;
+                            if (!double.IsNaN(usable)) dr["USABLE_SERVICE_TYPE"] = usable;
                             // Same rule for services: total available = remaining + this request's
                             // service amount, falling back to SERVICE_TYPE when remaining is
                             // empty.
