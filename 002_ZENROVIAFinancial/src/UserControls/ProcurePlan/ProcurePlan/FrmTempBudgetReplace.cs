@@ -254,7 +254,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 // In the designer no budget data is loaded, so the sum is 0.
                 if (this.DesignMode) return 0;
-                if (this._tableBudgetInfo == null && this._tableBudgetInfo.Rows.Count <= 0)
+                if (this._tableBudgetInfo == null)
                 {
                     return 0;
                 }
@@ -364,7 +364,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 double t = 0;
                 foreach (BudgetPurplanModel bpm in budgetPurplanList2)
                 { 
-                    t+=(double)bpm.MakeAmount;
+                    t+=bpm.MakeAmount ?? 0;
                 }
                 return t;
             }
@@ -396,7 +396,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 // In the designer there are no records to build.
                 if (this.DesignMode) return null;
-                if (this._tableBudgetInfo == null && this._tableBudgetInfo.Rows.Count <= 0)
+                if (this._tableBudgetInfo == null)
                 {
                     return null;
                 }
@@ -793,8 +793,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 List<ProConInfoModel> proConInfoModelList = proConInfoBll.SelectByExecuteCode(itemProconInfoModel.ExecuteCode);
                 foreach (ProConInfoModel proConInfoModel in proConInfoModelList)
                 {
-                    noBudgetMoneyZjxz004 = (double)proConInfoModel.NoBudgetMoney;
-                    OtherMoneyZjxz005 = (double)proConInfoModel.OtherMoney;
+                    noBudgetMoneyZjxz004 += (double)proConInfoModel.NoBudgetMoney;
+                    OtherMoneyZjxz005 += (double)proConInfoModel.OtherMoney;
                 }
             }
 
