@@ -118,13 +118,13 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute.Report
 
         private void radioGroup1_Click(object sender, EventArgs e)
         {
-            if (rdgTime.SelectedIndex == 0)
+            if (rdgTime.SelectedIndex == 1)
             {
                 this.lblMonth.Text = "季度：";
                 this.timeMonths.Visible = false;
                 this.imgcboQuarter.Visible = true;
             }
-            else if (rdgTime.SelectedIndex == 1)
+            else if (rdgTime.SelectedIndex == 0)
             {
                 this.lblMonth.Text = "月度：";
                 this.timeMonths.Visible = true;

@@ -115,14 +115,14 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Report
 
         private void radioGroup1_Click(object sender, EventArgs e)
         {
-            if (rdgTime.SelectedIndex == 0)
+            if (rdgTime.SelectedIndex == 1)
             {
                 this.lblMonth.Visible = true;
                 this.lblMonth.Text = "季度：";
                 this.timeMonths.Visible = false;
                 this.imgcboQuarter.Visible = true;
             }
-            else if (rdgTime.SelectedIndex == 1)
+            else if (rdgTime.SelectedIndex == 0)
             {
                 this.lblMonth.Visible = true;
                 this.lblMonth.Text = "月度：";
