@@ -187,7 +187,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
 
                 // This must run before the sort below, because the sort reads IsRequired to decide
                 // which attachments go in the required group.
-                if (!_type)
+                if (!_type && _templateItemRelationModelList != null)
                 {
                     foreach (TemplateItemRelationModel model in _templateItemRelationModelList)
                     {
