@@ -76,6 +76,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 // The height leaves room for two extra row spacings after the last row, e.g. 3
                 // rows give 30 * (3 + 2) = 150.
                 this._height = _interVal * (i + 2);
+                this.Height = this._height;
             }
         }
         /// <summary>
@@ -152,7 +153,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                                     radioGroup.LoadBaseDataType(baseDataModelList);
                                 }
                             }
-                            else
+                            else if (radioGroup.Name == "pa" + baseDataTypeModel.BaseDataTypeId + "0")
                             {
                                 radioGroup.LoadBaseDataType(null);
                             }
