@@ -457,8 +457,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             {
                 if (this.DesignMode) return null;
 
-                // The check uses &&, so a null table throws instead of returning null.
-                if (_tableBudgetInfo == null && _tableBudgetInfo.Rows.Count <= 0)
+                // No table gives no list; an empty table still gives the two fund rows.
+                if (_tableBudgetInfo == null)
                     return null;
 
                 var table = _tableBudgetInfo.Clone();
@@ -829,16 +829,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             var itemProcInfoModelList = itemProcInfoBll.SelectByPurchasePlanId(_prePurPlanId);
             // Both start at zero, so no contracts means no deduction.
             double zjxz004 = 0, zjxz005 = 0;
-            // Only the last contract row seen is kept, since the assignment overwrites earlier
-            // values instead of adding to them.
+            // The executed amounts of all contract rows are added up.
             foreach (var itemProcInfoModel in itemProcInfoModelList)
             {
                 var tProConInfoBll = new ProConInfoBll();
                 var proConInfoModelList = tProConInfoBll.SelectByExecuteCode(itemProcInfoModel.ExecuteCode);
                 foreach (var proConInfoModel in proConInfoModelList)
                 {
-                    zjxz004 = (double)proConInfoModel.NoBudgetMoney;
-                    zjxz005 = (double)proConInfoModel.OtherMoney;
+                    zjxz004 += (double)proConInfoModel.NoBudgetMoney;
+                    zjxz005 += (double)proConInfoModel.OtherMoney;
                 }
             }
 
@@ -1087,10 +1086,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     // ("A" goods, "B" works, "C" services). That amount is then taken off this
                     // request's rows in row order, so amounts already executed count as used
                     // budget. Example: g = 300 over rows of 200 and 150 makes the first row 0 and
-                    // the second 50. An empty PurItemCode makes Substring throw here.
+                    // the second 50. A contract without an item code goes to no bucket.
                     double g = 0, p = 0, s = 0, zjxz004 = (double)proConInfoModel.NoBudgetMoney, zjxz005 = (double)proConInfoModel.OtherMoney;
                     // Only the first character of the item code is used.
-                    var flag = proConInfoModel.PurItemCode.Substring(0, 1).ToString();
+                    var flag = string.IsNullOrEmpty(proConInfoModel.PurItemCode) ? "" : proConInfoModel.PurItemCode.Substring(0, 1).ToString();
                     switch (flag)
                     {
                         // Goods bucket.
@@ -1103,7 +1102,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     foreach (DataRow dr in _tableBudgetInfo.Rows)
                     {
                         // Only while unused.
-                        if (g > 0)
+                        if (g > 0 && !string.IsNullOrEmpty(dr["MAKE_GOODS_TYPE"].ToString().Trim()))
                         {
                             // The 0.000001 tolerance treats a remainder within floating-point
                             // noise as fully used, so the else branch zeroes g and stops further
@@ -1126,7 +1125,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                             }
                         }
                         // Only while unused.
-                        if (p > 0)
+                        if (p > 0 && !string.IsNullOrEmpty(dr["MAKE_PROJECT_TYPE"].ToString().Trim()))
                         {
                             // Same tolerance.
                             if (p - Double.Parse(dr["MAKE_PROJECT_TYPE"].ToString()) > 0.000001)
@@ -1147,7 +1146,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                             }
                         }
                         // Only while unused.
-                        if (s > 0)
+                        if (s > 0 && !string.IsNullOrEmpty(dr["MAKE_SERVICE_TYPE"].ToString().Trim()))
                         {
                             // Same tolerance.
                             if (s - Double.Parse(dr["MAKE_SERVICE_TYPE"].ToString()) > 0.000001)
@@ -1426,10 +1425,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 }
             }
 
-            // MoneyText is parsed without an empty check, so an empty fund field makes
-            // double.Parse throw.
-            zjxz004 += Double.Parse(this.txtZJXZ004.MoneyText);
-            zjxz005 += Double.Parse(this.txtZJXZ005.MoneyText);
+            // An empty fund field counts as 0.
+            zjxz004 += this.Zjxz004Amount;
+            zjxz005 += this.Zjxz005Amount;
 
             foreach (ItemProcinfoModel m in r)
             {
@@ -1504,7 +1502,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
 
         /// <summary>
         /// This overload runs the same category checks without the quantity and amount pairing
-        /// rule. Here a null PurItemCode throws at Substring.
+        /// rule. Contracts without an item code are skipped for categories.
         /// </summary>
         public bool CheckAll()
         {
@@ -1542,9 +1540,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 }
             }
 
-            // An empty value throws.
-            zjxz004 += Double.Parse(this.txtZJXZ004.MoneyText);
-            zjxz005 += Double.Parse(this.txtZJXZ005.MoneyText);
+            // An empty value counts as 0.
+            zjxz004 += this.Zjxz004Amount;
+            zjxz005 += this.Zjxz005Amount;
 
             foreach (ItemProcinfoModel m in r)
             {
@@ -1555,8 +1553,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     zjxz004 -= (double)m2.NoBudgetMoney;
                     // The executed project-surplus amount is deducted.
                     zjxz005 -= (double)m2.OtherMoney;
-                    // A null code throws.
-                    switch (m2.PurItemCode.Substring(0, 1).ToString())
+                    // A missing code matches no category.
+                    switch (string.IsNullOrEmpty(m2.PurItemCode) ? "" : m2.PurItemCode.Substring(0, 1).ToString())
                     {
                         // Goods.
                         case "A": g -= (double)(m2.FundMoney + m2.AccountMoney + m2.GeneralBudgetMoney); break;
