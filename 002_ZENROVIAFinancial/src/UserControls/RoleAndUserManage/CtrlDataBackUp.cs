@@ -101,9 +101,9 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
             string PurAttachfile = SysConfig.GetPurPlanAttachFilePath();
 
             //合法的文件夹名称
-            string NewDir = "财政单机版数据备份" + DateTime.Now.ToString("yyyy-MM-dd_ss");
-            // The name has the date plus the seconds only. For example, runs at 10:05:07 and
-            // 14:30:07 on the same day both map to "…2024-01-01_07". An empty path gives a folder
+            string NewDir = "财政单机版数据备份" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
+            // The name has the date plus the time to the second. For example, runs at 10:05:07 and
+            // 14:30:07 on the same day map to different folders. An empty path gives a folder
             // relative to the working directory.
             string NewPath = Path.Combine(txtPath.Text, NewDir);
             if (Directory.Exists(NewPath))
