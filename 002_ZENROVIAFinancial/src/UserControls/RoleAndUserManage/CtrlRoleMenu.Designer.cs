@@ -177,6 +177,8 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
 
         public void InitModules()
         {
+            tlModules.ClearNodes();
+            _checkedModel.Clear();
             ZENROVIA.Financial.Bll.ModelsBll sysTemModelBll=new ZENROVIA.Financial.Bll.ModelsBll();
             string roleCode = ZENROVIA.Financial.Common.SysParam.CurrentRole.OperatorRoleCode;
             if(ZENROVIA.Financial.Common.SysParam.CurrentUser.OperatorCode.ToLower()!="admin")
