@@ -354,8 +354,12 @@ namespace ZENROVIA.Financial.Access
             QueryParameterCollection collection = new QueryParameterCollection();
             StringBuilder wheresql = new StringBuilder();
             wheresql.Append("EXECUTESITUATION.CONTRACT_CODE in (");
-            // An empty list produces "in ( )", which the database rejects as a syntax error. A
+            // An empty list matches no contract, so an empty list is returned without a query. A
             // null list throws before any SQL is built.
+            if (codes.Count == 0)
+            {
+                return new List<ApplicationInfoModel>();
+            }
             for (int i = 0; i < codes.Count; i++)
             {
                 if (i > 0)
