@@ -43,13 +43,17 @@ namespace ZENROVIA.Financial.Access
 
 
 
+                QueryParameterCollection paraCollect = new QueryParameterCollection();
+                paraCollect.Add("@PUR_ITEM_CODE", pPurItemCode);
+                paraCollect.Add("@VERSION", pPurItemVersion);
+                paraCollect.Add("@IS_AVAILABLE", pDirState);
+                paraCollect.Add("@ORG_ID", pOrgId);
+
                 try
                 {
-                    // No parameter collection is passed here, so @PUR_ITEM_CODE, @VERSION,
-                    // @IS_AVAILABLE and @ORG_ID are never bound by this call and the method's
-                    // arguments do not reach the query; any exception lands in the catch below and
-                    // the method returns null.
-                    tdt = DataAccess.ExecuteDataset(strSql).Tables[0];
+                    // The method's arguments are bound to @PUR_ITEM_CODE, @VERSION, @IS_AVAILABLE
+                    // and @ORG_ID; any exception lands in the catch below and the method returns null.
+                    tdt = DataAccess.ExecuteDataset(strSql, paraCollect).Tables[0];
                     if (tdt != null && tdt.Rows.Count > 0)
                     {
                         result = new List<BaseDataModel>();
@@ -214,14 +218,14 @@ namespace ZENROVIA.Financial.Access
                 {
                     strSql = @"SELECT  BASE_DATA.BASE_DATA_ID,BASE_DATA.BASE_DATA_TYPE_ID,BASE_DATA.DATA_NAME,BASE_DATA.DATA_CODE,BASE_DATA.IS_DEFULT,BASE_DATA.REMARK_INFO,BASE_DATA.IS_AVAILABLE  from BASE_DATA left join BASE_DATA_TYPE on BASE_DATA.BASE_DATA_TYPE_ID=BASE_DATA_TYPE.BASE_DATA_TYPE_ID";
                     strSql1 = string.Format("{0}   where BASE_DATA_TYPE.BASE_DATA_TYPE_ID=@BASE_DATA_TYPE_ID", strSql);
-                    // On Access the filters are exact matches and an empty string still adds a
-                    // filter; the other branch skips empty strings and uses LIKE.
-                    if (pDataName != null)
+                    // On Access the filters are exact matches and empty strings are skipped; the
+                    // other branch uses LIKE.
+                    if (!string.IsNullOrEmpty(pDataName))
                     {
                         strSql1 += "  AND BASE_DATA.DATA_NAME=@DATA_NAME";
                         paraCollect.Add("@DATA_NAME", pDataName);
                     }
-                    if (pDataCode != null)
+                    if (!string.IsNullOrEmpty(pDataCode))
                     {
                         strSql1 += "  AND BASE_DATA.DATA_CODE=@DATA_CODE";
                         paraCollect.Add("@DATA_CODE", pDataCode);
@@ -243,9 +247,8 @@ namespace ZENROVIA.Financial.Access
                     }
                     if (pDataCode != string.Empty & pDataCode != null)
                     {
-                        // The code filter is applied to BASE_DATA_ID, not DATA_CODE, on this
-                        // branch only.
-                        strSql1 += "  AND BASE_DATA.BASE_DATA_ID LIKE @DATA_CODE";
+                        // The code filter is applied to DATA_CODE.
+                        strSql1 += "  AND BASE_DATA.DATA_CODE LIKE @DATA_CODE";
                         paraCollect.Add("@DATA_CODE", "%" + pDataCode + "%");
                     }
                 }
