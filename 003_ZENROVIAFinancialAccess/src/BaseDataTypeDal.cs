@@ -451,6 +451,7 @@ namespace ZENROVIA.Financial.Access
                 catch (Exception ex)
                 {
                     Log.Error(string.Format("{0}->SelectBaseDataTypeByDirdTypeCodeAndDirVersion:{1}\nSQL:{2}", "BaseDataTypeDal", ex.Message, strSql));
+                    throw ex;
                 }
                 return modelList;
             }
