@@ -495,6 +495,10 @@ namespace ZENROVIA.Financial.Access
         /// <returns></returns>
         public List<BaseInfoModel> SelectByContractCodes(List<string> codes)
         {
+            if (codes.Count == 0)
+            {
+                return new List<BaseInfoModel>();
+            }
             QueryParameterCollection quereyParams = new QueryParameterCollection();
             StringBuilder queryCondition = new StringBuilder();
             queryCondition.Append("IPI.CONTRACT_CODE in (");
