@@ -101,7 +101,7 @@ namespace ZENROVIA.Financial.Access {
         public void DeleteByPurchasePlanId(string vId) {
             // Rows are matched on VERIF_UUID despite the method's name. The purchase-plan id
             // column is not used here.
-            string sql = "delete * from BUDGET_PURPLAN_PROJ_EXT where VERIF_UUID=@VERIF_UUID";
+            string sql = "delete from BUDGET_PURPLAN_PROJ_EXT where VERIF_UUID=@VERIF_UUID";
             QueryParameterCollection collect = new QueryParameterCollection();
             collect.Add("@VERIF_UUID", vId);
             DataAccess.ExecuteNonQuery(sql, collect);
