@@ -116,7 +116,7 @@ namespace ZENROVIA.Financial.Access
         /// </summary>
         public DataTable getCenGoodExecModel(int type, int year, int period)
         {
-            string sql = "select ID,UNIT_NAME,PUR_ITEM_NAME,PUR_ITEM_MEASURE,BUY_COUNT,BUY_AMOUNT,AGREE_ONLINE_BIND,AGREE_OTHER,FIX_POINT_PUR,REMARK,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_GOOD_EXEC where type=@type and year=@year and period=@period";
+            string sql = "select ID,UNIT_NAME,PUR_ITEM_NAME,PUR_ITEM_MEASURE,BUY_COUNT,BUY_AMOUNT,AGREE_ONLINE_BIND,AGREE_OTHER,FIX_POINT_PUR,REMARK,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_GOOD_EXEC where type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period";
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add("@type", type);
             collection.Add("@year", year);
@@ -500,7 +500,7 @@ namespace ZENROVIA.Financial.Access
             collection.Add("@type", type);
             collection.Add("@year", year);
             collection.Add("@period", period);
-            return DeleteByCondation("type=@type and year=@year and period=@period", collection);
+            return DeleteByCondation("type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period", collection);
         }
 
         /// <summary>
