@@ -120,7 +120,7 @@ namespace ZENROVIA.Financial.Access
         {
             // This returns a raw DataTable with a subset of columns instead of models. It has no
             // ID-ordered mapping, so callers read the columns by name.
-            string SQL = "select UNIT_NAME,PUR_ITEM_NAME,PUR_ITEM_MEASURE,BUY_COUNT,SUM_AMOUNT,FINANCIAL_AMOUNT,OTHER_AMOUNT,OPEN_TENDER,INVITE_TENDER,COMPETE_TALK,SINGLE_SRC,ENQUIRY,REMARK,ID,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_PRO_EXEC where type=@type and year=@year and period=@period";
+            string SQL = "select UNIT_NAME,PUR_ITEM_NAME,PUR_ITEM_MEASURE,BUY_COUNT,SUM_AMOUNT,FINANCIAL_AMOUNT,OTHER_AMOUNT,OPEN_TENDER,INVITE_TENDER,COMPETE_TALK,SINGLE_SRC,ENQUIRY,REMARK,ID,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_PRO_EXEC where type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period";
             QueryParameterCollection pCollection = new QueryParameterCollection();
             pCollection.Add("@type", type);
             pCollection.Add("@year", year);
@@ -365,7 +365,7 @@ namespace ZENROVIA.Financial.Access
             QParameters.Add("@type", type);
             QParameters.Add("@year", year);
             QParameters.Add("@period", period);
-            return this.DeleteByCondation("type=@type and year=@year and period=@period", QParameters);
+            return this.DeleteByCondation("type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period", QParameters);
         }
 
         public bool DeleteByCondation(string pCondation, QueryParameterCollection pCollection)
