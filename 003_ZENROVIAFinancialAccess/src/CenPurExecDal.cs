@@ -166,7 +166,7 @@ namespace ZENROVIA.Financial.Access
             // This query selects its own column list instead of ColNames, so the rows carry no
             // unit, creator, state or period fields; DataRowToModel skips any column that is
             // absent, leaving those properties at their defaults.
-            string strSql = "select ID,UNIT_NAME,PUR_ITEM_NAME,CONFIG_REFER,SPECIAL_CONFIG,OPERATE_SYSTEM,PUR_ITEM_MEASURE,BUY_COUNT,BUY_AMOUNT,AVERAGE_PRICE,OPEN_TENDER,ENQUIRY,OTHER,AGREE_SUPPLY,REMARK,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_PUR_EXEC where type=@type and year=@year and period=@period";
+            string strSql = "select ID,UNIT_NAME,PUR_ITEM_NAME,CONFIG_REFER,SPECIAL_CONFIG,OPERATE_SYSTEM,PUR_ITEM_MEASURE,BUY_COUNT,BUY_AMOUNT,AVERAGE_PRICE,OPEN_TENDER,ENQUIRY,OTHER,AGREE_SUPPLY,REMARK,PUR_ITEM_CODE,PUR_ITEM_VERSION from CEN_PUR_EXEC where type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period";
 
             QueryParameterCollection queryColl = new QueryParameterCollection();
             queryColl.Add("@type", type);
@@ -561,9 +561,9 @@ namespace ZENROVIA.Financial.Access
             queryColl.Add("@year", year);
             queryColl.Add("@period", period);
 
-            // The filter names the columns type, year and period directly, and these must exist in
-            // the table for the delete to run.
-            return DeleteByCondation("type=@type and year=@year and period=@period", queryColl);
+            // The filter names the columns type, EXECUTESIT_YEAR and EXECUTESIT_PERIOD directly, and
+            // these must exist in the table for the delete to run.
+            return DeleteByCondation("type=@type and EXECUTESIT_YEAR=@year and EXECUTESIT_PERIOD=@period", queryColl);
         }
 
         #region 主键是：ID
