@@ -91,11 +91,11 @@ namespace ZENROVIA.Financial.Access
                     // appear only once.
                     strSql.Append(")  AS TableOne union \r\n");
                     strSql = SelectDetailSql(Role, strSql, str3, startDate, endDate, PurUnitId, payKind, reportType, type);
-                    // Sorting by pur_item_code keeps each category's rows together. A subtotal row
-                    // sorts ahead of its detail rows when their codes are longer than the root
-                    // code. Ties are broken by quantity, highest first.
-                    strSql.Append("order by pur_item_code,实际采购数量 desc \r\n");
                 }
+                // Sorting by pur_item_code keeps each category's rows together. A subtotal row
+                // sorts ahead of its detail rows when their codes are longer than the root
+                // code. Ties are broken by quantity, highest first.
+                strSql.Append("order by pur_item_code,实际采购数量 desc \r\n");
             }
             try
             {
@@ -195,10 +195,10 @@ namespace ZENROVIA.Financial.Access
             {
                 // Plan report, fiscal money = general budget + fund + account. Example: 100, null
                 // and 30 give 130.
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
                 // Plan report, other money = other + no-budget. Example: 5 and null give 5.
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)) as 计划采购金额_其他资金, \r\n");
                 // Plan report, subtotal = all five sources. With the figures above, 100 + 0 + 30 +
@@ -210,10 +210,10 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)) as 计划采购金额_小计, \r\n");
                 // The actual columns use the same split as the planned ones, applied to the
                 // non-PLAN_ fields.
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)),0,iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)) as 实际采购金额_其他金额, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)\r\n");
@@ -320,11 +320,11 @@ namespace ZENROVIA.Financial.Access
             }
             if (reportType == ReportType.Finance)
             {
-                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
             else if (reportType == ReportType.Poor)
             {
-                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }
             // Role 0 filters by the signing unit. Role 1 matches either the reporting unit or the
             // receiving unit. Any other role sees all units.

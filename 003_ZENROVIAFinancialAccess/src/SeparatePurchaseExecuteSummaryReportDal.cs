@@ -86,9 +86,9 @@ namespace ZENROVIA.Financial.Access
                     // The same detail query is added again without wrapping, so that category's
                     // individual rows join the union under its subtotal.
                     sbSql = SelectDetailSql(Role, sbSql, PUR_CODE, startDate, endDate, PurUnitId, payKind, reportType, type);
-                    sbSql.Append("order by pur_item_code,实际采购数量 desc \r\n");
 
                 }
+                sbSql.Append("order by pur_item_code,实际采购数量 desc \r\n");
             }
             try
             {
