@@ -218,10 +218,10 @@ namespace ZENROVIA.Financial.Access
             {
                 // Every component is replaced with 0 when missing before it is added, because one
                 // NULL term would make the whole sum NULL.
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)) as 计划采购金额_其他资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)\r\n");
@@ -229,10 +229,10 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY) \r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)) as 计划采购金额_小计, \r\n");
 
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)),0,iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)) as 实际采购金额_其他金额, \r\n");
                 // Subtotal equals all five components. For example, general budget 100, fund 20,
                 // account 0, no-budget 5 and other 10 give 135: 120 fiscal plus 15 other.
@@ -335,11 +335,11 @@ namespace ZENROVIA.Financial.Access
             // matching the single column each one reports as fiscal.
             if (reportType == SysEnum.ReportType.BuMenBen)
             {
-                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
             else if (reportType == SysEnum.ReportType.XiaJi)
             {
-                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }
 
             // Role 0 limits rows to contracts signed by the unit. Role 1 limits them to situations
