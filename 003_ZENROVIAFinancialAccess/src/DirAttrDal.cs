@@ -353,7 +353,7 @@ namespace ZENROVIA.Financial.Access
 		}
 
         /// <summary>
-        /// 根据dir_type_code查询DIR_ATTR所有记录
+        /// 根据DIR_CODE查询DIR_ATTR所有记录
         /// </summary>
         /// <param name="pDirCode"></param>
         /// <returns></returns>
@@ -364,11 +364,10 @@ namespace ZENROVIA.Financial.Access
             List<DirAttrModel> ret = null;
 
             QueryParameterCollection parametercollection = new QueryParameterCollection();
-            // The parameter name here has no @ prefix, while the condition text uses
-            // @dir_type_code.
-            parametercollection.Add(new QueryParameter("dir_type_code",pDirCode));
+            // The parameter name matches @DIR_CODE in the condition text.
+            parametercollection.Add(new QueryParameter("@DIR_CODE",pDirCode));
 
-            DataTable dt = SelectByCondation("dir_type_code=@dir_type_code ", parametercollection);
+            DataTable dt = SelectByCondation("DIR_CODE=@DIR_CODE ", parametercollection);
 
             if (dt != null && dt.Rows.Count > 0)
             {
