@@ -71,10 +71,11 @@ namespace ZENROVIA.Financial.Access
         public DirectoryTypeRModel SelectOneByPrimary(string pDirTypeCode,string pDirVersion)
         {
              QueryParameterCollection paramcol = new QueryParameterCollection();
-             QueryParameter param = new QueryParameter("@dir_code",pDirTypeCode);
+             QueryParameter param = new QueryParameter("@dir_type_code",pDirTypeCode);
              paramcol.Add(param);
-            // Rows are filtered by dir_code only, and the first matching row is mapped.
-            DataTable dt = SelectByCondation(" and dir_code=@dir_code", paramcol);
+             paramcol.Add(new QueryParameter("@dir_version", pDirVersion));
+            // Rows are filtered by directory type code and version, and the first matching row is mapped.
+            DataTable dt = SelectByCondation(" and DIRECTORY_TYPE.DIR_TYPE_CODE=@dir_type_code and DIRECTORY_TYPE.DIR_VERSION=@dir_version", paramcol);
             if (dt != null && dt.Rows.Count > 0)
             {
                 return DataRowToModel(dt.Rows[0]);
