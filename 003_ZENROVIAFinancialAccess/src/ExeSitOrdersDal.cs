@@ -474,11 +474,13 @@ namespace ZENROVIA.Financial.Access
             // prefix and adding one, formatted with at least two digits. Example: three orders
             // already match "20160112_OP_%", so the new code ends in "04"; a hundredth order would
             // end in "100". Two callers counting at the same moment get the same number, and
-            // deleting an order lets a later code repeat an existing one.
+            // a number already in use after a deletion is skipped until an unused code is found.
             string sql = string.Format("SELECT COUNT(0) FROM {0} WHERE EXE_SIT_ORDERS_CODE LIKE @CodePrefix", TableName);
             object obj = DataAccess.ExecuteDataset(sql, param).Tables[0].Rows[0][0];
             int count = Convert.ToInt32(obj);
-            code = string.Format("{0}{1:D2}", code, count + 1);
+            int seq = count + 1;
+            while (ContainsOrderCode(string.Format("{0}{1:D2}", code, seq))) { seq++; }
+            code = string.Format("{0}{1:D2}", code, seq);
             return code;
         }
 
