@@ -78,6 +78,11 @@ namespace ZENROVIA.Financial.Access
         /// <param name="codes">合同编号</param>
         public List<ExecutesituationModel> SelectByContractCodes(List<string> codes)
         {
+            // An empty list matches no contract, so an empty list is returned without a query.
+            if (codes.Count == 0)
+            {
+                return new List<ExecutesituationModel>();
+            }
             QueryParameterCollection paras = new QueryParameterCollection();
             StringBuilder condation = new StringBuilder();
             condation.Append("ci.CONTRACT_CODE in (");
@@ -252,7 +257,7 @@ namespace ZENROVIA.Financial.Access
                     update.AppendFormat(" WHERE ES.CONTRACT_CODE=@ContractCode ", code);
                     QueryParameterCollection para = new QueryParameterCollection();
                     para.Add("@ReceiveUnitID", reciveUnitID);
-                    para.Add(" @ContractCode", code);
+                    para.Add("@ContractCode", code);
                     DataAccess.ExecuteNonQuery(update.ToString(), para);
                 }
                 // Commit happens only after every contract in the list has been updated.
@@ -298,7 +303,7 @@ namespace ZENROVIA.Financial.Access
                     update.AppendLine(" ES.RECEIVE_UNIT_ID=NULL, ES.REPORT_UNIT_ID=NULL ");
                     update.AppendFormat(" WHERE ES.CONTRACT_CODE=@ContractCode ", code);
                     QueryParameterCollection para = new QueryParameterCollection();
-                    para.Add(" @ContractCode ", code);
+                    para.Add("@ContractCode", code);
                     DataAccess.ExecuteNonQuery(update.ToString(), para);
                 }
                 transaction.Commit();
