@@ -570,7 +570,7 @@ namespace ZENROVIA.Financial.Access
 				selectSql.Append(" and gpms_year = @gpms_year \r\n");
 				updateSummarizeSql.Append(" and gpms_year = @gpms_year \r\n");
 
-				if (!string.IsNullOrEmpty(gatPurPlanModel.PurMet))
+				if (!string.IsNullOrEmpty(gatPurPlanModel.OrgForm))
 				{
 					parameters.Add(new QueryParameter("@org_form", gatPurPlanModel.OrgForm));
 					selectSql.Append(" and org_form = @org_form \r\n");
@@ -1129,7 +1129,7 @@ namespace ZENROVIA.Financial.Access
 				// same plans.
 				parameters.Add(new QueryParameter("@gpms_year", gatPurPlanModel.GpmsYear));
 				selectSql.Append(" and gpms_year = @gpms_year \r\n");
-				if (!string.IsNullOrEmpty(gatPurPlanModel.PurMet))
+				if (!string.IsNullOrEmpty(gatPurPlanModel.OrgForm))
 				{
 					parameters.Add(new QueryParameter("@org_form", gatPurPlanModel.OrgForm));
 					selectSql.Append(" and org_form = @org_form \r\n");
@@ -1454,7 +1454,7 @@ namespace ZENROVIA.Financial.Access
                 selectSql.Append(" and gpms_year = @gpms_year \r\n");
                 updateSummarizeSql.Append(" and gpms_year = @gpms_year \r\n");
 
-                if (!string.IsNullOrEmpty(gatPurPlanModel.PurMet))
+                if (!string.IsNullOrEmpty(gatPurPlanModel.OrgForm))
                 {
                     parameters.Add(new QueryParameter("@org_form", gatPurPlanModel.OrgForm));
                     selectSql.Append(" and org_form = @org_form \r\n");
