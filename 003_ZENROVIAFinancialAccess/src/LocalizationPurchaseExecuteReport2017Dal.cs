@@ -59,10 +59,10 @@ namespace ZENROVIA.Financial.Access
                     // Fiscal planned sum = general budget + fund + account money, each null read
                     // as 0. The outer iif turns a null sum from an empty group into 0. For
                     // example, 100 + null + 50 gives 150.
-                    sqlSb.Append("iif(IsNull(sum(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
-                    sqlSb.Append("+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
-                    sqlSb.Append(")),0,sum(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
-                    sqlSb.Append("+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))) as 计划采购金额_财政性资金, \r\n");
+                    sqlSb.Append("iif(IsNull(sum(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
+                    sqlSb.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
+                    sqlSb.Append(")),0,sum(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
+                    sqlSb.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))) as 计划采购金额_财政性资金, \r\n");
 
                     // Other planned funds = other money + no-budget money, each null read as 0.
                     // For example, 30 + null gives 30.
@@ -75,10 +75,10 @@ namespace ZENROVIA.Financial.Access
                     sqlSb.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY) \r\n");
                     sqlSb.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY))) as 计划采购金额_小计, \r\n");
                     //实际采购金额
-                    sqlSb.Append("iif(IsNull(sum(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                    sqlSb.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)\r\n");
-                    sqlSb.Append(")),0,sum(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                    sqlSb.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money))) as 实际采购金额_财政性资金, \r\n");
+                    sqlSb.Append("iif(IsNull(sum(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                    sqlSb.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)\r\n");
+                    sqlSb.Append(")),0,sum(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                    sqlSb.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money))) as 实际采购金额_财政性资金, \r\n");
 
                     sqlSb.Append("iif(IsNull(sum(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money))),0,sum(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money))) as 实际采购金额_其他金额, \r\n");
                     // Actual subtotal = all five actual amounts, nulls read as 0.
@@ -89,7 +89,7 @@ namespace ZENROVIA.Financial.Access
                     sqlSb.Append("+iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money))) as 实际采购金额_小计, \r\n");
                     //实际采购金额
                     sqlSb.Append("sum(iif(isnull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)) as 实际采购金额_一般公共预算, ");
-                    sqlSb.Append("sum(iif(isnull(PRO_CON_INFO.Plan_fund_Money),0,PRO_CON_INFO.Plan_fund_Money)) as 实际采购金额_政府性基金预算, ");
+                    sqlSb.Append("sum(iif(isnull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)) as 实际采购金额_政府性基金预算, ");
                     sqlSb.Append("sum(iif(isnull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)) as 实际采购金额_其他资金, ");
                     sqlSb.Append(" sum(iif(isnull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)) as 实际采购金额_非财政性资金,  ");
                     sqlSb.Append(" sum(iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)) as 实际采购金额_项目概算剩余,  ");
@@ -162,11 +162,11 @@ namespace ZENROVIA.Financial.Access
                 // They apply to ReportType.常规预算 and ReportType.政府性基金预算.
                 if (reportType == ReportType.常规预算)
                 {
-                    sqlSb.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+                    sqlSb.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
                 }
                 else if (reportType == ReportType.政府性基金预算)
                 {
-                    sqlSb.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+                    sqlSb.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
                 }
                 // Only local purchases in state '8' are counted, whatever the other filters are.
                 sqlSb.Append(" and  ExecuteSituation.IS_LOCAL='1' and ExecuteSituation.STATE='8'");
