@@ -266,10 +266,10 @@ namespace ZENROVIA.Financial.Access
 
                 // Fiscal plan money is the sum of the general-budget, fund and account plan money.
                 // For example, 100 + 50 + NULL gives 150, because each NULL part is counted as 0.
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)) as 计划采购金额_其他资金, \r\n");
                 // The plan subtotal adds all five plan parts. For example, general 100 + fund 50 +
                 // account 0 + no-budget NULL + other 20 = 170.
@@ -278,10 +278,10 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY) \r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)) as 计划采购金额_小计, \r\n");
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)),0,iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)) as 实际采购金额_其他金额, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)\r\n");
@@ -417,11 +417,11 @@ namespace ZENROVIA.Financial.Access
             
             if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
-                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
             else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
-                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }
 
             // With Role 0, rows are limited to contracts signed by PurUnitId. Any other Role value
@@ -484,20 +484,20 @@ namespace ZENROVIA.Financial.Access
             //协议供货额
             if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.协议供货额)
             {
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY=null,0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(PRO_CON_INFO.PLAN_FUND_MONEY=null,0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.PLAN_ACCOUNT_MONEY=null,0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)) as 计划采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)) as 计划采购金额_其他资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY) \r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)) as 计划采购金额_小计, \r\n");
-                sbSql.Append("iif(IsNull(iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)\r\n");
-                sbSql.Append("),0,iif(PRO_CON_INFO.General_Budget_Money=null,0,PRO_CON_INFO.General_Budget_Money)\r\n");
-                sbSql.Append("+iif(PRO_CON_INFO.fund_Money=null,0,PRO_CON_INFO.fund_Money)+iif(PRO_CON_INFO.Account_Money=null,0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
+                sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)\r\n");
+                sbSql.Append("),0,iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)\r\n");
+                sbSql.Append("+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)) as 实际采购金额_财政性资金, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)),0,iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)) as 实际采购金额_其他金额, \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.General_Budget_Money),0,PRO_CON_INFO.General_Budget_Money)+iif(IsNull(PRO_CON_INFO.fund_Money),0,PRO_CON_INFO.fund_Money)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.Account_Money),0,PRO_CON_INFO.Account_Money)+iif(IsNull(PRO_CON_INFO.No_Budget_Money),0,PRO_CON_INFO.No_Budget_Money)\r\n");
@@ -605,11 +605,11 @@ namespace ZENROVIA.Financial.Access
 
             if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
-                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
             else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
-                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+                sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }
 
             // Role 0 filters on the signing unit. Role 1 matches rows where PurUnitId is either

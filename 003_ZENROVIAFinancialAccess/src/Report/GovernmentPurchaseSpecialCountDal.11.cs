@@ -478,11 +478,11 @@ namespace ZENROVIA.Financial.Access.Report
 
             if (pReportIndex == "18")
             {
-                sbSelectAll.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                sbSelectAll.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "28")
             {
-                sbSelectAll.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                sbSelectAll.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
 
             // Start is inclusive from midnight.

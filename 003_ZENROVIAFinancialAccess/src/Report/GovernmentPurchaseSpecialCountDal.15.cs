@@ -93,11 +93,11 @@ namespace ZENROVIA.Financial.Access.Report
                 // budget money above zero. "30" keeps items with fund money above zero.
                 if (pReportIndex == "20")//一般预算查询
                 {
-                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "30")//政府性基金预算
                 {
-                    strSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 if (startDate != null)
                 {

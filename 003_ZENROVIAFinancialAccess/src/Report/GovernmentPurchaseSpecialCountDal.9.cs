@@ -321,11 +321,11 @@ namespace ZENROVIA.Financial.Access.Report
             // keeps only rows with a positive FUND_MONEY. Any other type adds no fund condition.
             if (pReportIndex == "18")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "28")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
