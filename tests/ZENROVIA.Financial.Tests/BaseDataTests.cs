@@ -13,8 +13,8 @@ namespace ZENROVIA.Financial.Tests
     /// <summary>
     /// Base data as its screens call the Bll: catalogue types (CtrlDirectoryTypeManage and its item
     /// picker), item configurations and their package (UctlPurItemManage), department update
-    /// packages (CtrlSysUpdate), agencies, consignees, grant units, batch quantity caps and a new
-    /// purchasing unit (FrmAddPurchaseUnit).
+    /// packages (CtrlSysUpdate), agencies, consignees, grant units, batch quantity caps, a new
+    /// purchasing unit (FrmAddPurchaseUnit) and the system parameters screen.
     /// </summary>
     public class BaseDataTests
     {
@@ -453,6 +453,40 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ApprovalVersionPackageChangesTheElementsAndParametersAlreadyStored()
+        {
+            var unit = new PurchaseUnitModel { PurUnitId = NewCode(), Orgsign = NewCode(), UnitName = "部门" };
+            var element = new ItemElementModel { ItemElementCode = NewCode(), ItemElementName = "CPU", PurItemCode = "A02010104", IsAvailable = "1", ConfigType = "1", IsLeaf = "1" };
+            var parameter = new ItemElementParameterModel { ParameterCode = NewCode(), ItemElementCode = element.ItemElementCode, ParameterValue = "i5", ConfigType = "1", Status = "1" };
+            Assert.True(new ItemElementBll().Insert(element));
+            Assert.True(new ItemElementParameterBll().Insert(parameter));
+            element.ItemElementName = "处理器";
+            parameter.ParameterValue = "i7";
+            var update = new BasicDataUpdatesModel { UpdatesId = NewCode(), UpdatesName = "公共基础数据", UpdatesVersion = NewCode().Substring(0, 8), Orgsign = "0", PreviousUpdatesId = "0", CreatDate = DateTime.Now };
+            var body = new BaseDataComm
+            {
+                BasicDataUpdatesModelList = new List<BasicDataUpdatesModel> { update },
+                ItemElementModelList = new List<ItemElementModel> { element },
+                ItemElementParameterModelList = new List<ItemElementParameterModel> { parameter }
+            };
+            string file = TempFile();
+            try
+            {
+                Assert.True(new UpperLevelExp<BaseDataComm>(SysEnum.ImpExpType.CommBaseData, body, unit).Export(file));
+                var imp = new BaseDataCommImp(unit);
+                imp.ImpExpTypeEnum = SysEnum.ImpExpType.CommBaseData;
+                BaseDataComm imported;
+                Assert.True(imp.Import(file, out imported), imp.ErrorMsg);
+                Assert.Equal("处理器", new ItemElementBll().SelectOneByPrimary(element.ItemElementCode).ItemElementName);
+                Assert.Equal("i7", new ItemElementParameterBll().SelectOneByPrimary(parameter.ParameterCode).ParameterValue);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ANewDatabaseCarriesTheCodeListsTheBaseDataEditorsCannotSaveWithout()
         {
             // The agency editor's state and type, the department catalogue's type, the department
@@ -470,6 +504,30 @@ namespace ZENROVIA.Financial.Tests
             // budget's required second-level project class.
             Assert.Equal(new[] { "执行中", "执行完成" }, baseDataBll.SelectByBaseDataTypeId("022").Select(n => n.DataName));
             Assert.Equal(new[] { "ejxmfl001", "ejxmfl002" }, baseDataBll.SelectByBaseDataTypeId("037").Select(n => n.BaseDataId));
+        }
+
+        [Fact]
+        public void TheParameterScreenShowsTheStoredDatabasePathSoSavingKeepsIt()
+        {
+            // 系统参数配置 saves what its boxes hold into App.config; the database path shown
+            // empty would be saved empty, and the next start finds no database.
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App.config");
+            var settings = new System.Xml.XmlDocument();
+            settings.Load(file);
+            string stored = settings.SelectSingleNode("//appSettings/add[@key='Access']").Attributes["value"].Value;
+            Assert.NotEqual(string.Empty, stored);
+
+            var type = typeof(ZENROVIA.Financial.UserControls.BaseDataManage.CtrlSystemparametersconfiguration);
+            using (var screen = new ZENROVIA.Financial.UserControls.BaseDataManage.CtrlSystemparametersconfiguration())
+            {
+                // The screen joins the base directory and the file name without a separator, which
+                // the test runner's base directory lacks.
+                type.GetField("strFilePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(screen, file);
+                type.GetMethod("CtrlSystemparametersconfiguration_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { null, EventArgs.Empty });
+                var path = (System.Windows.Forms.Control)type.GetField("txtAceessPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+                Assert.Equal(stored, path.Text);
+            }
         }
     }
 }

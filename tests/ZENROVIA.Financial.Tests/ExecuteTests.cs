@@ -243,6 +243,47 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void CentralizedSummaryOfPublicFundsCountsTheUnitsCentralizedPurchases()
+        {
+            // 集中采购执行情况汇总表 (政府性资金) of CtrlReportList: a centralized and a decentralized purchase
+            PurchaseUnitModel unit = ReportData.NewUnit();
+            ReportData.Execution(unit, 2026, "A020201", 300, (i, p, e) => e.OrganForm = "zzxs001");
+            ReportData.Execution(unit, 2026, "A020201", 50, (i, p, e) => e.OrganForm = "zzxs003");
+            DataRow total = ReportData.Row(new GALLAREN.Financial.Bll.CentralizedPurchaseExecuteSummaryReportBll().SelectReportData(0, new DateTime(2026, 1, 1),
+                new DateTime(2027, 1, 1), unit.PurUnitId, SysEnum.ReportType.Government, 1), "品目", "总计");
+            Assert.Equal(300.0, Convert.ToDouble(total["集中采购"]));
+            Assert.Equal(0.0, Convert.ToDouble(total["分散采购"]));
+        }
+
+        [Fact]
+        public void GovernmentPurchaseReportCountsAPurchaseWithoutFundMoney()
+        {
+            // 采购执行情况表（按品目归类） 政府采购额-财政性资金 of CtrlReportList: bought from the general budget, no fund money entered
+            PurchaseUnitModel unit = NewUnit();
+            string planId = EnterApprovedPlan(unit);
+            ReportData.Execution(unit, 2026, "A01", 300, (i, p, e) => i.PurchasePlanId = planId);
+            DataRow total = ReportData.Row(new GALLAREN.Financial.Bll.PurchaseExecuteReportBll().SelectReportData(0, new DateTime(2026, 1, 1),
+                new DateTime(2027, 1, 1), unit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府采购额, 1), "品目", "总计");
+            Assert.Equal(300.0, Convert.ToDouble(total["实际采购金额_财政性资金"]));
+        }
+
+        [Fact]
+        public void ReportOrderCodeIsNotRepeatedAfterAnEarlierOrderOfTheDayIsDeleted()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            var orders = new ExeSitOrdersBll();
+            string role = NewId().Substring(0, 6);
+            Func<ExeSitOrdersModel> order = () => new ExeSitOrdersModel { ExeSitOrdersId = NewId(), ExeSitOrdersCode = orders.GenerateOrderCode(role), PurUnitId = unit.PurUnitId,
+                UnitName = unit.UnitName, ReportTime = DateTime.Now, ReportUnitId = unit.PurUnitId, ReceiveUnitId = unit.PurUnitId, Type = Central, OperatorId = "admin", DataSources = "1" };
+            ExeSitOrdersModel first = order();
+            Assert.True(orders.Insert(first));
+            ExeSitOrdersModel second = order();
+            Assert.True(orders.Insert(second));
+            Assert.True(orders.DeleteByPrimary(first.ExeSitOrdersId));
+            Assert.NotEqual(second.ExeSitOrdersCode, orders.GenerateOrderCode(role));
+        }
+
+        [Fact]
         public void DirectorOfAGradeOneUnitReportsToTheParentAsConfirmed()
         {
             PurchaseUnitModel unit = NewUnit();
@@ -254,6 +295,43 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(((int)ProcureExecuteState.OneGradeConfirmed).ToString(), model.State);
             Assert.Equal(unit.ParentUnitId, model.ReceiveUnitId);
             Assert.Equal(unit.PurUnitId, model.ReportUnitId);
+        }
+
+        [Fact]
+        public void ExecutionWithNeitherQuarterNorSignDateOpensForEditingAtTheFirstOpenYear()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            string code = SaveExecution(unit, NewId(), 300, ProcureExecuteState.Uncommited);
+            var contracts = new ContractinfoBll();
+            ContractinfoModel contract = contracts.SelectOneByPrimary(code);
+            contract.SignDate = null;
+            contract.BelongStatQuarter = null;
+            Assert.True(contracts.Update(contract));
+
+            // 执行情况编制's 修改 (CtrlExecuteEditing) opens the editor on it
+            PurchaseUnitModel currentUnit = Common.SysParam.CurrentPurchaseUnit;
+            UsersModel currentUser = Common.SysParam.CurrentUser;
+            Common.SysParam.CurrentPurchaseUnit = unit;
+            Common.SysParam.CurrentUser = new UsersModel { OperatorCode = "admin", OperatorName = "admin" };
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var editor = new UserControls.ProcureExecute.CtrlExecuteEdit(code, SysEnum.OperEnum.Edit, false);
+                    form.Controls.Add(editor);
+                    form.Show();
+                    var year = (System.Windows.Forms.DateTimePicker)typeof(UserControls.ProcureExecute.CtrlExecuteEdit)
+                        .GetField("dtYear", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+                    Assert.Equal(year.MinDate, year.Value);
+                    Assert.Equal(contract.ContractName, ((System.Windows.Forms.Control)typeof(UserControls.ProcureExecute.CtrlExecuteEdit)
+                        .GetField("txtContractName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).Text);
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = currentUnit;
+                Common.SysParam.CurrentUser = currentUser;
+            }
         }
 
         [Fact]

@@ -399,6 +399,27 @@ namespace ZENROVIA.Financial.Tests
             Assert.Null(infoBll.SelectOneByPrimary(outgoing.BudgetCode));
         }
 
+        [Fact]
+        public void DeletingAdjustmentsOneOfWhichFailsDeletesNoneAndSaysSo()
+        {
+            var unit = NewUnit(null, "3");
+            var gone = NewBudget(unit, 2036, 100, 0, 0);
+            var outgoing = NewBudget(unit, 2036, 100, 0, 0);
+            var adjustGone = NewAdjustment(gone, unit, 50);
+            var adjustOut = NewAdjustment(outgoing, unit, 50);
+            adjustGone.BudgetAdjustType = adjustOut.BudgetAdjustType = "2";
+            Assert.True(new BudgetAdjustBll().Update(adjustGone));
+            Assert.True(new BudgetAdjustBll().Update(adjustOut));
+            // The first adjustment's outgoing budget is already gone, so its delete fails.
+            Assert.True(new BudgetInfoBll().DeleteByPrimary(gone.BudgetCode));
+
+            var rows = AdjustmentRows(unit, null, false, adjustGone.BudgetAdjustId, adjustOut.BudgetAdjustId);
+            rows = rows.OrderBy(r => r["BUDGET_ADJUST_ID"].ToString() == adjustGone.BudgetAdjustId ? 0 : 1).ToList();
+            Assert.False(new BudgetAdjustBll().DeleteByList(rows));
+            Assert.Equal(2, AdjustmentRows(unit, null, false, adjustGone.BudgetAdjustId, adjustOut.BudgetAdjustId).Count);
+            Assert.NotNull(new BudgetInfoBll().SelectOneByPrimary(outgoing.BudgetCode));
+        }
+
         /// <summary>
         /// A batch saved with chosen adjustments is exported (for the finance ministry) with its
         /// adjustments and their budgets, and read back by the adjustment importer.

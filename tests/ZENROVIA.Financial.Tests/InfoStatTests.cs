@@ -17,7 +17,8 @@ using PackageData = ZENROVIA.Financial.ImpExp.Model.ReportData;
 namespace ZENROVIA.Financial.Tests
 {
     /// <summary>
-    /// Statistics reporting: the Bll calls the InfoStat screens make, on the program's database file.
+    /// Statistics reporting: the Bll calls the InfoStat screens make, on the program's database file,
+    /// and the Excel export of a report's banded grid.
     /// </summary>
     public class InfoStatTests
     {
@@ -301,6 +302,38 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void UnitsAnnualReportFrom2016OpensTheFundsTableOfItsTree()
+        {
+            // A unit's year report (period 0) viewed from the received list: from 2016 on its tree is the 2015 one,
+            // whose funds table is "01"
+            PurchaseUnitModel saved = Common.SysParam.CurrentPurchaseUnit;
+            var top = NewUnit(null, "1");
+            var unit = NewUnit(top, "2");
+            Common.SysParam.CurrentPurchaseUnit = top;
+            try
+            {
+                foreach (int year in new[] { 2016, 2017 })
+                {
+                    using (var form = new System.Windows.Forms.Form())
+                    {
+                        var list = new UserControls.InfoStat.CtrlReportList("2", 1, 3, ExecType, year, 0, unit.OrgCode, unit.UnitName);
+                        form.Controls.Add(list);
+                        form.Show();
+                        typeof(UserControls.InfoStat.CtrlReportList).GetMethod("LoadReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(list, new object[] { "01", "全国政府采购资金情况表" });
+                        var split = (DevExpress.XtraEditors.SplitContainerControl)typeof(UserControls.InfoStat.CtrlReportList)
+                            .GetField("spcReportList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+                        Assert.IsType<UserControls.InfoStat.CtrlReport201601>(Assert.Single(split.Panel2.Controls.Cast<System.Windows.Forms.Control>()));
+                    }
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = saved;
+            }
+        }
+
+        [Fact]
         public void ReservedShareForSmallEnterprisesTravelsInTheReportPackage()
         {
             var unit = NewUnit(NewUnit(null, "1"), "1");
@@ -353,6 +386,51 @@ namespace ZENROVIA.Financial.Tests
             state.State = "-1";
             Assert.True(bll.Update(state));
             Assert.Equal("-1", bll.SelectPurExeInfoListByModel(filter, unit, false).Rows[0]["STATE"].ToString());
+        }
+
+        [Fact]
+        public void AReportExportedWithItsBandsKeepsTheBandHeadersAboveTheRows()
+        {
+            // As 采购05表 exports its banded grid: a title band over two leaf bands of two rows.
+            var table = new DataTable();
+            table.Columns.Add("ITEM");
+            table.Columns.Add("AMOUNT");
+            table.Rows.Add("计算机", "12");
+            var grid = new DevExpress.XtraGrid.GridControl();
+            var view = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
+            grid.MainView = view;
+            var title = new DevExpress.XtraGrid.Views.BandedGrid.GridBand { Caption = "采购05表" };
+            var item = new DevExpress.XtraGrid.Views.BandedGrid.GridBand { Caption = "采购项目", RowCount = 2 };
+            var amount = new DevExpress.XtraGrid.Views.BandedGrid.GridBand { Caption = "金额", RowCount = 2 };
+            title.Children.AddRange(new[] { item, amount });
+            view.Bands.Add(title);
+            var itemColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn { FieldName = "ITEM", Visible = true };
+            var amountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn { FieldName = "AMOUNT", Visible = true };
+            view.Columns.AddRange(new[] { itemColumn, amountColumn });
+            item.Columns.Add(itemColumn);
+            amount.Columns.Add(amountColumn);
+            grid.DataSource = table;
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(grid);
+                form.CreateControl();
+                string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".xls");
+                try
+                {
+                    ZENROVIA.Financial.Common.GridViewHelper.ExportToExcel(view, file, true);
+                    using (var stream = File.OpenRead(file))
+                    {
+                        var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                        Assert.Equal("采购05表", sheet.GetRow(0).GetCell(0).StringCellValue);
+                        Assert.Equal("采购项目", sheet.GetRow(1).GetCell(0).StringCellValue);
+                        Assert.Equal("计算机", sheet.GetRow(3).GetCell(0).StringCellValue);
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
         }
     }
 }

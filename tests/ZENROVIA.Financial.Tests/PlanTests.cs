@@ -369,6 +369,29 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void PlansOfTwoOrganisationFormsWithoutAMethodAreCollectedIntoOneSummaryEach()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            var ids = new List<string>();
+            foreach (string form in new[] { "zzxs001", "zzxs003" })
+            {
+                PurchasePlanModel plan = NewPlan(unit);
+                plan.OrgForm = form;
+                string id = SavePlan(unit, OperEnum.Add, plan, false, Use(budget, OperEnum.Add.ToString(), 100));
+                Assert.True(new PurchasePlanBll().UpdatePurPlanGradeAndState(Rows(unit, ProcurePlanStateEnum.待上报, id), ProcurePlanStateEnum.待上报,
+                    ProcurePlanOperEnum.上报, unit.PurUnitId, true, false));
+                ids.Add(id);
+            }
+            var gat = new GatPurPlanModel { PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, CurAccUnitId = unit.PurUnitId, GatLevel = "1", PlanPurchaseTime = NewPlan(unit).PlanPurchaseTime, Orgsign = unit.Orgsign };
+            var bll = new GatPurPlanBll();
+            Assert.True(bll.InsertGatPurPlans(gat, "('" + string.Join("','", ids) + "')", unit.OrgCode, false));
+            DataTable summaries = bll.GetAllGatPurPlanInfosByGatPurPlanInfo(new GatPurPlanModel { PurUnitId = unit.PurUnitId }, "");
+            Assert.Equal(2, summaries.Rows.Count);
+            Assert.All(summaries.Rows.Cast<DataRow>(), r => Assert.Single(bll.GetDetailPurPlan(r["GAT_PUR_PLAN_ID"].ToString()).Rows.Cast<DataRow>()));
+        }
+
+        [Fact]
         public void SavingMoreThanTheUsableBudgetIsRefusedUnlessOverspendingIsAllowed()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");
@@ -392,6 +415,38 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(new PurchasePlanBll().DeletePurPlan(Rows(unit, ProcurePlanStateEnum.待上报, id), false));
             Assert.Null(PlanOf(id));
             Assert.Equal(1000, UsableGoods(budget));
+        }
+
+        [Fact]
+        public void PassingTheAuditOfAnImportedPlanChargesItsBudgetButNotTheAdjustedBalance()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "2");
+            BudgetInfoModel own = NewBudget(unit, "zjxz001", 1000);
+            BudgetInfoModel balance = NewBudget(unit, "zjxz006", 1000);
+            PurchasePlanModel plan = NewPlan(unit);
+            plan.EditOrImport = ((int)EditOrImportEnum.Import).ToString();
+            plan.ApplyType = ((int)PurPlanApplyTypeEnum.Define).ToString();
+            string id = SavePlan(unit, OperEnum.Add, plan, false, Use(own, OperEnum.Add.ToString(), 300), Use(balance, OperEnum.Add.ToString(), 200));
+
+            // 审核 without editing (CtrlCentralizedPurchasing: GetAuditInfo, SaveAuditInfo)
+            var bll = new PurchasePlanBll();
+            bll.PurchasePlan = PlanOf(id);
+            bll.AuditInfo = new AuditInfoModel { IsPass = "1", TransactOperate = "2", AuditTime = DateTime.Now };
+            Assert.True(bll.SaveAuditInfo(OperEnum.Audit, false, "", false, false));
+            Assert.Equal(700, UsableGoods(own));
+            Assert.Equal(1000, UsableGoods(balance));
+        }
+
+        [Fact]
+        public void ResettingAPlanOfADepartmentWithNoYearBudgetRowGivesItsAmountBack()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            PurchasePlanModel plan = PlanOf(SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 250)));
+            Assert.Null(new DeptYearBudgetBll().SelectOneByDeptYearType(plan.Orgsign, plan.GpmsYear, "1"));
+
+            Assert.True(new PurchasePlanBll().ResetYearBudget(plan, true));
+            Assert.Equal(-250, new DeptYearBudgetBll().SelectOneByDeptYearType(plan.Orgsign, plan.GpmsYear, "1").UsedMoney);
         }
 
         [Fact]
@@ -590,6 +645,33 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ReturnedListsQuarterFilterTakesTheChosenYear()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            PurchaseUnitModel before = Common.SysParam.CurrentPurchaseUnit;
+            Common.SysParam.CurrentPurchaseUnit = unit;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    // 批量申请查询, 季报, then the year (the unit has no budget: this year is the only one offered)
+                    var list = new UserControls.ProcurePlan.ProcurePlan.CtrlPlanWaitSendBacked(new Dictionary<string, string> { { "Role", "0" } });
+                    form.Controls.Add(list);
+                    form.Show();
+                    Func<string, object> field = n => list.GetType().GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+                    ((System.Windows.Forms.CheckBox)field("cbIsBatch")).Checked = true;
+                    ((DevExpress.XtraEditors.ImageComboBoxEdit)field("imgcboReportType")).SelectedIndex = 0;
+                    ((DevExpress.XtraEditors.ImageComboBoxEdit)field("imgcboPurYear")).SelectedIndex = 1;
+                    Assert.Equal(new DateTime(DateTime.Today.Year, 1, 1), ((DevExpress.XtraEditors.DateEdit)field("detPlanPurchaseTime")).DateTime);
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = before;
+            }
+        }
+
+        [Fact]
         public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
         {
             var bll = new SysLimitConditionBll();
@@ -606,6 +688,58 @@ namespace ZENROVIA.Financial.Tests
             finally
             {
                 limits.ForEach(l => bll.DeleteByPrimary(l.LimitConditionId));
+            }
+        }
+
+        [Fact]
+        public void BudgetListGivesTheFundRowsOfANewPlanAndNoRowsWithoutATable()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            using (var form = new System.Windows.Forms.Form())
+            {
+                // a new plan with no budget row chosen yet still saves its two fund rows; a list left
+                // without its table (Del) gives no rows instead of throwing
+                var added = new UserControls.ProcurePlan.Template.CtrlBudgetList(PurPlanTypeEnum.Normal, OperEnum.Add, OperEnum.Add.ToString(), null, unit, "A020201", false, false);
+                var deleted = new UserControls.ProcurePlan.Template.CtrlBudgetList(PurPlanTypeEnum.Normal, OperEnum.Del, NewId(), null, unit, "A020201", false, false);
+                form.Controls.Add(added);
+                form.Controls.Add(deleted);
+                form.Show();
+                Assert.Equal(new[] { "zjxz004", "zjxz005" }, added.BudgetPurplanList.Select(b => b.FundType));
+                Assert.Null(deleted.BudgetPurplanList);
+            }
+        }
+
+        [Fact]
+        public void NewCentralizedPlanTakesTheAgencyOfItsDepartmentsCategory()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            string agencyCode = NewId().Substring(0, 10), jglb = "jglb" + NewId().Substring(0, 6);
+            Assert.True(new SocialAgencyBll().Insert(new SocialAgencyModel { AgencyCode = agencyCode, OrgName = "代理机构" + agencyCode.Substring(0, 4), State = "1" }));
+            string relationId = NewId();
+            Assert.True(new SocialAgencyJglbRelationBll().Insert(new SocialAgencyJglbRelationModel { RelationId = relationId, AgencyCode = agencyCode, BaseDataId = jglb }));
+            PurchaseUnitModel unitBefore = Common.SysParam.CurrentPurchaseUnit;
+            MbPartyDeptModel deptBefore = Common.SysParam.CurrentMbPartyDeptModel;
+            Common.SysParam.CurrentPurchaseUnit = unit;
+            Common.SysParam.CurrentMbPartyDeptModel = new MbPartyDeptModel { Code = unit.Orgsign, Name = unit.UnitName, Jglb = jglb };
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    // 增加 on 采购申请编制, 集中采购: the agency of the department's category is filled in, its code kept for the save
+                    var editor = new UserControls.ProcurePlan.ProcurePlan.CtrlCentralizedPurchasing(false, false, null, false, OperEnum.新增, "NEW", null, false, unit, false, false);
+                    form.Controls.Add(editor);
+                    form.Show();
+                    var agency = (System.Windows.Forms.Control)editor.GetType().GetField("txtAgencyName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+                    Assert.Equal("代理机构" + agencyCode.Substring(0, 4), agency.Text);
+                    Assert.Equal(agencyCode, agency.Tag);
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = unitBefore;
+                Common.SysParam.CurrentMbPartyDeptModel = deptBefore;
+                new SocialAgencyJglbRelationBll().DeleteByPrimary(relationId);
+                new SocialAgencyBll().DeleteByPrimary(agencyCode);
             }
         }
 

@@ -302,6 +302,20 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void TerritorialPurchasesGeneratedFrom2017ShowTheirActualFundMoney()
+        {
+            // 生成 of the 2026 year report: a local purchase paid partly from a government fund
+            PurchaseUnitModel unit = ReportData.NewUnit();
+            ReportData.Execution(unit, 2026, "A020201", 600, (i, p, e) => { e.IsLocal = "1"; p.GeneralBudgetMoney = 500; p.FundMoney = 100; });
+            string state = NewState(unit, "2026", 3, "0");
+            Assert.True(new ExecutesituationBaseTempDal().AddAutoReport(state, 3, "2026", "0", unit, ReportData.ExecType, false));
+
+            // 属地化采购执行情况表 of 2017 and later: index 33
+            DataRow row = new ExecutesituationBaseTempBll().SelectReportData(state).Rows.Cast<DataRow>().Single();
+            Assert.Equal(100, Number(row, "政府性基金预算"));
+        }
+
+        [Fact]
         public void TerritorialPurchasesFrom2017ShowTheirFunds()
         {
             PurchaseUnitModel unit = ReportData.NewUnit();
