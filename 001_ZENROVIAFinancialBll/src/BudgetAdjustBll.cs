@@ -542,41 +542,41 @@ namespace ZENROVIA.Financial.Bll
             IDbTransaction trans = null;
             try
             {
-            _budgetAdjustDal.DataAccess.Open();
-            trans = _budgetAdjustDal.DataAccess.BeginTransaction();
-            foreach (DataRow row in delList)
-            {
-                //如果为调出的话，将说有的预算调剂申请全部删除，并将改地方预算置为可用,(*******目前直接删除)
-                if (row["BUDGET_ADJUST_TYPE"].ToString().Trim().Equals("2"))
+                _budgetAdjustDal.DataAccess.Open();
+                trans = _budgetAdjustDal.DataAccess.BeginTransaction();
+                foreach (DataRow row in delList)
                 {
-                    string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
-                    string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
-
-                    bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
-
-                    if (rowResult)
+                    //如果为调出的话，将说有的预算调剂申请全部删除，并将改地方预算置为可用,(*******目前直接删除)
+                    if (row["BUDGET_ADJUST_TYPE"].ToString().Trim().Equals("2"))
                     {
-                        rowResult = infoDal.DeleteOneByPrimary(BudgetCode);
-                    }
-                    result = result && rowResult;
-                }
-                //如果是调入，删除预算调剂申请，并将对应预算置为可用
-                else if (row["BUDGET_ADJUST_TYPE"].ToString().Trim().Equals("1"))
-                {
-                    string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
-                    string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
+                        string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
+                        string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
 
-                    bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
-                    if (rowResult)
+                        bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
+
+                        if (rowResult)
+                        {
+                            rowResult = infoDal.DeleteOneByPrimary(BudgetCode);
+                        }
+                        result = result && rowResult;
+                    }
+                    //如果是调入，删除预算调剂申请，并将对应预算置为可用
+                    else if (row["BUDGET_ADJUST_TYPE"].ToString().Trim().Equals("1"))
                     {
-                        BudgetInfoModel infoModel =  infoDal.SelectOneByPrimary(BudgetCode);
-                        infoModel.IsAvailable = "1";
-                        rowResult = infoDal.Update(infoModel);
-                    }
-                    result = result && rowResult;
+                        string AdjustBudgetId = row["BUDGET_ADJUST_ID"].ToString();
+                        string BudgetCode = row["PRE_BUDGET_CODE"].ToString();
 
+                        bool rowResult = _budgetAdjustDal.DeleteOneByPrimary(AdjustBudgetId);
+                        if (rowResult)
+                        {
+                            BudgetInfoModel infoModel =  infoDal.SelectOneByPrimary(BudgetCode);
+                            infoModel.IsAvailable = "1";
+                            rowResult = infoDal.Update(infoModel);
+                        }
+                        result = result && rowResult;
+
+                    }
                 }
-            }
                 if (result)
                 {
                     trans.Commit();
