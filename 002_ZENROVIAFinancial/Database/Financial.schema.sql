@@ -1629,10 +1629,7 @@ CREATE TABLE [PURCHASE_ITEMS_VERSION] (
   [BEGIN_DATE] DATETIME,
   [END_DATE] DATETIME,
   [CREATE_DATE] DATETIME,
-  [COMM] TEXT COLLATE NOCASE,
-  -- The valid version is the one whose VERSION is '1' (SelectValidPurItemVersion); the program
-  -- writes that mark as STATE (an imported version becomes '1', the others '0').
-  [VERSION] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([STATE]) VIRTUAL
+  [COMM] TEXT COLLATE NOCASE
 );
 CREATE TABLE [PURCHASE_LOG] (
   [PURCHASE_LOG_ID] TEXT COLLATE NOCASE,

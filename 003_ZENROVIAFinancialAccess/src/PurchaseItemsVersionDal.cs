@@ -437,12 +437,12 @@ namespace ZENROVIA.Financial.Access
         public DataTable SelectValidPurItemVersion()
         {
             QueryParameterCollection collection = new QueryParameterCollection();
-            // Rows are filtered on the VERSION column with the value "1", passed as a string. The
-            // returned table holds the columns in ColNames, not the filter column.
-            collection.Add(new QueryParameter("@VERSION", "1"));
+            // Rows are filtered on the STATE column with the value "1", passed as a string. The
+            // returned table holds the columns in ColNames.
+            collection.Add(new QueryParameter("@STATE", "1"));
             // The filter goes through SelectByCondation, so the same logging and rethrow rules
             // apply.
-            return this.SelectByCondation("VERSION=@VERSION", collection);
+            return this.SelectByCondation("STATE=@STATE", collection);
         }
 
         #endregion
