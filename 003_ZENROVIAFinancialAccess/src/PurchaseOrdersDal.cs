@@ -807,7 +807,11 @@ namespace ZENROVIA.Financial.Access
             
 
             // The "1=1" prefix lets every optional clause begin with AND. When no filter is set,
-            // the collection stays empty and SelectByCondation rejects the call with an exception.
+            // the collection stays empty and every order is listed.
+            if (collection.Count == 0)
+            {
+                return DataAccess.ExecuteDataset(string.Format("select {0} from {1}", ColNames, TableName)).Tables[0];
+            }
             string condition = "1=1" + sbCondition.ToString();
             return SelectByCondation(condition, collection);
         }
