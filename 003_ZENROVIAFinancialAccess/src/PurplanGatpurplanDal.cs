@@ -63,7 +63,7 @@ namespace ZENROVIA.Financial.Access
 
             // The sort is appended after the condition because SelectByCondation puts the whole
             // string after "where".
-            condation += " order by GAT_PUR_PLAN_CODE";
+            condation += " order by GAT_PUR_PLAN_ID";
 
             //调用数据库操作
             var data = SelectByCondation(condation, queryParams);
