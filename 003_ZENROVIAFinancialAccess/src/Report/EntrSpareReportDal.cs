@@ -30,9 +30,8 @@ namespace ZENROVIA.Financial.Access.Report
             }
             else
             {                  
-                // i and n are read while the SQL string is built, not per row, so every project
-                // row gets the same sequence number "1" and the share rows get "1", "2", "3" in
-                // order.
+                // i and n are read while the SQL string is built, not per row, so the share rows
+                // get "1", "2", "3" in order; the project rows are numbered after the query runs.
                 int i = 1;
                 int n = 1;
                 // Divides amounts by the unit divisor bl; for example with bl = 10000, an amount
@@ -90,6 +89,10 @@ namespace ZENROVIA.Financial.Access.Report
                     // Logs the exception together with the SQL text before rethrowing it to the
                     // caller.
                     throw ex;
+                }
+                for (int r = 0; tbl != null && r < tbl.Rows.Count && tbl.Rows[r]["列1"].ToString() != "总额"; r++)
+                {
+                    tbl.Rows[r]["列1"] = (r + 1).ToString();
                 }
                 return tbl;
             }
