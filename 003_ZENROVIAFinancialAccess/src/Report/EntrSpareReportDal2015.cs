@@ -38,7 +38,7 @@ namespace ZENROVIA.Financial.Access.Report
                 + " union all select '总额' as 列1,'/' as 列2,'/' as 列3,iif(isnull(LEFT_MIDDLE_BUDGET_AMOUNT),0,LEFT_MIDDLE_BUDGET_AMOUNT)/'" + bl + "' as 列4,'中小微型企业' as 列5,LEFT_MIDDLE_ACTUAL_AMOUNT/'" + bl + "' as 列6,'中小微型企业' as 列7,'/' as 列8 from SPARE_DEPT_AMOUNT_2015 WHERE EXECUTESIT_YEAR=@Year"
                 + " union all select '总额' as 列1,'/' as 列2,'/' as 列3,iif(isnull(LEFT_SMALL_BUDGET_AMOUNT),0,LEFT_SMALL_BUDGET_AMOUNT)/'" + bl + "' as 列4,'小微型企业' as 列5,LEFT_SMALL_ACTUAL_AMOUNT/'" + bl + "' as 列6,'小微型企业' as 列7,'/' as 列8 from SPARE_DEPT_AMOUNT_2015 WHERE EXECUTESIT_YEAR=@Year"
                 + " union all select '总额' as 列1,'/' as 列2,'/' as 列3,iif(isnull(LEFT_PRISON_BUDGET_AMOUNT),0,LEFT_PRISON_BUDGET_AMOUNT)/'" + bl + "' as 列4,'其中监狱企业' as 列5,iif(isnull(LEFT_PRISON_ACTUAL_AMOUNT),0,LEFT_PRISON_ACTUAL_AMOUNT)/'" + bl + "' as 列6,'其中监狱企业' as 列7,'/' as 列8 from SPARE_DEPT_AMOUNT_2015 WHERE EXECUTESIT_YEAR=@Year"
-                + " union all select '" + (NO++) + "' as 列1, PROJECT_NAME  as 列2,PUR_ITEM_NAME as 列3,LEFT_BUDGET_AMOUNT/'" + bl + "' as 列4,LEFT_BUDGET_OBJ as 列5, LEFT_ACTUAL_AMOUNT/'" + bl + "' as 列6,LEFT_ACTUAL_OBJ as 列7,NOT_GRANT_REASON as 列8 from ENTR_SPARE_2015 WHERE EXECUTESIT_YEAR=@Year ";
+                + " union all select '" + NO + "' as 列1, PROJECT_NAME  as 列2,PUR_ITEM_NAME as 列3,LEFT_BUDGET_AMOUNT/'" + bl + "' as 列4,LEFT_BUDGET_OBJ as 列5, LEFT_ACTUAL_AMOUNT/'" + bl + "' as 列6,LEFT_ACTUAL_OBJ as 列7,NOT_GRANT_REASON as 列8 from ENTR_SPARE_2015 WHERE EXECUTESIT_YEAR=@Year ";
 
             QueryParameterCollection c = new QueryParameterCollection();
             // The year is passed as text. The parameter name carries no @ prefix while the SQL
@@ -48,6 +48,19 @@ namespace ZENROVIA.Financial.Access.Report
             try
             {
                 dt = DataAccess.ExecuteDataset(commandText, c).Tables[0];
+                // Project rows follow the last total row; number them in order.
+                int start = 0;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    if (System.Convert.ToString(dt.Rows[i]["列1"]) == "总额")
+                    {
+                        start = i + 1;
+                    }
+                }
+                for (int i = start; i < dt.Rows.Count; i++)
+                {
+                    dt.Rows[i]["列1"] = (NO++).ToString();
+                }
             }
             catch (System.Exception ex)
             {
