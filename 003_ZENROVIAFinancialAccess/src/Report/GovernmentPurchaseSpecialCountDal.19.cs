@@ -301,8 +301,8 @@ namespace ZENROVIA.Financial.Access.Report
                         break;
                 }
             }
-            // The result is always true, whatever the selected builder returned in flag.
-            return true;
+            // The result is whatever the selected builder returned in flag.
+            return flag;
         }
 
         /// <summary>
