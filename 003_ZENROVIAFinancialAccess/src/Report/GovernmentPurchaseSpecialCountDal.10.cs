@@ -99,11 +99,11 @@ namespace ZENROVIA.Financial.Access.Report
                 // with fund money. Any other index, such as "08", adds no money filter.
                 if (pReportIndex == "18")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "28")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 // For execution type zxqkfl001, only lines with a positive sum of the three

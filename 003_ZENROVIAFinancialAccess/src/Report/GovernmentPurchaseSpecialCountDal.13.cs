@@ -155,11 +155,11 @@ namespace ZENROVIA.Financial.Access.Report
             //计划/合同限制
             if (pReportIndex == "18") //合同 
             {
-                sb.Append(@"  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                sb.Append(@"  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "28") //计划
             {
-                sb.Append(@"  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                sb.Append(@"  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
 
             // execType.Equals throws when execType is null.
@@ -247,11 +247,11 @@ namespace ZENROVIA.Financial.Access.Report
             //计划/合同限制
             if (pReportIndex == "18") //合同 
             {
-                sb.Append(@"  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                sb.Append(@"  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "28") //计划
             {
-                sb.Append(@"  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                sb.Append(@"  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
 
             //时间周期限制

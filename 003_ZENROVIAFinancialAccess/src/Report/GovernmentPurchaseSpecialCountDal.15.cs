@@ -208,11 +208,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "20")//一般预算查询
                 {
-                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "30")//政府性基金预算
                 {
-                    strSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 if (startDate != null)
                 {

@@ -135,11 +135,11 @@ namespace ZENROVIA.Financial.Access.Report
                 
                     if (pReportIndex == "2")
                     {
-                        selectSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                        selectSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                     }
                     else if (pReportIndex == "3")
                     {
-                        selectSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                        selectSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                     }
 
                     if (startDate.HasValue)
@@ -258,11 +258,11 @@ namespace ZENROVIA.Financial.Access.Report
                   
                     if (pReportIndex == "2")
                     {
-                        selectSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                        selectSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                     }
                     else if (pReportIndex == "3")
                     {
-                        selectSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                        selectSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                     }
 
                     if (startDate.HasValue)

@@ -104,11 +104,11 @@ namespace ZENROVIA.Financial.Access.Report
             // filter.
             if (pReportIndex == "16")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             if (pReportIndex == "26")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
@@ -143,11 +143,11 @@ namespace ZENROVIA.Financial.Access.Report
             }
             if (pReportIndex == "16")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             if (pReportIndex == "26")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
@@ -177,11 +177,11 @@ namespace ZENROVIA.Financial.Access.Report
             }
             if (pReportIndex == "16")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             if (pReportIndex == "26")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
@@ -212,11 +212,11 @@ namespace ZENROVIA.Financial.Access.Report
             }
             if (pReportIndex == "16")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             if (pReportIndex == "26")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
@@ -245,11 +245,11 @@ namespace ZENROVIA.Financial.Access.Report
             }
             if (pReportIndex == "16")
             {
-                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             if (pReportIndex == "26")
             {
-                strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             if (startDate != null)
             {
@@ -261,7 +261,7 @@ namespace ZENROVIA.Financial.Access.Report
             }
             // Only these item codes reach the grouping, so every row in the result has a brand
             // from one of these categories.
-            strSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103') ");
+            strSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103','A02010102') ");
             // Rows are grouped by the brand id in ITEM_Brand. The display name is looked up
             // afterwards, so a brand id with no BC_GOODS_BRAND row still appears, with a null
             // name.

@@ -116,12 +116,12 @@ namespace ZENROVIA.Financial.Access.Report
             if (pReportIndex == "16")
             {
                 //中央本级资金统计
-                sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "26")
             {
                 //中央专项转移支付统计
-                sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
             // For execution type zxqkfl001, only executions with a positive planned budget sum are
             // kept.
@@ -169,12 +169,12 @@ namespace ZENROVIA.Financial.Access.Report
                 if (pReportIndex == "16")
                 {
                     //中央本级资金统计
-                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
                     //中央专项转移支付统计
-                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -218,12 +218,12 @@ namespace ZENROVIA.Financial.Access.Report
                 if (pReportIndex == "16")
                 {
                     //中央本级资金统计
-                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
                     //中央专项转移支付统计
-                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -267,12 +267,12 @@ namespace ZENROVIA.Financial.Access.Report
                 if (pReportIndex == "16")
                 {
                     //中央本级资金统计
-                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
                     //中央专项转移支付统计
-                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -315,12 +315,12 @@ namespace ZENROVIA.Financial.Access.Report
                 if (pReportIndex == "16")
                 {
                     //中央本级资金统计
-                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
                     //中央专项转移支付统计
-                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sbSqlText.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -336,8 +336,8 @@ namespace ZENROVIA.Financial.Access.Report
                     sbSqlText.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
 
-                // The outer rows are limited to these three item codes.
-                sbSqlText.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103') ");
+                // The outer rows are limited to these four item codes.
+                sbSqlText.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103','A02010102') ");
                 sbSqlText.Append(") as tableResult group by 品牌) as tableInfo ");
                 // Brand names come from BC_GOODS_BRAND in a separate database file under Data in
                 // the current working directory. The working directory must therefore be the

@@ -129,12 +129,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // no fund filter.
                 if (pReportIndex == "2")
                 {
-                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
 
                 else if (pReportIndex == "3")
                 {
-                    sb.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 // Type 1 filters on one quarter and type 3 on the year prefix of
                 // BELONG_STAT_QUARTER. Any other type, including month type 0, adds no period
@@ -211,12 +211,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "2")
                 {
-                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
 
                 else if (pReportIndex == "3")
                 {
-                    sb.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -286,12 +286,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "2")
                 {
-                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
 
                 else if (pReportIndex == "3")
                 {
-                    sb.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    sb.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -596,11 +596,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // is applied.
                 if (pReportIndex == "16")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -634,11 +634,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -672,11 +672,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -710,11 +710,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -747,11 +747,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1002,11 +1002,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1040,11 +1040,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1078,11 +1078,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1116,11 +1116,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1154,11 +1154,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1192,11 +1192,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1230,11 +1230,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1268,11 +1268,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1306,11 +1306,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1344,11 +1344,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1380,11 +1380,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1613,11 +1613,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "18")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "28")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {
@@ -1995,11 +1995,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "18")
                 {
-                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "28")
                 {
-                    sb.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    sb.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (type == 1)
                 {

@@ -137,11 +137,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // lines with fund money. The only caller passes "1", which adds neither filter.
                 if (pReportIndex == "2")
                 {
-                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "3")
                 {
-                    strSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -222,11 +222,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "2")
                 {
-                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "3")
                 {
-                    strSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -303,11 +303,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "2")
                 {
-                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY<>null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.GENERAL_BUDGET_MONEY is not null and Item_ProcInfo.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "3")
                 {
-                    strSql.Append("  and Item_ProcInfo.FUND_MONEY<>null and Item_ProcInfo.FUND_MONEY>0");
+                    strSql.Append("  and Item_ProcInfo.FUND_MONEY is not null and Item_ProcInfo.FUND_MONEY>0");
                 }
                 //报表季度
                 if (type == 1)
@@ -682,11 +682,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // applies.
                 if (pReportIndex == "16")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -730,11 +730,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -778,11 +778,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -827,11 +827,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -874,11 +874,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "16")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "26")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1181,11 +1181,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // applies.
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1227,11 +1227,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1275,11 +1275,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1321,11 +1321,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1370,11 +1370,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1418,11 +1418,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1465,11 +1465,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1512,11 +1512,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1558,11 +1558,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1604,11 +1604,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1649,11 +1649,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -1915,11 +1915,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "18")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "28")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
@@ -2354,11 +2354,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (pReportIndex == "18")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "28")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 //报表季度
