@@ -83,7 +83,7 @@ namespace ZENROVIA.Financial.Access.Report
             // Each of the four subqueries repeats the same joins and filters and differs only in
             // the item code, which decides which column pair it fills. A filter change has to be
             // made in all four and in the outer where clause to keep them in step.
-            strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+            strSql.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
             strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
             strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
             strSql.Append("where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  Pro_Con_Info.pur_item_code='A02010104' and  EXECUTESITUATION.TYPE='" + execType + "' ");
@@ -124,10 +124,10 @@ namespace ZENROVIA.Financial.Access.Report
                 strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             strSql.Append(")as tableOne ");
-            strSql.Append("on Pro_Con_Info.Execute_Code=tableOne.Execute_Code) ");
+            strSql.Append("on Pro_Con_Info.PRO_CON_INFOID=tableOne.PRO_CON_INFOID) ");
 
             strSql.Append("left join ");
-            strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+            strSql.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
             strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
             strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
             strSql.Append("where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  Pro_Con_Info.pur_item_code='A02010105'  and  EXECUTESITUATION.TYPE='" + execType + "' ");
@@ -158,10 +158,10 @@ namespace ZENROVIA.Financial.Access.Report
                 strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             strSql.Append(")as tabletwo ");
-            strSql.Append("on Pro_Con_Info.Execute_Code=tableTwo.Execute_Code) ");
+            strSql.Append("on Pro_Con_Info.PRO_CON_INFOID=tableTwo.PRO_CON_INFOID) ");
 
             strSql.Append("left join  ");
-            strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+            strSql.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
             strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
             strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
             strSql.Append("where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  Pro_Con_Info.pur_item_code='A02010103'  and  EXECUTESITUATION.TYPE='" + execType + "' ");
@@ -192,11 +192,11 @@ namespace ZENROVIA.Financial.Access.Report
                 strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             strSql.Append(")as tableThree ");
-            strSql.Append("on Pro_Con_Info.Execute_Code=tableThree.Execute_Code) ");
+            strSql.Append("on Pro_Con_Info.PRO_CON_INFOID=tableThree.PRO_CON_INFOID) ");
 
 
             strSql.Append("left join  ");
-            strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+            strSql.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
             strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
             strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
             strSql.Append("where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  Pro_Con_Info.pur_item_code='A02010102'  and  EXECUTESITUATION.TYPE='" + execType + "' ");
@@ -227,7 +227,7 @@ namespace ZENROVIA.Financial.Access.Report
                 strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             strSql.Append(")as tableFour ");
-            strSql.Append("on Pro_Con_Info.Execute_Code=tableFour.Execute_Code) ");
+            strSql.Append("on Pro_Con_Info.PRO_CON_INFOID=tableFour.PRO_CON_INFOID) ");
 
 
             strSql.Append(" left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");

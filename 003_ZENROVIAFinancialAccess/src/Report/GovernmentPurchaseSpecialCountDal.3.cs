@@ -62,7 +62,7 @@ namespace ZENROVIA.Financial.Access.Report
             sbSqlText.Append("sum(采购合计_采购数量) as 合计数量1, ");
             sbSqlText.Append("sum(采购合计_采购金额) as 合计金额1 ");
             sbSqlText.Append("from ");
-            // There is one row per purchase execution. Each of tableOne..tableFour contributes
+            // There is one row per Pro_Con_Info record. Each of tableOne..tableFour contributes
             // quantity and money only when its item code matched, and iif(IsNull) turns unmatched
             // left joins into 0.
             sbSqlText.Append("(select Pro_Con_Info.PUR_ITEM_CODE, ");
@@ -87,7 +87,7 @@ namespace ZENROVIA.Financial.Access.Report
             // tableOne holds only executions with item code A02010104, and these feed the desktop
             // columns. The four derived tables repeat the same join chain and filter block, so a
             // change to any filter must be made in all five places.
-            sbSqlText.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+            sbSqlText.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
             sbSqlText.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
             sbSqlText.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
             // isAll drops the EDIT_OR_IMPORT='0' condition and the unit filter, so rows from every
@@ -143,11 +143,11 @@ namespace ZENROVIA.Financial.Access.Report
             }
 
                 sbSqlText.Append(")as tableOne ");
-                sbSqlText.Append("on Pro_Con_Info.Execute_Code=tableOne.Execute_Code) ");
+                sbSqlText.Append("on Pro_Con_Info.PRO_CON_INFOID=tableOne.PRO_CON_INFOID) ");
                 sbSqlText.Append("left join ");
                 // tableTwo holds only executions with item code A02010105, and these feed the
                 // portable columns.
-                sbSqlText.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                sbSqlText.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 sbSqlText.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 sbSqlText.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
                 if (isAll)
@@ -191,11 +191,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
 
                 sbSqlText.Append(")as tabletwo ");
-                sbSqlText.Append("on Pro_Con_Info.Execute_Code=tableTwo.Execute_Code) ");
+                sbSqlText.Append("on Pro_Con_Info.PRO_CON_INFOID=tableTwo.PRO_CON_INFOID) ");
                 sbSqlText.Append("left join  ");
                 // tableThree holds only executions with item code A02010103, and these feed the
                 // server columns.
-                sbSqlText.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                sbSqlText.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 sbSqlText.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 sbSqlText.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
 
@@ -240,11 +240,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
 
                 sbSqlText.Append(")as tableThree ");
-                sbSqlText.Append("on Pro_Con_Info.Execute_Code=tableThree.Execute_Code) ");
+                sbSqlText.Append("on Pro_Con_Info.PRO_CON_INFOID=tableThree.PRO_CON_INFOID) ");
                 sbSqlText.Append("left join  ");
                 // tableFour holds only executions with item code A02010102, and these feed the
                 // minicomputer columns.
-                sbSqlText.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                sbSqlText.Append("(select Pro_Con_Info.PRO_CON_INFOID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from (((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 sbSqlText.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 sbSqlText.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
 
@@ -289,7 +289,7 @@ namespace ZENROVIA.Financial.Access.Report
                 }
 
                 sbSqlText.Append(")as tableFour ");
-                sbSqlText.Append("on Pro_Con_Info.Execute_Code=tableFour.Execute_Code) ");
+                sbSqlText.Append("on Pro_Con_Info.PRO_CON_INFOID=tableFour.PRO_CON_INFOID) ");
                 // The outer row source gets the same state, type, unit, fund and date filters as
                 // the derived tables. This ensures each derived table's figures are counted only
                 // for executions that appear here.

@@ -119,7 +119,7 @@ namespace ZENROVIA.Financial.Access.Report
                 // only in item code and ITEM_TYPE_ID. When a filter is changed, it has to be
                 // changed in all thirteen places, or the category columns and the outer row set
                 // will disagree.
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -140,11 +140,11 @@ namespace ZENROVIA.Financial.Access.Report
                 // filter.
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
 
                 // Dates are cut to midnight. The start is inclusive and the end is exclusive. For
@@ -159,12 +159,12 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                // The join is on Execute_Code. If a code appears on several matching rows, the
+                // The join is on Pro_Con_InfoID. If a record appears on several matching rows, the
                 // outer record repeats, and the later group by is expected to fold those repeats.
-                strSql.Append(")as tableOne on Pro_Con_Info.Execute_Code=tableOne.Execute_Code) ");
+                strSql.Append(")as tableOne on Pro_Con_Info.Pro_Con_InfoID=tableOne.Pro_Con_InfoID) ");
                 strSql.Append("left join ");
                 // Off-road, other energy types (tableOne1).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -179,11 +179,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -193,13 +193,13 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableOne1 on Pro_Con_Info.Execute_Code=tableOne1.Execute_Code) ");
+                strSql.Append(")as tableOne1 on Pro_Con_Info.Pro_Con_InfoID=tableOne1.Pro_Con_InfoID) ");
 
 
                 strSql.Append("left join ");
                 // Special-purpose vehicles, new energy (tableTwo). This item code list is repeated
                 // in tableTwo1 and in the outer filter, and all three must stay in step.
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -214,11 +214,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -228,10 +228,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableTwo on Pro_Con_Info.Execute_Code=tableTwo.Execute_Code) ");
+                strSql.Append(")as tableTwo on Pro_Con_Info.Pro_Con_InfoID=tableTwo.Pro_Con_InfoID) ");
                 strSql.Append("left join ");
                 // Special-purpose vehicles, other energy types (tableTwo1).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -246,11 +246,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -260,12 +260,12 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableTwo1 on Pro_Con_Info.Execute_Code=tableTwo1.Execute_Code) ");
+                strSql.Append(")as tableTwo1 on Pro_Con_Info.Pro_Con_InfoID=tableTwo1.Pro_Con_InfoID) ");
 
                 strSql.Append("left join ");
                 // Other vehicles, new energy (tableThree). This item code list is repeated in
                 // tableThree1 and in the outer filter.
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -280,11 +280,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -294,10 +294,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableThree on Pro_Con_Info.Execute_Code=tableThree.Execute_Code) ");
+                strSql.Append(")as tableThree on Pro_Con_Info.Pro_Con_InfoID=tableThree.Pro_Con_InfoID) ");
                 strSql.Append("left join ");
                 // Other vehicles, other energy types (tableThree1).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -312,11 +312,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -326,11 +326,11 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableThree1 on Pro_Con_Info.Execute_Code=tableThree1.Execute_Code) ");
+                strSql.Append(")as tableThree1 on Pro_Con_Info.Pro_Con_InfoID=tableThree1.Pro_Con_InfoID) ");
 
                 strSql.Append("left join ");
                 // Sedans, new energy (tableFour).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -345,11 +345,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -359,11 +359,11 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableFour on Pro_Con_Info.Execute_Code=tableFour.Execute_Code)");
+                strSql.Append(")as tableFour on Pro_Con_Info.Pro_Con_InfoID=tableFour.Pro_Con_InfoID)");
                 strSql.Append("left join  ");
                 // Sedans, other energy types (tableFive). The 轿车1 columns are read from this
                 // alias.
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -378,11 +378,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -392,10 +392,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableFive on Pro_Con_Info.Execute_Code=tableFive.Execute_Code)");
+                strSql.Append(")as tableFive on Pro_Con_Info.Pro_Con_InfoID=tableFive.Pro_Con_InfoID)");
                 strSql.Append("left join ");
                 // Business vehicles, new energy (tableSeven).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -410,11 +410,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -424,10 +424,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableSeven on Pro_Con_Info.Execute_Code=tableSeven.Execute_Code) ");
+                strSql.Append(")as tableSeven on Pro_Con_Info.Pro_Con_InfoID=tableSeven.Pro_Con_InfoID) ");
                 strSql.Append("left join ");
                 // Business vehicles, other energy types (tableSeven1).
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -442,11 +442,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {
@@ -456,7 +456,7 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableSeven1 on Pro_Con_Info.Execute_Code=tableSeven1.Execute_Code) ");
+                strSql.Append(")as tableSeven1 on Pro_Con_Info.Pro_Con_InfoID=tableSeven1.Pro_Con_InfoID) ");
                 // These joins give the outer query the same contract and execution columns that
                 // the subqueries filter on, so the WHERE below can apply the same conditions to
                 // the driving rows.
@@ -476,11 +476,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (startDate.HasValue)
                 {

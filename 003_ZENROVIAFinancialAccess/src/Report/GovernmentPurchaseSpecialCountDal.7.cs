@@ -149,10 +149,10 @@ namespace ZENROVIA.Financial.Access.Report
                 // Each derived table below uses the same four-table join and the same filters.
                 // Only the pur_item_code set and ITEM_TYPE_ID change between them:
                 // vehTypeNewEnergy fills the "0" columns and vehTypeOthers fills the "1" columns.
-                // It returns Execute_Code with that record's quantity and amount. A Pro_Con_Info
+                // It returns Pro_Con_InfoID with that record's quantity and amount. A Pro_Con_Info
                 // row only picks up values from the category table whose code set and type it
                 // matches. In every other category table it has no match.
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -211,11 +211,11 @@ namespace ZENROVIA.Financial.Access.Report
                     // counted. To include a day, pass the following day.
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableOne on Pro_Con_Info.Execute_Code=tableOne.Execute_Code) ");
+                strSql.Append(")as tableOne on Pro_Con_Info.Pro_Con_InfoID=tableOne.Pro_Con_InfoID) ");
 
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -258,12 +258,12 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableOne1 on Pro_Con_Info.Execute_Code=tableOne1.Execute_Code) ");
+                strSql.Append(")as tableOne1 on Pro_Con_Info.Pro_Con_InfoID=tableOne1.Pro_Con_InfoID) ");
 
 
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -308,10 +308,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableTwo on Pro_Con_Info.Execute_Code=tableTwo.Execute_Code) ");
+                strSql.Append(")as tableTwo on Pro_Con_Info.Pro_Con_InfoID=tableTwo.Pro_Con_InfoID) ");
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -353,12 +353,12 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableTwo1 on Pro_Con_Info.Execute_Code=tableTwo1.Execute_Code) ");
+                strSql.Append(")as tableTwo1 on Pro_Con_Info.Pro_Con_InfoID=tableTwo1.Pro_Con_InfoID) ");
 
 
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -400,10 +400,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableThree on Pro_Con_Info.Execute_Code=tableThree.Execute_Code) ");
+                strSql.Append(")as tableThree on Pro_Con_Info.Pro_Con_InfoID=tableThree.Pro_Con_InfoID) ");
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -445,12 +445,12 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableThree1 on Pro_Con_Info.Execute_Code=tableThree1.Execute_Code) ");
+                strSql.Append(")as tableThree1 on Pro_Con_Info.Pro_Con_InfoID=tableThree1.Pro_Con_InfoID) ");
 
 
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -492,10 +492,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableFour on Pro_Con_Info.Execute_Code=tableFour.Execute_Code)");
+                strSql.Append(")as tableFour on Pro_Con_Info.Pro_Con_InfoID=tableFour.Pro_Con_InfoID)");
 
                 strSql.Append("left join  ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -537,10 +537,10 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableFive on Pro_Con_Info.Execute_Code=tableFive.Execute_Code)");
+                strSql.Append(")as tableFive on Pro_Con_Info.Pro_Con_InfoID=tableFive.Pro_Con_InfoID)");
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -583,11 +583,11 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableSeven on Pro_Con_Info.Execute_Code=tableSeven.Execute_Code) ");
+                strSql.Append(")as tableSeven on Pro_Con_Info.Pro_Con_InfoID=tableSeven.Pro_Con_InfoID) ");
 
 
                 strSql.Append("left join ");
-                strSql.Append("(select Pro_Con_Info.Execute_Code,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
+                strSql.Append("(select Pro_Con_Info.Pro_Con_InfoID,Pro_Con_Info.Goods_num,Pro_Con_Info.Deal_Money from ((((Pro_Con_Info left join Item_ProcInfo on Pro_Con_Info.Execute_Code=Item_ProcInfo.Execute_Code) ");
                 strSql.Append("left join ContractInfo on ContractInfo.CONTRACT_CODE=Item_ProcInfo.CONTRACT_CODE) ");
                 strSql.Append("left join ITEM_TYPE on Pro_Con_Info.ITEM_TYPE=ITEM_TYPE.ITEM_TYPE_ID) ");
                 strSql.Append("left join ExecuteSituation on ContractInfo.CONTRACT_CODE=ExecuteSituation.CONTRACT_CODE) ");
@@ -630,7 +630,7 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                strSql.Append(")as tableSeven1 on Pro_Con_Info.Execute_Code=tableSeven1.Execute_Code) ");
+                strSql.Append(")as tableSeven1 on Pro_Con_Info.Pro_Con_InfoID=tableSeven1.Pro_Con_InfoID) ");
 
 
 
