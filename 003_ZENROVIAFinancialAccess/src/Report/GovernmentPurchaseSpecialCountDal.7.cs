@@ -185,11 +185,11 @@ namespace ZENROVIA.Financial.Access.Report
                 // keeps records with a positive FUND_MONEY. Any other index adds no budget filter.
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 // For this execution type, only records whose three planned amounts add up to more
                 // than zero are counted.
@@ -239,11 +239,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -288,11 +288,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -334,11 +334,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -381,11 +381,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -426,11 +426,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -473,11 +473,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -518,11 +518,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -564,11 +564,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -611,11 +611,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
@@ -661,11 +661,11 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (pReportIndex == "17")
                 {
-                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
                 }
                 else if (pReportIndex == "27")
                 {
-                    strSql.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                    strSql.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
