@@ -316,7 +316,7 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
-                sbSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103') ");
+                sbSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103','A02010102') ");
                 // The inner group sums per brand ID, and the outer query below sums again per
                 // brand name. Different brand IDs that share a Chinese name are therefore merged
                 // into one row.

@@ -761,9 +761,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     sb.Append(" AND LEFT(CONTRACTINFO.BELONG_STAT_QUARTER,4) = '" + year + "'");
                 }
-                // Only these three item codes reach the brand grouping. Rows with any other code
+                // Only these four item codes reach the brand grouping. Rows with any other code
                 // are dropped even if a subquery matched them.
-                sb.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103') ");
+                sb.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103','A02010102') ");
                 sb.Append(") as tableResult group by 品牌) as tableInfo ");
                 // The brand names come from a second Access file, Data\1.Data under the startup
                 // folder, which is opened inline through Jet's bracketed database syntax. That

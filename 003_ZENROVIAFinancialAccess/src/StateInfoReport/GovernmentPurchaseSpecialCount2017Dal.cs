@@ -892,10 +892,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     strSql.Append(" AND LEFT(CONTRACTINFO.BELONG_STAT_QUARTER,4) = '" + year + "'");
                 }
-                // The outer filter restricts lines to the desktop, portable and server codes.
-                // Lines with the 小型机 code never reach the result, so its subquery contributes
-                // nothing.
-                strSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103') ");
+                // The outer filter restricts lines to the desktop, portable, server and 小型机 codes.
+                strSql.Append(" and Pro_Con_Info.PUR_ITEM_CODE in ('A02010104','A02010105','A02010103','A02010102') ");
 
                 strSql.Append(") as tableResult group by 品牌) as tableInfo ");
                 // Brand names come from the brand table in the separate 1.Data database under the
