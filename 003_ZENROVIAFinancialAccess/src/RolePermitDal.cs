@@ -76,10 +76,11 @@ namespace ZENROVIA.Financial.Access
                 // The result of this delete is ignored, because a role with no previous rows still
                 // gets saved.
                 DeleteByRoleCode(pRoleCode);
-                // A null list means the role keeps no permissions. The method returns true
-                // straight after the delete.
+                // A null list means the role keeps no permissions. The method commits the
+                // delete and returns true.
                 if (rolePerList == null)
                 {
+                    Tran.Commit();
                     return true;
                 }
                 // Stops at the first insert that reports no row written. The flag then causes a
