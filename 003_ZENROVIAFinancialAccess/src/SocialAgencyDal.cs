@@ -695,7 +695,14 @@ namespace ZENROVIA.Financial.Access
 		/// <returns>代理机构集合</returns>
 		public List<SocialAgencyModel> SelectDeptAgency(string pOrgSign, string pState)
 		{
-			return SelectDeptAgency(pOrgSign,true);
+			if (string.IsNullOrEmpty(pState))
+			{
+				return SelectDeptAgency(pOrgSign,true);
+			}
+			QueryParameterCollection pCollection = new QueryParameterCollection();
+			pCollection.Add(new QueryParameter("@ORGSIGN", pOrgSign));
+			pCollection.Add(new QueryParameter("@STATE", pState));
+			return TableToModelList(SelectByCondation("ORGSIGN=@ORGSIGN and STATE=@STATE", pCollection));
 		}
 		/// <summary>
 		/// 查询机构下代理机构
