@@ -248,8 +248,6 @@ namespace ZENROVIA.Financial.Access
             DataTable dt = null;
             List<string> PurBuyInfoList = new List<string>();
             StringBuilder sbSQL = new StringBuilder();
-            //SQL SERVER 不支持，没有对应函数处理，返回null
-            if (PersistenceProperty.DatabaseType == DatabaseType.DatabaseType_SQLServer) return null;
             sbSQL.Append(" Select  PUR_STATISTICS_CODE from STA_PUR_BUYERINFO   where AREA_CODE=@AreaCode");
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add("AreaCode", areaCode);

@@ -264,13 +264,6 @@ namespace ZENROVIA.Financial.Access
             List<string> list = new List<string>();
             StringBuilder strSql = new StringBuilder();
 
-            if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
-            {
-                // On SQL Server this returns null, while the other branch always returns a list,
-                // which is empty when nothing is found or the query fails.
-                return null;
-            }
-            else
             {
                 strSql.Append(" Select  PUR_STATISTICS_CODE from STA_PUR_EXPANDINFO "
                         + "  where AREA_CODE=@AreaCode");

@@ -1332,12 +1332,6 @@ namespace ZENROVIA.Financial.Access
             DataTable pDataTable = null;
             List<string> list = new List<string>();
             StringBuilder sql = new StringBuilder();
-            // Like the summary, this lookup is written only for the non-SQL Server backend. On SQL
-            // Server it returns null, not an empty list.
-            if (PersistenceProperty.DatabaseType == DatabaseType.SQLServer)
-            {
-                return null;
-            }
             sql.Append(" Select PUR_STATISTICS_CODE from STA_PUR_SUPPLIER_COMPLAINTS "+
             " where AREA_CODE=@AreaCode");
             QueryParameterCollection collection = new QueryParameterCollection();
