@@ -200,12 +200,14 @@ namespace ZENROVIA.Financial.Access
             collection.Add("Type", type.ToString());
             collection.Add("Year", year.ToString());
             collection.Add("Period", period.ToString());
-            // Trailing zeros are trimmed from the area code before it becomes the LIKE prefix, so
+            // Trailing "00" parts are cut from the area code before it becomes the LIKE prefix, so
             // a province code such as 110000 matches every code that starts with 11, which
             // includes its cities and counties. An all-zero code trims to an empty prefix and then
             // matches every area. Single quotes are doubled because this value is pasted into the
             // SQL text and is not passed as a parameter.
-            string P_SQL = string.Format(strSql, areaCode.TrimEnd('0').Replace("'", "''"));
+            string areaPrefix = areaCode;
+            while (areaPrefix.EndsWith("00", StringComparison.Ordinal)) areaPrefix = areaPrefix.Substring(0, areaPrefix.Length - 2);
+            string P_SQL = string.Format(strSql, areaPrefix.Replace("'", "''"));
 
 
             //执行查询SQL

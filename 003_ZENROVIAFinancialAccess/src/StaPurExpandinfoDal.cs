@@ -233,12 +233,14 @@ namespace ZENROVIA.Financial.Access
                 pCollection.Add("Year", year.ToString());
                 pCollection.Add("Period", period.ToString());
 
-                // The area code is cut to its prefix by dropping trailing zeros, so '{0}%' matches
+                // The area code is cut to its prefix by dropping trailing "00" parts, so '{0}%' matches
                 // the area and everything under it; e.g. "320000" becomes "32", matching every
                 // "32xxxx" row. Single quotes are doubled because this value is spliced into the
                 // SQL text rather than bound as a parameter. An all-zero code trims to an empty
                 // prefix, which matches every area.
-                string sql = string.Format(ssql, areaCode.TrimEnd(new char[] { '0' }).Replace("'", "''"));
+                string areaPrefix = areaCode;
+                while (areaPrefix.EndsWith("00", StringComparison.Ordinal)) areaPrefix = areaPrefix.Substring(0, areaPrefix.Length - 2);
+                string sql = string.Format(ssql, areaPrefix.Replace("'", "''"));
                 try
                 {
                     dt = DataAccess.ExecuteDataset(sql, pCollection).Tables[0];

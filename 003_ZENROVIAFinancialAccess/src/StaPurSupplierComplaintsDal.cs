@@ -1304,10 +1304,12 @@ namespace ZENROVIA.Financial.Access
             collection.Add("Type", type.ToString());
             collection.Add("Year", year.ToString());
             collection.Add("Period", period.ToString());
-            // Trailing zeros are cut so the code works as a prefix for its own area and everything
+            // Trailing "00" parts are cut so the code works as a prefix for its own area and everything
             // under it. For example, "110100" becomes "1101" and matches "110100" and "110105" but
             // not "110200".
-            string queryString = string.Format(sql, areaCode.TrimEnd(new char[] { '0' }).Replace("'", "''"));
+            string areaPrefix = areaCode;
+            while (areaPrefix.EndsWith("00", StringComparison.Ordinal)) areaPrefix = areaPrefix.Substring(0, areaPrefix.Length - 2);
+            string queryString = string.Format(sql, areaPrefix.Replace("'", "''"));
             try
             {
                 // Any database error is logged with the query text and rethrown, so the caller
