@@ -349,27 +349,31 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             string sql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=1 or PROJECT_TYPE=2 or PROJECT_TYPE=3)";
             var queryParameterCollection = new QueryParameterCollection();
             queryParameterCollection.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sql, queryParameterCollection);
             try
             {
                 for (int i = 0; i < 1; i++)
                 {
                     string pReportIndex = i + "2";
                     var dt = Select2016GovOrgFormInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (dt == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(sql, queryParameterCollection);
 
                     #region
-                    int iYqzbGkzb = 0;
-                    int iYqzb = 0;
-                    int iJzxtpGkzb = 0;
-                    int iJzxtp = 0;
-                    int iXjGkzb = 0;
-                    int iXj = 0;
-                    int iJzxcsGkzb = 0;
-                    int iJzxcs = 0;
-                    int iDyly = 0;
-                    int iDylyGkzb = 0;
-                    int iXygh = 0;
-                    int iXyghWsjj = 0;
+                    int iYqzbGkzb = -1;
+                    int iYqzb = -1;
+                    int iJzxtpGkzb = -1;
+                    int iJzxtp = -1;
+                    int iXjGkzb = -1;
+                    int iXj = -1;
+                    int iJzxcsGkzb = -1;
+                    int iJzxcs = -1;
+                    int iDyly = -1;
+                    int iDylyGkzb = -1;
+                    int iXygh = -1;
+                    int iXyghWsjj = -1;
                     #endregion
 
                     for (int j = 0; j < dt.Rows.Count; j++)
@@ -428,12 +432,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     Func<DataRow, int, double> toNumber = (row, col) => double.Parse(row[col].ToString().Equals("") ? "0" : row[col].ToString());
                     for (int col = 2; col < 10; col++)
                     {
-                        dt.Rows[iYqzb][col] = toNumber(dt.Rows[iYqzb], col) + toNumber(dt.Rows[iYqzbGkzb], col);
-                        dt.Rows[iXj][col] = toNumber(dt.Rows[iXj], col) + toNumber(dt.Rows[iXjGkzb], col);
-                        dt.Rows[iJzxtp][col] = toNumber(dt.Rows[iJzxtp], col) + toNumber(dt.Rows[iJzxtpGkzb], col);
-                        dt.Rows[iJzxcs][col] = toNumber(dt.Rows[iJzxcs], col) + toNumber(dt.Rows[iJzxcsGkzb], col);
-                        dt.Rows[iXygh][col] = toNumber(dt.Rows[iXygh], col) + toNumber(dt.Rows[iXyghWsjj], col);
-                        dt.Rows[iDyly][col] = toNumber(dt.Rows[iDyly], col) + toNumber(dt.Rows[iDylyGkzb], col);
+                        if (iYqzb >= 0 && iYqzbGkzb >= 0) dt.Rows[iYqzb][col] = toNumber(dt.Rows[iYqzb], col) + toNumber(dt.Rows[iYqzbGkzb], col);
+                        if (iXj >= 0 && iXjGkzb >= 0) dt.Rows[iXj][col] = toNumber(dt.Rows[iXj], col) + toNumber(dt.Rows[iXjGkzb], col);
+                        if (iJzxtp >= 0 && iJzxtpGkzb >= 0) dt.Rows[iJzxtp][col] = toNumber(dt.Rows[iJzxtp], col) + toNumber(dt.Rows[iJzxtpGkzb], col);
+                        if (iJzxcs >= 0 && iJzxcsGkzb >= 0) dt.Rows[iJzxcs][col] = toNumber(dt.Rows[iJzxcs], col) + toNumber(dt.Rows[iJzxcsGkzb], col);
+                        if (iXygh >= 0 && iXyghWsjj >= 0) dt.Rows[iXygh][col] = toNumber(dt.Rows[iXygh], col) + toNumber(dt.Rows[iXyghWsjj], col);
+                        if (iDyly >= 0 && iDylyGkzb >= 0) dt.Rows[iDyly][col] = toNumber(dt.Rows[iDyly], col) + toNumber(dt.Rows[iDylyGkzb], col);
                     }
 
                     foreach (DataRow r in dt.Rows)

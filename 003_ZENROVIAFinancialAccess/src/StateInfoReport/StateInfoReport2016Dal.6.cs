@@ -14,14 +14,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public bool Add2016AllGovernmentPurchaseImportantItemsData(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             // Rebuilds the stored report for one statistics code. Every row already saved under
-            // purStatisticsCode is deleted first. The rows are then built in memory from two
-            // queries and inserted one by one, so each call replaces the full set for that code.
-            // The method has a single return and a rethrowing catch, so it either returns true or
-            // throws. It never returns false.
+            // purStatisticsCode is deleted once the two queries have returned their tables. The
+            // rows are then built in memory and inserted one by one, so each call replaces the
+            // full set for that code. A failed query returns false; other errors are rethrown.
             string strDel = " delete from STA_GOV_IMPORTANT_ITEM_2015  where PUR_STATISTICS_CODE=@purStatisticsCode";
             QueryParameterCollection parameters = new QueryParameterCollection();
             parameters.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(strDel, parameters);
             try
             {
                 // The loop body runs exactly once, with i = 0. i feeds both the query flag and the
@@ -38,6 +36,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // summed from it. Both tables are read by column index, so columns 0 to 17
                     // must exist in each.
                     DataTable dtSum = SelectAllGovernmentPurchaseImportantItemsData(0, flag, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (dt == null || dtSum == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(strDel, parameters);
 
                     // The subtotal and total rows are added only when dt is non-null.
                     if (dt != null)

@@ -271,12 +271,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public bool Add2016GovPurFunsInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             // Existing rows for the statistics code are deleted before the new rows are inserted,
-            // so re-running replaces them instead of duplicating. This delete runs outside the
-            // try, so its failure throws instead of returning false.
+            // so re-running replaces them instead of duplicating. The delete runs once the query
+            // has returned its table.
             string sql2 = " delete from STA_GOV_BUY_FUND_2016  where PUR_STATISTICS_CODE=@purStatisticsCode";
             QueryParameterCollection parametersList2 = new QueryParameterCollection();
             parametersList2.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sql2, parametersList2);
             // Inserts run one by one with no transaction. If one fails, the rows already inserted
             // stay and the method returns false.
             try
@@ -287,9 +286,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     int j = 0;
                     string pReportIndex = i + "1";
-                    // A null table, from Oracle or a logged query error, makes the loop below
-                    // throw. The catch then returns false after the old rows are already deleted.
+                    // A null table, from Oracle or a logged query error, returns false before the
+                    // old rows are deleted.
                     DataTable _EconomizeDt = SelectGovPurFunsInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (_EconomizeDt == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(sql2, parametersList2);
                     // One row is always written for each of goods, works and services, even when
                     // the query returned nothing for it. In that case every amount is zero.
                     for (int k = 0; k < 3; k++)
