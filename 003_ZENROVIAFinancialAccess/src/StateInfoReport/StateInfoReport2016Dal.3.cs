@@ -158,7 +158,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         #endregion
         /// <summary>
         /// Clears rows of types 4, 5 and 6 for this report, then inserts one row per group from the
-        /// query. The delete runs outside the try and is not in a transaction, so a failure during
+        /// query. The delete runs after the query and is not in a transaction, so a failure during
         /// the inserts leaves the report with its old rows removed and only some new rows written.
         /// </summary>
         public bool Add2016GovMainInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
@@ -166,7 +166,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             string sql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=4 or PROJECT_TYPE=5 or PROJECT_TYPE=6)";
             QueryParameterCollection parameters = new QueryParameterCollection();
             parameters.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sql, parameters);
             try
             {
                 string reportIndex;
@@ -175,9 +174,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 for (int i = 0; i < 1; i++)
                 {
                     reportIndex = i + "3";
-                    // If the query fails, it is logged and null comes back, so table.Rows throws
-                    // here and the exception goes to the caller.
+                    // If the query fails, it is logged and null comes back, so nothing is deleted
+                    // and false goes to the caller.
                     DataTable table = Select2016GovMainInfo(reportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (table == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(sql, parameters);
                     int lineNumber = 0;
                     foreach (DataRow row in table.Rows)
                     {
