@@ -311,8 +311,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         strB.Append(" AND LEFT(CONTRACTINFO.BELONG_STAT_QUARTER,4) = '" + year + "'");
                     }
                     // The enterprise-type amounts keep only rows whose effective scale sorts below
-                    // 'gysgm003' in string order. The matching count block below has no such
-                    // filter, so its counts can include rows that the amounts leave out.
+                    // 'gysgm003' in string order. The matching count block below applies the same
+                    // filter, so its counts cover the same rows as the amounts.
                     strB.AppendFormat(" and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and EXECUTESITUATION.TYPE='{0}' ", execType);
                 }
                 else
@@ -354,7 +354,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         strB.Append(" AND LEFT(CONTRACTINFO.BELONG_STAT_QUARTER,4) = '" + year + "'");
                     }
-                    strB.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", execType);
+                    strB.AppendFormat(" and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and EXECUTESITUATION.TYPE='{0}' ", execType);
                 }
                 else
                 {
@@ -367,7 +367,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         strB.Append(" AND LEFT(CONTRACTINFO.BELONG_STAT_QUARTER,4) = '" + year + "'");
                     }
-                    strB.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", unitCode, execType);
+                    strB.AppendFormat(" and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", unitCode, execType);
                 }
                 strB.Append("  GROUP BY   Left(Pro_Con_Info.pur_item_code,1),SPEC_PROP_CODE  )   B  ");
                 strB.Append("GROUP BY  B.SPEC_PROP_CODE   )  C   ");
@@ -405,10 +405,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             string deletesql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
             QueryParameterCollection parametersdel = new QueryParameterCollection();
             parametersdel.Add("@purStatisticsCode", purStatisticsCode);
-            // The delete runs before the try block and outside any transaction, so if the query or
-            // an insert fails afterwards, the old rows for project types 7, 8 and 9 are already
-            // gone.
-            DataAccess.ExecuteNonQuery(deletesql, parametersdel);
+            // The delete runs once the query has returned its table and outside any transaction,
+            // so if an insert fails afterwards, the old rows for project types 7, 8 and 9 are
+            // already gone.
             try
             {
                 // Only k = 0 runs, so fundKind is always "04" (actual purchase amounts) and
@@ -419,6 +418,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     string fundKind = k + "4";
                     //根据上报编码查询政府采购报表
                     DataTable dt = Select2016GovPurContract(fundKind, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (dt == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(deletesql, parametersdel);
                     //添加小微企业数据
                     DataRow dr = dt.NewRow();
                     dr[0] = "9";
