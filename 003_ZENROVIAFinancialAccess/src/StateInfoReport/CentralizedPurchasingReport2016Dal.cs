@@ -87,19 +87,19 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                     // Each pair holds the row positions of a base purchase method and its sub-row,
                     // found by matching the label text in column 1. If a label is missing, its
-                    // position stays 0, so row 0 is used in the merge below.
-                    int ybgkzb = 0; //记录行号
-                    int zbygkzb = 0;    //记录行号
-                    int ybjzxtp = 0;    //记录行号
-                    int zbyjzxtp = 0;   //记录行号
-                    int ybxjzj = 0;    //记录行号
-                    int zbyxjzj = 0;   //记录行号
-                    int ybjzxcs = 0;   //记录行号
-                    int zbyjzxcs = 0;   //记录行号
-                    int ybdyly = 0;    //记录行号
-                    int zbydyly = 0;   //记录行号
-                    int ybxyxprp = 0;    //记录行号
-                    int zbyxyxprp = 0;   //记录行号
+                    // position stays -1, and the merge below skips its pair.
+                    int ybgkzb = -1; //记录行号
+                    int zbygkzb = -1;    //记录行号
+                    int ybjzxtp = -1;    //记录行号
+                    int zbyjzxtp = -1;   //记录行号
+                    int ybxjzj = -1;    //记录行号
+                    int zbyxjzj = -1;   //记录行号
+                    int ybjzxcs = -1;   //记录行号
+                    int zbyjzxcs = -1;   //记录行号
+                    int ybdyly = -1;    //记录行号
+                    int zbydyly = -1;   //记录行号
+                    int ybxyxprp = -1;    //记录行号
+                    int zbyxyxprp = -1;   //记录行号
 
 
 
@@ -181,20 +181,20 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         // An empty cell, which is how a DBNull from a left join with no matching
                         // contracts reads, counts as 0. Any other non-numeric text makes
                         // double.Parse throw.
-                        dsGovOrgForm.Rows[ybgkzb][j] = double.Parse( dsGovOrgForm.Rows[ybgkzb][j].ToString().Equals("")?"0": dsGovOrgForm.Rows[ybgkzb][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbygkzb][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbygkzb][j].ToString());
+                        if (ybgkzb >= 0 && zbygkzb >= 0) dsGovOrgForm.Rows[ybgkzb][j] = double.Parse( dsGovOrgForm.Rows[ybgkzb][j].ToString().Equals("")?"0": dsGovOrgForm.Rows[ybgkzb][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbygkzb][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbygkzb][j].ToString());
 
-                        dsGovOrgForm.Rows[ybxjzj][j] = double.Parse(dsGovOrgForm.Rows[ybxjzj][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybxjzj][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyxjzj][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyxjzj][j].ToString());
+                        if (ybxjzj >= 0 && zbyxjzj >= 0) dsGovOrgForm.Rows[ybxjzj][j] = double.Parse(dsGovOrgForm.Rows[ybxjzj][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybxjzj][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyxjzj][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyxjzj][j].ToString());
 
-                        dsGovOrgForm.Rows[ybjzxtp][j] = double.Parse(dsGovOrgForm.Rows[ybjzxtp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybjzxtp][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyjzxtp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyjzxtp][j].ToString());
+                        if (ybjzxtp >= 0 && zbyjzxtp >= 0) dsGovOrgForm.Rows[ybjzxtp][j] = double.Parse(dsGovOrgForm.Rows[ybjzxtp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybjzxtp][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyjzxtp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyjzxtp][j].ToString());
 
-                        dsGovOrgForm.Rows[ybjzxcs][j] = double.Parse(dsGovOrgForm.Rows[ybjzxcs][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybjzxcs][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyjzxcs][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyjzxcs][j].ToString());
+                        if (ybjzxcs >= 0 && zbyjzxcs >= 0) dsGovOrgForm.Rows[ybjzxcs][j] = double.Parse(dsGovOrgForm.Rows[ybjzxcs][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybjzxcs][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyjzxcs][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyjzxcs][j].ToString());
 
-                        dsGovOrgForm.Rows[ybxyxprp][j] = double.Parse(dsGovOrgForm.Rows[ybxyxprp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybxyxprp][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyxyxprp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyxyxprp][j].ToString());
+                        if (ybxyxprp >= 0 && zbyxyxprp >= 0) dsGovOrgForm.Rows[ybxyxprp][j] = double.Parse(dsGovOrgForm.Rows[ybxyxprp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybxyxprp][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbyxyxprp][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbyxyxprp][j].ToString());
 
                         // The changed-from-tender single-source amount is added into 单一来源 but is
                         // also inserted on its own as line 7. The line-7 row is therefore a subset
                         // of the line-6 total and not an extra amount.
-                        dsGovOrgForm.Rows[ybdyly][j] = double.Parse(dsGovOrgForm.Rows[ybdyly][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybdyly][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbydyly][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbydyly][j].ToString());
+                        if (ybdyly >= 0 && zbydyly >= 0) dsGovOrgForm.Rows[ybdyly][j] = double.Parse(dsGovOrgForm.Rows[ybdyly][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[ybdyly][j].ToString()) + double.Parse(dsGovOrgForm.Rows[zbydyly][j].ToString().Equals("") ? "0" : dsGovOrgForm.Rows[zbydyly][j].ToString());
 
 
 

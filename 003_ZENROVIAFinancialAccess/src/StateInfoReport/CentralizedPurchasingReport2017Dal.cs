@@ -64,25 +64,25 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // reading t.Rows then throws.
                     DataTable t = Select2017CentralizedGovOrgFormInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
 
-                    int m = 0;
-                    int n1 = 0;
-                    int n = 0;
-                    int t1 = 0;
-                    int s1 = 0;
-                    int s = 0;
-                    int s3 = 0;
-                    int s4 = 0;
+                    int m = -1;
+                    int n1 = -1;
+                    int n = -1;
+                    int t1 = -1;
+                    int s1 = -1;
+                    int s = -1;
+                    int s3 = -1;
+                    int s4 = -1;
                     int rowIndex = 0;
                     //单一来源
-                    int dyly = 0;
-                    int dyly1 = 0;
+                    int dyly = -1;
+                    int dyly1 = -1;
                     //协议供货
-                    int xygh = 0;
-                    int xygh1 = 0;
+                    int xygh = -1;
+                    int xygh1 = -1;
 
                     // Finds the row index of each procurement method by its name in column 1. If a
-                    // name does not appear in the table, its index stays 0, and the summing below
-                    // then reads and writes row 0 for it.
+                    // name does not appear in the table, its index stays -1, and the summing below
+                    // skips its pair.
                     for (int i = 0; i < t.Rows.Count; i++)
                     {
                         #region 计算有计算关系的方式
@@ -159,12 +159,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         // SORT_INFO and are never stored, so this is the only place their amounts
                         // reach the report. An empty cell counts as 0, and a non-numeric cell
                         // makes double.Parse throw.
-                        t.Rows[n1][j] = double.Parse(t.Rows[n1][j].ToString().Equals("") ? "0" : t.Rows[n1][j].ToString()) + double.Parse(t.Rows[n][j].ToString().Equals("") ? "0" : t.Rows[n][j].ToString());
-                        t.Rows[s4][j] = double.Parse(t.Rows[s4][j].ToString().Equals("") ? "0" : t.Rows[s4][j].ToString()) + double.Parse(t.Rows[s3][j].ToString().Equals("") ? "0" : t.Rows[s3][j].ToString());
-                        t.Rows[t1][j] = double.Parse(t.Rows[t1][j].ToString().Equals("") ? "0" : t.Rows[t1][j].ToString()) + double.Parse(t.Rows[s][j].ToString().Equals("") ? "0" : t.Rows[s][j].ToString());
-                        t.Rows[m][j] = double.Parse(t.Rows[m][j].ToString().Equals("") ? "0" : t.Rows[m][j].ToString()) + double.Parse(t.Rows[s1][j].ToString().Equals("") ? "0" : t.Rows[s1][j].ToString());
-                        t.Rows[xygh][j] = double.Parse(t.Rows[xygh][j].ToString().Equals("") ? "0" : t.Rows[xygh][j].ToString()) + double.Parse(t.Rows[xygh1][j].ToString().Equals("") ? "0" : t.Rows[xygh1][j].ToString());
-                        t.Rows[dyly][j] = double.Parse(t.Rows[dyly][j].ToString().Equals("") ? "0" : t.Rows[dyly][j].ToString()) + double.Parse(t.Rows[dyly1][j].ToString().Equals("") ? "0" : t.Rows[dyly1][j].ToString());
+                        if (n1 >= 0 && n >= 0) t.Rows[n1][j] = double.Parse(t.Rows[n1][j].ToString().Equals("") ? "0" : t.Rows[n1][j].ToString()) + double.Parse(t.Rows[n][j].ToString().Equals("") ? "0" : t.Rows[n][j].ToString());
+                        if (s4 >= 0 && s3 >= 0) t.Rows[s4][j] = double.Parse(t.Rows[s4][j].ToString().Equals("") ? "0" : t.Rows[s4][j].ToString()) + double.Parse(t.Rows[s3][j].ToString().Equals("") ? "0" : t.Rows[s3][j].ToString());
+                        if (t1 >= 0 && s >= 0) t.Rows[t1][j] = double.Parse(t.Rows[t1][j].ToString().Equals("") ? "0" : t.Rows[t1][j].ToString()) + double.Parse(t.Rows[s][j].ToString().Equals("") ? "0" : t.Rows[s][j].ToString());
+                        if (m >= 0 && s1 >= 0) t.Rows[m][j] = double.Parse(t.Rows[m][j].ToString().Equals("") ? "0" : t.Rows[m][j].ToString()) + double.Parse(t.Rows[s1][j].ToString().Equals("") ? "0" : t.Rows[s1][j].ToString());
+                        if (xygh >= 0 && xygh1 >= 0) t.Rows[xygh][j] = double.Parse(t.Rows[xygh][j].ToString().Equals("") ? "0" : t.Rows[xygh][j].ToString()) + double.Parse(t.Rows[xygh1][j].ToString().Equals("") ? "0" : t.Rows[xygh1][j].ToString());
+                        if (dyly >= 0 && dyly1 >= 0) t.Rows[dyly][j] = double.Parse(t.Rows[dyly][j].ToString().Equals("") ? "0" : t.Rows[dyly][j].ToString()) + double.Parse(t.Rows[dyly1][j].ToString().Equals("") ? "0" : t.Rows[dyly1][j].ToString());
                     }
 
                     // rowIndex becomes SORT_INFO and sets the fixed order of report lines 1 to 12.

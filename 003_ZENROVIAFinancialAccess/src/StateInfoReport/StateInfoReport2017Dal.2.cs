@@ -385,13 +385,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         /// </summary>
         public bool Add2017GovOrgFormInfo(string purStatisticsCode, string period,string year, int? type,PurchaseUnitModel pUnit,string execType,bool isAll)
         {
-            //清空该单位数据
-            string sql = @" delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=1 or PROJECT_TYPE=2 or PROJECT_TYPE=3)";
-            // The delete runs before the try block and in no shared transaction. If a later query
-            // or insert throws, the old rows are already gone.
-            QueryParameterCollection parms1 = new QueryParameterCollection();
-            parms1.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sql, parms1);
             try
             {
                 // This loop runs once, with kk = 0. That gives pReportIndex "02" (actual amounts)
@@ -400,32 +393,43 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     string pReportIndex = kk + "" + 2;
                     DataTable source = this.Select2017GovOrgFormInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (source == null)
+                    {
+                        return false;
+                    }
+                    //清空该单位数据
+                    string sql = @" delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=1 or PROJECT_TYPE=2 or PROJECT_TYPE=3)";
+                    // The delete runs only after the query returns a table, and in no shared
+                    // transaction. If a later insert throws, the old rows are already gone.
+                    QueryParameterCollection parms1 = new QueryParameterCollection();
+                    parms1.Add("@purStatisticsCode", purStatisticsCode);
+                    DataAccess.ExecuteNonQuery(sql, parms1);
 
                     //邀请招标
-                    int yqzb = 0;
-                    int yqzbzs = 0;
+                    int yqzb = -1;
+                    int yqzbzs = -1;
                     //竞争性谈判
-                    int jzxtp = 0;
-                    int jzxtpzs = 0;
+                    int jzxtp = -1;
+                    int jzxtpzs = -1;
                     //询价
-                    int xj = 0;
-                    int xjzs = 0;
+                    int xj = -1;
+                    int xjzs = -1;
                     //竞争性磋商
-                    int jzxcs = 0;
-                    int jzxcszs = 0;
+                    int jzxcs = -1;
+                    int jzxcszs = -1;
 
                     //单一来源
-                    int dylyjzxc = 0;
+                    int dylyjzxc = -1;
                     //单一来源-由公开招标方式改变
-                    int dylygkzb = 0;
+                    int dylygkzb = -1;
                     //协议供货
-                    int xygh = 0;
+                    int xygh = -1;
                     //协议供货-网上竞价
-                    int xyghjzxc = 0;
+                    int xyghjzxc = -1;
 
                     // Find the row index of each method and each of its "changed from open tender"
-                    // rows by exact name. Any name that is absent leaves its index at 0, which is
-                    // the first row.
+                    // rows by exact name. Any name that is absent leaves its index at -1, and its
+                    // pair is skipped below.
                     for (int k = 0; k < source.Rows.Count; k++)
                     {
                         if (source.Rows[k][1].ToString().Equals("邀请招标-由公开招标方式改变"))
@@ -485,14 +489,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // as double.
                     for (int k = 2; k < 10; k++)
                     {
-                        source.Rows[yqzbzs][k] = double.Parse(source.Rows[yqzbzs][k].ToString().Equals("") ? "0" : source.Rows[yqzbzs][k].ToString()) + double.Parse(source.Rows[yqzb][k].ToString().Equals("") ? "0" : source.Rows[yqzb][k].ToString());
-                        source.Rows[xjzs][k] = double.Parse(source.Rows[xjzs][k].ToString().Equals("") ? "0" : source.Rows[xjzs][k].ToString()) + double.Parse(source.Rows[xj][k].ToString().Equals("") ? "0" : source.Rows[xj][k].ToString());
-                        source.Rows[jzxtpzs][k] = double.Parse(source.Rows[jzxtpzs][k].ToString().Equals("") ? "0" : source.Rows[jzxtpzs][k].ToString()) + double.Parse(source.Rows[jzxtp][k].ToString().Equals("") ? "0" : source.Rows[jzxtp][k].ToString());
-                        source.Rows[jzxcszs][k] = double.Parse(source.Rows[jzxcszs][k].ToString().Equals("") ? "0" : source.Rows[jzxcszs][k].ToString()) + double.Parse(source.Rows[jzxcs][k].ToString().Equals("") ? "0" : source.Rows[jzxcs][k].ToString());
+                        if (yqzbzs >= 0 && yqzb >= 0) source.Rows[yqzbzs][k] = double.Parse(source.Rows[yqzbzs][k].ToString().Equals("") ? "0" : source.Rows[yqzbzs][k].ToString()) + double.Parse(source.Rows[yqzb][k].ToString().Equals("") ? "0" : source.Rows[yqzb][k].ToString());
+                        if (xjzs >= 0 && xj >= 0) source.Rows[xjzs][k] = double.Parse(source.Rows[xjzs][k].ToString().Equals("") ? "0" : source.Rows[xjzs][k].ToString()) + double.Parse(source.Rows[xj][k].ToString().Equals("") ? "0" : source.Rows[xj][k].ToString());
+                        if (jzxtpzs >= 0 && jzxtp >= 0) source.Rows[jzxtpzs][k] = double.Parse(source.Rows[jzxtpzs][k].ToString().Equals("") ? "0" : source.Rows[jzxtpzs][k].ToString()) + double.Parse(source.Rows[jzxtp][k].ToString().Equals("") ? "0" : source.Rows[jzxtp][k].ToString());
+                        if (jzxcszs >= 0 && jzxcs >= 0) source.Rows[jzxcszs][k] = double.Parse(source.Rows[jzxcszs][k].ToString().Equals("") ? "0" : source.Rows[jzxcszs][k].ToString()) + double.Parse(source.Rows[jzxcs][k].ToString().Equals("") ? "0" : source.Rows[jzxcs][k].ToString());
                         // 协议供货 absorbs its 网上竞价 row and 单一来源 absorbs its changed row. Both
                         // sub-rows are still stored below as "其中" lines 16 and 14.
-                        source.Rows[xygh][k] = double.Parse(source.Rows[xygh][k].ToString().Equals("") ? "0" : source.Rows[xygh][k].ToString()) + double.Parse(source.Rows[xyghjzxc][k].ToString().Equals("") ? "0" : source.Rows[xyghjzxc][k].ToString());
-                        source.Rows[dylyjzxc][k] = double.Parse(source.Rows[dylyjzxc][k].ToString().Equals("") ? "0" : source.Rows[dylyjzxc][k].ToString()) + double.Parse(source.Rows[dylygkzb][k].ToString().Equals("") ? "0" : source.Rows[dylygkzb][k].ToString());
+                        if (xygh >= 0 && xyghjzxc >= 0) source.Rows[xygh][k] = double.Parse(source.Rows[xygh][k].ToString().Equals("") ? "0" : source.Rows[xygh][k].ToString()) + double.Parse(source.Rows[xyghjzxc][k].ToString().Equals("") ? "0" : source.Rows[xyghjzxc][k].ToString());
+                        if (dylyjzxc >= 0 && dylygkzb >= 0) source.Rows[dylyjzxc][k] = double.Parse(source.Rows[dylyjzxc][k].ToString().Equals("") ? "0" : source.Rows[dylyjzxc][k].ToString()) + double.Parse(source.Rows[dylygkzb][k].ToString().Equals("") ? "0" : source.Rows[dylygkzb][k].ToString());
                     }
                     // Map each name to its report line. Lines 8 to 17 are methods in printed
                     // order. Lines 1 to 7 are organisation forms and agencies, which keep their

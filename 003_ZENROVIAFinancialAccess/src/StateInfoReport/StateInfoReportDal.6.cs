@@ -104,22 +104,21 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                     //查询该年月、表号的填报数据（按组织形式划分、按采购机构划分、按采购方式划分） oracle
                     DataTable curTable = Select2015GovOrgFormInfo(reportIndex, startTime, endTime, pUnit.PurUnitId, execType, isAll); //查询该年月、表号的填报数据（按组织形式划分、按采购机构划分、按采购方式划分）  
-                    // These hold row positions found by the scan below and start at 0. If a method
-                    // name is missing from the result, its position stays 0 and the merge reads or
-                    // writes the first row instead. If a name appears twice, the last matching row
-                    // wins.
-                    int BJZB = 0;
-                    int YQZB = 0;
-                    int JZTP = 0;
-                    int KH = 0;
-                    int XJ = 0;
-                    int HCDYLY = 0;
-                    int DZ = 0;
-                    int GCZB = 0;
-                    int HCXB = 0;
-                    int XXZB = 0;
-                    int HCSSZB = 0;
-                    int HCHQ = 0;
+                    // These hold row positions found by the scan below and start at -1. If a method
+                    // name is missing from the result, its position stays -1 and its pair is
+                    // skipped in the merge. If a name appears twice, the last matching row wins.
+                    int BJZB = -1;
+                    int YQZB = -1;
+                    int JZTP = -1;
+                    int KH = -1;
+                    int XJ = -1;
+                    int HCDYLY = -1;
+                    int DZ = -1;
+                    int GCZB = -1;
+                    int HCXB = -1;
+                    int XXZB = -1;
+                    int HCSSZB = -1;
+                    int HCHQ = -1;
 
                     for (int m = 0; m < curTable.Rows.Count; m++)
                     {
@@ -182,16 +181,16 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // source rows keep their own values.
                     for (int n = 2; n < 10; n++)
                     {
-                        curTable.Rows[BJZB][n] = double.Parse(curTable.Rows[BJZB][n].ToString().Equals("") ? "0" : curTable.Rows[BJZB][n].ToString()) + double.Parse(curTable.Rows[YQZB][n].ToString().Equals("") ? "0" : curTable.Rows[YQZB][n].ToString());
-                        curTable.Rows[DZ][n] = double.Parse(curTable.Rows[DZ][n].ToString().Equals("") ? "0" : curTable.Rows[DZ][n].ToString()) + double.Parse(curTable.Rows[XJ][n].ToString().Equals("") ? "0" : curTable.Rows[XJ][n].ToString());
-                        curTable.Rows[HCDYLY][n] = double.Parse(curTable.Rows[HCDYLY][n].ToString().Equals("") ? "0" : curTable.Rows[HCDYLY][n].ToString()) + double.Parse(curTable.Rows[JZTP][n].ToString().Equals("") ? "0" : curTable.Rows[JZTP][n].ToString());
-                        curTable.Rows[GCZB][n] = double.Parse(curTable.Rows[GCZB][n].ToString().Equals("") ? "0" : curTable.Rows[GCZB][n].ToString()) + double.Parse(curTable.Rows[KH][n].ToString().Equals("") ? "0" : curTable.Rows[KH][n].ToString());
+                        if (BJZB >= 0 && YQZB >= 0) curTable.Rows[BJZB][n] = double.Parse(curTable.Rows[BJZB][n].ToString().Equals("") ? "0" : curTable.Rows[BJZB][n].ToString()) + double.Parse(curTable.Rows[YQZB][n].ToString().Equals("") ? "0" : curTable.Rows[YQZB][n].ToString());
+                        if (DZ >= 0 && XJ >= 0) curTable.Rows[DZ][n] = double.Parse(curTable.Rows[DZ][n].ToString().Equals("") ? "0" : curTable.Rows[DZ][n].ToString()) + double.Parse(curTable.Rows[XJ][n].ToString().Equals("") ? "0" : curTable.Rows[XJ][n].ToString());
+                        if (HCDYLY >= 0 && JZTP >= 0) curTable.Rows[HCDYLY][n] = double.Parse(curTable.Rows[HCDYLY][n].ToString().Equals("") ? "0" : curTable.Rows[HCDYLY][n].ToString()) + double.Parse(curTable.Rows[JZTP][n].ToString().Equals("") ? "0" : curTable.Rows[JZTP][n].ToString());
+                        if (GCZB >= 0 && KH >= 0) curTable.Rows[GCZB][n] = double.Parse(curTable.Rows[GCZB][n].ToString().Equals("") ? "0" : curTable.Rows[GCZB][n].ToString()) + double.Parse(curTable.Rows[KH][n].ToString().Equals("") ? "0" : curTable.Rows[KH][n].ToString());
                         // 协议供货-网上竞价 is likewise folded into 协议供货 and still written as "of which"
                         // line 16.
-                        curTable.Rows[HCSSZB][n] = double.Parse(curTable.Rows[HCSSZB][n].ToString().Equals("") ? "0" : curTable.Rows[HCSSZB][n].ToString()) + double.Parse(curTable.Rows[HCHQ][n].ToString().Equals("") ? "0" : curTable.Rows[HCHQ][n].ToString());
+                        if (HCSSZB >= 0 && HCHQ >= 0) curTable.Rows[HCSSZB][n] = double.Parse(curTable.Rows[HCSSZB][n].ToString().Equals("") ? "0" : curTable.Rows[HCSSZB][n].ToString()) + double.Parse(curTable.Rows[HCHQ][n].ToString().Equals("") ? "0" : curTable.Rows[HCHQ][n].ToString());
                         // 单一来源-由公开招标方式改变 is both added into 单一来源 here and written below as its own
                         // "of which" line 14. The parent line therefore already includes it.
-                        curTable.Rows[HCXB][n] = double.Parse(curTable.Rows[HCXB][n].ToString().Equals("") ? "0" : curTable.Rows[HCXB][n].ToString()) + double.Parse(curTable.Rows[XXZB][n].ToString().Equals("") ? "0" : curTable.Rows[XXZB][n].ToString());
+                        if (HCXB >= 0 && XXZB >= 0) curTable.Rows[HCXB][n] = double.Parse(curTable.Rows[HCXB][n].ToString().Equals("") ? "0" : curTable.Rows[HCXB][n].ToString()) + double.Parse(curTable.Rows[XXZB][n].ToString().Equals("") ? "0" : curTable.Rows[XXZB][n].ToString());
                     }
 
                     foreach (DataRow row in curTable.Rows)
