@@ -215,6 +215,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             QueryParameterCollection pc = new QueryParameterCollection();
             pc.Add("@purStatisticsCode", purStatisticsCode);
 
+            // The statistics are read before the old rows are cleared, so a failed read leaves them in place.
+            DataTable dtFirst = Select2017GovMainInfo("03", period, year, type, pUnit.PurUnitId, execType, isAll);
+            if (dtFirst == null)
+            {
+                return false;
+            }
+
             DataAccess.ExecuteNonQuery(sqlText01, pc);  
 
             try
@@ -224,9 +231,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 for (int i = 0; i < 1; i++)
                 {
                     string pReportIndex = i+""+"3";
-                    // dt is null on Oracle or when the query failed and was logged, and dt.Rows is
-                    // read without a check.
-                    DataTable dt =  Select2017GovMainInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);//执行情况表的数据
+                    // The first pass uses the rows already read and checked before the delete.
+                    DataTable dt = i == 0 ? dtFirst : Select2017GovMainInfo(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);//执行情况表的数据
 
                     Int32 line = 0;
 
