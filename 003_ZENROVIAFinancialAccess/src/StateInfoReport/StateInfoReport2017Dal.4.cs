@@ -343,7 +343,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 query.Append(" inner join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 query.Append(" )inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE");
                 // In the amounts part of this branch, only records whose effective scale sorts
-                // below 'gysgm003' are included. The counts part below has no such filter.
+                // below 'gysgm003' are included. The counts part below applies the same filter.
                 if (isAll)
                 {
                     query.Append("  WHERE  EXECUTESITUATION.state='8' ");
@@ -403,7 +403,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             break;
                     }
                     //执行类型
-                    query.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", execType);
+                    query.AppendFormat("  and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and EXECUTESITUATION.TYPE='{0}' ", execType);
                 }
                 else
                 {
@@ -419,7 +419,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             break;
                     }
                     //执行类型 
-                    query.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", unitCode, execType);
+                    query.AppendFormat("  and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", unitCode, execType);
                 }
                 query.Append("  GROUP BY   Left(Pro_Con_Info.pur_item_code,1),SPEC_PROP_CODE  )   B  ");
                 query.Append("GROUP BY  B.SPEC_PROP_CODE   )  C   ");
@@ -497,16 +497,17 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         {
                             // Each matching value is added as a double, so the count columns also
                             // end up holding doubles. For example, small-enterprise goods of 100
-                            // plus micro-enterprise goods of 50 give 150. Each term is treated as
-                            // 0 only when that row's total column (column 2) is empty.
+                            // plus micro-enterprise goods of 50 give 150. An amount term is treated
+                            // as 0 when the row's total column (column 2) is empty, and a count
+                            // term when its own column is empty.
                             dr[2] = double.Parse(dr[2].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[2].ToString());
                             dr[3] = double.Parse(dr[3].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[3].ToString());
                             dr[4] = double.Parse(dr[4].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[4].ToString());
                             dr[5] = double.Parse(dr[5].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[5].ToString());
-                            dr[6] = double.Parse(dr[6].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[6].ToString());
-                            dr[7] = double.Parse(dr[7].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[7].ToString());
-                            dr[8] = double.Parse(dr[8].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[8].ToString());
-                            dr[9] = double.Parse(dr[9].ToString()) + double.Parse(row[2].ToString().Equals("") ? "0" : row[9].ToString());
+                            dr[6] = double.Parse(dr[6].ToString()) + double.Parse(row[6].ToString().Equals("") ? "0" : row[6].ToString());
+                            dr[7] = double.Parse(dr[7].ToString()) + double.Parse(row[7].ToString().Equals("") ? "0" : row[7].ToString());
+                            dr[8] = double.Parse(dr[8].ToString()) + double.Parse(row[8].ToString().Equals("") ? "0" : row[8].ToString());
+                            dr[9] = double.Parse(dr[9].ToString()) + double.Parse(row[9].ToString().Equals("") ? "0" : row[9].ToString());
                         }
                     }
                     // The combined row is inserted at position 2. Its final placement in the

@@ -246,10 +246,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             tempRow[3] = double.Parse(tempRow[3].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[3].ToString());
                             tempRow[4] = double.Parse(tempRow[4].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[4].ToString());
                             tempRow[5] = double.Parse(tempRow[5].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[5].ToString());
-                            tempRow[6] = double.Parse(tempRow[6].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[6].ToString());
-                            tempRow[7] = double.Parse(tempRow[7].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[7].ToString());
-                            tempRow[8] = double.Parse(tempRow[8].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[8].ToString());
-                            tempRow[9] = double.Parse(tempRow[9].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[9].ToString());
+                            tempRow[6] = double.Parse(tempRow[6].ToString()) + double.Parse(dr[6].ToString().Equals("") ? "0" : dr[6].ToString());
+                            tempRow[7] = double.Parse(tempRow[7].ToString()) + double.Parse(dr[7].ToString().Equals("") ? "0" : dr[7].ToString());
+                            tempRow[8] = double.Parse(tempRow[8].ToString()) + double.Parse(dr[8].ToString().Equals("") ? "0" : dr[8].ToString());
+                            tempRow[9] = double.Parse(tempRow[9].ToString()) + double.Parse(dr[9].ToString().Equals("") ? "0" : dr[9].ToString());
                         }
                     }
 
