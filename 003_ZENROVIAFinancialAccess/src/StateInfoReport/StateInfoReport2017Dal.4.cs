@@ -460,13 +460,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         /// <param name="isAll">是否admin</param>
         public bool Add2017GovPurContract(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
-            //先删除 报表政府采购合同信息
-            string delSql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
-            // The old rows for project types 7, 8 and 9 are deleted before the new totals are
-            // computed. This delete is not rolled back if a later step throws.
-            QueryParameterCollection delparm = new QueryParameterCollection();
-            delparm.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delSql, delparm);
             try
             {
                 for (int i = 0; i < 1; i++)
@@ -475,6 +468,17 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // same i is stored as STATISTIC_TYPE "1".
                     string pReportIndex = i + "4";
                     DataTable dt = Select2017GovPurContract(pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (dt == null)
+                    {
+                        return false;
+                    }
+                    //先删除 报表政府采购合同信息
+                    string delSql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
+                    // The old rows for project types 7, 8 and 9 are deleted only after the query
+                    // returns a table. This delete is not rolled back if a later step throws.
+                    QueryParameterCollection delparm = new QueryParameterCollection();
+                    delparm.Add("@purStatisticsCode", purStatisticsCode);
+                    DataAccess.ExecuteNonQuery(delSql, delparm);
                     #region 供应商规模：小微企业
                     // This builds a combined row for small and micro enterprises. Its amount
                     // columns start at 0.0 and its count columns at 0.

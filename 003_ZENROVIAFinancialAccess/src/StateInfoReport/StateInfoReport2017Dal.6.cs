@@ -21,14 +21,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // This builds the key-item report for one statistics code. It reads the base rows and
             // the item rows, inserts land, vehicle and "other" subtotals plus a grand total at
             // fixed positions, renames those rows, and then writes every row. Rows for the code
-            // are cleared first, so a rerun replaces the earlier results instead of adding a
-            // second set beside them.
+            // are cleared once both queries have returned their tables, so a rerun replaces the
+            // earlier results instead of adding a second set beside them.
             string strSQL = " delete from STA_GOV_IMPORTANT_ITEM_2015  where PUR_STATISTICS_CODE=@purStatisticsCode";
             QueryParameterCollection parameter = new QueryParameterCollection();
             // The same code is bound again for each insert below, so every row written here
             // belongs to the run that was just cleared.
             parameter.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(strSQL, parameter);
 
             string pReportIndex = "";
             try
@@ -48,6 +47,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                     // 2017 获取带层级关系的二级与三级品目值
                     DataTable dtTwo = SelectAllGovernmentPurchaseImportantItemsData(0, pReportIndex, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    if (dtOneBefore == null || dtTwo == null)
+                    {
+                        return false;
+                    }
+                    DataAccess.ExecuteNonQuery(strSQL, parameter);
 
                     // 插入采购品目的代码和名称
                     if (dtOneBefore != null)
@@ -1828,7 +1832,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // caught and turned into a false result.
                 throw;
             }
-            // The method only ever returns true. Every failure reaches the caller as an exception.
+            // A failed query returns false above. Every other failure reaches the caller as an exception.
             return true;
         }
 

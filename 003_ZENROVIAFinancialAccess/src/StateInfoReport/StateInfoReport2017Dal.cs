@@ -258,6 +258,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // instead of duplicating them. The delete runs outside the try, so its failure
             // propagates to the caller. Rows already written are not restored if a later insert
             // fails.
+            // The totals are read before the delete, so a failed read keeps the existing rows.
+            DataTable fundTable = SelectGovPurFunsInfo("01", period, year, type, pUnit.PurUnitId, execType, isAll);
+            if (fundTable == null)
+            {
+                return false;
+            }
             string strSql = " delete from STA_GOV_BUY_FUND_2016  where PUR_STATISTICS_CODE=@purStatisticsCode";
             QueryParameterCollection queryCollection = new QueryParameterCollection();
             queryCollection.Add("@purStatisticsCode", purStatisticsCode);
@@ -273,9 +279,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     int i = 0;
                     //在分货物工程服务
                     string rep = m + "1";
-                    // If the query failed, dt is null. Reading dt.Rows then throws, and the catch
-                    // turns that into false.
-                    DataTable dt = SelectGovPurFunsInfo(rep, period, year, type, pUnit.PurUnitId, execType, isAll);
+                    // Index "01" reuses the totals read before the delete. For any other index, a
+                    // failed query leaves dt null, reading dt.Rows throws, and the catch turns
+                    // that into false.
+                    DataTable dt = rep == "01" ? fundTable : SelectGovPurFunsInfo(rep, period, year, type, pUnit.PurUnitId, execType, isAll);
                     for (int j = 0; j < 3; j++)
                     {
                         double planTotalSum = 0;//采购预算总额
