@@ -16,6 +16,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public DataTable SelectGovMainInfo(string level, string pReportIndex, string period, string year, int? type, string unitCode, string role, string code, string execType)
         {
             DataTable dt = null; StringBuilder str = new StringBuilder();
+            string typeSql = type.HasValue ? type.Value.ToString() : "STA_STATISTICS_CODE.TYPE";
             // Only the Access queries are built. On SQL Server every method here returns null
             // without running anything.
             if (PersistenceProperty.DatabaseType == (DatabaseType.SQLServer))
@@ -37,10 +38,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     str.Append(" from");
                     str.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     str.Append(" where PROJECT_TYPE='按单位性质划分' ");
-                    // type is an int? inserted without quotes. When it is null the formatted value
-                    // is empty, which leaves "TYPE=" with nothing after it and makes the SQL
-                    // invalid.
-                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}'  and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
+                    // type is an int? inserted without quotes. When it is null the column is
+                    // compared with itself, so the TYPE condition does not restrict by a value.
+                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}'  and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), typeSql, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     str.Append(" union all ");
                     str.Append("select ");
                     str.Append(" PROJECT_TYPE as 分类,");
@@ -48,7 +48,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     str.Append(" from");
                     str.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     str.Append(" where  PROJECT_TYPE='按政府级次划分' ");
-                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
+                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), typeSql, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     // In Access, ORDER BY after UNION ALL sorts the combined rows of both halves,
                     // not just the second select.
                     str.Append("  order by LINE_NUMBER ");
@@ -63,7 +63,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     str.Append(" from");
                     str.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     str.Append(" where PROJECT_TYPE=4 ");
-                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}'  and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
+                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}'  and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), typeSql, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     str.Append(" union all ");
                     str.Append("select ");
                     str.Append(" '按政府级次划分' as 分类,");
@@ -71,7 +71,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     str.Append(" from");
                     str.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     str.Append(" where  PROJECT_TYPE=5 ");
-                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
+                    str.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2} and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and DATA_LEVEL='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), EscapeSqlLiteral(year), typeSql, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(level), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     // Rows are sorted by SORT_INFO from the 2015 table instead of LINE_NUMBER.
                     str.Append("  order by SORT_INFO ");
                 }
@@ -143,10 +143,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 str.Append("inner join ExecuteSituation on Item_ProcInfo.Execute_Code =ExecuteSituation.ExecuteSituation_ID   ");
                 // The date filter covers whole days in the half-open range [startDate, endDate).
                 // For example, 2014/01/01 to 2015/01/01 includes all of 2014. The WHERE keyword is
-                // written only here, so when startDate is null the following "AND" clauses produce
-                // invalid SQL.
+                // always written, so each following clause starts with "AND".
+                str.Append(" where 1=1");
                 if (startDate.HasValue)
-                { str.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                { str.Append(" AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue)
                 { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 // Both the reporting unit and the receiving unit match, so the unit sees both its
@@ -188,10 +188,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // Government level comes from PURCHASE_UNIT.RELATION_GRADE through the signing
                 // unit, so contracts whose Sign_Unit has no PURCHASE_UNIT row are dropped.
                 str.Append("inner join PURCHASE_UNIT on ContractInfo.Sign_Unit= PURCHASE_UNIT.PUR_UNIT_ID ");
-                // Same half-open whole-day range as the unit nature branch. WHERE still depends on
-                // startDate having a value.
+                // Same half-open whole-day range as the unit nature branch. WHERE is always
+                // written here too.
+                str.Append(" where 1=1");
                 if (startDate.HasValue)
-                { str.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                { str.Append(" AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue)
                 { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 str.AppendFormat("  and (ExecuteSituation.REPORT_UNIT_ID='{0}' or ExecuteSituation.RECEIVE_UNIT_ID='{0}')", EscapeSqlLiteral(unitCode));
@@ -262,11 +263,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 str.Append(" )inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE");
                 if (isAll)
                 {
-                    // WHERE is added only when startDate has a value. With isAll the filter drops
+                    // WHERE and the state filter are always added. With isAll the filter drops
                     // the sign_unit and EDIT_OR_IMPORT restrictions and keeps only the state and
                     // TYPE filters.
+                    str.Append(" where EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
@@ -275,8 +277,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     // Without isAll, only rows with EDIT_OR_IMPORT='0' that were signed by
                     // unitCode are counted.
+                    str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and sign_unit='{0}' and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
@@ -295,16 +298,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 str.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 if (isAll)
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat(" and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
                 }
                 else
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
@@ -354,16 +359,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 str.Append(" inner join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 if (isAll)
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat(" and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
                 }
                 else
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
@@ -387,16 +394,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 str.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 if (isAll)
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
                 }
                 else
                 {
+                    str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                    { str.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                    { str.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     if (endDate.HasValue)
                     { str.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                     str.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
