@@ -83,7 +83,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 // Access date literals are wrapped in #. Both bounds are cut to midnight, so the
                 // range includes the start day and excludes the end day. For example, start
                 // 2015/01/01 and end 2015/12/31 leave out contracts signed on 12/31.
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
+                if (startDate.HasValue) { _strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 _strSql.AppendFormat("  and sign_unit='{0}' and EXECUTESITUATION.TYPE='{1}' ", _unitCode, _execType);
                 _strSql.Append(" GROUP BY  Left(PRO_CON_INFO.pur_item_code,1),Place_Type  )   B  GROUP BY  B.Place_Type      )  C  on  A.BASE_DATA_ID=C.Place_Type) as D ");
@@ -100,7 +101,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 _strSql.Append(" count(PRO_CON_INFO.Execute_Code) as cs   FROM ((Item_ProcInfo   inner join Pro_Con_Info    on Item_ProcInfo.Execute_Code=Pro_Con_Info.Execute_Code ) ");
                 _strSql.Append(" left join ContractInfo   on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code)");
                 _strSql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
+                if (startDate.HasValue) { _strSql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 _strSql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", _unitCode, _execType);
                 _strSql.Append("  GROUP BY   Left(Pro_Con_Info.pur_item_code,1),Place_Type  )   B  ");
@@ -144,7 +146,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 _strSql.Append(" inner join ContractInfo  on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code)");
                 _strSql.Append(" inner join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
 
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
+                if (startDate.HasValue) { _strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 _strSql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", _unitCode, _execType);
                 // Access cannot group by a column alias, so the full size expression is repeated
@@ -164,7 +167,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 _strSql.Append(" Item_ProcInfo.Execute_Code=Pro_Con_Info.Execute_Code )   left join ContractInfo");
                 _strSql.Append("   on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code)  ");
                 _strSql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
+                if (startDate.HasValue) { _strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 _strSql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", _unitCode, _execType);
                 _strSql.Append("  GROUP BY  Left(PRO_CON_INFO.pur_item_code,1),iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))   )   B   group by XX   )  C   ");
@@ -197,7 +201,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 _strSql.Append("FROM ((Item_ProcInfo inner join ContractInfo on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code) ");
                 _strSql.Append(" inner join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 _strSql.Append(" )inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE");
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
+                if (startDate.HasValue) { _strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 // Only rows whose size code sorts below 'gysgm003' as a string are kept. The
                 // comparison is lexical, so the codes must keep a fixed-width format for it to
@@ -214,7 +219,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport {
                 _strSql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
                 // The count side places the same size filter inside its where clause, so counts
                 // cover the same suppliers as the amounts.
-                if (startDate.HasValue) { _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
+                _strSql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' ");
+                if (startDate.HasValue) { _strSql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 if (endDate.HasValue) { _strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#"); }
                 _strSql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", _unitCode, _execType);
                 _strSql.Append("  GROUP BY   Left(Pro_Con_Info.pur_item_code,1),SPEC_PROP_CODE  )   B  ");
