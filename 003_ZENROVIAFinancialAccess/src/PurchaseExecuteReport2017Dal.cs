@@ -332,11 +332,11 @@ namespace ZENROVIA.Financial.Access
 			{
 				// Execute reports keep only rows with a nonzero general-budget amount. Capital
 				// reports below keep only rows with a nonzero fund amount.
-				sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+				sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
 			}
 			else if (reportType == SysEnum.ReportType.capital)
 			{
-				sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+				sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
 			}
 
 			// Role 0 matches the contract's signing unit. Role 1 matches either the reporting unit
@@ -483,11 +483,11 @@ namespace ZENROVIA.Financial.Access
 
 			if (reportType == SysEnum.ReportType.execute)
 			{
-				sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and PRO_CON_INFO.General_Budget_Money<>null \r\n");
+				sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
 			}
 			else if (reportType == SysEnum.ReportType.capital)
 			{
-				sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and PRO_CON_INFO.FUND_MONEY<>null \r\n");
+				sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
 			}
 			// Only role 0 restricts by unit here. Other roles see every unit.
 			if (Role == 0)
