@@ -99,11 +99,11 @@ namespace ZENROVIA.Financial.Access.Report
             // with fund money. Other report numbers add no money condition.
             if (pReportIndex == "18")
             {
-                sbSelectAll.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY<>null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
+                sbSelectAll.Append("  and Pro_Con_Info.GENERAL_BUDGET_MONEY is not null and Pro_Con_Info.GENERAL_BUDGET_MONEY>0");
             }
             else if (pReportIndex == "28")
             {
-                sbSelectAll.Append("  and Pro_Con_Info.FUND_MONEY<>null and Pro_Con_Info.FUND_MONEY>0");
+                sbSelectAll.Append("  and Pro_Con_Info.FUND_MONEY is not null and Pro_Con_Info.FUND_MONEY>0");
             }
 
             // 执行情况中节能、节水资金为零的不提取数据
