@@ -356,5 +356,22 @@ namespace ZENROVIA.Financial.Tests
             Assert.Contains(waiting, listed);
             Assert.DoesNotContain(failed, listed);
         }
+
+        [Fact]
+        public void CentralizedPurchaseProjectReportCountsTheFundMoneyAsFiscal()
+        {
+            // 采购执行情况表（按项目归类） 政府集中采购额-财政性资金 of CtrlReportList: a project plan bought with fund money only
+            PurchaseUnitModel unit = NewUnit();
+            string planId = EnterApprovedPlan(unit);
+            var plans = new PurchasePlanBll();
+            PurchasePlanModel plan = plans.SelectOneByPrimary(planId);
+            plan.CompileType = "2";
+            Assert.True(plans.Update(plan));
+            ReportData.Execution(unit, 2026, "A01", 300, (i, p, e) => { i.PurchasePlanId = planId; p.GeneralBudgetMoney = 0; p.PlanGeneralBudgetMoney = 0; p.PlanFundMoney = 300; p.FundMoney = 300; });
+            DataRow total = ReportData.Row(new GALLAREN.Financial.Bll.PurchaseExecuteReportBll().SelectReportData(0, new DateTime(2026, 1, 1),
+                new DateTime(2027, 1, 1), unit.PurUnitId, SysEnum.PayKind.财政性资金, SysEnum.ReportType.政府集中采购额, 1, true), "品目", "总计");
+            Assert.Equal(300.0, Convert.ToDouble(total["实际采购金额_财政性资金"]));
+            Assert.Equal(300.0, Convert.ToDouble(total["实际采购金额_小计"]));
+        }
     }
 }

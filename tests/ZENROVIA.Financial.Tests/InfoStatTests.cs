@@ -66,7 +66,7 @@ namespace ZENROVIA.Financial.Tests
         /// A confirmed execution (state 8) of a plan for a goods item, as the execution screens leave
         /// it: its contract counted in the given quarter, the plan's and the contract's money.
         /// </summary>
-        private static void NewExecution(PurchaseUnitModel unit, string quarter, double planMoney, double dealMoney)
+        private static void NewExecution(PurchaseUnitModel unit, string quarter, double planMoney, double dealMoney, string supplyScale = null, string specProp = null)
         {
             string version = NewId().Substring(0, 6);
             Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = "A02010104", Version = version, PurItemName = "台式计算机", IsLeaf = "1" }));
@@ -77,6 +77,7 @@ namespace ZENROVIA.Financial.Tests
             {
                 ProConInfoid = NewId(), ExecuteCode = execute, ContractCode = contract, PurItemCode = "A02010104", ItemVersion = version,
                 PlanGeneralBudgetMoney = planMoney, GeneralBudgetMoney = dealMoney, DealMoney = dealMoney, GoodsNum = 1, PurchasePlanId = plan,
+                SupplyScale = supplyScale, SpecPropCode = specProp,
             }));
             Assert.True(new ExecutesituationBll().Insert(new ExecutesituationModel
             {
@@ -431,6 +432,52 @@ namespace ZENROVIA.Financial.Tests
                     File.Delete(file);
                 }
             }
+        }
+
+        [Fact]
+        public void SummaryOfTwoReportsGivesEachSummedRowAnIdOfItsOwn()
+        {
+            string year = (2100 + Math.Abs(NewId().GetHashCode()) % 800).ToString();
+            var supervisor = NewUnit(NewUnit(null, "1"), "4");
+            var selected = new List<DataRow>();
+            foreach (var unit in new[] { NewUnit(supervisor, "4"), NewUnit(supervisor, "4") })
+            {
+                NewExecution(unit, year + "01", 100, 90);
+                Generate(unit, "1", year);
+                Report(unit, "1", supervisor, year);
+                DataTable received = new StaStatisticsCodeBll().SelectInfoByModel(new StaStatisticsCodeModel { Type = 1, ExecutesitYear = year, ExecutesitPeriod = "1", ExecType = ExecType, OrgCode = unit.OrgCode, ReportUnitId = supervisor.PurUnitId });
+                Receive(received.Rows[0]);
+                selected.Add(received.Rows[0]);
+            }
+            Assert.True(new StaStatisticsCodeBll().SummaryReport(Period(null, "1", year), supervisor, selected));
+
+            // The summary's rows as its package carries them up: one row per goods, works and services.
+            var summary = Period(supervisor, "1", year);
+            summary.DataLevel = ((int)SysEnum.DataLevel.OrgTotal).ToString();
+            var data = new PackageData();
+            new StaStatisticsCodeBll().SelectExpData(data, new StaStatisticsCodeBll().SelectInfoByModel(summary).Rows);
+            Assert.Equal(3, data.StaGovBuyFund2016List.Count);
+            Assert.Equal(3, data.StaGovBuyFund2016List.Select(r => r.Id).Distinct().Count());
+            Assert.True(data.StaGovBuyStatistics2015List.Count > 1);
+            Assert.Equal(data.StaGovBuyStatistics2015List.Count, data.StaGovBuyStatistics2015List.Select(r => r.Id).Distinct().Count());
+        }
+
+        [Fact]
+        public void ReportOf2016CountsUnderItsPrisonEnterprisesOnlyTheSmallOnesItsAmountsSum()
+        {
+            var unit = NewUnit(NewUnit(null, "1"), "2");
+            // Two contracts with prison enterprises in 2016's first quarter: a small one and a large one.
+            NewExecution(unit, "201601", 100, 80, "gysgm002", "tsxz001");
+            NewExecution(unit, "201601", 300, 250, "gysgm004", "tsxz001");
+            Generate(unit, "1", "2016");
+
+            var model = Period(unit, "1", "2016");
+            model.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
+            var data = new PackageData();
+            new StaStatisticsCodeBll().SelectExpData(data, new StaStatisticsCodeBll().SelectInfoByModel(model).Rows);
+            // 其中：监狱企业 is a part of the small and micro enterprises' row.
+            Assert.Equal(1, data.StaGovBuyStatistics2015List.Single(r => r.ProjectName == "其中：监狱企业").GoodsCount);
+            Assert.Equal(1, data.StaGovBuyStatistics2015List.Single(r => r.ProjectName == "大型企业").GoodsCount);
         }
     }
 }

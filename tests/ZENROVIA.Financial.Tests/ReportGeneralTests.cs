@@ -96,5 +96,43 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(300, Convert.ToDouble(row["合计"]));
             Assert.Equal(2, Convert.ToDouble(row["货物cs"]));
         }
+
+        [Fact]
+        public void OrganisationFormReportAddsNoOtherRowToAMethodWhoseChangedFormTheBaseDataLacks()
+        {
+            // Base data without 协议供货-网上竞价, as a base-data package may bring it: 协议供货 keeps
+            // its own figures and takes in no other row's.
+            var baseData = new BaseDataBll();
+            BaseDataModel online = baseData.SelectOneByPrimary("cgfs006001");
+            Assert.True(baseData.DeleteByPrimary(online.BaseDataId));
+            try
+            {
+                PurchaseUnitModel unit = NewUnit();
+                Execution(unit, 2026, "A02010104", 100, (i, p, e) => e.OrganForm = "zzxs001");
+                Assert.True(new StateInfoReport2017Dal().Add2017GovOrgFormInfo(NewReport(unit, 2026), "4", "2026", 1, unit, ExecType, false));
+
+                DataTable report = bll.SelectGovOrgFormInfo("1", "1", "4", "2026", 1, unit.OrgCode, "0", ExecType);
+                Assert.Equal(100, Convert.ToDouble(Row(report, "采购方式", "集中采购")["货物金额"]));
+                Assert.Equal(0, Convert.ToDouble(Row(report, "采购方式", "七、协议供货")["货物金额"]));
+            }
+            finally
+            {
+                Assert.True(baseData.Insert(online));
+            }
+        }
+
+        [Fact]
+        public void ContractReportCountsAPrisonEnterpriseOnlyWhereItsAmountIsSummed()
+        {
+            // 其中：监狱企业 is a line of 小微企业: a prison enterprise of a large scale is neither
+            // summed nor counted there.
+            PurchaseUnitModel unit = NewUnit();
+            Execution(unit, 2026, "A02010104", 100, (i, p, e) => { p.SpecPropCode = "tsxz001"; p.SupplyScale = "gysgm004"; });
+            Assert.True(new StateInfoReport2017Dal().Add2017GovPurContract(NewReport(unit, 2026), "4", "2026", 1, unit, ExecType, false));
+
+            DataRow row = Row(bll.SelectGovPurContract("1", "1", "4", "2026", 1, unit.OrgCode, "0", ExecType), "产地类型", "其中：监狱企业");
+            Assert.Equal(0, Convert.ToDouble(row["货物"]));
+            Assert.Equal(0, Convert.ToDouble(row["货物cs"]));
+        }
     }
 }

@@ -117,5 +117,18 @@ namespace ZENROVIA.Financial.Tests
                 projects.DeleteByPrimary(project);
             }
         }
+
+        [Fact]
+        public void ExpertReportOfAProvinceWhoseCodeEndsInZeroSumsOnlyItsOwnArea()
+        {
+            string year = (2100 + Math.Abs(NewId().GetHashCode()) % 800).ToString();
+            var bll = new StaPurExpandinfoBll();
+            // Chongqing (500000) and its neighbour province Sichuan (510000).
+            Assert.True(bll.Insert(new StaPurExpandinfoModel { PurStatisticsCode = NewId(), PurUnitCode = NewId(), AreaCode = "500000", Type = "3", ExecutesitYear = year, ExecutesitPeriod = "0", EstablishedExpertdb = 2, State = "1" }));
+            Assert.True(bll.Insert(new StaPurExpandinfoModel { PurStatisticsCode = NewId(), PurUnitCode = NewId(), AreaCode = "510000", Type = "3", ExecutesitYear = year, ExecutesitPeriod = "0", EstablishedExpertdb = 5, State = "1" }));
+
+            DataRow established = bll.SelectStaPurExperInfoByCurrentGrade(3, int.Parse(year), 0, "500000").Rows[0];
+            Assert.Equal(2, Convert.ToDouble(established["省级"]));
+        }
     }
 }

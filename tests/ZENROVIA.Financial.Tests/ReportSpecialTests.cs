@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using ZENROVIA.Financial.Access.Report;
 using ZENROVIA.Financial.Access.StateInfoReport;
@@ -146,6 +147,83 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(50, Convert.ToDouble(row["分散采购"]));
             Assert.Equal(50, Convert.ToDouble(row["其他"]));
             Assert.Equal(150, Convert.ToDouble(row["合同金额"]));
+        }
+
+        /// <summary>Another product of the execution that the first one was entered with, as the execution editor adds it.</summary>
+        private static void SecondProduct(ProConInfoModel first, string itemCode, double money, Action<ProConInfoModel> fill)
+        {
+            var product = new ProConInfoModel
+            {
+                ProConInfoid = NewId(), ExecuteCode = first.ExecuteCode, ContractCode = first.ContractCode, PurchasePlanId = first.PurchasePlanId, PurItemCode = itemCode, ItemVersion = first.ItemVersion,
+                PlanGeneralBudgetMoney = money, PlanFundMoney = 0, PlanAccountMoney = 0, GeneralBudgetMoney = money, DealMoney = money, ActualPurchaseMoneySum = money,
+            };
+            fill(product);
+            Assert.True(new ProConInfoBll().Insert(product));
+        }
+
+        [Fact]
+        public void ComputerReportBefore2015CountsMinicomputers()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            Execution(unit, 2014, "A02010102", 500, (i, p, e) => { p.ItemBrand = NewId(); p.GoodsNum = 1; });
+            Assert.True(new GovernmentPurchaseSpecialCountDal().AddAllGovernmentPurchaseSpecialCountComputerData(NewReport(unit, 2014), "4", "2014", 1, unit, "0", ExecType, false));
+
+            // The sheet before 2015 names brands from the program's own database, so its one row here has no name.
+            DataRow row = bll.SelectAllGovernmentPurchaseSpecialCountComputerData("1", "06", "4", "2014", 1, unit.OrgCode, "0", ExecType).Rows.Cast<DataRow>().Single();
+            Assert.Equal(1, Convert.ToDouble(row["小型机数量"]));
+            Assert.Equal(500, Convert.ToDouble(row["小型机金额"]));
+            Assert.Equal(500, Convert.ToDouble(row["合计金额"]));
+        }
+
+        [Fact]
+        public void ComputerReportFrom2015CountsEachProductOfAnExecutionUnderItsOwnBrand()
+        {
+            string desktops = NewBrand("方正"), minicomputers = NewBrand("浪潮");
+            PurchaseUnitModel unit = NewUnit();
+            ProConInfoModel first = null;
+            Execution(unit, 2015, "A02010104", 200, (i, p, e) => { first = p; p.ItemBrand = desktops; p.GoodsNum = 2; });
+            SecondProduct(first, "A02010102", 500, p => { p.ItemBrand = minicomputers; p.GoodsNum = 1; });
+            Assert.True(new GovernmentPurchaseSpecialCountDal().Add2015AllGovernmentPurchaseSpecialCountComputerData(NewReport(unit, 2015), "4", "2015", 1, unit, "0", ExecType, false));
+
+            DataTable report = bll.SelectAllGovernmentPurchaseSpecialCountComputerData("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType);
+            DataRow desktop = Row(report, "品牌", "方正"), minicomputer = Row(report, "品牌", "浪潮");
+            Assert.Equal(2, Convert.ToDouble(desktop["台式数量"]));
+            Assert.Equal(200, Convert.ToDouble(desktop["台式金额"]));
+            Assert.Equal(0, Convert.ToDouble(desktop["小型机金额"]));
+            Assert.Equal(1, Convert.ToDouble(minicomputer["小型机数量"]));
+            Assert.Equal(500, Convert.ToDouble(minicomputer["小型机金额"]));
+        }
+
+        [Fact]
+        public void CarReportFrom2015CountsEachCarOfAnExecutionUnderItsOwnBrand()
+        {
+            var types = new ItemTypeBll();
+            if (types.SelectOneByPrimary("vehTypeNewEnergy") == null)
+                Assert.True(types.Insert(new ItemTypeModel { ItemTypeId = "vehTypeNewEnergy", PurItemCode = "A02030502", ItemTypeName = "vehTypeNewEnergy" }));
+            string first = NewBrand("北汽"), second = NewBrand("比亚迪");
+            PurchaseUnitModel unit = NewUnit();
+            ProConInfoModel product = null;
+            Execution(unit, 2015, "A02030502", 500, (i, p, e) => { product = p; p.ItemBrand = first; p.GoodsNum = 2; p.ItemType = "vehTypeNewEnergy"; });
+            SecondProduct(product, "A02030502", 300, p => { p.ItemBrand = second; p.GoodsNum = 1; p.ItemType = "vehTypeNewEnergy"; });
+            Assert.True(new GovernmentPurchaseSpecialCountDal().Add2015AllGovernmentPurchaseSpecialCountCarData(NewReport(unit, 2015), "4", "2015", 1, unit, "0", ExecType, false));
+
+            DataTable report = bll.SelectAllGovernmentPurchaseSpecialCountCarData("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType);
+            Assert.Equal(2, Convert.ToDouble(Row(report, "品牌", "北汽")["越野车0数量"]));
+            Assert.Equal(500, Convert.ToDouble(Row(report, "品牌", "北汽")["越野车0金额"]));
+            Assert.Equal(300, Convert.ToDouble(Row(report, "品牌", "比亚迪")["越野车0金额"]));
+        }
+
+        [Fact]
+        public void ComputerReportCountsMinicomputers()
+        {
+            string brand = NewBrand("曙光");
+            PurchaseUnitModel unit = NewUnit();
+            Execution(unit, 2026, "A02010102", 500, (i, p, e) => { p.ItemBrand = brand; p.GoodsNum = 1; });
+            Assert.True(new GovernmentPurchaseSpecialCount2017Dal().Add2017AllGovernmentPurchaseSpecialCountComputerData(NewReport(unit, 2026), "4", "2026", 1, unit, "0", ExecType, false));
+
+            DataRow row = Row(bll.SelectAllGovernmentPurchaseSpecialCountComputerData("1", "1", "4", "2026", 1, unit.OrgCode, "0", ExecType), "品牌", "曙光");
+            Assert.Equal(1, Convert.ToDouble(row["小型机数量"]));
+            Assert.Equal(500, Convert.ToDouble(row["小型机金额"]));
         }
     }
 }
