@@ -460,6 +460,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         /// <param name="isAll">是否admin</param>
         public bool Add2017GovPurContract(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
+            //先删除 报表政府采购合同信息
+            string delSql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
+            // The old rows for project types 7, 8 and 9 are deleted once the query has returned
+            // its table. This delete is not rolled back if a later step throws.
+            QueryParameterCollection delparm = new QueryParameterCollection();
+            delparm.Add("@purStatisticsCode", purStatisticsCode);
             try
             {
                 for (int i = 0; i < 1; i++)
@@ -472,12 +478,6 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         return false;
                     }
-                    //先删除 报表政府采购合同信息
-                    string delSql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
-                    // The old rows for project types 7, 8 and 9 are deleted only after the query
-                    // returns a table. This delete is not rolled back if a later step throws.
-                    QueryParameterCollection delparm = new QueryParameterCollection();
-                    delparm.Add("@purStatisticsCode", purStatisticsCode);
                     DataAccess.ExecuteNonQuery(delSql, delparm);
                     #region 供应商规模：小微企业
                     // This builds a combined row for small and micro enterprises. Its amount
