@@ -71,10 +71,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" )inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -84,19 +85,19 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 if(execType.Equals("zxqkfl001"))
                 {
                     // For execution type zxqkfl001, only lines whose three plan amounts add up to
-                    // more than 0 are kept. If any one of the three is null, the sum is null and
-                    // the line is dropped.
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    // more than 0 are kept. A null among the three counts as 0.
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat("   and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -105,7 +106,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if(execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat("  and sign_unit='{0}' and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
@@ -126,10 +127,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -138,17 +140,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -157,7 +160,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
@@ -205,10 +208,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" inner join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -217,17 +221,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -236,7 +241,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
@@ -260,10 +265,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -272,17 +278,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat("   and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -291,7 +298,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
@@ -337,10 +344,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" )inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -349,17 +357,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat(" and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-	                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+	                sql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 	            }
 	            if (endDate != null)
 	            {
@@ -368,7 +377,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 	            }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat(" and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' and sign_unit='{0}' and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
@@ -384,10 +393,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" left join EXECUTESITUATION on ContractInfo.CONTRACT_CODE=EXECUTESITUATION.CONTRACT_CODE ");
             if (isAll)
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4'  and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4'  and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -396,17 +406,18 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中全部信息时
                 sql.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", safeExecType);
             }
             else
             {
+                sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003' ");
                 if (startDate != null)
                 {
                     //合同签订日期比较时，时间要清零
-                    sql.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and iif(SUPPLY_SCALE>PRODUCER_SCALE,SUPPLY_SCALE,iif(isnull(PRODUCER_SCALE),SUPPLY_SCALE,PRODUCER_SCALE))<'gysgm003'  and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sql.Append(" and   CONTRACTINFO.SIGN_DATE >=#" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null)
                 {
@@ -415,7 +426,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 //查询采购项目执行情况表中当前单位填报时
                 sql.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", safeUnitCode, safeExecType);
