@@ -199,12 +199,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append("FROM (Item_ProcInfo inner join ContractInfo on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code ) ");
             sql.Append("inner join ExecuteSituation on Item_ProcInfo.Execute_Code =ExecuteSituation.ExecuteSituation_ID ");
 
+            sql.Append(" where 1=1 ");
             if (startDate != null)
             {
                 // Date literals use the #...# form, and .Date drops the time of day. Start is
                 // inclusive and end is exclusive, so a range from the first day of one month to
                 // the first day of the next covers exactly that one month.
-                sql.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                sql.Append(" AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             if (endDate != null)
             {
@@ -228,9 +229,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append("  FROM (Item_ProcInfo inner join ContractInfo on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code)");
             sql.Append(" inner join ExecuteSituation on Item_ProcInfo.Execute_Code =ExecuteSituation.ExecuteSituation_ID ");
 
+            sql.Append(" where 1=1 ");
             if (startDate != null)
             {
-                sql.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                sql.Append(" AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             if (endDate != null)
             {
@@ -275,9 +277,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append("inner join ContractInfo  on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code ) ");
             sql.Append(" inner join ExecuteSituation on Item_ProcInfo.Execute_Code =ExecuteSituation.ExecuteSituation_ID ");
 
+            sql.Append(" where 1=1 ");
             if (startDate != null)
             {
-                sql.Append("  where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                sql.Append("  AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             if (endDate != null)
             {
@@ -300,9 +303,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sql.Append(" inner join ContractInfo   on Item_ProcInfo.Contract_Code=ContractInfo.Contract_Code)  ");
             sql.Append("inner join ExecuteSituation on Item_ProcInfo.Execute_Code =ExecuteSituation.ExecuteSituation_ID ");
            
+            sql.Append(" where 1=1 ");
             if (startDate != null)
             {
-                sql.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                sql.Append(" AND CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             if (endDate != null)
             {
