@@ -67,8 +67,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("JOIN Item_ProcInfo ON ContractInfo.Contract_Code= Item_ProcInfo.Contract_Code) ");
             strSql.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code   ");
             strSql.Append("  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append("  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             strSql.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}')",safeUnitCode,safeExecType);
@@ -90,8 +91,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("JOIN Item_ProcInfo ON ContractInfo.Contract_Code= Item_ProcInfo.Contract_Code) ");
             strSql.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code   ");
             strSql.Append("  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append("  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             strSql.AppendFormat("  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}' group by ExecuteSituation.Organ_Form,Left(PRO_CON_INFO.pur_item_code,1))",safeUnitCode,safeExecType);
@@ -126,8 +128,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ");
             strSql.Append("ExecuteSituation.Contract_Code ");
             strSql.Append("  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append(" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             strSql.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}')  AS B", safeUnitCode,safeExecType);
@@ -145,8 +148,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ");
             strSql.Append("ExecuteSituation.Contract_Code ");
             strSql.Append("  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append(" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             strSql.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", safeUnitCode,safeExecType);
@@ -182,8 +186,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("Item_ProcInfo ON ContractInfo.Contract_Code= Item_ProcInfo.Contract_Code)  ");
             strSql.Append("LEFT JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code ");
             strSql.Append("  ) left join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append("  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             strSql.AppendFormat("and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}' )  AS B",safeUnitCode,safeExecType);
@@ -200,8 +205,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             strSql.Append("Item_ProcInfo ON ContractInfo.Contract_Code= Item_ProcInfo.Contract_Code)  ");
             strSql.Append("LEFT JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code ");
             strSql.Append("  ) left join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
+            strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                strSql.Append("  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                strSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             if (endDate.HasValue)
                 strSql.Append("  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             // This grouping also includes Contract_Code, so cs is counted per contract before the
