@@ -92,15 +92,16 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // Dates are cut to midnight and written as Access #yyyy/MM/dd HH:mm:ss#
                     // literals. The range is start-inclusive and end-exclusive, so start
                     // 2015/01/01 and end 2016/01/01 cover all of 2015.
+                    strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4'  and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@"  and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     // execType must not be null, since Equals is called on it. Only for this
                     // value, rows whose three plan money columns add up to 0 or less are left out.
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     // The closing parenthesis here ends the inner derived table B. The shared tail
                     // on the next append depends on it, so keep the two in step.
@@ -108,13 +109,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@"  and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}')", safeUnitCode, safeExecType);
                 }
@@ -142,13 +144,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
                 if (isAll)
                 {
+                    strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@"  and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     // Grouping by form and the first item-code character here must match the
                     // itemType expression in the select list, or Access rejects the query.
@@ -156,13 +159,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@"  and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"  and SIGN_UNIT='{0}' and EXECUTESITUATION.TYPE='{1}' group by ExecuteSituation.Organ_Form,Left(PRO_CON_INFO.pur_item_code,1))", safeUnitCode, safeExecType);
                 }
@@ -206,25 +210,27 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
                 if (isAll)
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@" and EXECUTESITUATION.TYPE='{0}')  AS B", safeExecType);
                 }
                 else
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}')  AS B", safeUnitCode, safeExecType);
                 }
@@ -248,25 +254,27 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"  ) inner join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
                 if (isAll)
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"  and EXECUTESITUATION.TYPE='{0}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", safeExecType);
                 }
                 else
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@" and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by PROCUREMENT_AGENCY,Left(PRO_CON_INFO.pur_item_code,1))  AS B", safeUnitCode, safeExecType);
                 }
@@ -308,25 +316,27 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"  ) left join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
                 if (isAll)
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4'and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"  and EXECUTESITUATION.TYPE='{0}' )  AS B", safeExecType);
                 }
                 else
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}' )  AS B", safeUnitCode, safeExecType);
                 }
@@ -347,13 +357,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"  ) left join  PRO_CON_INFO on PRO_CON_INFO.EXECUTE_CODE= Item_ProcInfo.EXECUTE_CODE ");
                 if (isAll)
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     // Grouping by Contract_Code makes the inner rows one per contract and item
                     // type. The outer Sum then adds the counts per mode.
@@ -361,13 +372,14 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
-                        strSql.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strSql.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (endDate.HasValue)
                         strSql.Append(@"  and CONTRACTINFO.SIGN_DATE <#" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat(@"and SIGN_UNIT='{0}'  and EXECUTESITUATION.TYPE='{1}'  group by Organ_Mode,Left(PRO_CON_INFO.pur_item_code,1),Item_ProcInfo.Contract_Code )  AS B", safeUnitCode, safeExecType);
                 }
