@@ -81,12 +81,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // contracts are counted. State '4' is excluded in both cases.
                 if (isAll)
                 {
+                    strBul.Append(@"  WHERE  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
                     {
                         // Only the date part is used. The start bound is inclusive and the end
                         // bound exclusive, so the caller passes the first day after the period as
                         // endDate.
-                        strBul.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
@@ -99,9 +100,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strBul.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
                     {
-                        strBul.Append(@"  WHERE  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
@@ -151,9 +153,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                 if (isAll)
                 {
+                    strBul.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
                     {
-                        strBul.Append(@"  where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
@@ -164,9 +167,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strBul.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
                     {
-                        strBul.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
@@ -219,9 +223,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                 if (isAll)
                 {
+                    strBul.Append(@"  where  EXECUTESITUATION.state<>'4' ");
                     if (startDate.HasValue)
                     {
-                        strBul.Append(@"  where  EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
@@ -232,9 +237,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 }
                 else
                 {
+                    strBul.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (startDate.HasValue)
                     {
-                        strBul.Append(@"  where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                        strBul.Append(@" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     }
 
                     if (endDate.HasValue)
