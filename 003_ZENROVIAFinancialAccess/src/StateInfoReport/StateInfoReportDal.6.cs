@@ -382,9 +382,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strSql.Append(" from");
                     strSql.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     strSql.Append(" where  PROJECT_TYPE='按组织形式划分'  ");
-                    // Only the organisation-form part is limited to the user's ORG_CODE. The
-                    // agency and method parts match on period, year, type, report index and
-                    // execution type only.
+                    // Every part of the union is limited to the user's ORG_CODE, as well as to
+                    // period, year, type, report index and execution type.
                     strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and  STA_STATISTICS_CODE.EXEC_TYPE='{5}' ", period, year, type, pReportIndex, unitCode, execType);
                     // Role "0" limits rows to the Corp data level and role "1" to the Org level.
                     // Any other role adds no data-level filter. The same rule repeats in each part
@@ -404,7 +403,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strSql.Append(" from");
                     strSql.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     strSql.Append(" where  PROJECT_TYPE='按采购机构划分'  ");
-                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.EXEC_TYPE='{4}' ", period, year, type, pReportIndex, execType);
+                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and STA_STATISTICS_CODE.EXEC_TYPE='{5}' ", period, year, type, pReportIndex, unitCode, execType);
                     if (role == "0")
                     {
                         strSql.AppendFormat(" and DATA_LEVEL='{0}' ", ((int)ZENROVIA.Comm.SysEnum.DataLevel.Corp).GetHashCode().ToString());
@@ -420,7 +419,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strSql.Append(" from");
                     strSql.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     strSql.Append(" where  PROJECT_TYPE='按采购方式划分' ");
-                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}'  and STA_STATISTICS_CODE.EXEC_TYPE='{4}' ", period, year, type, pReportIndex, execType);
+                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and STA_STATISTICS_CODE.EXEC_TYPE='{5}' ", period, year, type, pReportIndex, unitCode, execType);
                     if (role == "0")
                     {
                         strSql.AppendFormat(" and DATA_LEVEL='{0}' ", ((int)ZENROVIA.Comm.SysEnum.DataLevel.Corp).GetHashCode().ToString());
@@ -464,7 +463,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strSql.Append(" from");
                     strSql.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     strSql.Append(" where  PROJECT_TYPE=2  ");
-                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.EXEC_TYPE='{4}' ", period, year, type, pReportIndex, execType);
+                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and STA_STATISTICS_CODE.EXEC_TYPE='{5}' ", period, year, type, pReportIndex, unitCode, execType);
                     if (role == "0")
                     {
                         strSql.AppendFormat(" and DATA_LEVEL='{0}' ", ((int)ZENROVIA.Comm.SysEnum.DataLevel.Corp).GetHashCode().ToString());
@@ -480,7 +479,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     strSql.Append(" from");
                     strSql.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     strSql.Append(" where  PROJECT_TYPE=3 ");
-                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}'  and STA_STATISTICS_CODE.EXEC_TYPE='{4}' ", period, year, type, pReportIndex, execType);
+                    strSql.AppendFormat(@" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and STA_STATISTICS_CODE.ORG_CODE='{4}' and STA_STATISTICS_CODE.EXEC_TYPE='{5}' ", period, year, type, pReportIndex, unitCode, execType);
                     if (role == "0")
                     {
                         strSql.AppendFormat(" and DATA_LEVEL='{0}' ", ((int)ZENROVIA.Comm.SysEnum.DataLevel.Corp).GetHashCode().ToString());
