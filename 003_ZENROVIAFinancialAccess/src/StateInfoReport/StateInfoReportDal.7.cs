@@ -183,7 +183,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE='按采购机构划分'  ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     _with1.Append(" union all ");
                     _with1.Append("select CODE as 编号,");
                     _with1.Append(" PROJECT_TYPE as fl,");
@@ -191,7 +191,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE='按采购方式划分' ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     // This ORDER BY sorts the whole union, not just the last SELECT. It works only
                     // because every block selects LINE_NUMBER.
                     _with1.Append("  order by LINE_NUMBER ");
@@ -222,7 +222,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE=2  ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     _with1.Append(" union all ");
                     _with1.Append("select 'cgfs' as 编号,");
                     _with1.Append(" '按采购方式划分' as fl,");
@@ -230,7 +230,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     _with1.Append(" from");
                     _with1.Append(" STA_STATISTICS_CODE INNER JOIN STA_GOV_BUY_STATISTICS_2015 ON STA_STATISTICS_CODE.PUR_STATISTICS_CODE = STA_GOV_BUY_STATISTICS_2015.PUR_STATISTICS_CODE");
                     _with1.Append(" where  PROJECT_TYPE=3 ");
-                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code));
+                    _with1.AppendFormat(" and STA_STATISTICS_CODE.EXECUTESIT_PERIOD='{0}' and STA_STATISTICS_CODE.EXECUTESIT_YEAR='{1}' and  STA_STATISTICS_CODE.TYPE={2}  and STATISTIC_TYPE='{3}' and DATA_LEVEL='{4}' and STA_STATISTICS_CODE.ORG_CODE='{5}' and STA_STATISTICS_CODE.PUR_STATISTICS_CODE='{6}' and STA_STATISTICS_CODE.STATE>0  and STA_STATISTICS_CODE.EXEC_TYPE='{7}'", EscapeSqlLiteral(period), year, type, EscapeSqlLiteral(pReportIndex), EscapeSqlLiteral(level), EscapeSqlLiteral(unitCode), EscapeSqlLiteral(code), EscapeSqlLiteral(execType));
                     // SORT_INFO does the job LINE_NUMBER does in the older layout. It must appear
                     // in all three SELECTs for this ORDER BY to be valid.
                     _with1.Append("  order by SORT_INFO ");
