@@ -73,6 +73,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sbr.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code   ");
             if (startDate != null)
                 sbr.Append(" where CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+            else
+                sbr.Append(" where 1=1 ");
             if (endDate != null)
                 sbr.Append(" and CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             // The unit matches if it either reported or received the execution record. Quotes are
@@ -112,6 +114,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sbr.Append("ExecuteSituation.Contract_Code ");
             if (startDate != null)
                 sbr.Append(" where  SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+            else
+                sbr.Append(" where 1=1 ");
             if (endDate != null)
                 sbr.Append(" and  SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             sbr.AppendFormat("and ( ExecuteSituation.REPORT_UNIT_ID='{0}' or ExecuteSituation.RECEIVE_UNIT_ID='{0}'))", EscapeSqlLiteral(unitCode));
@@ -151,6 +155,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sbr.Append("LEFT JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code ");
             if (startDate != null)
                 sbr.Append(" where  SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+            else
+                sbr.Append(" where 1=1 ");
             if (endDate != null)
                 sbr.Append(" and  SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             sbr.AppendFormat("and ( ExecuteSituation.REPORT_UNIT_ID='{0}' or ExecuteSituation.RECEIVE_UNIT_ID='{0}'))", EscapeSqlLiteral(unitCode));
@@ -189,6 +195,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sbr.Append("inner JOIN ExecuteSituation ON Item_ProcInfo.Contract_Code = ExecuteSituation.Contract_Code  ");
             if (startDate != null)
                 sbr.Append(" where  SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+            else
+                sbr.Append(" where 1=1 ");
             if (endDate != null)
                 sbr.Append(" and  SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             sbr.AppendFormat("and ( ExecuteSituation.REPORT_UNIT_ID='{0}' or ExecuteSituation.RECEIVE_UNIT_ID='{0}'))", EscapeSqlLiteral(unitCode));
@@ -270,6 +278,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 // execType is compared against EXECUTESITUATION.TYPE in both modes.
@@ -279,6 +289,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 // Here the unit is matched on the contract's signing unit, not on the report or
@@ -324,6 +336,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >=#" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE <#" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 sbr.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
@@ -332,6 +346,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >=#" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE <#" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 sbr.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
@@ -412,14 +428,15 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 // For execType "zxqkfl001", a row is kept only if the general budget, fund and
-                // account plan amounts add to more than 0. A null in any of the three makes the
-                // sum null, and that row is dropped as well.
+                // account plan amounts add to more than 0. A null among the three counts as 0.
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbr.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbr.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 sbr.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
             }
@@ -427,11 +444,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbr.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbr.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 sbr.AppendFormat("  and sign_unit='{0}' and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
             }
@@ -471,11 +490,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >=#" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE <#" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbr.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbr.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 sbr.AppendFormat("  and EXECUTESITUATION.TYPE='{0}' ", EscapeSqlLiteral(execType));
             }
@@ -483,11 +504,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (startDate != null)
                     sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >=#" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                else
+                    sbr.Append(" where EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (endDate != null)
                     sbr.Append(" AND CONTRACTINFO.SIGN_DATE <#" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbr.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbr.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
                 sbr.AppendFormat("  and sign_unit='{0}'  and EXECUTESITUATION.TYPE='{1}' ", EscapeSqlLiteral(unitCode), EscapeSqlLiteral(execType));
             }
