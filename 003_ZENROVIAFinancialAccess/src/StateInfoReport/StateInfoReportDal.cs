@@ -143,9 +143,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 sb.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
             }
             // Only rows whose planned fiscal funds (general budget, fund and account) add up to
-            // more than zero are counted. If any of those three columns is null, the sum is null
-            // and the row drops out.
-            sb.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+            // more than zero are counted. A null column among those three counts as 0.
+            sb.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
             sb.Append("  group by PRO_CON_INFO.EXECUTE_CODE,Item_ProcInfo.PURCHASE_PLAN_ID,PURCHASE_ITEMS.PUR_ITEM_CODE,PRO_CON_INFO.Plan_General_Budget_Money,PRO_CON_INFO.Plan_fund_Money,PRO_CON_INFO.Plan_Account_Money,PRO_CON_INFO.Plan_No_Budget_Money,PRO_CON_INFO.Plan_Other_Money");
             // B has one row per purchase plan and category. Grouping on the plan columns together
             // with PURCHASE_PLAN_ID takes a plan's budget once, while the contract amounts are
