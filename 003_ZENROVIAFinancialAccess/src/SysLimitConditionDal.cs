@@ -29,7 +29,7 @@ namespace ZENROVIA.Financial.Access
             double amount = 0;
             DataTable dt = this.SelectByCondation(pCondition, pCollection);
             // An empty result and a table with no rows both fall through to the default of 0.
-            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0]["LIMIT_CONDITION_AMOUNT"] != null)
+            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0]["LIMIT_CONDITION_AMOUNT"] != null && !Convert.IsDBNull(dt.Rows[0]["LIMIT_CONDITION_AMOUNT"]))
             {
                 amount = Convert.ToDouble(dt.Rows[0]["LIMIT_CONDITION_AMOUNT"]);
             }
