@@ -62,6 +62,20 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
+        /// The rows are read in full before the reader is handed back, so CloseConnection closes
+        /// the connection at once: nothing the reader does needs it afterwards.
+        /// </summary>
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            OleDbDataReader reader = ExecuteReader();
+            if ((behavior & CommandBehavior.CloseConnection) != 0)
+            {
+                Connection.Close();
+            }
+            return reader;
+        }
+
+        /// <summary>
         /// Runs the command and reads its rows into a table, typed as Jet would type them.
         /// </summary>
         internal DataTable ExecuteTable()

@@ -229,10 +229,16 @@ namespace ZENROVIA.Financial.DBUtility.OleDB
   public override IDataReader ExecuteReader(CommandType commandType, string commandText, QueryParameterCollection commandParameters)
   {
    OleDbCommand cmd = new OleDbCommand();
-    // This does not open the connection even in per-call mode, so ExecuteReader fails on a closed
-    // connection.
+    // In per-call mode the connection is opened here and closed when the reader is closed.
     PrepareCommand(cmd, commandType, commandText, commandParameters);
-    OleDbDataReader retval = cmd.ExecuteReader();
+    OleDbDataReader retval;
+    if(IsLocalOpen)
+    {
+     OpenInner();
+     retval = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+    }
+    else
+     retval = cmd.ExecuteReader();
     cmd.Parameters.Clear();
     return retval;
   }
