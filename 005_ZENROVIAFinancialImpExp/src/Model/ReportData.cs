@@ -241,6 +241,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
             StaPurBuyerinfo2015List = new List<Financial.Model.StaPurBuyerinfo2015Model>();
             StaPurExpandinfo2015List = new List<Financial.Model.StaPurExpandinfo2015Model>();
             StaPurSupplier2015List=new List<Financial.Model.StaPurSupplier2015Model>();
+            EntrSpare2015List = new List<Financial.Model.EntrSpare2015Model>();
+            SpareDeptAmount2015List = new List<Financial.Model.SpareDeptAmount2015Model>();
 
             // The 2016 and CEN_ execution lists follow the same rule. Each one maps to its own
             // _SET element with its own item element.
@@ -338,9 +340,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
         [XmlArrayItem("ENTR_SPARE_2015")]
         public List<Financial.Model.EntrSpare2015Model> EntrSpare2015List
         {
-            // This list is not created in the constructor. It stays null until the serializer
-            // reads an ENTR_SPARE_2015_SET element or a caller assigns it, and while it is null no
-            // element is written.
+            // The constructor creates this list empty. It becomes null only if a caller assigns
+            // null, and while it is null no element is written.
             get { return _entrSpare2015List; }
             set { _entrSpare2015List = value; }
         }
@@ -352,9 +353,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
         [XmlArrayItem("SPARE_DEPT_AMOUNT_2015")]
         public List<Financial.Model.SpareDeptAmount2015Model> SpareDeptAmount2015List
         {
-            // This list is not created in the constructor either. Without
-            // SPARE_DEPT_AMOUNT_2015_SET in the input it stays null, so check for null before
-            // adding rows.
+            // The constructor creates this list empty as well, so rows can be added without a
+            // null check.
             get { return _spareAmount2015List; }
             set { _spareAmount2015List = value; }
         }
