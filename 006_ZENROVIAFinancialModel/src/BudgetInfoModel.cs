@@ -56,7 +56,8 @@ namespace ZENROVIA.Financial.Model
                 _tempFlag = this._tempFlag,
                 _yssBudgetCode = this._yssBudgetCode,
                 _subProjectCategory = this._subProjectCategory,
-                _economySubjectName = this._economySubjectName
+                _economySubjectName = this._economySubjectName,
+                _isAvailable = this._isAvailable
             };
             
             return __ret;
