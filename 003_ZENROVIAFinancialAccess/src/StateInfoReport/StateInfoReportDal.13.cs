@@ -243,9 +243,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             // small row with 100 and a micro row with 50 in column 2 leave 150
                             // there.
                             tempRow[2] = double.Parse(tempRow[2].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[2].ToString());
-                            tempRow[3] = double.Parse(tempRow[3].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[3].ToString());
-                            tempRow[4] = double.Parse(tempRow[4].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[4].ToString());
-                            tempRow[5] = double.Parse(tempRow[5].ToString()) + double.Parse(dr[2].ToString().Equals("") ? "0" : dr[5].ToString());
+                            tempRow[3] = double.Parse(tempRow[3].ToString()) + double.Parse(dr[3].ToString().Equals("") ? "0" : dr[3].ToString());
+                            tempRow[4] = double.Parse(tempRow[4].ToString()) + double.Parse(dr[4].ToString().Equals("") ? "0" : dr[4].ToString());
+                            tempRow[5] = double.Parse(tempRow[5].ToString()) + double.Parse(dr[5].ToString().Equals("") ? "0" : dr[5].ToString());
                             tempRow[6] = double.Parse(tempRow[6].ToString()) + double.Parse(dr[6].ToString().Equals("") ? "0" : dr[6].ToString());
                             tempRow[7] = double.Parse(tempRow[7].ToString()) + double.Parse(dr[7].ToString().Equals("") ? "0" : dr[7].ToString());
                             tempRow[8] = double.Parse(tempRow[8].ToString()) + double.Parse(dr[8].ToString().Equals("") ? "0" : dr[8].ToString());
