@@ -104,8 +104,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // and the end day is excluded. With an end date of 2015-12-31, contracts signed that
             // day are left out, so pass the following day to include it. The # delimiters mark
             // date literals in this SQL dialect.
+            sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
             if (startDate.HasValue)
-                sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                sbSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
             if (endDate.HasValue)
                 sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
@@ -202,8 +203,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // type still filter the rows.
             if (isAll)
             {
+                sbSql.Append(" where  EXECUTESITUATION.state<>'4' ");
                 if (startDate.HasValue)
-                    sbSql.Append(" where  EXECUTESITUATION.state<>'4'  and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sbSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
                 if (endDate.HasValue)
                     sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
@@ -214,8 +216,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 // Without isAll, the report covers only the given signing unit and rows with
                 // EDIT_OR_IMPORT = '0'.
+                sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate.HasValue)
-                    sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sbSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
                 if (endDate.HasValue)
                     sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
@@ -308,8 +311,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             sbSql.Append("");
             if (isAll)
             {
+                sbSql.Append(" where  EXECUTESITUATION.state<>'4' ");
                 if (startDate.HasValue)
-                    sbSql.Append(" where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sbSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
                 if (endDate.HasValue)
                     sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
@@ -318,17 +322,17 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 if (execType.Equals("zxqkfl001"))
                 {
                     // For the zxqkfl001 type, only records whose three planned amounts add up to
-                    // more than zero are kept. If any of the three is null, the sum is null and
-                    // the row is excluded too.
-                    sbSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    // more than zero are kept. A null among the three counts as 0.
+                    sbSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 sbSql.AppendFormat("  and EXECUTESITUATION.TYPE='{0}'", execType.Replace("'", "''"));
             }
             else
             {
+                sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate.HasValue)
-                    sbSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    sbSql.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
                 if (endDate.HasValue)
                     sbSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
@@ -336,7 +340,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 //为了过滤掉合同中计划经费为空的操作员生成的合同
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 sbSql.AppendFormat("  and   Sign_Unit='{0}' and EXECUTESITUATION.TYPE='{1}'", (unitCode ?? "").Replace("'", "''"), execType.Replace("'", "''"));
