@@ -87,10 +87,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // When isAll is true, contracts from every signing unit and both edited and imported
             // data are counted.
             if (isAll) {
+                builder.Append(" where  EXECUTESITUATION.state<>'4' ");
                 if (startDate != null) {
                     // Only the date part is kept, so the start bound is inclusive from midnight.
                     // Contracts in state '4' are left out.
-                    builder.Append(" where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    builder.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null) {
                     // The end bound is exclusive at midnight. An endDate of 2015/12/31 covers
@@ -100,10 +101,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // The execType is quote-escaped before it goes into the string literal.
                 builder.AppendFormat("  and EXECUTESITUATION.TYPE='{0}'", EscapeSqlLiteral(execType));
             } else {
+                builder.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null) {
                     // When isAll is false, only rows with EDIT_OR_IMPORT='0' are counted. Per the
                     // note above, imported data is treated as non-imported here.
-                    builder.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    builder.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null) {
                     builder.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
