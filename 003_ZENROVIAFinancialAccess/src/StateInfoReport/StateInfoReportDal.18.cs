@@ -93,11 +93,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 strSql.Append(@"");
                 if (isAll)
                 {
-                    // The where clause, including the state<>'4' filter, is only opened when
-                    // startDate is given; the end-date, execType and unit conditions start with
-                    // AND and rely on it.
+                    // The where clause, including the state<>'4' filter, is opened with or without
+                    // startDate; the end-date, execType and unit conditions start with AND and
+                    // rely on it.
                     if (startDate != null)
                         strSql.Append(" where  EXECUTESITUATION.state<>'4' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    else
+                        strSql.Append(" where  EXECUTESITUATION.state<>'4' ");
                     if (endDate != null)
                         strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     // execType must not be null, since Equals is called on it. For "zxqkfl001"
@@ -105,7 +107,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // are kept.
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     strSql.AppendFormat("   and EXECUTESITUATION.TYPE='{0}'", EscapeSqlValue(execType));
                 }
@@ -115,11 +117,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // restricts to the signing unit in unitCode.
                     if (startDate != null)
                         strSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' and  CONTRACTINFO.SIGN_DATE >= #" + ((DateTime)startDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
+                    else
+                        strSql.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                     if (endDate != null)
                         strSql.Append(" AND CONTRACTINFO.SIGN_DATE < #" + ((DateTime)endDate).Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                     if (execType.Equals("zxqkfl001"))
                     {
-                        strSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        strSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     // Values are placed inside quoted literals after doubling single quotes, so a
                     // quote in unitCode or execType stays part of the string.
