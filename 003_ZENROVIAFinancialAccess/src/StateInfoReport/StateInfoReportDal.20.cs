@@ -229,6 +229,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // contract signed during 2015.
                     stb.Append(" where CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
+                else
+                {
+                    stb.Append(" where 1=1 ");
+                }
                 if (endDate.HasValue)
                 {
                     stb.Append(" AND CONTRACTINFO.SIGN_DATE < #" + endDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
