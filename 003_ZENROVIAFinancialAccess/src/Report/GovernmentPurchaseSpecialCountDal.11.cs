@@ -109,7 +109,7 @@ namespace ZENROVIA.Financial.Access.Report
             // 执行情况中节能、节水资金为零的不提取数据
             if (execType.Equals("zxqkfl001"))
             {
-                sbSelectAll.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                sbSelectAll.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
             }
 
             if (startDate.HasValue)
