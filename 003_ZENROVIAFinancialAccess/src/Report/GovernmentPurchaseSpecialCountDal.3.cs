@@ -127,7 +127,7 @@ namespace ZENROVIA.Financial.Access.Report
             // kept.
             if (execType.Equals("zxqkfl001"))
             {
-                sbSqlText.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                sbSqlText.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
             }
             
             if (startDate != null)
@@ -178,7 +178,7 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbSqlText.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbSqlText.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 if (startDate != null)
@@ -227,7 +227,7 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbSqlText.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbSqlText.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 if (startDate != null)
@@ -276,7 +276,7 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbSqlText.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbSqlText.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 if (startDate != null)
@@ -324,7 +324,7 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 if (execType.Equals("zxqkfl001"))
                 {
-                    sbSqlText.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    sbSqlText.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 if (startDate != null)
