@@ -110,7 +110,7 @@ namespace ZENROVIA.Financial.Access.Report
                 // planned money columns are kept.
                 if (execType.Equals("zxqkfl001"))
                 {
-                    strSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                    strSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                 }
 
                 if (startDate != null)
