@@ -165,7 +165,7 @@ namespace ZENROVIA.Financial.Access.Report
             // execType.Equals throws when execType is null.
             if (execType.Equals("zxqkfl001"))//执行情况计划和合同都统计
             {
-                sb.Append(@" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                sb.Append(@" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
             }
 
             //时间周期限制
