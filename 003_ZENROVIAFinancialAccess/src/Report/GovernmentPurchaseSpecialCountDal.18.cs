@@ -157,7 +157,7 @@ namespace ZENROVIA.Financial.Access.Report
                     // zero are counted.
                     if (execType.Equals("zxqkfl001"))
                     {
-                        selectSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        selectSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     selectSql.Append(
                         " group by PRO_CON_INFO.PURCHASE_PLAN_ID,BASE_DATA.DATA_NAME,PURCHASE_ITEMS.PUR_ITEM_NAME,PRO_CON_INFO.BUDGET_MONEY_SUM) ");
@@ -275,7 +275,7 @@ namespace ZENROVIA.Financial.Access.Report
                     }
                     if (execType.Equals("zxqkfl001"))
                     {
-                        selectSql.Append(" AND(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY+PRO_CON_INFO.PLAN_FUND_MONEY+PRO_CON_INFO.PLAN_ACCOUNT_MONEY)>0 ");
+                        selectSql.Append(" AND(iif(isnull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(isnull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY))>0 ");
                     }
                     selectSql.Append(
                         " group by PURCHASE_ITEMS.PUR_ITEM_NAME,PRO_CON_INFOID,BASE_DATA.DATA_NAME,ExecuteSituation.Organ_Form,ExecuteSituation.Organ_Mode,PRO_CON_INFO.Actual_Purchase_Money_Sum,PRO_CON_INFO.BUDGET_MONEY_SUM) ");
