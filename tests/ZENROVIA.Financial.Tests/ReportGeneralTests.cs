@@ -44,6 +44,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void FundsReportCountsAnExecutionWhosePlanAccountMoneyIsEmpty()
+        {
+            // The execution editor stores an empty plan fund column as null.
+            PurchaseUnitModel unit = NewUnit();
+            string item = "A9" + NewId().Substring(0, 8);
+            Assert.True(new PurchaseItemsBll().Insert(new PurchaseItemsModel { PurItemCode = item, Version = "2016", PurItemName = "计算机", IsLeaf = "1" }));
+            Execution(unit, 2015, item, 100, (i, p, e) => p.PlanAccountMoney = null);
+            Assert.True(new StateInfoReportDal().Add2015GovPurFunsInfo(NewReport(unit, 2015), "4", "2015", 1, unit, ExecType, false));
+
+            DataRow goods = Row(bll.SelectGovPurFunsInfo("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType), "项目", "货物");
+            Assert.Equal(100, Convert.ToDouble(goods["总计1"]));
+            Assert.Equal(100, Convert.ToDouble(goods["总计2"]));
+        }
+
+        [Fact]
         public void OrganisationFormReportCountsAndSumsContractsByForm()
         {
             // The sheet's rows: the organisation forms, agency kinds and procurement methods (and
@@ -61,6 +76,18 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal(300, Convert.ToDouble(row["货物金额"]));
             Assert.Equal(2, Convert.ToDouble(row["货物次数"]));
             Assert.Equal(300, Convert.ToDouble(row["合计金额"]));
+        }
+
+        [Fact]
+        public void OrganisationFormReportCountsAContractWhosePlanFundMoneyIsEmpty()
+        {
+            PurchaseUnitModel unit = NewUnit();
+            Execution(unit, 2015, "A02010104", 100, (i, p, e) => { e.OrganForm = "zzxs001"; p.PlanFundMoney = null; });
+            Assert.True(new StateInfoReportDal().Add2015GovOrgFormInfo(NewReport(unit, 2015), "4", "2015", 1, unit, ExecType, false));
+
+            DataRow row = Row(bll.SelectGovOrgFormInfo("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType), "采购方式", "集中采购");
+            Assert.Equal(100, Convert.ToDouble(row["货物金额"]));
+            Assert.Equal(1, Convert.ToDouble(row["货物次数"]));
         }
 
         [Fact]

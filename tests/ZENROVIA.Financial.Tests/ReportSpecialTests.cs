@@ -195,6 +195,19 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ComputerReportFrom2015CountsAnExecutionWithAnEmptyPlannedFundColumn()
+        {
+            string brand = NewBrand("同方");
+            PurchaseUnitModel unit = NewUnit();
+            // The execution editor saves an empty planned fund column as null.
+            Execution(unit, 2015, "A02010104", 200, (i, p, e) => { p.ItemBrand = brand; p.GoodsNum = 2; p.PlanFundMoney = null; });
+            Assert.True(new GovernmentPurchaseSpecialCountDal().Add2015AllGovernmentPurchaseSpecialCountComputerData(NewReport(unit, 2015), "4", "2015", 1, unit, "0", ExecType, false));
+
+            DataRow row = Row(bll.SelectAllGovernmentPurchaseSpecialCountComputerData("1", "1", "4", "2015", 1, unit.OrgCode, "0", ExecType), "品牌", "同方");
+            Assert.Equal(200, Convert.ToDouble(row["台式金额"]));
+        }
+
+        [Fact]
         public void CarReportFrom2015CountsEachCarOfAnExecutionUnderItsOwnBrand()
         {
             var types = new ItemTypeBll();
