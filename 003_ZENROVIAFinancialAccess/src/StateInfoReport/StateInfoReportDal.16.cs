@@ -87,10 +87,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // When isAll is true, contracts from every signing unit and both edited and imported
             // data are counted.
             if (isAll) {
+                // Contracts in state '4' are left out.
                 builder.Append(" where  EXECUTESITUATION.state<>'4' ");
                 if (startDate != null) {
                     // Only the date part is kept, so the start bound is inclusive from midnight.
-                    // Contracts in state '4' are left out.
                     builder.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null) {
@@ -101,10 +101,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // The execType is quote-escaped before it goes into the string literal.
                 builder.AppendFormat("  and EXECUTESITUATION.TYPE='{0}'", EscapeSqlLiteral(execType));
             } else {
+                // When isAll is false, only rows with EDIT_OR_IMPORT='0' are counted. Per the
+                // note above, imported data is treated as non-imported here.
                 builder.Append(" where  EXECUTESITUATION.state<>'4' and EXECUTESITUATION.EDIT_OR_IMPORT='0' ");
                 if (startDate != null) {
-                    // When isAll is false, only rows with EDIT_OR_IMPORT='0' are counted. Per the
-                    // note above, imported data is treated as non-imported here.
                     builder.Append(" and  CONTRACTINFO.SIGN_DATE >= #" + startDate.Value.Date.ToString("yyyy/MM/dd HH:mm:ss") + "#");
                 }
                 if (endDate != null) {
