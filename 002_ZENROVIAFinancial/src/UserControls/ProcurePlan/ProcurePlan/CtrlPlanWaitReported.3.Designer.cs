@@ -1,6 +1,0 @@
-namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
-{
-    partial class CtrlPlanWaitReported
-    {
-    }
-}
