@@ -400,8 +400,9 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         private System.Windows.Forms.DialogResult dialogResult;
 
         // Left out of the build: the members below repeat the constructor and LoadStaticInfoState
-        // of CtrlExecuteEdit.2.cs (built there) and belong to another version of this screen,
-        // whose controls (txtArea, txtPriceRate, splitContainerControl1, ...) are declared nowhere.
+        // of CtrlExecuteEdit.FieldsCtorsLoadReset.cs (built there) and belong to another version
+        // of this screen, whose controls (txtArea, txtPriceRate, splitContainerControl1, ...) are
+        // declared nowhere.
 #if false
         public CtrlExecuteEdit()
         {
