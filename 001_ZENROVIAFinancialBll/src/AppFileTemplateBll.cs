@@ -36,7 +36,7 @@ namespace ZENROVIA.Financial.Bll
         {
             // Casting to DalBase binds to the base class key generator, not any same-named member
             // declared on AppFileTemplateDal.
-            return ((DalBase)this._appFileTemplateDal).GeneratePrimarykey();
+            return this._appFileTemplateDal.GeneratePrimarykey();
         }
 
         public AppFileTemplateModel SelectOneByPrimary(string pAppFileTemCode)

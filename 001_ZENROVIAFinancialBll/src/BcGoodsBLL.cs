@@ -101,7 +101,7 @@ namespace ZENROVIA.Financial.Bll
         {
              // The cast binds the call to the DalBaseComm member, so a same-named method that
              // BcGoodsDal hides with new rather than overrides is not the one run.
-             return ((DalBaseComm)_bcGoodsDal).GeneratePrimarykey();
+             return _bcGoodsDal.GeneratePrimarykey();
          }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace ZENROVIA.Financial.Bll
         {
             // The cast picks the DalBase version of GeneratePrimarykey, even if the Dal declares
             // its own with the same name.
-            return ((DalBase)this._executesituationsumDal).GeneratePrimarykey();
+            return this._executesituationsumDal.GeneratePrimarykey();
         }
 
         public ExecutesituationsumModel SelectOneByPrimary(string pExecutesitsumId)

@@ -28,7 +28,7 @@ namespace ZENROVIA.Financial.Bll
                 _purchasePlanDal.DataAccess.Open();
                 singleTransaction.Begin();
                 //采购计划审核通过，先执行保存动作
-                if (pIsEdit && (object)AuditInfo != null && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())
+                if (pIsEdit && AuditInfo != null && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     // Runs only when editing and AuditInfo is a pass; it shares the open
                     // DataAccess, so its writes join the transaction.

@@ -314,7 +314,7 @@ namespace ZENROVIA.Financial.Bll
                                      // The total is recomputed as the sum of the three portions
                                      // with a missing portion counted as 0, so goods 100, project
                                      // null and service 50 give 150.
-                                     bpm.MakeAmount = (!bpm.MakeGoodsType.HasValue ? (double?) 0 : bpm.MakeGoodsType) + (!bpm.MakeProjectType.HasValue ? (double?) 0 : bpm.MakeProjectType) + (!bpm.MakeServiceType.HasValue ? (double?) 0 : bpm.MakeServiceType)
+                                     bpm.MakeAmount = (!bpm.MakeGoodsType.HasValue ? 0 : bpm.MakeGoodsType) + (!bpm.MakeProjectType.HasValue ? 0 : bpm.MakeProjectType) + (!bpm.MakeServiceType.HasValue ? 0 : bpm.MakeServiceType)
 ;                                }
                                 bim = m_budgetInfoDal.SelectOneByPrimary(bpm.BudgetCode);
                                 // Rows marked for deletion already gave their amounts back above,

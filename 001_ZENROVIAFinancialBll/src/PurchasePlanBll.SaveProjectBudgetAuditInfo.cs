@@ -104,7 +104,7 @@ namespace ZENROVIA.Financial.Bll
                                 // MakeAmount is rebuilt from the three category amounts with null
                                 // read as 0, for example goods 100, project null and service 50
                                 // give 150.
-                                budgetPurplanModel.MakeAmount = (budgetPurplanModel.MakeGoodsType == null ? (double?)0 : budgetPurplanModel.MakeGoodsType) + (budgetPurplanModel.MakeProjectType == null ? (double?)0 : budgetPurplanModel.MakeProjectType) + (budgetPurplanModel.MakeServiceType == null ? (double?)0 : budgetPurplanModel.MakeServiceType);
+                                budgetPurplanModel.MakeAmount = (budgetPurplanModel.MakeGoodsType == null ? 0 : budgetPurplanModel.MakeGoodsType) + (budgetPurplanModel.MakeProjectType == null ? 0 : budgetPurplanModel.MakeProjectType) + (budgetPurplanModel.MakeServiceType == null ? 0 : budgetPurplanModel.MakeServiceType);
 
                                 budgetPurplanProjExtModel.RelationCode = budgetPurplanDal.GeneratePrimarykey();
                                 budgetPurplanProjExtModel.BudgetCode = budgetPurplanModel.BudgetCode;
@@ -163,7 +163,7 @@ namespace ZENROVIA.Financial.Bll
                                 {
                                     budgetPurplanModel.MakeServiceType = 0;
                                 }
-                                budgetPurplanModel.MakeAmount = (budgetPurplanModel.MakeGoodsType == null ? (double?)0 : budgetPurplanModel.MakeGoodsType) + (budgetPurplanModel.MakeProjectType == null ? (double?)0 : budgetPurplanModel.MakeProjectType) + (budgetPurplanModel.MakeServiceType == null ? (double?)0 : budgetPurplanModel.MakeServiceType);
+                                budgetPurplanModel.MakeAmount = (budgetPurplanModel.MakeGoodsType == null ? 0 : budgetPurplanModel.MakeGoodsType) + (budgetPurplanModel.MakeProjectType == null ? 0 : budgetPurplanModel.MakeProjectType) + (budgetPurplanModel.MakeServiceType == null ? 0 : budgetPurplanModel.MakeServiceType);
 
                                 //数据库使用的预算减少
                                 if (!budgetPurplanModel.RelationCode.EndsWith("DELETE"))

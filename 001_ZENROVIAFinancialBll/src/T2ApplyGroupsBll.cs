@@ -355,7 +355,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (AttachFileInfo temp in pPurAttachFileInfoList)
                         {
-                            AttachFileInfo aFile = temp as AttachFileInfo;
+                            AttachFileInfo aFile = temp;
                             // An empty Path skips the existence check. Any other Path whose file
                             // is missing throws, which rolls back the whole save.
                             if (aFile.Path != string.Empty && !File.Exists(aFile.Path))
@@ -396,7 +396,7 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (AttachFileInfo temp in pImpAttachFileInfoList)
                         {
-                            AttachFileInfo aFile = temp as AttachFileInfo;
+                            AttachFileInfo aFile = temp;
                             if (aFile.Path != string.Empty && !File.Exists(aFile.Path))
                             {
                                 throw new Exception("文件不存在。");
