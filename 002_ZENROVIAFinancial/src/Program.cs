@@ -126,7 +126,7 @@ namespace ZENROVIA.Financial
                 // SysParam.SysLimitCondition.
                 SysParam.SysLimitCondition = new SysLimitConditionBll(true);
 
-                Application.Run((Form)new FrmFinancialMain2());
+                Application.Run(new FrmFinancialMain2());
             }
             else
             {

@@ -431,7 +431,7 @@ namespace ZENROVIA.Financial.Common
                 {
                     return;
                 }
-                node.Tag = (object)model;
+                node.Tag = model;
 
                 //获取子节点
                 List<ModelsModel> subModels = _modelBll.SelectSubMenu(model.Id, _listModel);

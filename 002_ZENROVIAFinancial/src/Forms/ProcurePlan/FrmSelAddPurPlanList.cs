@@ -105,7 +105,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan
             // empty or null cell, falls through to the centralized view.
             if (dr["COMPILE_TYPE"].ToString() == "2")//分散采购
             {
-                CtrlDecentralizedPurchasing ctl = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Existed, SysEnum.OperEnum.Look, strPurPlanId, (PurchaseUnitModel)null, false, false, (string)null);
+                CtrlDecentralizedPurchasing ctl = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Existed, SysEnum.OperEnum.Look, strPurPlanId, null, false, false, null);
                 FrmContainer frm = new FrmContainer(ctl, "查看采购申请");
                 frm.Size = new Size(1280, 726);
                 frm.AutoScroll = true;
@@ -114,7 +114,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan
             }
             else
             {
-                CtrlCentralizedPurchasing ctlCentralized = new CtrlCentralizedPurchasing(SysEnum.OperEnum.Look, strPurPlanId, (string)null, false, (PurchaseUnitModel)null);
+                CtrlCentralizedPurchasing ctlCentralized = new CtrlCentralizedPurchasing(SysEnum.OperEnum.Look, strPurPlanId, null, false, null);
                 FrmContainer frm = new FrmContainer(ctlCentralized, "查看采购申请");
                 frm.Size = new Size(1280, 726);
                 frm.AutoScroll = true;

@@ -35,8 +35,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             if (dialogResult == DialogResult.OK)
             {
                 // Names are only displayed; the ids kept in Tag are what Save uses.
-                this.txtSignUnit.Text = ((FrmPurUnitCBTree)frmPurUnitTree).UnitNames;
-                this.txtSignUnit.Tag = ((FrmPurUnitCBTree)frmPurUnitTree).PurUnitIds;
+                this.txtSignUnit.Text = frmPurUnitTree.UnitNames;
+                this.txtSignUnit.Tag = frmPurUnitTree.PurUnitIds;
             }
 
         }

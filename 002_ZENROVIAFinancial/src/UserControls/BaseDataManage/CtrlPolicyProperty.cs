@@ -68,7 +68,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                         FrmContainer frmPolicyAttribute = new FrmContainer(ctrl, "政策属性项");
                         // Modal with this control as owner, so the grid stays blocked until the
                         // item dialog closes, and is not reloaded afterwards.
-                        frmPolicyAttribute.ShowDialog((IWin32Window)this);
+                        frmPolicyAttribute.ShowDialog(this);
                     }
                 }
             }

@@ -178,7 +178,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             dt = u.ConfigEndTime.Value;
 
             //2.加上 延迟天数
-            DateTime dNew = dt.AddDays((double)(u.ConfigDelayDays.Value));
+            DateTime dNew = dt.AddDays(u.ConfigDelayDays.Value);
 
             //3.再 减一天
             dNew = dNew.AddDays(-1);

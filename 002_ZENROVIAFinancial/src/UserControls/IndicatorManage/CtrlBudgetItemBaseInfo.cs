@@ -99,7 +99,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     // The display order may be left empty; every other plain text box is required.
                     if ((ctr as TextEdit).Text == string.Empty && (ctr as TextEdit).Name !="txtOrder")
                     {
-                        dxeErrorCheck.SetError(ctr as Control, Properties.Resources.NOTNULL);
+                        dxeErrorCheck.SetError(ctr, Properties.Resources.NOTNULL);
                         isEmpty = true;
                     }
                 }
@@ -110,7 +110,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     // as empty.
                     if ((ctr as ImageComboBoxEdit).Text == "-选择-")
                     {
-                        dxeErrorCheck.SetError(ctr as Control, Properties.Resources.NOTNULL);
+                        dxeErrorCheck.SetError(ctr, Properties.Resources.NOTNULL);
                         isEmpty = true;
                     }
                 }

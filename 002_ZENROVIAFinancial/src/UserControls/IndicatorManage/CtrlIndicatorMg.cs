@@ -1531,7 +1531,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             SingleMethodHelper.DoAction(this, delegate 
             {
                 
-                MouseEventArgs ee = e as MouseEventArgs;
+                MouseEventArgs ee = e;
                 if (ee == null)
                 {
                     return;

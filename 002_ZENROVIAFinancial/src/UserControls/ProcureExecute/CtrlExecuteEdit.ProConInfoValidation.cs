@@ -528,8 +528,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     // 50 pass, and against 50.01 they fail. A blank project cell counts as 0. A
                     // non-blank cell is unboxed with a (double) cast, so the column must hold a
                     // double, or the cast throws.
-                    if (actualTreasuryPaySum - (drProCon[this.gcProjectTreasuryPayment.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectTreasuryPayment.FieldName]) > 0.000001
-                        || actualTreasuryPaySum - (drProCon[this.gcProjectTreasuryPayment.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectTreasuryPayment.FieldName]) < -0.000001)
+                    if (actualTreasuryPaySum - (drProCon[this.gcProjectTreasuryPayment.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectTreasuryPayment.FieldName]) > 0.000001
+                        || actualTreasuryPaySum - (drProCon[this.gcProjectTreasuryPayment.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectTreasuryPayment.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品国库支付金额之和必须等于采购项目情况列表中的国库支付金额之和");
                         return false;
@@ -539,8 +539,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #region//采购数量需同步更改
                     // The quantity is compared with the same tolerance as the amounts, so
                     // fractional quantities are summed as doubles.
-                    if (actualPurchaseNumSum - (drProCon[this.gcProjectActualPurchaseNum1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectActualPurchaseNum1.FieldName]) > 0.000001
-                        || actualPurchaseNumSum - (drProCon[this.gcProjectActualPurchaseNum1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectActualPurchaseNum1.FieldName]) < -0.000001)
+                    if (actualPurchaseNumSum - (drProCon[this.gcProjectActualPurchaseNum1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectActualPurchaseNum1.FieldName]) > 0.000001
+                        || actualPurchaseNumSum - (drProCon[this.gcProjectActualPurchaseNum1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectActualPurchaseNum1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品采购数量之和必须等于采购项目情况列表中的数量");
                         return false;
@@ -548,8 +548,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #endregion
 
                     #region//实际采购金额需同步更改
-                    if (actualPurchaseSum - (drProCon[this.gcProjectActualPurchaseSum.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectActualPurchaseSum.FieldName]) > 0.000001
-                        || actualPurchaseSum - (drProCon[this.gcProjectActualPurchaseSum.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectActualPurchaseSum.FieldName]) < -0.000001)
+                    if (actualPurchaseSum - (drProCon[this.gcProjectActualPurchaseSum.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectActualPurchaseSum.FieldName]) > 0.000001
+                        || actualPurchaseSum - (drProCon[this.gcProjectActualPurchaseSum.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectActualPurchaseSum.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品实际采购金额之和必须等于采购项目情况列表中的实际采购总金额");
                         return false;
@@ -559,8 +559,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #region//实际一般预算需同步更改
                     // The project-side columns used from here on share their FieldName with the
                     // product-side columns. The same field name is read from both tables.
-                    if (actualGeneralBudgetSum - (drProCon[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectGeneralBudget1.FieldName]) > 0.000001
-                        || actualGeneralBudgetSum - (drProCon[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectGeneralBudget1.FieldName]) < -0.000001)
+                    if (actualGeneralBudgetSum - (drProCon[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectGeneralBudget1.FieldName]) > 0.000001
+                        || actualGeneralBudgetSum - (drProCon[this.gcProjectGeneralBudget1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectGeneralBudget1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品的实际一般预算之和必须等于采购项目情况列表中的实际一般预算");
                         return false;
@@ -568,8 +568,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #endregion
 
                     #region//实际基金需同步更改
-                    if (actualFundSum - (drProCon[this.gcProjectFund1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectFund1.FieldName]) > 0.000001
-                        || actualFundSum - (drProCon[this.gcProjectFund1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectFund1.FieldName]) < -0.000001)
+                    if (actualFundSum - (drProCon[this.gcProjectFund1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectFund1.FieldName]) > 0.000001
+                        || actualFundSum - (drProCon[this.gcProjectFund1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectFund1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品的实际基金之和必须等于采购项目情况列表中的实际基金");
                         return false;
@@ -577,8 +577,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #endregion
 
                     #region//实际专户需同步更改
-                    if (actualAccountSum - (drProCon[this.gcProjectAccount1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectAccount1.FieldName]) > 0.000001
-                        || actualAccountSum - (drProCon[this.gcProjectAccount1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectAccount1.FieldName]) < -0.000001)
+                    if (actualAccountSum - (drProCon[this.gcProjectAccount1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectAccount1.FieldName]) > 0.000001
+                        || actualAccountSum - (drProCon[this.gcProjectAccount1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectAccount1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品的实际专户之和必须等于采购项目情况列表中的实际专户");
                         return false;
@@ -586,8 +586,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #endregion
 
                     #region//实际非财政性资金需同步更改
-                    if (actualNoBudgetSum - (drProCon[this.gcProjectNoBudget1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectNoBudget1.FieldName]) > 0.000001
-                        || actualNoBudgetSum - (drProCon[this.gcProjectNoBudget1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectNoBudget1.FieldName]) < -0.000001)
+                    if (actualNoBudgetSum - (drProCon[this.gcProjectNoBudget1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectNoBudget1.FieldName]) > 0.000001
+                        || actualNoBudgetSum - (drProCon[this.gcProjectNoBudget1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectNoBudget1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品的实际非财产性资金之和必须等于采购项目情况列表中的实际非财产性资金");
                         return false;
@@ -595,8 +595,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     #endregion
 
                     #region//实际项目概算需同步更改
-                    if (actualProOtherSum - (drProCon[this.gcProjectOtherFunds1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectOtherFunds1.FieldName]) > 0.000001
-                        || actualProOtherSum - (drProCon[this.gcProjectOtherFunds1.FieldName].ToString().Equals("") ? (double)0 : (double)drProCon[this.gcProjectOtherFunds1.FieldName]) < -0.000001)
+                    if (actualProOtherSum - (drProCon[this.gcProjectOtherFunds1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectOtherFunds1.FieldName]) > 0.000001
+                        || actualProOtherSum - (drProCon[this.gcProjectOtherFunds1.FieldName].ToString().Equals("") ? 0 : (double)drProCon[this.gcProjectOtherFunds1.FieldName]) < -0.000001)
                     {
                         MessageBox.SysMessageBox.ShowInformation(this, "各产品的实际项目概算之和必须等于采购项目情况列表中的实际项目概算");
                         return false;

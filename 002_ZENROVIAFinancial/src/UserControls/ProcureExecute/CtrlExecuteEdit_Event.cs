@@ -260,7 +260,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             if (e.Value.IsNullOrDBNull() || e.Value.ToString().Trim().Length == 0)
             {
                 // Blank input parses as 0 instead of null, so the bound value is never empty.
-                e.Value = (int)0;
+                e.Value = 0;
             }
         }
         

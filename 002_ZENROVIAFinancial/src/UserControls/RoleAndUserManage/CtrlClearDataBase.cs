@@ -134,7 +134,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
             {
                 // Characters below 256 are dropped, so letters, digits and spaces in a name add
                 // nothing to the spelling.
-                if ((int)c < 256)
+                if (c < 256)
                 {
                     continue ;
                 }

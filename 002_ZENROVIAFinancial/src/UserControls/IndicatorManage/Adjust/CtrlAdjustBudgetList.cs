@@ -781,7 +781,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
 
             SingleMethodHelper.DoAction(this, () =>
         {
-            MouseEventArgs mouseE = e as MouseEventArgs;
+            MouseEventArgs mouseE = e;
             if (mouseE == null)
                 return;
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = this.gridView1.CalcHitInfo(mouseE.X, mouseE.Y);

@@ -90,7 +90,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
                 System.Data.DataTable dt = bll.GetAllGatPurPlanInfosByGatPurPlanInfo(model, purItemName);
                 // The grid is cleared before the result is checked. A null or empty result
                 // therefore leaves an empty grid instead of the previous rows.
-                this.gdcBatchPurPlanList.DataSource = (DataTable)null;
+                this.gdcBatchPurPlanList.DataSource = null;
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     //复选框
@@ -121,7 +121,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
                 model.OrgForm = this.imgcboOrgForm.EditValue.ToString();
                 Bll.GatPurPlanBll bll = new GatPurPlanBll();
                 System.Data.DataTable dt = bll.GetAllGatPurPlanInfosByGatPurPlanInfo(model, purItemName);
-                this.gdcPurPlanList.DataSource = (DataTable)null;
+                this.gdcPurPlanList.DataSource = null;
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     // The ordinary grid's first column is a check column with no data field. An

@@ -550,11 +550,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             // uses GetHashCode().ToString().
             if (purchasePlanModel.CompileType == PurPlanApplyEditTypeEnum.Centralized.GetHashCode().ToString())
             {
-                ctrl = new CtrlCentralizedPurchasing(OperEnum.Look, purchasePlanModel.PurchasePlanId, (string)null, false, (PurchaseUnitModel)null);
+                ctrl = new CtrlCentralizedPurchasing(OperEnum.Look, purchasePlanModel.PurchasePlanId, null, false, null);
             }
             else
             {
-                ctrl = new CtrlDecentralizedPurchasing(PurPlanTypeEnum.Centralized, OperEnum.Look, purchasePlanModel.PurchasePlanId, (PurchaseUnitModel)null, false, false, (string)null);
+                ctrl = new CtrlDecentralizedPurchasing(PurPlanTypeEnum.Centralized, OperEnum.Look, purchasePlanModel.PurchasePlanId, null, false, false, null);
 
             }
             // The original application is shown in the same parent while this control hides. The

@@ -417,7 +417,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 {
                     foreach (BudgetPurplanModel bpm in _ctrlBudgetInfo.BudgetPurplanList)
                     {
-                        BudgetPurplanModel bgm = (BudgetPurplanModel)bpm;
+                        BudgetPurplanModel bgm = bpm;
                         // Budget rows with an empty code or a relation code ending in "DELETE" are
                         // ignored, so rows marked for removal do not block saving.
                         if (bgm.BudgetCode != null && !bgm.BudgetCode.Equals("") && !bgm.RelationCode.EndsWith("DELETE"))
@@ -439,7 +439,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 {
                     foreach (BudgetPurplanModel bpm in _ctrlBudgetInfo.BudgetPurplanList)
                     {
-                        BudgetPurplanModel bgm = (BudgetPurplanModel)bpm;
+                        BudgetPurplanModel bgm = bpm;
                         if (bgm.BudgetCode != null && !bgm.BudgetCode.Equals("") && !bgm.RelationCode.EndsWith("DELETE"))
                         {
                             BudgetInfoModel bim = bib.SelectOneByPrimary(bgm.BudgetCode);

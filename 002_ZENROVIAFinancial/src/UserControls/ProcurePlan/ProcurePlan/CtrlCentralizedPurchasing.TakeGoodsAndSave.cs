@@ -55,7 +55,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             int cout = 0;
                             foreach (TakeGoodsDetailModel t in _takeGoodsDetails.Keys)
                             {
-                                TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                TakeGoodsDetailModel take = t;
                                 if (take.ConfigCode.Equals(dr[2].ToString()))
                                 {
                                     num += (double)take.TakeGoodsNum;
@@ -88,7 +88,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                 // quantity from column 4.
                                 foreach (TakeGoodsDetailModel t in _takeGoodsDetails.Keys)
                                 {
-                                    TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                    TakeGoodsDetailModel take = t;
                                     if (take.ConfigCode.Equals(dr[2].ToString()))
                                     {
                                         DataRowState d = _takeGoodsDetails[take];
@@ -149,7 +149,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         double num = 0;
                         foreach (TakeGoodsDetailModel t in _takeGoodsDetails.Keys)
                         {
-                            TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                            TakeGoodsDetailModel take = t;
                             num += (double)take.TakeGoodsNum;
                         }
                         if (num != double.Parse(txtPurItemNumAudit.Text.ToString()))
@@ -161,7 +161,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             {
                                 foreach (TakeGoodsDetailModel item in _takeGoodsDetails.Keys)
                                 {
-                                    TakeGoodsDetailModel take = item as TakeGoodsDetailModel;
+                                    TakeGoodsDetailModel take = item;
                                     take.TakeGoodsNum = double.Parse(txtPurItemNumAudit.Text.ToString());
                                     return false;
                                 }
@@ -191,7 +191,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         {
                             foreach (var t in takeDetails)
                             {
-                                TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                TakeGoodsDetailModel take = t;
                                 int cout1 = 0;
                                 foreach (string str in consigneeID)
                                 {
@@ -227,7 +227,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                                 foreach (var t in takeDetails)
                                                 {
                                                     
-                                                    TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                                    TakeGoodsDetailModel take = t;
                                                     if (take.ConfigCode.Equals(dr[2].ToString()))
                                                     {
                                                         num += (double)take.TakeGoodsNum;
@@ -243,7 +243,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                                 int cout = 0;
                                                 foreach (var t in takeDetails)
                                                 {
-                                                    TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                                    TakeGoodsDetailModel take = t;
                                                     if (take.ConfigCode.Equals(dr[2].ToString()))
                                                     {
                                                         cout += 1;
@@ -314,7 +314,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                                 // ArgumentOutOfRangeException.
                                                 foreach (var t in takeDetails)
                                                 {
-                                                    TakeGoodsDetailModel take = t as TakeGoodsDetailModel;
+                                                    TakeGoodsDetailModel take = t;
                                                     if (take.ConfigCode.Equals(dr[2].ToString()))
                                                     {
                                                         take.TakeGoodsNum = dr[4].ToString().Equals("") ? 0 : double.Parse(dr[4].ToString());

@@ -605,7 +605,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             // rebound every time, so removals from an earlier choice do not linger.
             if (imgcboOrgForms.SelectedIndex == 1)
             { 
-                ((ImageComboBoxItemCollection)imgcboSuggestPurForms.Properties.Items).Clear();
+                imgcboSuggestPurForms.Properties.Items.Clear();
                 ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009", -1);
                 ImageComboBoxEditHelper.RemoveImageComboBoxItemByValue(imgcboSuggestPurForms, "cgfs006");
                 ImageComboBoxEditHelper.RemoveImageComboBoxItemByValue(imgcboSuggestPurForms, "cgfs006001");
@@ -613,7 +613,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             }
             else
             {
-                ((ImageComboBoxItemCollection)imgcboSuggestPurForms.Properties.Items).Clear();
+                imgcboSuggestPurForms.Properties.Items.Clear();
                 ImageComboBoxEditHelper.BindData(imgcboSuggestPurForms, "009", -1);  
             }
             

@@ -655,7 +655,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             SingleMethodHelper.DoAction(this, () =>
             {
-                EventArgs em = e as EventArgs;
+                EventArgs em = e;
                 if (em == null)
                 {
                     return;

@@ -79,7 +79,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 // Null is handled separately from any other string. A null value resets the three
                 // selection flags, and the raw value is stored in either case.
-                string Codes = value == null ? (string)null : (string)value;
+                string Codes = value == null ? null : value;
                 int temp = 0;
                 if (Codes != null)
                 {
@@ -137,18 +137,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             set
             {
-                bool visible = (bool)value;
+                bool visible = value;
                 // Both totals and ZJXZ006 stay read-only whatever value is set. Only ZJXZ004,
                 // ZJXZ005, the grid and the buttons follow the value.
                 this.txtTotalAmount.ReadOnly = true;
                 this.txtTotalSumAmount.ReadOnly = true;
 
-                this.btnSelect.Enabled = (bool)visible;
-                this.btnDelete.Enabled = (bool)visible;
-                this.gridView1.OptionsBehavior.Editable = (bool)visible;
+                this.btnSelect.Enabled = visible;
+                this.btnDelete.Enabled = visible;
+                this.gridView1.OptionsBehavior.Editable = visible;
 
-                txtZJXZ004.ReadOnly = !(bool)visible;
-                txtZJXZ005.ReadOnly = !(bool)visible;
+                txtZJXZ004.ReadOnly = !visible;
+                txtZJXZ005.ReadOnly = !visible;
                 txtZJXZ006.ReadOnly = true;
             }
         }

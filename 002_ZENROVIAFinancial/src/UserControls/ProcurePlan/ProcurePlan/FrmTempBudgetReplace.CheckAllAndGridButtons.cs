@@ -390,10 +390,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             // The amounts released when the row was removed are given back to the
                             // usable balance. Adding a null nullable yields null, so a missing
                             // MAKE_* value clears that usable figure.
-                            budgetInfo.UsableAmount = budgetInfo.UsableAmount + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_AMOUNT"]) ? (double?)null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_AMOUNT"]));
-                            budgetInfo.UsableGoodsType = budgetInfo.UsableGoodsType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_GOODS_TYPE"]) ? (double?)null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_GOODS_TYPE"]));
-                            budgetInfo.UsableProjectType = budgetInfo.UsableProjectType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_PROJECT_TYPE"]) ? (double?)null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_PROJECT_TYPE"]));
-                            budgetInfo.UsableServiceType = budgetInfo.UsableServiceType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_SERVICE_TYPE"]) ? (double?)null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_SERVICE_TYPE"]));
+                            budgetInfo.UsableAmount = budgetInfo.UsableAmount + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_AMOUNT"]) ? null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_AMOUNT"]));
+                            budgetInfo.UsableGoodsType = budgetInfo.UsableGoodsType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_GOODS_TYPE"]) ? null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_GOODS_TYPE"]));
+                            budgetInfo.UsableProjectType = budgetInfo.UsableProjectType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_PROJECT_TYPE"]) ? null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_PROJECT_TYPE"]));
+                            budgetInfo.UsableServiceType = budgetInfo.UsableServiceType + (ObjectExtra.IsNullOrDBNull(curDataRows[0]["MAKE_SERVICE_TYPE"]) ? null : ObjectExtra.ConvertToNullableDouble(curDataRows[0]["MAKE_SERVICE_TYPE"]));
 
 
                         }

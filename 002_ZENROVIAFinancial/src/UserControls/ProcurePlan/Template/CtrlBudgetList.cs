@@ -1662,10 +1662,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                         {
                             // If the deleted MAKE_AMOUNT is null, the usable amount becomes null
                             // too.
-                            tag.UsableAmount = tag.UsableAmount + (deleteRows[0]["MAKE_AMOUNT"].IsNullOrDBNull() ? (double?)null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_AMOUNT"]));
-                            tag.UsableGoodsType = tag.UsableGoodsType + (deleteRows[0]["MAKE_GOODS_TYPE"].IsNullOrDBNull() ? (double?)null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_GOODS_TYPE"]));
-                            tag.UsableProjectType = tag.UsableProjectType + (deleteRows[0]["MAKE_PROJECT_TYPE"].IsNullOrDBNull() ? (double?)null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_PROJECT_TYPE"]));
-                            tag.UsableServiceType = tag.UsableServiceType + (deleteRows[0]["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? (double?)null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_SERVICE_TYPE"]));
+                            tag.UsableAmount = tag.UsableAmount + (deleteRows[0]["MAKE_AMOUNT"].IsNullOrDBNull() ? null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_AMOUNT"]));
+                            tag.UsableGoodsType = tag.UsableGoodsType + (deleteRows[0]["MAKE_GOODS_TYPE"].IsNullOrDBNull() ? null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_GOODS_TYPE"]));
+                            tag.UsableProjectType = tag.UsableProjectType + (deleteRows[0]["MAKE_PROJECT_TYPE"].IsNullOrDBNull() ? null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_PROJECT_TYPE"]));
+                            tag.UsableServiceType = tag.UsableServiceType + (deleteRows[0]["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? null : ObjectExtra.ConvertToNullableDouble(deleteRows[0]["MAKE_SERVICE_TYPE"]));
                         }
                     }
                     #endregion

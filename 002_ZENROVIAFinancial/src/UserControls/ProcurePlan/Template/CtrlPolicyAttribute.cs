@@ -662,7 +662,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     if (tCtrlRadioGroup.PurPlanPolicyReq == null)
                     {
                         tPurPlanPolicyReqModel = new PurPlanPolicyReqModel();
-                        tPurPlanPolicyReqModel.PolicyAttributeId = ((Control)tCtrlRadioGroup).Tag.ToString();
+                        tPurPlanPolicyReqModel.PolicyAttributeId = tCtrlRadioGroup.Tag.ToString();
                         tPurPlanPolicyReqModel.PurchasePlanId = pPurPlanId;
                         // A new request gets the Add marker as its code instead of a GUID, which
                         // tells it apart from requests that already came from LoadData.
@@ -686,7 +686,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     if (tCtrlCheckListItem.PurPlanPolicyReq == null)
                     {
                         tPurPlanPolicyReqModel = new PurPlanPolicyReqModel();
-                        tPurPlanPolicyReqModel.PolicyAttributeId = ((Control)tCtrlCheckListItem).Tag.ToString();
+                        tPurPlanPolicyReqModel.PolicyAttributeId = tCtrlCheckListItem.Tag.ToString();
                         tPurPlanPolicyReqModel.PurchasePlanId = pPurPlanId;
                         tPurPlanPolicyReqModel.PurPlanPolicyReqCode = Comm.SysEnum.OperEnum.Add.ToString();
                         tPurPlanPolicyReqModel.PurPlanType = "1";
