@@ -556,7 +556,7 @@ namespace ZENROVIA.Financial.Access
                     pCollection.Add("@PLAN_PURCHASE_DATE", null);
                     DateTime dt3 = new DateTime();
                     DateTime.TryParse(dr["采购日期"].ToString(), out dt3);
-                    pCollection.Add("@ACT_PURCHASE_DATE", dr["采购日期"].ToString().Equals("") ? (DateTime?)null : (DateTime?)dt3);
+                    pCollection.Add("@ACT_PURCHASE_DATE", dr["采购日期"].ToString().Equals("") ? null : (DateTime?)dt3);
                     pCollection.Add("@ACT_LOCAL_AREA", dr["实际采购属地"].ToString().Equals("") ? null : dr["实际采购属地"].ToString());
                     pCollection.Add("@NOTE", dr["备注"].ToString().Equals("") ? null : dr["备注"].ToString());
                     pCollection.Add("@IS_MANAGER", isManager ? "1" : "0");

@@ -209,25 +209,25 @@ namespace ZENROVIA.Financial.Access
                 // An empty string is sent as NULL, and the caller's model is changed in place.
                 if (pImportProjPlanRela.PlanRelaUuid != null && pImportProjPlanRela.PlanRelaUuid.Length == 0)
                 {
-                    pImportProjPlanRela.PlanRelaUuid = (string)null;
+                    pImportProjPlanRela.PlanRelaUuid = null;
                 }
                 queryCollection.Add("@PLAN_RELA_UUID", pImportProjPlanRela.PlanRelaUuid);
 
                 if (pImportProjPlanRela.PurchasePlanId != null && pImportProjPlanRela.PurchasePlanId.Length == 0)
                 {
-                    pImportProjPlanRela.PurchasePlanId = (string)null;
+                    pImportProjPlanRela.PurchasePlanId = null;
                 }
                 queryCollection.Add("@PURCHASE_PLAN_ID", pImportProjPlanRela.PurchasePlanId);
 
                 if (pImportProjPlanRela.ProjUuid != null && pImportProjPlanRela.ProjUuid.Length == 0)
                 {
-                    pImportProjPlanRela.ProjUuid = (string)null;
+                    pImportProjPlanRela.ProjUuid = null;
                 }
                 queryCollection.Add("@PROJ_UUID", pImportProjPlanRela.ProjUuid);
 
                 if (pImportProjPlanRela.ApplyType != null && pImportProjPlanRela.ApplyType.Length == 0)
                 {
-                    pImportProjPlanRela.ApplyType = (string)null;
+                    pImportProjPlanRela.ApplyType = null;
                 }
                 queryCollection.Add("@APPLY_TYPE", pImportProjPlanRela.ApplyType);
                 // True when at least one row was inserted. Failures are logged with the SQL and
@@ -265,25 +265,25 @@ namespace ZENROVIA.Financial.Access
                 // Same empty-to-NULL rule as Insert, applied to the caller's model.
                 if (pImportProjPlanRela.PlanRelaUuid != null && pImportProjPlanRela.PlanRelaUuid.Length == 0)
                 {
-                    pImportProjPlanRela.PlanRelaUuid = (string)null;
+                    pImportProjPlanRela.PlanRelaUuid = null;
                 }
                 queryCollection.Add("@PLAN_RELA_UUID", pImportProjPlanRela.PlanRelaUuid);
 
                 if (pImportProjPlanRela.PurchasePlanId != null && pImportProjPlanRela.PurchasePlanId.Length == 0)
                 {
-                    pImportProjPlanRela.PurchasePlanId = (string)null;
+                    pImportProjPlanRela.PurchasePlanId = null;
                 }
                 queryCollection.Add("@PURCHASE_PLAN_ID", pImportProjPlanRela.PurchasePlanId);
 
                 if (pImportProjPlanRela.ProjUuid != null && pImportProjPlanRela.ProjUuid.Length == 0)
                 {
-                    pImportProjPlanRela.ProjUuid = (string)null;
+                    pImportProjPlanRela.ProjUuid = null;
                 }
                 queryCollection.Add("@PROJ_UUID", pImportProjPlanRela.ProjUuid);
 
                 if (pImportProjPlanRela.ApplyType != null && pImportProjPlanRela.ApplyType.Length == 0)
                 {
-                    pImportProjPlanRela.ApplyType = (string)null;
+                    pImportProjPlanRela.ApplyType = null;
                 }
                 queryCollection.Add("@APPLY_TYPE", pImportProjPlanRela.ApplyType);
                 result = DataAccess.ExecuteNonQuery(sql, queryCollection) > 0;

@@ -182,25 +182,25 @@ namespace ZENROVIA.Financial.Access
                 // changed in place, so after the call the property reads null.
                 if (pProjectPlanid.PurchasePlanId != null && pProjectPlanid.PurchasePlanId.Length == 0)
                 {
-                    pProjectPlanid.PurchasePlanId = (string)null;
+                    pProjectPlanid.PurchasePlanId = null;
                 }
                 queryCollection.Add("@PURCHASE_PLAN_ID", pProjectPlanid.PurchasePlanId);
 
                 if (pProjectPlanid.UpdatePersonId != null && pProjectPlanid.UpdatePersonId.Length == 0)
                 {
-                    pProjectPlanid.UpdatePersonId = (string)null;
+                    pProjectPlanid.UpdatePersonId = null;
                 }
                 queryCollection.Add("@UPDATE_PERSON_ID", pProjectPlanid.UpdatePersonId);
 
                 if (pProjectPlanid.UpdatePresonName != null && pProjectPlanid.UpdatePresonName.Length == 0)
                 {
-                    pProjectPlanid.UpdatePresonName = (string)null;
+                    pProjectPlanid.UpdatePresonName = null;
                 }
                 queryCollection.Add("@UPDATE_PRESON_NAME", pProjectPlanid.UpdatePresonName);
 
                 if (pProjectPlanid.State != null && pProjectPlanid.State.Length == 0)
                 {
-                    pProjectPlanid.State = (string)null;
+                    pProjectPlanid.State = null;
                 }
                 queryCollection.Add("@STATE", pProjectPlanid.State);
                 // UpdateDate and IndexCount are passed as they are, with no empty-to-null step.
@@ -208,20 +208,20 @@ namespace ZENROVIA.Financial.Access
 
                 if (pProjectPlanid.IsExport != null && pProjectPlanid.IsExport.Length == 0)
                 {
-                    pProjectPlanid.IsExport = (string)null;
+                    pProjectPlanid.IsExport = null;
                 }
                 queryCollection.Add("@IS_EXPORT", pProjectPlanid.IsExport);
 
                 if (pProjectPlanid.BugetYear != null && pProjectPlanid.BugetYear.Length == 0)
                 {
-                    pProjectPlanid.BugetYear = (string)null;
+                    pProjectPlanid.BugetYear = null;
                 }
                 queryCollection.Add("@BUGET_YEAR", pProjectPlanid.BugetYear);
                 queryCollection.Add("@INDEX_COUNT", pProjectPlanid.IndexCount);
 
                 if (pProjectPlanid.DataSources != null && pProjectPlanid.DataSources.Length == 0)
                 {
-                    pProjectPlanid.DataSources = (string)null;
+                    pProjectPlanid.DataSources = null;
                 }
                 queryCollection.Add("@DATA_SOURCES", pProjectPlanid.DataSources);
                 // True when at least one row was written.
@@ -259,45 +259,45 @@ namespace ZENROVIA.Financial.Access
                 // Same empty-to-NULL rule as Insert, again changing the caller's model.
                 if (pProjectPlanid.PurchasePlanId != null && pProjectPlanid.PurchasePlanId.Length == 0)
                 {
-                    pProjectPlanid.PurchasePlanId = (string)null;
+                    pProjectPlanid.PurchasePlanId = null;
                 }
                 queryCollection.Add("@PURCHASE_PLAN_ID", pProjectPlanid.PurchasePlanId);
 
                 if (pProjectPlanid.UpdatePersonId != null && pProjectPlanid.UpdatePersonId.Length == 0)
                 {
-                    pProjectPlanid.UpdatePersonId = (string)null;
+                    pProjectPlanid.UpdatePersonId = null;
                 }
                 queryCollection.Add("@UPDATE_PERSON_ID", pProjectPlanid.UpdatePersonId);
 
                 if (pProjectPlanid.UpdatePresonName != null && pProjectPlanid.UpdatePresonName.Length == 0)
                 {
-                    pProjectPlanid.UpdatePresonName = (string)null;
+                    pProjectPlanid.UpdatePresonName = null;
                 }
                 queryCollection.Add("@UPDATE_PRESON_NAME", pProjectPlanid.UpdatePresonName);
 
                 if (pProjectPlanid.State != null && pProjectPlanid.State.Length == 0)
                 {
-                    pProjectPlanid.State = (string)null;
+                    pProjectPlanid.State = null;
                 }
                 queryCollection.Add("@STATE", pProjectPlanid.State);
                 queryCollection.Add("@UPDATE_DATE", pProjectPlanid.UpdateDate);
 
                 if (pProjectPlanid.IsExport != null && pProjectPlanid.IsExport.Length == 0)
                 {
-                    pProjectPlanid.IsExport = (string)null;
+                    pProjectPlanid.IsExport = null;
                 }
                 queryCollection.Add("@IS_EXPORT", pProjectPlanid.IsExport);
 
                 if (pProjectPlanid.BugetYear != null && pProjectPlanid.BugetYear.Length == 0)
                 {
-                    pProjectPlanid.BugetYear = (string)null;
+                    pProjectPlanid.BugetYear = null;
                 }
                 queryCollection.Add("@BUGET_YEAR", pProjectPlanid.BugetYear);
                 queryCollection.Add("@INDEX_COUNT", pProjectPlanid.IndexCount);
 
                 if (pProjectPlanid.DataSources != null && pProjectPlanid.DataSources.Length == 0)
                 {
-                    pProjectPlanid.DataSources = (string)null;
+                    pProjectPlanid.DataSources = null;
                 }
                 queryCollection.Add("@DATA_SOURCES", pProjectPlanid.DataSources);
                 // True only when at least one row was affected.

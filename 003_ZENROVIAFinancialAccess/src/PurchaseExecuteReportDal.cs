@@ -258,7 +258,7 @@ namespace ZENROVIA.Financial.Access
             sbSql.Append("iif(IsNull(PURCHASE_PLAN.purchase_amount),0,PURCHASE_PLAN.purchase_amount) as 计划采购数量, \r\n");
             sbSql.Append("iif(IsNull(PRO_CON_INFO.Actual_Purchase_Num),0,PRO_CON_INFO.Actual_Purchase_Num) as 实际采购数量,\r\n");
             //协议供货额.资金性质（zjxz001,zjxz002）
-            if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.协议供货额)
+            if (reportType == ZENROVIA.Comm.SysEnum.ReportType.协议供货额)
             {
                 // 资金性质 is 'zjxz001' when the actual general-budget money, with NULL taken as 0, is
                 // above 0, and 'zjxz002' otherwise.
@@ -290,7 +290,7 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)) as 实际采购金额_小计, \r\n");
             }
             //政府采购额.资金性质固定为zjxz001
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
                 // In this report type 资金性质 is the fixed 'zjxz001'. The WHERE clause below also
                 // keeps only rows with non-zero actual general-budget money.
@@ -312,7 +312,7 @@ namespace ZENROVIA.Financial.Access
 
             }
             // 政府集中采购额.资金性质固定为zjxz002
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
                 // In this report type 资金性质 is the fixed 'zjxz002'. Rows are later restricted to
                 // non-zero FUND_MONEY.
@@ -415,11 +415,11 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append(" and PURCHASE_PLAN.COMPILE_TYPE='1'  \r\n");
             }
             
-            if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
+            if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
                 sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
                 sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }
@@ -482,7 +482,7 @@ namespace ZENROVIA.Financial.Access
             sbSql.Append("iif(IsNull(PURCHASE_PLAN.purchase_amount),0,PURCHASE_PLAN.purchase_amount) as 计划采购数量, \r\n");
             sbSql.Append("iif(IsNull(PRO_CON_INFO.Actual_Purchase_Num),0,PRO_CON_INFO.Actual_Purchase_Num) as 实际采购数量,\r\n");
             //协议供货额
-            if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.协议供货额)
+            if (reportType == ZENROVIA.Comm.SysEnum.ReportType.协议供货额)
             {
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY)\r\n");
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.PLAN_FUND_MONEY),0,PRO_CON_INFO.PLAN_FUND_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_ACCOUNT_MONEY),0,PRO_CON_INFO.PLAN_ACCOUNT_MONEY)\r\n");
@@ -506,7 +506,7 @@ namespace ZENROVIA.Financial.Access
                 sbSql.Append("+iif(IsNull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)) as 实际采购金额_小计, \r\n");
             }
             //政府采购额
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
                 sbSql.Append("iif(IsNull(PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_GENERAL_BUDGET_MONEY) as 计划采购金额_财政性资金,  \r\n");
                 sbSql.Append("iif(IsNull(iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)),0,iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY)+iif(IsNull(PRO_CON_INFO.PLAN_NO_BUDGET_MONEY),0,PRO_CON_INFO.PLAN_NO_BUDGET_MONEY)) as 计划采购金额_其他资金, \r\n");
@@ -522,7 +522,7 @@ namespace ZENROVIA.Financial.Access
 
             }
             // 政府集中采购额
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
                 sbSql.Append("iif(IsNull(PRO_CON_INFO.Plan_fund_Money),0,PRO_CON_INFO.Plan_fund_Money) as 计划采购金额_财政性资金,  \r\n");
                 sbSql.Append("iif(IsNull(PRO_CON_INFO.PLAN_OTHER_MONEY),0,PRO_CON_INFO.PLAN_OTHER_MONEY) as 计划采购金额_其他资金, \r\n");
@@ -580,11 +580,11 @@ namespace ZENROVIA.Financial.Access
             // uses 'zxqkfl002', and with PayKind.Yes it also accepts rows with no budget pay_kind.
             if (Type == 1)
             {
-                if ((ZENROVIA.Comm.SysEnum.PayKind)payKind == ZENROVIA.Comm.SysEnum.PayKind.Yes)
+                if (payKind == ZENROVIA.Comm.SysEnum.PayKind.Yes)
                 {
                     sbSql.Append("where BUDGET_INFO.pay_kind='zclx001'  \r\n");
                 }
-                else if ((ZENROVIA.Comm.SysEnum.PayKind)payKind == ZENROVIA.Comm.SysEnum.PayKind.No)
+                else if (payKind == ZENROVIA.Comm.SysEnum.PayKind.No)
                 {
                     sbSql.Append("where BUDGET_INFO.pay_kind='zclx002'\r\n");
                 }
@@ -592,22 +592,22 @@ namespace ZENROVIA.Financial.Access
             }
             else if (Type == 2)
             {
-                if ((ZENROVIA.Comm.SysEnum.PayKind)payKind == ZENROVIA.Comm.SysEnum.PayKind.Yes)
+                if (payKind == ZENROVIA.Comm.SysEnum.PayKind.Yes)
                 {
                     sbSql.Append("where (BUDGET_INFO.pay_kind='zclx001' or isnull(BUDGET_INFO.pay_kind))  \r\n");
                 }
-                else if ((ZENROVIA.Comm.SysEnum.PayKind)payKind == ZENROVIA.Comm.SysEnum.PayKind.No)
+                else if (payKind == ZENROVIA.Comm.SysEnum.PayKind.No)
                 {
                     sbSql.Append("where BUDGET_INFO.pay_kind='zclx002'\r\n");
                 }
                 sbSql.Append(" AND EXECUTESITUATION.TYPE = 'zxqkfl002'  ");
             }
 
-            if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
+            if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府采购额)
             {
                 sbSql.Append(" and PRO_CON_INFO.General_Budget_Money<>0 and not IsNull(PRO_CON_INFO.General_Budget_Money) \r\n");
             }
-            else if ((ZENROVIA.Comm.SysEnum.ReportType)reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
+            else if (reportType == ZENROVIA.Comm.SysEnum.ReportType.政府集中采购额)
             {
                 sbSql.Append(" and PRO_CON_INFO.FUND_MONEY<>0 and not IsNull(PRO_CON_INFO.FUND_MONEY) \r\n");
             }

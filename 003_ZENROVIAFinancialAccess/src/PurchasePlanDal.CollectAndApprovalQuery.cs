@@ -58,7 +58,7 @@ namespace ZENROVIA.Financial.Access
             if (!string.IsNullOrEmpty(pPurPlanId)) { str += " and PURCHASE_PLAN.PURCHASE_PLAN_ID=@PURCHASE_PLAN_ID  "; collection.Add(new QueryParameter("@PURCHASE_PLAN_ID", pPurPlanId)); }
             // For an enum, GetHashCode returns its underlying integer value, so a member with
             // value 2 is sent as the string "2".
-            if (!ObjectExtra.IsNullOrDBNull(pPlanType)) { str += " and PURCHASE_PLAN.PUR_PLAN_TYPE=@PUR_PLAN_TYPE  "; collection.Add(new QueryParameter("@PUR_PLAN_TYPE", ((SysEnum.PurPlanTypeEnum)pPlanType).GetHashCode().ToString())); }
+            if (!ObjectExtra.IsNullOrDBNull(pPlanType)) { str += " and PURCHASE_PLAN.PUR_PLAN_TYPE=@PUR_PLAN_TYPE  "; collection.Add(new QueryParameter("@PUR_PLAN_TYPE", pPlanType.GetHashCode().ToString())); }
 
             // Rows come out with the earliest planned purchase time first. Within the same planned
             // time, the newest compile time comes first.
@@ -544,7 +544,7 @@ namespace ZENROVIA.Financial.Access
         {
             // This forwards to the wider overload with its two extra string filters set to null.
             // The casts choose the string-typed overload.
-            return this.GetAllPurchasePlanByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, (string)null, (string)null);
+            return this.GetAllPurchasePlanByCondition(purchasePlanInfo, detBegin, detEnd, type, purUnit, detReportBegin, detReportEnd, null, null);
         }
         #endregion
     }
