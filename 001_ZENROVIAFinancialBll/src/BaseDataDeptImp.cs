@@ -30,7 +30,7 @@ namespace ZENROVIA.Financial.Bll
         protected override bool ImportOuter(Header header, BaseData pData, string pUnzipDir)
         {
             // The result is true once the department data has been written.
-            bool result = false;
+            bool result;
 
            
             BasicDataUpdatesBll bBll = new BasicDataUpdatesBll();

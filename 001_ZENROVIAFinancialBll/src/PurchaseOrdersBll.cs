@@ -256,7 +256,7 @@ namespace ZENROVIA.Financial.Bll
                         tGatPurPlanModel.ReportTime = tPurchaseOrdersModel.ReportTime;
                         flag = _gatPurPlanDal.Update(tGatPurPlanModel);
                         //查询集采里的对应的单项计划
-                        DataTable tbGatDetail = new DataTable();
+                        DataTable tbGatDetail;
                         // The detail plans are looked up by the collective plan's GatPurPlanId,
                         // not by the PURCHASE_PLAN_ID from the row.
                         tbGatDetail = _gatPurPlanDal.GetDetailPurPlan(tGatPurPlanModel.GatPurPlanId);

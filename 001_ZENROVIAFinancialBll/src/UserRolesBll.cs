@@ -99,7 +99,7 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         public bool SelectAllByOperatorCode(string operatorCode)
         {
-            DataTable dt = new DataTable();
+            DataTable dt;
             dt = _userRolesDal.SelectAllByOperatorCode(operatorCode);
             if (dt == null || dt.Rows.Count <= 0)
                 return true;
