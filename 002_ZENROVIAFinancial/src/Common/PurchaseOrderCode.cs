@@ -18,7 +18,7 @@ namespace ZENROVIA.Financial.Common
             // example, OrgCode "100" and date "20240105" give "J1002024010501" when none exist
             // yet.
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "J" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Relies on the first cell of the first row holding the highest existing code for this
             // prefix, or an empty value when there is none.
@@ -44,7 +44,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManager(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             // Manager codes have no leading letter: OrgCode + purPlanDate + two-digit sequence.
             // They share the numbering space only with other codes of the same shape.
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
@@ -69,7 +69,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManagerJ(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Codes of this kind end in a "J" suffix. The suffix keeps their sequence separate
             // from unsuffixed codes with the same unit and date.
@@ -95,7 +95,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManagerF(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Same scheme as the "J" variant, with suffix "F". Each suffix counts its own sequence
             // from 01.
@@ -119,7 +119,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManagerB(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Same scheme with suffix "B" and no leading letter. This stays distinct from the
             // staff "B" codes, which start with "J".
@@ -144,7 +144,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanB(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "J" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Staff "B" codes combine the "J" prefix with the "B" suffix. Their sequence is
             // independent of manager "B" codes.
@@ -167,7 +167,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManagerQ(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Same scheme with suffix "Q"; the sequence is read from the two characters before the
             // letter.
@@ -191,7 +191,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByPurPlanManagerT(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Same scheme with suffix "T"; the sequence is read from the two characters before the
             // letter.
@@ -215,7 +215,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByBatchPurPlanStaff(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "J" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // 获取字母以后两位
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__P");
@@ -238,7 +238,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByBatchPurPlanManager(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Batch manager codes use suffix "P" without a prefix. This is a different sequence
             // from the "PB" and "PT" codes below.
@@ -262,7 +262,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByBatchConfigPurPlanManager(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The suffix here has two letters, so the sequence is read from Length-4. For example,
             // "...03PB" gives 3, and the next code is "...04PB".
@@ -286,7 +286,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeBySpecialConfigBatchPurPlanManager(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // Same two-letter scheme with suffix "PT", read from Length-4. For example, "...09PT"
             // is followed by "...10PT".
@@ -310,7 +310,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanStaff(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             // The "ZJ" prefix puts these staff codes in their own sequence, apart from plain "J"
             // and "Z" codes.
             hqPurOrderCode = "ZJ" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
@@ -333,7 +333,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManager(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             // The "Z" prefix with no suffix uses a two-digit sequence at the very end of the code.
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__");
@@ -357,7 +357,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManagerJ(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The "Z" prefix with suffix "J"; the sequence is read from the two characters before
             // the letter.
@@ -382,7 +382,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManagerF(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The "Z" prefix with suffix "F"; counted independently of other suffixes.
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__F");
@@ -405,7 +405,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManagerB(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The "Z" prefix with suffix "B"; counted independently of other suffixes.
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__B");
@@ -428,7 +428,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManagerQ(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The "Z" prefix with suffix "Q"; counted independently of other suffixes.
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__Q");
@@ -451,7 +451,7 @@ namespace ZENROVIA.Financial.Common
         public static string OrderCodeByAddPurPlanManagerT(string purPlanDate)
         {
             PurchaseOrdersBll bll = new PurchaseOrdersBll();
-            string hqPurOrderCode = null;
+            string hqPurOrderCode;
             hqPurOrderCode = "Z" + SysParam.CurrentPurchaseUnit.OrgCode + purPlanDate;
             // The "Z" prefix with suffix "T"; counted independently of other suffixes.
             System.Data.DataTable dt = bll.SelectOrdersNumber(hqPurOrderCode + "__T");

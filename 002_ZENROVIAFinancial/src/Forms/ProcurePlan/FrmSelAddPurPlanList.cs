@@ -53,7 +53,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan
 
         private void FrmSelAddPurPlanList_Load(object sender, EventArgs e)
         {
-            string jedw = "";
+            string jedw;
             jedw = SysEnum.JEDWMethod(SysParam.MoneyUnit);
             // Appends to the designer caption, so the label reads the prefix followed by the
             // configured unit.

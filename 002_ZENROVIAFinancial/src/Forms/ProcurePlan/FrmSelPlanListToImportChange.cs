@@ -37,7 +37,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan
             // time.
             if (this.DesignMode == false)
             {
-                string JEDW = string.Empty;
+                string JEDW;
                 
                 JEDW = ZENROVIA.Comm.SysEnum.JEDWMethod(SysParam.MoneyUnit);
 

@@ -447,7 +447,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择配置。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             // An existing configuration is edited using its stored ConfigType.
             ctrl = new CtrlPurItemConfigDetailDept(_itmeConfigModel, OperEnum.Edit, _pPurchaseItemsModel, _itmeConfigModel.ConfigType);
             DialogResult result = new FrmContainer(ctrl, "配置管理") { FormBorderStyle = FormBorderStyle.Sizable, MaximizeBox = true }.ShowDialog(this);
@@ -474,7 +474,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择配置。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             // Query mode opens the same detail editor read-only, and its result is ignored.
             ctrl = new CtrlPurItemConfigDetailDept(_itmeConfigModel, OperEnum.Query, _pPurchaseItemsModel, _itmeConfigModel.ConfigType);
             DialogResult result = new FrmContainer(ctrl, "配置管理") { FormBorderStyle = FormBorderStyle.Sizable, MaximizeBox = true }.ShowDialog(this);
@@ -575,7 +575,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择要素。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             ctrl = new CtrlPurItemElementDept(_itmeElementModel, OperEnum.Modify, _pPurchaseItemsModel);
             // A successful edit reloads only the element grid. Parameters and configurations are
             // not refreshed.
@@ -867,7 +867,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择要素。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             // This opens read-only viewing, and the dialog result is ignored.
             ctrl = new CtrlPurItemElementDept(_itmeElementModel, OperEnum.Query, _pPurchaseItemsModel);
             DialogResult result = new FrmContainer(ctrl, "要素管理") { FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = true }.ShowDialog(this);
@@ -941,7 +941,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择要素参数。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             ctrl = new CtrlPurItemElementParaDept(_itmeElementParameterModel, OperEnum.Edit, _pPurchaseItemsModel);
             DialogResult result = new FrmContainer(ctrl, "要素参数管理") { FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = true }.ShowDialog(this);
             if (result == DialogResult.OK || result == DialogResult.Yes)
@@ -1094,7 +1094,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 SysMessageBox.ShowInformation(this, "请选择参数。");
                 return;
             }
-            Control ctrl = null;
+            Control ctrl;
             ctrl = new CtrlPurItemElementParaDept(_itmeElementParameterModel, OperEnum.Query, _pPurchaseItemsModel);
             DialogResult result = new FrmContainer(ctrl, "要素参数管理") { FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = true }.ShowDialog(this);
 

@@ -265,7 +265,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         /// <param name="e"></param>
         private void btnDel_Click(object sender, EventArgs e)
         {
-            List<DataRow> drs = new List<DataRow>();
+            List<DataRow> drs;
             drs = BusinessGetSelectData(gvwBudgetItem);
             if (!(drs.Count > 0))
             {

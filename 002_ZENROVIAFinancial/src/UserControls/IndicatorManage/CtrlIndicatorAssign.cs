@@ -34,7 +34,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         private void CtrlIndicatorAssign_Load(object sender, EventArgs e)
         {
             //加载预算指标流程，并绑定
-            string content = string.Empty;
+            string content;
             content = ZENROVIA.Comm.SysEnum.JEDWMethod(SysParam.MoneyUnit);
             // Appends to the designer text, so the label reads its caption followed by the unit;
             // running this handler again would append the unit a second time.

@@ -1630,7 +1630,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             // query so the initial display uses them.
             if(!this.DesignMode)
             {
-                string jeName = string.Empty;
+                string jeName;
                 jeName = ZENROVIA.Comm.SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 this.lblJEDW.Text += jeName;
                 ImgCboBind();

@@ -168,7 +168,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
         /// <param name="e"></param>
         private void CtrlIndicatorPurPlan_Load(object sender, EventArgs e)
         {
-            string Temp = string.Empty;
+            string Temp;
             Temp = SysEnum.JEDWMethod(SysParam.MoneyUnit);
             // This appends to the designer text, so the label reads the prefix followed by the
             // configured unit.

@@ -139,7 +139,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             // This overload and the next filter by the current purchase unit's OrgCode. The
             // overloads that take unitCode use that instead.
             string OrgCode = SysParam.CurrentPurchaseUnit.OrgCode.ToString();
-            DataTable inpuTable = new DataTable();
+            DataTable inpuTable;
             inpuTable = _stateInfoReportBll.SelectAllGovernmentPurchaseImportantItemsData(pReportIndex, period.ToString(), year.ToString(), type, OrgCode,Role.ToString(), execType);
 
             DataTable outpuTable = new DataTable();
@@ -232,7 +232,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         private void BindDataMethod(string level, int Role, string pReportIndex, int period, int type, int year, string execType)
         {
             string OrgCode = SysParam.CurrentPurchaseUnit.OrgCode.ToString();
-            DataTable inpuTable = new DataTable();
+            DataTable inpuTable;
             // Same layout as the first overload, with rows also filtered by level.
             inpuTable = _stateInfoReportBll.SelectAllGovernmentPurchaseImportantItemsData(level, pReportIndex, period.ToString(), year.ToString(), type, OrgCode, Role.ToString(), execType);
 
@@ -303,7 +303,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// <param name="year"></param>
         private void BindDataMethod(string unitCode, string level, int Role, string pReportIndex, int period, int type, int year, string execType)
         {
-            DataTable inpuTable = new DataTable();
+            DataTable inpuTable;
             // Queries by the unitCode passed in, not the current purchase unit.
             inpuTable = _stateInfoReportBll.SelectAllGovernmentPurchaseImportantItemsData(level, pReportIndex, period.ToString(), year.ToString(), type, unitCode, Role.ToString(), execType);
             DataTable outpuTable = new DataTable();
@@ -373,7 +373,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// <param name="year"></param>
         private void BindDataMethod(string unitCode, string level, int Role, string pReportIndex, int period, int type, int year,string code, string execType)
         {
-            DataTable inpuTable = new DataTable();
+            DataTable inpuTable;
             // Adds code to the query; the split into two halves is unchanged.
             inpuTable = _stateInfoReportBll.SelectAllGovernmentPurchaseImportantItemsData(level, pReportIndex, period.ToString(), year.ToString(), type, unitCode, Role.ToString(), code, execType);
             DataTable outpuTable = new DataTable();

@@ -64,7 +64,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     moneyUnit = 1;
                     break;
             }
-            DataTable dataTable=new DataTable();
+            DataTable dataTable;
             EntrSpareReportBll entrSpareReportBll = new EntrSpareReportBll();
             // The last argument after the org code is the org code with the year appended, e.g.
             // org "A01" and year 2020 give "A01" followed by "2020".

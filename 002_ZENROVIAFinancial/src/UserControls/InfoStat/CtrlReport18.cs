@@ -71,7 +71,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 case ZENROVIA.Comm.SysEnum.MoneyUnitEnum.亿元: divi = 100000000; break;
                 case ZENROVIA.Comm.SysEnum.MoneyUnitEnum.元: divi = 1; break;
             }
-            DataTable dt = new DataTable();
+            DataTable dt;
             EntrSpareReportBll2015 bll = new EntrSpareReportBll2015();
             // The data table's rows line up one-to-one with sheet rows, so the fixed row and
             // column indexes below address specific template cells set up in the designer.

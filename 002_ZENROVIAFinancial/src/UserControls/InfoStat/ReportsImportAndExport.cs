@@ -197,8 +197,8 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            List<SpareDeptAmountModel> dept = null;
-            List<EntrSpareModel> entr = null;
+            List<SpareDeptAmountModel> dept;
+            List<EntrSpareModel> entr;
 
             dept = new List<SpareDeptAmountModel>();
             dept.Add(spareDeptAmount);

@@ -41,7 +41,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            DataTable dt = new DataTable();
+            DataTable dt;
             PurchaseItemsBll bll = new PurchaseItemsBll();
             dt = bll.GetPurItems();
             string strSpell = string.Empty;

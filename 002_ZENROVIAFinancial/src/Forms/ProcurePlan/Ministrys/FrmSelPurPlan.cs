@@ -142,7 +142,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.Ministrys
         {
             if (!DesignMode)
             {
-                string strJE = string.Empty;
+                string strJE;
                 strJE = SysEnum.JEDWMethod(SysParam.MoneyUnit);
 
                 // Appends the money unit to the designer text "金额单位：", so this must run only once.

@@ -136,7 +136,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.ProcPlanAddition
         {
             if (!DesignMode)
             {
-                string strJEDW = string.Empty;
+                string strJEDW;
                 strJEDW = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 // The money unit is appended to the label's design-time caption. Load runs once
                 // per form instance, so it is appended only once.

@@ -251,7 +251,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
             // day 11, so records made during day 10 are still returned.
             if (detEnd.Text != "") endDate = detEnd.DateTime.AddDays(1);
 
-            DataTable resultTable = new DataTable();
+            DataTable resultTable;
 
             resultTable = bll.SelectBudgetAdjustByModel(budgetAdjustModel, startDate, endDate, _purchaseUnitModel, _procurePlanStateEnum, _isManagerEdit);
 

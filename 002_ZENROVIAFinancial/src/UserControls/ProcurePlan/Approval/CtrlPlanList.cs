@@ -549,7 +549,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             // Only an explicit No cancels; any other answer continues to the state change.
             if (result == DialogResult.No) return;
 
-            bool success = false;
+            bool success;
             // Moving to WaitApprovedForDeclare uses _procurePlanStateEnum as the current state, so
             // this button belongs to the Edit list.
             success = UpdateApplyState(ProcurePlanOperEnum.WaitApprovedForDeclare, SysParam.CurrentPurchaseUnit.PurUnitId);

@@ -174,7 +174,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
         {
             if (!this.DesignMode)
             {
-                string moneyMethodType = string.Empty;
+                string moneyMethodType;
                 moneyMethodType = ZENROVIA.Comm.SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 this.lblJEDW.Text += moneyMethodType;
                 this.lblJEDW1.Text += moneyMethodType;

@@ -116,7 +116,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
             if (!DesignMode)
             {
                 //全国科技统计表直报系统，客户要求自动带出来这两个单位①人民币②万元
-                string tempJEDW = string.Empty; 
+                string tempJEDW; 
                 tempJEDW = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 // Appends to the designer text, so a second Load would repeat the unit in the
                 // label.

@@ -410,7 +410,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
             // always runs.
             if (!this.DesignMode)
             {
-                string strJEDW = string.Empty;
+                string strJEDW;
                 strJEDW = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 // The unit is appended to the label's designer text, so the label must keep its
                 // original text when the control loads.

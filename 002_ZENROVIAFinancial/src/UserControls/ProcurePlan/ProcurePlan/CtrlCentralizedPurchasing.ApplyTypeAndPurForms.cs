@@ -38,7 +38,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (imgcboThreeYearType.SelectedIndex != 1)
             {
                 double doubCurTotalSumAmount = _ctrlBudgetInfo.IsNullOrDBNull() ? 0 : _ctrlBudgetInfo.TotalSumAmount;//框架设计，页面得到的新预算金额总和
-                string strConfigType = string.Empty;
+                string strConfigType;
                 strConfigType = txtPurItemCodeAudit.Text;
                 //采购形式
                 var limitUnitComboBoxItem = imgcboOrgForms.SelectedItem as ImageComboBoxItem;
@@ -203,7 +203,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
             double doubCurTotalSumAmount = _ctrlBudgetInfo.IsNullOrDBNull() ? 0 : _ctrlBudgetInfo.TotalSumAmount;//框架设计，页面得到的新预算金额总和
 
-            string strConfigType = string.Empty;
+            string strConfigType;
             strConfigType = txtPurItemCodeAudit.Text;
             //采购形式
             var limitUnitComboBoxItem = imgcboOrgForms.SelectedItem as ImageComboBoxItem;
@@ -372,7 +372,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 || (_purchasePlanModel != null && _purchasePlanModel.PurPlanType != null && _purchasePlanModel.PurPlanType.Equals(PurPlanTypeEnum.Add.GetHashCode().ToString()))) return;
 
             double doubCurTotalSumAmount = _ctrlBudgetInfo.TotalSumAmount;//框架设计，页面得到的新预算金额总和
-            string strConfigType = string.Empty;
+            string strConfigType;
             strConfigType = txtPurItemCodeAudit.Text;
             if (strConfigType.IsNullOrDBNull())
                 return;

@@ -96,7 +96,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.dxErrorCheck.ClearErrors();
             bool isValid = true;
             bool isValidDataForm = true;
-            PurchaseItemsModel model = null;
+            PurchaseItemsModel model;
             model = txtPurItemNameAudit.Tag as PurchaseItemsModel;
 
             // The error provider is cleared first, so errors from a previous run never linger.

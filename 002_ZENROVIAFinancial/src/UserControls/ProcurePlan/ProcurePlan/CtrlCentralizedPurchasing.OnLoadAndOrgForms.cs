@@ -540,7 +540,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             txtPurTotalAmountAudit.MoneyText = pText;
 
             double sumTotalMoney = _ctrlBudgetInfo.TotalSumAmount;
-            string strPurchaseCode = string.Empty;
+            string strPurchaseCode;
             strPurchaseCode = txtPurItemCodeAudit.Text;
             string strOrgFormCode = ObjectExtra.IsNullOrDBNull(imgcboSuggestPurForms.EditValue) ? string.Empty : imgcboSuggestPurForms.EditValue.ToString();
 

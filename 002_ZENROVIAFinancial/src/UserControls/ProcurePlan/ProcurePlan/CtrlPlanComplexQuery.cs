@@ -143,7 +143,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             if (!this.DesignMode)
             {
-                string strJEDW = string.Empty;
+                string strJEDW;
                 strJEDW = Comm.SysEnum.JEDWMethod(ZENROVIA.Financial.Common.SysParam.MoneyUnit);
                 lblJEDW.Text += strJEDW;
                 //绑定下拉框数据

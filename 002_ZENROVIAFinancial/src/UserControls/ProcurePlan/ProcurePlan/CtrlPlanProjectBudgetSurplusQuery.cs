@@ -136,7 +136,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (!DesignMode)
             {
                
-                string moneyUnit = string.Empty;
+                string moneyUnit;
                 moneyUnit = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 lblJEDW.Text += moneyUnit;
                 //加载下拉控件

@@ -168,7 +168,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             if (!this.DesignMode)
             {
                 //金额单位显示
-                string jedw = string.Empty;
+                string jedw;
                 jedw = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 lblJEDW.Text += jedw;
                 _devGridHeaderCheck = new DevGridHeaderCheck(PurPlanListCheckBox.AbsoluteIndex, gdcPurPlanList);

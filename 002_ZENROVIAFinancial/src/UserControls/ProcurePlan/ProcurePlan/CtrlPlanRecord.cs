@@ -713,7 +713,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             if (!this.DesignMode)
             {
-                string moneyUnit = string.Empty;
+                string moneyUnit;
                 moneyUnit = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 this.lblJEDW.Text += moneyUnit;
 

@@ -132,7 +132,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             if (!this.DesignMode)
             {
-                string jedw = string.Empty;
+                string jedw;
                 jedw = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 this.lblJEDW.Text += jedw;
                 ImageComboBoxEditHelper.BindData(imgcboPurMet, "009", 0);

@@ -140,7 +140,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             if (!this.DesignMode)
             {
-                string sMoneyUnit = string.Empty;
+                string sMoneyUnit;
                 sMoneyUnit = SysEnum.JEDWMethod(SysParam.MoneyUnit);
                 lblJEDW.Text += sMoneyUnit;
 

@@ -272,7 +272,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
             #region 金额提示变更
 
-            string jedw = String.Empty;
+            string jedw;
             //调用通用封装方法获取数据格式绑定并显示
             jedw = SysEnum.JEDWMethod(SysParam.MoneyUnit);
             // The unit suffix is appended to the designer text. Each Load run would add it again.

@@ -325,7 +325,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// </summary>
         private void SetMoneyUnit()
         {
-            string jedw = string.Empty;
+            string jedw;
             jedw = SysEnum.JEDWMethod(SysParam.MoneyUnit);
             // The unit name is appended to the designer text "金额单位：". Calling this twice would
             // append it twice.

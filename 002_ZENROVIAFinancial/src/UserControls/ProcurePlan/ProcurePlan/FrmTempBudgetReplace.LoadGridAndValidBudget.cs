@@ -30,7 +30,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 return;
             }
-            string strJEDW = string.Empty;
+            string strJEDW;
             // The money unit is appended to the label text; the label is not reset first, so a
             // repeated load appends it again.
             strJEDW = SysEnum.JEDWMethod(SysParam.MoneyUnit);
