@@ -94,7 +94,7 @@ namespace ZENROVIA.Financial.Access
     {
       //参数集合
       QueryParameterCollection qpCollection = new QueryParameterCollection();
-      QueryParameter parameter = null;
+      QueryParameter parameter;
       parameter = new QueryParameter("@RELA_ID", pRelaId);
       qpCollection.Add(parameter);
 

@@ -237,7 +237,7 @@ namespace ZENROVIA.Financial.Access
         {
             // Releases a bundle by clearing its attachment field and then detaching every member
             // adjustment from it.
-            bool b = true;
+            bool b;
 
             // Order matters: the attachment column is cleared first, while the rows can still be
             // found by bundle id. Running the second update first would leave nothing for this one

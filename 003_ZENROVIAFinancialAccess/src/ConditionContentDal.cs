@@ -88,7 +88,7 @@ namespace ZENROVIA.Financial.Access
         public ConditionContentModel SelectOneByPrimary(string  pConditionContentId)
         {
             QueryParameterCollection pCollection = new QueryParameterCollection();
-            QueryParameter param = null;
+            QueryParameter param;
 
 
             param = new QueryParameter("@CONDITION_CONTENT_ID", pConditionContentId);
@@ -235,7 +235,7 @@ namespace ZENROVIA.Financial.Access
         public bool DeleteOneByPrimary(string pConditionContentId)
         {
             QueryParameterCollection pCollection = new QueryParameterCollection();
-            QueryParameter param = null;
+            QueryParameter param;
 
 
             param = new QueryParameter("@CONDITION_CONTENT_ID", pConditionContentId);

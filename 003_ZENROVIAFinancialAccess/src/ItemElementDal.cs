@@ -68,7 +68,7 @@ namespace ZENROVIA.Financial.Access
         private DataTable SelectAllDept1() 
         {
             QueryParameterCollection mCollection = new QueryParameterCollection();
-            string mCondation = "";
+            string mCondation;
             // Departments are the available elements whose CONFIG_TYPE is greater than '1'. The
             // bound value is a char, so the comparison follows the column's own type.
             mCollection.Add(new QueryParameter("@CONFIG_TYPE", '1'));

@@ -146,7 +146,7 @@ namespace ZENROVIA.Financial.Access
         public List<MbPartyDeptModel> SelectAllValidByOrgCode(string orgcode)
         {
             List<MbPartyDeptModel> returnModel = null;
-            DataTable dt = null;
+            DataTable dt;
             QueryParameterCollection pc = new QueryParameterCollection();
             // The parameter name must match the @orgcode marker in the statement below.
             pc.Add(new QueryParameter("@orgcode", orgcode));

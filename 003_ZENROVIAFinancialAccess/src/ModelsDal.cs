@@ -398,7 +398,7 @@ namespace ZENROVIA.Financial.Access
         {
             QueryParameterCollection pCollection = new QueryParameterCollection();
             pCollection.Add(new QueryParameter("IsValid", pIsValid));
-            DataTable resultTable = null;
+            DataTable resultTable;
             resultTable = this.SelectByCondation("IsValid=@IsValid  order by Id", pCollection);
             return TableToModel(resultTable);
         }

@@ -32,7 +32,7 @@ namespace ZENROVIA.Financial.Access
             // Returns null, not an empty list, when no available good exists for the version;
             // callers must check for null before iterating.
             List<PurchaseItemsModel> purchaseItems = null;
-            DataTable dt = null;
+            DataTable dt;
             DBUtility.QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add(new QueryParameter("@VERSION", pVersion));
             dt = this.SelectByCondation("VERSION=@VERSION and IS_AVAILABLE='1' order by PUR_ITEM_CODE", collection);
@@ -56,7 +56,7 @@ namespace ZENROVIA.Financial.Access
         public List<PurchaseItemsModel> SelectAllValidByVersion(string pVersion, string code)
         {
             List<PurchaseItemsModel> purchaseItems = null;
-            DataTable dt = null;
+            DataTable dt;
             DBUtility.QueryParameterCollection collection = new QueryParameterCollection();
             // The code is wrapped in % for a substring match, so "01" matches "0103" and "2010". A
             // null code becomes "%%" and matches every code. Any % or _ inside the code acts as a
@@ -186,7 +186,7 @@ namespace ZENROVIA.Financial.Access
         {
             // Returns null when no row has the requested state.
             List<PurchaseItemsModel> list = null;
-            DataTable dt = null;
+            DataTable dt;
             DBUtility.QueryParameterCollection collection = new QueryParameterCollection();
             // GetHashCode on an enum gives its underlying integer, so the state is compared as
             // that number in text form, e.g. a member with value 1 matches IS_AVAILABLE = '1'.
@@ -262,7 +262,7 @@ namespace ZENROVIA.Financial.Access
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add("@PUR_ITEM_NAME", itemName);
             collection.Add("@PUR_ITEM_CODE", itemName);
-            DataTable dt = new DataTable();
+            DataTable dt;
             dt = this.DataAccess.ExecuteDataset(sql.ToString(), collection).Tables[0];
             foreach (DataRow dr in dt.Rows)
             {

@@ -240,7 +240,7 @@ namespace ZENROVIA.Financial.Access
         {
             bool ret = false;
 
-            string paramList = string.Empty;
+            string paramList;
             string cols = ColNames;
             string sql = string.Empty;
 

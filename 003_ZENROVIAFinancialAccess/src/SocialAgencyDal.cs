@@ -752,7 +752,7 @@ namespace ZENROVIA.Financial.Access
 		public bool IsDeptAgency(string pOrgSign)
 		{
 			// 判断机构是否被引用
-			DataTable dt = new DataTable();
+			DataTable dt;
 			// Only the department filter is set. The blank strings leave all the other filters
 			// off.
 			dt = SelectByCondation("", "", "", "", pOrgSign, "", "");

@@ -803,7 +803,7 @@ namespace ZENROVIA.Financial.Access
         /// <param name="pId"></param>
         public bool DeleteOneByPrimary(string pId)
         {
-            bool result = false;
+            bool result;
 
             QueryParameterCollection coll = new QueryParameterCollection();
             coll.Add("@ID", pId);

@@ -440,7 +440,7 @@ namespace ZENROVIA.Financial.Access
             // @APP_INFO_CODE in the SQL depends on how QueryParameterCollection handles names.
             param.Add("APP_INFO_CODE",pApplyInfoId);
 
-            string strSQL = string.Empty;
+            string strSQL;
             // Sorting by SEQ_NUM and then FILE_NAME keeps attachments in a stable display order
             // when sequence numbers are equal.
             strSQL = string.Format("select {0} from {1} where  APP_INFO_CODE=@APP_INFO_CODE ORDER BY SEQ_NUM,FILE_NAME", ColNames, TableName);

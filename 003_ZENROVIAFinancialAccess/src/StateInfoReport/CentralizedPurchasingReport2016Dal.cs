@@ -1823,7 +1823,7 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
         public bool AddAutoReport2016(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
 
-            bool retFalg = true;
+            bool retFalg;
 
 
             //2016 的统计表

@@ -1511,7 +1511,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // purStatisticsCode. They are not wrapped in one transaction, so if a later report
             // throws, the earlier ones stay saved. The Add methods shown only return true or
             // throw.
-            bool getValue = true;
+            bool getValue;
             getValue = Add2017CentralizedGovOrgFormInfo(purStatisticsCode, period, year, type, pUnit, execType, isAll);
             if (!getValue)
                 return getValue;

@@ -2265,7 +2265,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
         public bool AddAutoReport2016(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string role, string execType, bool isAll)
         {
-            bool flag = true;
+            bool flag;
 
             // The Add methods either return true or rethrow, so a failure shows up as an
             // exception. In that case the tables written by earlier steps keep their new rows.

@@ -2675,7 +2675,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // The five tables are generated in order, and each clears and rebuilds its own rows.
             // Every step returns true or throws, so the false checks only matter if a step starts
             // returning false. An exception leaves the earlier tables already rewritten.
-            bool bResult = true;
+            bool bResult;
             bResult = Add2017AllGovernmentPurchaseSpecialCountServiceItemData(purStatisticsCode, period, year, type, pUnit, role, execType, isAll);
             if (!bResult) return false;
 

@@ -19,7 +19,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         {
             // Tables are generated in this fixed order and the first failure stops the run. Tables
             // added before the failure are not undone here, and later tables are not attempted.
-            bool re_submit = true;
+            bool re_submit;
             //采购资金预决算情况表（第1表-1）
             re_submit = Add2016GovPurFunsInfo(purStatisticsCode, period, year, type, pUnit, execType, isAll);
             if (!re_submit)

@@ -16,7 +16,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         /// </summary>
         public bool AddAutoReport2017(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
-            bool result = true;
+            bool result;
 
             // Steps run in a fixed order, and each runs only if the one before returned true. The
             // first step that returns false stops the chain, and that false is what the method
