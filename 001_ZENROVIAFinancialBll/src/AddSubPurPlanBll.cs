@@ -490,7 +490,7 @@ namespace ZENROVIA.Financial.Bll
                 {
                     bool insertSuccess = true;
                     //保存采购预算申请信息
-                    if (flag && AuditInfo.IsPass == "1")
+                    if (flag && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())
                     {
                         //追加采购预算  采购预算预留本级金额
                         DeptYearBudgetDal deptYearBudgetDal = new DeptYearBudgetDal(_addSubPurPlanDal.DataAccess);
@@ -557,7 +557,7 @@ namespace ZENROVIA.Financial.Bll
 
                     // Budget scope rows are processed on submit (saveState), or on save only when
                     // the audit passed. AuditInfo must be set for the second case.
-                    if (insertSuccess && budgetPurplanModelList != null && budgetPurplanModelList.Count > 0 && (saveState || (!saveState && AuditInfo.IsPass == "1")))
+                    if (insertSuccess && budgetPurplanModelList != null && budgetPurplanModelList.Count > 0 && (saveState || (!saveState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         BudgetInfoDal _budgetInfoDal = new BudgetInfoDal(_addSubPurPlanDal.DataAccess);
                         BudgetPurplanDal _budgetPurplanDal = new BudgetPurplanDal(_addSubPurPlanDal.DataAccess);
@@ -809,7 +809,7 @@ namespace ZENROVIA.Financial.Bll
                 {
                     AddSubPurPlanModel planModel = list[index];
                     //追加采购预算  采购预算预留本级金额
-                    if (flag && auditInfoModel.IsPass == "1")
+                    if (flag && auditInfoModel.IsPass == ((int)YesNoEnum.Yes).ToString())
                     {
                         DeptYearBudgetDal deptYearBudgetDal = new DeptYearBudgetDal(_addSubPurPlanDal.DataAccess);
                         DeptYearBudgetModel deptYearBudget = deptYearBudgetDal.SelectOneByDeptYearType(planModel.Orgsign, planModel.PlanPurchaseTime.Value.Year.ToString(), "1");

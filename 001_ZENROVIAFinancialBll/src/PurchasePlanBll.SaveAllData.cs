@@ -63,7 +63,7 @@ namespace ZENROVIA.Financial.Bll
                     bool resultValue = true;
 
                     //单位上报采购计划审批通过时，需要重新调整单位年度预算维护
-                    if (flag && AuditInfo.IsPass == "1" && (_purchasePlanModel.ApplyType == "1" || _purchasePlanModel.ApplyType == "2"))
+                    if (flag && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString() && (_purchasePlanModel.ApplyType == "1" || _purchasePlanModel.ApplyType == "2"))
                     {
                         //更新预算参数信息维护表
                         DeptYearBudgetBll deptYearBudgetBll = new DeptYearBudgetBll();
@@ -72,7 +72,7 @@ namespace ZENROVIA.Financial.Bll
                         resultValue = deptYearBudgetBll.CalcDeptYearBudget(_purchasePlanModel, PurchasePlanTotalAmount, _purchasePlanDal.DataAccess);
                     }
 
-                    if (_ctrlPurItemConfigInfoModel != null && (saveState || (editState && AuditInfo.IsPass == "1")))
+                    if (_ctrlPurItemConfigInfoModel != null && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         // For this configuration type the explanation and approval file live on
                         // the plan, and any detailed configuration rows are removed.
@@ -160,7 +160,7 @@ namespace ZENROVIA.Financial.Bll
                     }
 
                     //保存商品清单（批注：这样保存只处理新增中的改变多次修改保存导致关联数据出错，目前的处理方式为删除原有的数据重新保存）
-                    if (_purchasePlanItemList != null && _purchasePlanItemList.Count > 0 && (saveState || (editState && AuditInfo.IsPass == "1")))
+                    if (_purchasePlanItemList != null && _purchasePlanItemList.Count > 0 && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         var planItemDal = new PurchasePlanItemDal(_purchasePlanDal.DataAccess);
                         // Items are replaced wholesale: all rows for the plan are deleted and
@@ -198,7 +198,7 @@ namespace ZENROVIA.Financial.Bll
                     }
 
                     //添加采购计划申请-政府采购政策数据
-                    if (resultValue && _purPlanPolicyReqDic != null && _purPlanPolicyReqDic.Count > 0 && (saveState || (editState && AuditInfo.IsPass == "1")))
+                    if (resultValue && _purPlanPolicyReqDic != null && _purPlanPolicyReqDic.Count > 0 && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         var requireDal = new PurPlanPolicyReqDal(_purchasePlanDal.DataAccess);
                         var requireResultDal = new PolicyReqResultDal(_purchasePlanDal.DataAccess);
@@ -416,7 +416,7 @@ namespace ZENROVIA.Financial.Bll
                     }
 
                     //保存商品配置主表
-                    if (resultValue && PurItemConfigInfo != null && (saveState || (editState && AuditInfo.IsPass == "1")))
+                    if (resultValue && PurItemConfigInfo != null && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         // Configuration rows are saved only for types other than the one checked
                         // here. That type keeps its data on the plan itself (lines 74 to 76).
@@ -632,7 +632,7 @@ namespace ZENROVIA.Financial.Bll
                     }
 
                     //保存商品送达地
-                    if (resultValue && (saveState || (editState && AuditInfo.IsPass == "1")))
+                    if (resultValue && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         var consigneeDal = new PurchaseConsigneeDal(_purchasePlanDal.DataAccess);
                         // Each consignee list stops at its first failure, which leaves resultValue
