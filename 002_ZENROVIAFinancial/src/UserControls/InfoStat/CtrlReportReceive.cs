@@ -199,9 +199,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     // Only rows waiting to be received (state 2) move to awaiting consolidation
                     // (state 3) and get a receive date. Selected rows in any other state are left
                     // unchanged without a message.
-                    if (pModel.State == 2)
+                    if (pModel.State == (int)SysEnum.ReportState.上报)
                     {
-                        pModel.State = 3;
+                        pModel.State = (int)SysEnum.ReportState.收单;
                         pModel.ReceiveDate = DateTime.Now;
                         _staStatisticsCodeBll.Update(pModel);
                     }
@@ -300,7 +300,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         bol = true;
                     }
                     // Every selected row is marked as returned (-2), whatever state it was in.
-                    statisticsCodeModel.State = -2;
+                    statisticsCodeModel.State = (int)SysEnum.ReportState.驳回;
                     _staStatisticsCodeBll.Update(statisticsCodeModel);
                 }
 
@@ -316,7 +316,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         StaModel = _staStatisticsCodeBll.SelectOneByPrimary(dr["PUR_STATISTICS_CODE"].ToString());
                         if (StaModel != null)
                         {
-                            StaModel.State = 3;
+                            StaModel.State = (int)SysEnum.ReportState.收单;
                             _staStatisticsCodeBll.Update(StaModel);
                         }
                     }

@@ -85,7 +85,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.Approval
             {
                 model.TransactOperate = "3";//审核未通过
             }
-            else if (model.IsPass == "1")
+            else if (model.IsPass == ((int)YesNoEnum.YES).ToString())
             {
                 model.TransactOperate = "2";//审核通过
             }

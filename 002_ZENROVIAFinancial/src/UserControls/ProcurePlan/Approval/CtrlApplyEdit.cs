@@ -633,7 +633,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             {
                 auditInfoModel.TransactOperate = "3";
             }
-            else if (auditInfoModel.IsPass == "1")
+            else if (auditInfoModel.IsPass == ((int)YesNoEnum.Yes).GetHashCode().ToString())
             {
                 auditInfoModel.TransactOperate = "2";
             }

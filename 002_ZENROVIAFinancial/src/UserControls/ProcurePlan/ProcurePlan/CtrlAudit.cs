@@ -98,11 +98,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             model.OperatorRole = ZENROVIA.Financial.Common.SysParam.CurrentRole.OperatorRoleName.ToString();
             // IsPass "0" maps to TransactOperate "3" and "1" maps to "2". Any other value leaves
             // TransactOperate unset.
-            if (model.IsPass == "0")//不通过
+            if (model.IsPass == YesNoEnum.No.GetHashCode().ToString())//不通过
             {
                 model.TransactOperate = "3";
             }
-            else if (model.IsPass == "1")//通过                
+            else if (model.IsPass == YesNoEnum.Yes.GetHashCode().ToString())//通过                
             {
                 model.TransactOperate = "2";
             }

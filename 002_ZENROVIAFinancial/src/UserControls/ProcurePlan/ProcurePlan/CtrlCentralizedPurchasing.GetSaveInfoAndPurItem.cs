@@ -285,11 +285,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             newAuditInfoModel.PurPlanType = this._purchasePlanBll.PurchasePlan.PurPlanType;
             // Pass "0" maps to operation "3" and pass "1" maps to "2". Any other value leaves
             // TransactOperate unset.
-            if (newAuditInfoModel.IsPass == "0")
+            if (newAuditInfoModel.IsPass == ((int)YesNoEnum.NO).ToString())
             {
                 newAuditInfoModel.TransactOperate = "3";
             }
-            else if (newAuditInfoModel.IsPass == "1")
+            else if (newAuditInfoModel.IsPass == ((int)YesNoEnum.YES).ToString())
             {
                 newAuditInfoModel.TransactOperate = "2";
             }

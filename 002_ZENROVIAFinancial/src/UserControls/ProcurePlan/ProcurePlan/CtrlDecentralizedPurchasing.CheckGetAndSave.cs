@@ -590,11 +590,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             aModel.PurPlanType = _purchasePlanBll.PurchasePlan.PurPlanType;
             // A rejection ("0") is recorded as the modify operation "3" and an approval ("1") as
             // operation "2"; any other value leaves TransactOperate unset.
-            if (aModel.IsPass == "0")
+            if (aModel.IsPass == (int)SysEnum.YesNoEnum.No + "")
             {
                 aModel.TransactOperate = "3";    //经办操作类型为：修改
             }
-            else if (aModel.IsPass == "1")
+            else if (aModel.IsPass == (int)SysEnum.YesNoEnum.Yes + "")
             {
                 aModel.TransactOperate = "2";
             }
