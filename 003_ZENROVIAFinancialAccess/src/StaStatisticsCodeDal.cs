@@ -242,7 +242,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     pModel.PurStatisticsCode = Guid.NewGuid().ToString("N");
                     pModel.CreateDatatime = DateTime.Now;
-                    pModel.State = 1;
+                    pModel.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                     result = Insert(pModel);
                 }
                 else//如果有记录改状态，但是如果记录是驳回或者是保存的就直接修改状态，如果是上报审核汇总公布就加入新的记录
@@ -251,9 +251,9 @@ namespace ZENROVIA.Financial.Access
 
                     // Only a stored state below 1 is raised to 1. A record already at 1 or above
                     // keeps its state, and its detail sheets are still regenerated below.
-                    if (pModel.State < 1)
+                    if (pModel.State < (int)ZENROVIA.Comm.SysEnum.ReportState.保存)
                     {
-                        pModel.State = 1;
+                        pModel.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                         result = Update(pModel);
                     }
                 }
@@ -345,7 +345,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     pModel.PurStatisticsCode = Guid.NewGuid().ToString("N");
                     pModel.CreateDatatime = DateTime.Now;
-                    pModel.State = 1;
+                    pModel.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                     result = Insert(pModel);
                 }
                 else//如果有记录改状态，但是如果记录是驳回或者是保存的就直接修改状态，如果是上报审核汇总公布就加入新的记录
@@ -356,9 +356,9 @@ namespace ZENROVIA.Financial.Access
                     string operator1 = pModel.CreateUser;
                     pModel = DataRowToModel(dt.Rows[0]);
                     pModel.CreateUser = operator1;
-                    if (pModel.State < 1)
+                    if (pModel.State < (int)ZENROVIA.Comm.SysEnum.ReportState.保存)
                     {
-                        pModel.State = 1;
+                        pModel.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                         result = Update(pModel);
                     }
                 }
@@ -742,7 +742,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     sModelSum.PurStatisticsCode = Guid.NewGuid().ToString("N");
                     sModelSum.CreateDatatime = DateTime.Now;
-                    sModelSum.State = 1;
+                    sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                     sModelSum.DataLevel = ((int)ZENROVIA.Comm.SysEnum.DataLevel.OrgTotal).GetHashCode().ToString();
                     if (result)
                         result = Insert(sModelSum);
@@ -752,9 +752,9 @@ namespace ZENROVIA.Financial.Access
                     sModelSum = DataRowToModel(dt.Rows[0]);
                     // An existing summary record is always set back to state 1, so the roll-up can
                     // be repeated on a record that was sent on earlier.
-                    if (sModelSum.State != 1)
+                    if (sModelSum.State != (int)ZENROVIA.Comm.SysEnum.ReportState.保存)
                     {
-                        sModelSum.State = 1;
+                        sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                         if (result)
                             result = Update(sModelSum);
                     }
@@ -889,7 +889,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     sModelSum.PurStatisticsCode = Guid.NewGuid().ToString("N");
                     sModelSum.CreateDatatime = DateTime.Now;
-                    sModelSum.State = 1;
+                    sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                     sModelSum.DataLevel = ((int)ZENROVIA.Comm.SysEnum.DataLevel.OrgTotal).GetHashCode().ToString();
                     if (result)
                         result = Insert(sModelSum);
@@ -897,9 +897,9 @@ namespace ZENROVIA.Financial.Access
                 else//如果有记录改状态，但是如果记录是驳回或者是保存的就直接修改状态，如果是上报审核汇总公布就加入新的记录
                 {
                     sModelSum = DataRowToModel(dt.Rows[0]);
-                    if (sModelSum.State != 1)
+                    if (sModelSum.State != (int)ZENROVIA.Comm.SysEnum.ReportState.保存)
                     {
-                        sModelSum.State = 1;
+                        sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                         if (result)
                             result = Update(sModelSum);
                     }
@@ -1313,7 +1313,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     sModelSum.PurStatisticsCode = Guid.NewGuid().ToString("N");
                     sModelSum.CreateDatatime = DateTime.Now;
-                    sModelSum.State = 1;
+                    sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                     sModelSum.DataLevel = ((int)ZENROVIA.Comm.SysEnum.DataLevel.OrgTotal).GetHashCode().ToString();
                     if (result)
                         result = Insert(sModelSum);
@@ -1321,9 +1321,9 @@ namespace ZENROVIA.Financial.Access
                 else//如果有记录改状态，但是如果记录是驳回或者是保存的就直接修改状态，如果是上报审核汇总公布就加入新的记录
                 {
                     sModelSum = DataRowToModel(dt.Rows[0]);
-                    if (sModelSum.State != 1)
+                    if (sModelSum.State != (int)ZENROVIA.Comm.SysEnum.ReportState.保存)
                     {
-                        sModelSum.State = 1;
+                        sModelSum.State = (int)ZENROVIA.Comm.SysEnum.ReportState.保存;
                         if (result)
                             result = Update(sModelSum);
                     }
