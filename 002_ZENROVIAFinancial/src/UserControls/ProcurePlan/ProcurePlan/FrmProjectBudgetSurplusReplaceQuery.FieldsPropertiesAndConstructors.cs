@@ -79,7 +79,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 // Null is handled separately from any other string. A null value resets the three
                 // selection flags, and the raw value is stored in either case.
-                string Codes = value == null ? null : value;
+                string Codes = value;
                 int temp = 0;
                 if (Codes != null)
                 {
