@@ -41,7 +41,7 @@ namespace ZENROVIA.Financial.Bll
             if (_purchasePlanModel != null)
             {
                 string oldPlanId = string.Empty;
-                // For ADD with ApplyType "3" or "4", keep the incoming plan id before line 94
+                // For ADD with ApplyType "3" or "4", keep the incoming plan id before the insert
                 // replaces it with a new key; the item list stored under this old id is copied to
                 // the new plan further down.
                 if (pOperEnum == OperEnum.ADD && (_purchasePlanModel.ApplyType == "3" || _purchasePlanModel.ApplyType == "4"))
@@ -107,8 +107,8 @@ namespace ZENROVIA.Financial.Bll
                     {
                         //如果该编号有修改则先删除商品配置信息表PURCHASE_CONFIG
                         PurchasePlanModel purchasePlanModel = _purchasePlanDal.SelectOneByPrimary(_purchasePlanModel.PurchasePlanId);
-                        // This compares against the row still in the database, before line 105
-                        // overwrites it. A changed item code or version makes the old
+                        // This compares against the row still in the database, before the update
+                        // below overwrites it. A changed item code or version makes the old
                         // configuration rows invalid.
                         if (purchasePlanModel.PurItemCode != _purchasePlanModel.PurItemCode || purchasePlanModel.Version != _purchasePlanModel.Version)
                         {
@@ -419,7 +419,7 @@ namespace ZENROVIA.Financial.Bll
                     if (resultValue && PurItemConfigInfo != null && (saveState || (editState && AuditInfo.IsPass == YesNoEnum.Yes.GetHashCode().ToString())))
                     {
                         // Configuration rows are saved only for types other than the one checked
-                        // here. That type keeps its data on the plan itself (lines 74 to 76).
+                        // here. That type keeps its data on the plan itself.
                         if (!BaseDataBll.IsPZFL003(PurItemConfigInfo.ConfigType))
                         {
                             if (PurItemConfigInfo.ItemConfigList != null && PurItemConfigInfo.ItemConfigList.Rows.Count > 0)

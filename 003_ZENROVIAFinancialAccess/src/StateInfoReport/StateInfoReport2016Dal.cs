@@ -80,7 +80,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     sql.Append("+iif(isnull(PRO_CON_INFO.Plan_Other_Money),0,PRO_CON_INFO.Plan_Other_Money) as 合计1, ");
                     // Planned other money is folded into the general budget column only when
                     // planned general budget is above zero. For example, general 50 and other 5
-                    // give 55. Line 66 applies the same rule to fund money, so when both are
+                    // give 55. The next line applies the same rule to fund money, so when both are
                     // positive the other money appears in both columns.
                     sql.Append("  iif(isnull(PRO_CON_INFO.Plan_General_Budget_Money),0,iif(PRO_CON_INFO.Plan_General_Budget_Money>0,PRO_CON_INFO.Plan_General_Budget_Money+iif(isnull(PRO_CON_INFO.Plan_Other_Money),0,PRO_CON_INFO.Plan_Other_Money),PRO_CON_INFO.Plan_General_Budget_Money)) as 一般公共预算1, ");
                     sql.Append("  iif(isnull(PRO_CON_INFO.Plan_fund_Money),0,iif(PRO_CON_INFO.Plan_fund_Money>0,PRO_CON_INFO.Plan_fund_Money+iif(isnull(PRO_CON_INFO.Plan_Other_Money),0,PRO_CON_INFO.Plan_Other_Money),PRO_CON_INFO.Plan_fund_Money))  as 政府性基金预算1, ");
@@ -97,7 +97,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     sql.Append("+iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money)) as 合计2, ");
                     // When actual general budget is null, the row contributes only the actual
                     // other money, and only if planned general budget is positive. Otherwise the
-                    // other money is added on the same condition as the planned column. Line 79
+                    // other money is added on the same condition as the planned column. The next line
                     // does the same for fund money.
                     sql.Append("sum(iif(isnull(PRO_CON_INFO.General_Budget_Money),iif(PRO_CON_INFO.Plan_General_Budget_Money>0,iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money),0),iif(PRO_CON_INFO.Plan_General_Budget_Money>0,PRO_CON_INFO.General_Budget_Money+iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money),PRO_CON_INFO.General_Budget_Money)))   as 一般公共预算2, ");
                     sql.Append("sum(iif(isnull(PRO_CON_INFO.fund_Money),iif(PRO_CON_INFO.Plan_fund_Money>0,iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money),0),iif(PRO_CON_INFO.Plan_fund_Money>0,PRO_CON_INFO.fund_Money+iif(isnull(PRO_CON_INFO.Other_Money),0,PRO_CON_INFO.Other_Money),PRO_CON_INFO.fund_Money)))  as 政府性基金预算2, ");

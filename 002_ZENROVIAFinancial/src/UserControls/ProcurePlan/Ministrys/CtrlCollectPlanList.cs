@@ -315,9 +315,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
                 if (str.Length > 0)
                 {
                     // Builds a quoted, comma-separated id list in parentheses. The first id opens
-                    // with "(", later ones are prefixed with ",", and line 291 closes it. Each
-                    // single quote inside an id is doubled so it stays inside its literal. For
-                    // example, ids A1 and B'2 give ('A1','B''2').
+                    // with "(", later ones are prefixed with ",", and the ")" after the loop
+                    // closes it. Each single quote inside an id is doubled so it stays inside its
+                    // literal. For example, ids A1 and B'2 give ('A1','B''2').
                     str.Append(",'" + row["GAT_PUR_PLAN_ID"].ToString().Replace("'", "''") + "'");
                 }
                 else

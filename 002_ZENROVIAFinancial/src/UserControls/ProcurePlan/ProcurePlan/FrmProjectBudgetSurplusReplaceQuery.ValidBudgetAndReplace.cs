@@ -212,8 +212,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             var tBudgetCode = ZENROVIA.Comm.ObjectExtra.IsNullOrDBNull(currentRow["BUDGET_CODE"]) ? "" : currentRow["BUDGET_CODE"].ToString();
 
             // For this plan type, negative input is allowed on a category column only when the
-            // earlier plan's matching budget already had a value in that category. Lines 208 and
-            // 211 return early, leaving the previous negative settings in place.
+            // earlier plan's matching budget already had a value in that category. The two early
+            // returns below leave the previous negative settings in place.
             if (_purPlanTypeEnum == PurPlanTypeEnum.指标下达)
             {
                 if (_prePurPlanUsedBudgetList == null) return;
