@@ -1139,7 +1139,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Name = "FrmProjectBudgetSurplusReplace";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "项目概算剩余核销";
-            this.Load += new System.EventHandler(this.FrmTempBudgetReplace_Load_1);
+            this.Load += new System.EventHandler(this.FrmProjectBudgetSurplusReplace_Load_1);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcBugetPuer)).EndInit();

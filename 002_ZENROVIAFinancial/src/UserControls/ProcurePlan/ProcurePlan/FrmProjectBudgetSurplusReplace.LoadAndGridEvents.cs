@@ -131,7 +131,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         }
 
 
-        private void FrmTempBudgetReplace_Load(object sender, EventArgs e)
+        private void FrmProjectBudgetSurplusReplace_Load(object sender, EventArgs e)
         {
             // The setup needs runtime services, so it is skipped in the designer.
             if (DesignMode == false)

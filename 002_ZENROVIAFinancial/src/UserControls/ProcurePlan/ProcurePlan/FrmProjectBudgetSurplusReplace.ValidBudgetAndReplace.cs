@@ -319,9 +319,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Close();
         }
 
-        private void FrmTempBudgetReplace_Load_1(object sender, EventArgs e)
+        private void FrmProjectBudgetSurplusReplace_Load_1(object sender, EventArgs e)
         {
-            FrmTempBudgetReplace_Load(sender, e);
+            FrmProjectBudgetSurplusReplace_Load(sender, e);
            
         }
 

@@ -1139,7 +1139,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Name = "FrmProjectBudgetSurplusReplaceQuery";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "查看本次核销预算";
-            this.Load += new System.EventHandler(this.FrmTempBudgetReplace_Load_1);
+            this.Load += new System.EventHandler(this.FrmProjectBudgetSurplusReplaceQuery_Load_1);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcBugetPuer)).EndInit();

@@ -158,7 +158,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         #region 窗体初始化
 
-        private void FrmTempBudgetReplace_Load(object sender, EventArgs e)
+        private void FrmProjectBudgetSurplusReplaceQuery_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {

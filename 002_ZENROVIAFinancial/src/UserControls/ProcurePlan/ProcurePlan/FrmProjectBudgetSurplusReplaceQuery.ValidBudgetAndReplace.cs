@@ -327,9 +327,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         }
 
 
-        private void FrmTempBudgetReplace_Load_1(object sender, EventArgs e)
+        private void FrmProjectBudgetSurplusReplaceQuery_Load_1(object sender, EventArgs e)
         {
-            FrmTempBudgetReplace_Load(sender, e);
+            FrmProjectBudgetSurplusReplaceQuery_Load(sender, e);
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
