@@ -138,7 +138,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.Ministrys
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmSelPlanList_Load(object sender, EventArgs e)
+        private void FrmSelPurPlan_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {
@@ -511,7 +511,7 @@ namespace ZENROVIA.Financial.Forms.ProcurePlan.Ministrys
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "补充采购申请明细";
-            this.Load += new EventHandler(this.FrmSelPlanList_Load);
+            this.Load += new EventHandler(this.FrmSelPurPlan_Load);
             ((ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
