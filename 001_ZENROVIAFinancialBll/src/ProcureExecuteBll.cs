@@ -861,7 +861,7 @@ namespace ZENROVIA.Financial.Bll
                             dalContractinfo.Update(ci);
                             // The old child rows are deleted inside this transaction, so a failure
                             // later in the import restores them on rollback.
-                            DeleteContractInfoChildDate(ci.ContractCode);
+                            DeleteContractInfoChildData(ci.ContractCode);
                         }
                         else
                         {
@@ -1097,7 +1097,7 @@ namespace ZENROVIA.Financial.Bll
                 trans = dalContractinfo.DataAccess.BeginTransaction();
                 // Child rows must go first so that no dependent row refers to a contract that no
                 // longer exists.
-                DeleteContractInfoChildDate(contractCode);
+                DeleteContractInfoChildData(contractCode);
                 dalContractinfo.DeleteOneByPrimary(contractCode);
                 trans.Commit();
             }
@@ -1122,7 +1122,7 @@ namespace ZENROVIA.Financial.Bll
         ///     删除合同子项数据
         /// </summary>
         /// <param name="contractCode">合同编号</param>
-        private void DeleteContractInfoChildDate(string contractCode)
+        private void DeleteContractInfoChildData(string contractCode)
         {
             dalT2AttachFiles.DeleteByContractCode(contractCode);
             dalPaystatus.DeleteByContractCode(contractCode);
