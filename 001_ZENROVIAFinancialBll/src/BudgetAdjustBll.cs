@@ -418,7 +418,7 @@ namespace ZENROVIA.Financial.Bll
             {
                 _budgetAdjustDal.DataAccess.Open();
                 tran = _budgetAdjustDal.DataAccess.BeginTransaction();
-                ImportImportApproved(data);
+                ImportApproved(data);
                 tran.Commit();
             }
             catch (Exception exception)
@@ -441,7 +441,7 @@ namespace ZENROVIA.Financial.Bll
         /// Writes bundles, then applications, then budget infos, each as an upsert by primary key.
         /// Attachments in the package are ignored here.
         /// </summary>
-        private void ImportImportApproved(AdjustBudgetData data)
+        private void ImportApproved(AdjustBudgetData data)
         {
             BudgetAdjustBundleDal bundleDal = new BudgetAdjustBundleDal(_budgetAdjustDal.DataAccess);
             BudgetAdjustDal adjustDal = new BudgetAdjustDal(_budgetAdjustDal.DataAccess);
