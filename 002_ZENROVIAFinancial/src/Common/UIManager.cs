@@ -76,7 +76,7 @@ namespace ZENROVIA.Financial.Common
         _backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(AttachControl);
         
         /*********窗体注册方式--反射动态加载**********/
-        NodeClick += new NodeClickEventHandle(ModelNodeNodeClick);
+        NodeClick += new NodeClickEventHandle(ModelNodeClick);
 
         tabs = pTabs;
         _modelBll = new ModelsBll();
@@ -130,7 +130,7 @@ namespace ZENROVIA.Financial.Common
         /// 打开模块界面
         /// </summary>
         /// <param name="pModelsModel"></param>
-        void ModelNodeNodeClick(ModelsModel pModelsModel)
+        void ModelNodeClick(ModelsModel pModelsModel)
         {
             // The Control string holds a type path and optional constructor arguments; a type that
             // cannot be resolved is silently ignored.
