@@ -95,9 +95,9 @@ namespace ZENROVIA.Financial.Bll.ImpExp
 
         private void AdjustmentLow1_1(PurPlanData data)
         {
-            foreach (var bidderModel in data.PurchasePlanList)
+            foreach (var planModel in data.PurchasePlanList)
             {
-                bidderModel.IsRepay = "0";
+                planModel.IsRepay = "0";
             }
         }
 
