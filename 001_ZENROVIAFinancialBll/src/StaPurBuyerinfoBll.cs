@@ -77,10 +77,10 @@ namespace ZENROVIA.Financial.Bll
             // empty lists.
             foreach (string planID in planIDs)
             {
-                StaPurBuyerinfoModel dataList3 = dal.SelectByPlanID(planID);
+                StaPurBuyerinfoModel buyerinfoModel = dal.SelectByPlanID(planID);
                 // Whatever SelectByPlanID returns, including null, is added without checking, so
                 // the list length always equals the number of plan IDs.
-                data.StaPurBuyerFileList.Add(dataList3);
+                data.StaPurBuyerFileList.Add(buyerinfoModel);
             }
             return data;
         }
