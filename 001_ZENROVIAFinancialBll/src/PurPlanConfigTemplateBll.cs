@@ -106,13 +106,13 @@ namespace ZENROVIA.Financial.Bll
                     {
                         // Templates are checked in the order the applications come back; the first
                         // match wins.
-                        PurPlanConfigTemplateModel tMProcJoinModel = this._purPlanConfigTemplateDal.SelectOneByPrimary(item.TemplatCode);
+                        PurPlanConfigTemplateModel templateModel = this._purPlanConfigTemplateDal.SelectOneByPrimary(item.TemplatCode);
 
                         // Type cgmb009 is skipped, so a plan whose only templates are of that type
                         // returns null.
-                        if (tMProcJoinModel != null && tMProcJoinModel.TemplatType != "cgmb009")
+                        if (templateModel != null && templateModel.TemplatType != "cgmb009")
                         {
-                            purPlanConfigTemplateModel = tMProcJoinModel;
+                            purPlanConfigTemplateModel = templateModel;
                             break;
                         }
                     }
