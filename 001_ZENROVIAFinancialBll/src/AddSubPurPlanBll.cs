@@ -1553,7 +1553,7 @@ namespace ZENROVIA.Financial.Bll
                 BudgetInfoDal budgetInfoDal = new BudgetInfoDal(_addSubPurPlanDal.DataAccess);
                 PurchasePlanDal planDal = new PurchasePlanDal(_addSubPurPlanDal.DataAccess);
                 PurordPurplanDal optDal = new PurordPurplanDal(_addSubPurPlanDal.DataAccess);
-                BudgetPurplanDal deletePurPlan=new BudgetPurplanDal(_addSubPurPlanDal.DataAccess);
+                BudgetPurplanDal budgetPurplanDal=new BudgetPurplanDal(_addSubPurPlanDal.DataAccess);
 
                 #region  导入请购订单
                 // Orders are inserted without an existence check. ValidReportOrder returns 1 for
@@ -1635,7 +1635,7 @@ namespace ZENROVIA.Financial.Bll
                         // BudgetPurplanList fully replaces them in the later step. That step
                         // therefore must stay after this one.
                         _addSubPurPlanDal.Update(addSubPurPlan);
-                        deletePurPlan.DeleteByPurchasePlanId(addSubPurPlan.AsPurchasePlanId);
+                        budgetPurplanDal.DeleteByPurchasePlanId(addSubPurPlan.AsPurchasePlanId);
                     }
                 }
                 #endregion
@@ -1670,13 +1670,13 @@ namespace ZENROVIA.Financial.Bll
                         continue;
                     }
 
-                    if (deletePurPlan.SelectOneByPrimary(item.RelationCode) != null) 
+                    if (budgetPurplanDal.SelectOneByPrimary(item.RelationCode) != null) 
                     {
-                        deletePurPlan.Update(item);
+                        budgetPurplanDal.Update(item);
                     }
                     else
                     {
-                        deletePurPlan.Insert(item);
+                        budgetPurplanDal.Insert(item);
                     }
                 }
                 #endregion
