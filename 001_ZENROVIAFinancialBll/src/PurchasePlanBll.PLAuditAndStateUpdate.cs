@@ -100,7 +100,7 @@ namespace ZENROVIA.Financial.Bll
                             // The record written here is what UpdateRecheckedInfo later looks up
                             // by plan id. It uses that record to give back the same quantity on a
                             // return.
-                            BatchProtPlanRecDal bprbll = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
+                            BatchProtPlanRecDal bprDal = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
                             BatchProtPlanRecModel bprmodel = new BatchProtPlanRecModel();
                             bprmodel.Uuid = Guid.NewGuid().ToString("N");
                             bprmodel.PurchasePlanId = planModel.PurchasePlanId;
@@ -118,15 +118,15 @@ namespace ZENROVIA.Financial.Bll
                             // If this insert reports failure, the value of mark is replaced by the
                             // quota update below. The insert result alone does not decide the
                             // commit.
-                            mark = bprbll.Insert(bprmodel);
+                            mark = bprDal.Insert(bprmodel);
 
                             #region 属于批量采购的采购计划 变更 该预算归口下标准物料批量采购数量已占用值
-                            LimitConditionResultDal lcrbll = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
+                            LimitConditionResultDal lcrDal = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
                             // The quota row is keyed by department, year, catalogue item and
                             // version, the same key used when the quota is given back on a return.
                             // The row is dereferenced without a null check, so one is expected to
                             // exist for every item in the batch catalogue.
-                            LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearPurItem(
+                            LimitConditionResultModel lcrmodel = lcrDal.SelectOneByDeptYearPurItem(
                                 list[i].Orgsign,
                                 list[i].GpmsYear,
                                 list[i].PurItemCode,
@@ -135,7 +135,7 @@ namespace ZENROVIA.Financial.Bll
                             // plus 15 gives 55.
                             lcrmodel.UsedNumber = lcrmodel.UsedNumber + bprmodel.PurchaseAmount;
 
-                            mark = lcrbll.Update(lcrmodel);
+                            mark = lcrDal.Update(lcrmodel);
                             #endregion
 
                         }
@@ -402,15 +402,15 @@ namespace ZENROVIA.Financial.Bll
                                     plans.PurMet.IsNullOrDBNull() == false &&
                                     plans.PurMet.ToString().Contains("cgfs006"))
                             {
-                                BatchProtPlanRecDal bprbll = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
-                                BatchProtPlanRecModel bprmodel = bprbll.SelectOneByPurchasePlanId(plans.PurchasePlanId);
+                                BatchProtPlanRecDal bprDal = new BatchProtPlanRecDal(_purchasePlanDal.DataAccess);
+                                BatchProtPlanRecModel bprmodel = bprDal.SelectOneByPurchasePlanId(plans.PurchasePlanId);
                                 // Only plans that have a batch record written at audit time give
                                 // quantity back. Others leave the quota unchanged.
                                 if (bprmodel != null && bprmodel.Uuid != null)
                                 {
                                     #region 属于批量采购的采购计划 变更 该预算归口下标准物料批量采购数量已占用值
-                                    LimitConditionResultDal lcrbll = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
-                                    LimitConditionResultModel lcrmodel = lcrbll.SelectOneByDeptYearPurItem(
+                                    LimitConditionResultDal lcrDal = new LimitConditionResultDal(_purchasePlanDal.DataAccess);
+                                    LimitConditionResultModel lcrmodel = lcrDal.SelectOneByDeptYearPurItem(
                                         plans.Orgsign,
                                         plans.GpmsYear,
                                         plans.PurItemCode,
@@ -420,11 +420,11 @@ namespace ZENROVIA.Financial.Bll
                                     // recorded 15 gives 40.
                                     lcrmodel.UsedNumber = lcrmodel.UsedNumber - bprmodel.PurchaseAmount;
 
-                                    mark = lcrbll.Update(lcrmodel);
+                                    mark = lcrDal.Update(lcrmodel);
                                     // The batch record is deleted after the quota update, so a
                                     // second return of the same plan finds no record and subtracts
                                     // nothing.
-                                    mark = bprbll.DeleteOneByPrimary(bprmodel.Uuid);
+                                    mark = bprDal.DeleteOneByPrimary(bprmodel.Uuid);
                                     #endregion
 
                                 }
