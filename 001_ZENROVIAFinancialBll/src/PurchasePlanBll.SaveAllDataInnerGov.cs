@@ -215,7 +215,7 @@ namespace ZENROVIA.Financial.Bll
                         foreach (BudgetPurplanModel bpm in _budgetPurplanModelList)
                         {
                             BudgetInfoModel bim = null;
-                            BudgetPurplanModel oldPurchasePlanModel = null;
+                            BudgetPurplanModel oldBudgetPurplanModel = null;
 
                             // A relation code equal to the add marker is a placeholder; it is
                             // replaced by a real key before insert.
@@ -246,27 +246,27 @@ namespace ZENROVIA.Financial.Bll
                                 // '&' separator for this branch to run.
                                 if (arr[1] == "DELETE")
                                 {
-                                    oldPurchasePlanModel = m_budgetPurplanDal.SelectOneByPrimary(arr[0]);
-                                    if (oldPurchasePlanModel != null)
+                                    oldBudgetPurplanModel = m_budgetPurplanDal.SelectOneByPrimary(arr[0]);
+                                    if (oldBudgetPurplanModel != null)
                                     {
                                         bim = m_budgetInfoDal.SelectOneByPrimary(bpm.BudgetCode);
                                         if (bim != null)
                                         {
-                                            if (oldPurchasePlanModel.MakeGoodsType != null)
+                                            if (oldBudgetPurplanModel.MakeGoodsType != null)
                                             {
-                                                bim.UsableGoodsType = bim.UsableGoodsType + oldPurchasePlanModel.MakeGoodsType;
+                                                bim.UsableGoodsType = bim.UsableGoodsType + oldBudgetPurplanModel.MakeGoodsType;
                                             }
-                                            if (oldPurchasePlanModel.MakeProjectType != null)
+                                            if (oldBudgetPurplanModel.MakeProjectType != null)
                                             {
-                                                bim.UsableProjectType = bim.UsableProjectType + oldPurchasePlanModel.MakeProjectType;
+                                                bim.UsableProjectType = bim.UsableProjectType + oldBudgetPurplanModel.MakeProjectType;
                                             }
-                                            if (oldPurchasePlanModel.MakeServiceType != null)
+                                            if (oldBudgetPurplanModel.MakeServiceType != null)
                                             {
-                                                bim.UsableServiceType = bim.UsableServiceType + oldPurchasePlanModel.MakeServiceType;
+                                                bim.UsableServiceType = bim.UsableServiceType + oldBudgetPurplanModel.MakeServiceType;
                                             }
-                                            if (oldPurchasePlanModel.MakeAmount != null)
+                                            if (oldBudgetPurplanModel.MakeAmount != null)
                                             {
-                                                bim.UsableAmount = bim.UsableAmount + oldPurchasePlanModel.MakeAmount;
+                                                bim.UsableAmount = bim.UsableAmount + oldBudgetPurplanModel.MakeAmount;
                                             }
 
                                             m_budgetInfoDal.Update(bim);
@@ -280,7 +280,7 @@ namespace ZENROVIA.Financial.Bll
                             {
                                 // The stored relation is read before the update so its old amounts
                                 // can be added back during the adjustment below.
-                                oldPurchasePlanModel = m_budgetPurplanDal.SelectOneByPrimary(bpm.RelationCode);
+                                oldBudgetPurplanModel = m_budgetPurplanDal.SelectOneByPrimary(bpm.RelationCode);
                                 _saveBudgetPurPlan = m_budgetPurplanDal.Update(bpm);
                             }
 
@@ -326,12 +326,12 @@ namespace ZENROVIA.Financial.Bll
                                     double originalProjectType = 0;
                                     double originalAmount = 0;
 
-                                    if (oldPurchasePlanModel != null)
+                                    if (oldBudgetPurplanModel != null)
                                     {
-                                        originalGoodsType = oldPurchasePlanModel.MakeGoodsType.HasValue ? oldPurchasePlanModel.MakeGoodsType.Value : 0;
-                                        originalServiceType = oldPurchasePlanModel.MakeServiceType.HasValue ? oldPurchasePlanModel.MakeServiceType.Value : 0;
-                                        originalProjectType = oldPurchasePlanModel.MakeProjectType.HasValue ? oldPurchasePlanModel.MakeProjectType.Value : 0;
-                                        originalAmount = oldPurchasePlanModel.MakeAmount.HasValue ? oldPurchasePlanModel.MakeAmount.Value : 0;
+                                        originalGoodsType = oldBudgetPurplanModel.MakeGoodsType.HasValue ? oldBudgetPurplanModel.MakeGoodsType.Value : 0;
+                                        originalServiceType = oldBudgetPurplanModel.MakeServiceType.HasValue ? oldBudgetPurplanModel.MakeServiceType.Value : 0;
+                                        originalProjectType = oldBudgetPurplanModel.MakeProjectType.HasValue ? oldBudgetPurplanModel.MakeProjectType.Value : 0;
+                                        originalAmount = oldBudgetPurplanModel.MakeAmount.HasValue ? oldBudgetPurplanModel.MakeAmount.Value : 0;
                                     }
 
 
