@@ -94,10 +94,10 @@ namespace ZENROVIA.Financial.Bll
             bool isEnergySaving = false;
             // A catalogue counts only if it exists, its type matches and it is marked available.
             // The available flag is stored as the integer value of Yes, written as a string.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX004(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX004(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isEnergySaving = true;
                 }
@@ -140,10 +140,10 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isWaterSaving = false;
             // This follows the same rule as the energy check, but tests the water-saving type.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX005(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX005(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isWaterSaving = true;
                 }
@@ -183,10 +183,10 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isEnvironmental = false;
             // This follows the same rule as the energy check, but tests the environmental type.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX006(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX006(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isEnvironmental = true;
                 }
@@ -226,10 +226,10 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isCentralize = false;
             // A catalogue counts only when it exists, is of the centralized type and is available.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX001(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX001(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isCentralize = true;
                 }
@@ -243,10 +243,10 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isBatch = false;
             // A catalogue counts only when it exists, is of the batch type and is available.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX02(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX02(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isBatch = true;
                 }
@@ -261,10 +261,10 @@ namespace ZENROVIA.Financial.Bll
         {
             bool isDeptCentralize = false;
             // This overload ignores which organization owns the catalogue.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX003(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
+                if (BaseDataBll.IsMLLX003(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString())
                 {
                     isDeptCentralize = true;
                 }
@@ -280,10 +280,10 @@ namespace ZENROVIA.Financial.Bll
             bool isDeptCentralize = false;
             // In addition to the type and available checks, the catalogue's Orgsign must equal
             // sign exactly.
-            DirectoryTypeModel isModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
-            if (isModel != null)
+            DirectoryTypeModel directoryTypeModel = _directoryTypeDal.SelectOneByPrimary(pDirCode);
+            if (directoryTypeModel != null)
             {
-                if (BaseDataBll.IsMLLX003(isModel.DirTypeCode) && isModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString() && isModel.Orgsign.Equals(sign))
+                if (BaseDataBll.IsMLLX003(directoryTypeModel.DirTypeCode) && directoryTypeModel.IsAvailable == SysEnum.YesNoEnum.Yes.GetHashCode().ToString() && directoryTypeModel.Orgsign.Equals(sign))
                 {
                     isDeptCentralize = true;
                 }
