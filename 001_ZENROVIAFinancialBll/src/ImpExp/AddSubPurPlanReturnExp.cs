@@ -50,23 +50,23 @@ namespace ZENROVIA.Financial.Bll.ImpExp
                 }
                 // Only the latest send-back audit for each plan is exported. Plans without one
                 // still contribute their plan record but no approval entry.
-                AuditInfoModel lastFlag = auditInfoSel.SelectLastSendBackModelByPlanID(purplanId);
-                if (lastFlag != null)
+                AuditInfoModel lastSendBackModel = auditInfoSel.SelectLastSendBackModelByPlanID(purplanId);
+                if (lastSendBackModel != null)
                 {
                     TreasuryAppInfoModel treAppInfo = new TreasuryAppInfoModel();
-                    treAppInfo.ApprovalDepartment = lastFlag.TransactUnit;
-                    treAppInfo.ApprovalOpinion = lastFlag.AuditOpinion;
-                    treAppInfo.ApprovalPerson = lastFlag.AuditPerson;
+                    treAppInfo.ApprovalDepartment = lastSendBackModel.TransactUnit;
+                    treAppInfo.ApprovalOpinion = lastSendBackModel.AuditOpinion;
+                    treAppInfo.ApprovalPerson = lastSendBackModel.AuditPerson;
                     // AuditTime must have a value here, or .Value throws and the whole export
                     // fails. The date is written as yyyy-MM-dd, for example 2000-01-31, and the
                     // time of day is dropped.
-                    treAppInfo.ApprovalTime = lastFlag.AuditTime.Value.ToString("yyyy-MM-dd");
-                    treAppInfo.IsPass = lastFlag.IsPass;
-                    treAppInfo.PurchasePlanId = lastFlag.PurchasePlanId;
-                    treAppInfo.PurPlanType = lastFlag.PurPlanType;
+                    treAppInfo.ApprovalTime = lastSendBackModel.AuditTime.Value.ToString("yyyy-MM-dd");
+                    treAppInfo.IsPass = lastSendBackModel.IsPass;
+                    treAppInfo.PurchasePlanId = lastSendBackModel.PurchasePlanId;
+                    treAppInfo.PurPlanType = lastSendBackModel.PurPlanType;
                     // The audit record's id is reused as the approval code, so re-exporting the
                     // same plan yields the same code.
-                    treAppInfo.TreAppInfoCode = lastFlag.AuditInfoId;
+                    treAppInfo.TreAppInfoCode = lastSendBackModel.AuditInfoId;
                     addSubPurPlanReturnData.TreasuryAppInfoList.Add(treAppInfo);
                 }
             }
