@@ -245,33 +245,33 @@ namespace ZENROVIA.Financial.Bll
                         var deptNoFundDal = new BudgetInfoDal(_purchasePlanDal.DataAccess);
                         var budgetPurPlanDal = new BudgetPurplanDal(_purchasePlanDal.DataAccess);
 
-                        foreach (var mode in _budgetPurplanModelList)
+                        foreach (var model in _budgetPurplanModelList)
                         {
                             BudgetInfoModel fundModel = null;
                             BudgetPurplanModel budPrrModel = null;
 
-                            if (mode.RelationCode == OperEnum.ADD.ToString())
+                            if (model.RelationCode == OperEnum.ADD.ToString())
                             {
-                                mode.RelationCode = budgetPurPlanDal.GeneratePrimarykey();
-                                mode.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
-                                mode.PurPlanType = _purchasePlanModel.PurPlanType;
+                                model.RelationCode = budgetPurPlanDal.GeneratePrimarykey();
+                                model.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
+                                model.PurPlanType = _purchasePlanModel.PurPlanType;
 
-                                resultValue = budgetPurPlanDal.Insert(mode);
+                                resultValue = budgetPurPlanDal.Insert(model);
                             }
-                            else if (mode.RelationCode == OperEnum.ADD2.ToString())
+                            else if (model.RelationCode == OperEnum.ADD2.ToString())
                             {
-                                mode.RelationCode = budgetPurPlanDal.GeneratePrimarykey();
-                                mode.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
-                                mode.PurPlanType = _purchasePlanModel.PurPlanType;
+                                model.RelationCode = budgetPurPlanDal.GeneratePrimarykey();
+                                model.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
+                                model.PurPlanType = _purchasePlanModel.PurPlanType;
                                 // ADD2 links are stored with no budget code.
-                                mode.BudgetCode = null;
-                                resultValue = budgetPurPlanDal.Insert(mode);
+                                model.BudgetCode = null;
+                                resultValue = budgetPurPlanDal.Insert(model);
                             }
-                            else if (mode.RelationCode.EndsWith("DELETE"))
+                            else if (model.RelationCode.EndsWith("DELETE"))
                             {
                                 // A link to remove arrives as "<relation key>&DELETE". item[0] is
                                 // the stored key of that link.
-                                var item = mode.RelationCode.Split('&');
+                                var item = model.RelationCode.Split('&');
                                 if (item[1] == "DELETE")
                                 {
                                     // The link is read before it is deleted so its Make* amounts
@@ -283,7 +283,7 @@ namespace ZENROVIA.Financial.Bll
                                     // null Make* value leaves that column unchanged.
                                     if (budPrrModel != null && saveState)
                                     {
-                                        fundModel = deptNoFundDal.SelectOneByPrimary(mode.BudgetCode);
+                                        fundModel = deptNoFundDal.SelectOneByPrimary(model.BudgetCode);
                                         if (fundModel != null)
                                         {
                                             if (budPrrModel.MakeGoodsType != null)
@@ -302,8 +302,8 @@ namespace ZENROVIA.Financial.Bll
                             }
                             else
                             {
-                                budPrrModel = budgetPurPlanDal.SelectOneByPrimary(mode.RelationCode);
-                                resultValue = budgetPurPlanDal.Update(mode);
+                                budPrrModel = budgetPurPlanDal.SelectOneByPrimary(model.RelationCode);
+                                resultValue = budgetPurPlanDal.Update(model);
                             }
 
 
@@ -311,13 +311,13 @@ namespace ZENROVIA.Financial.Bll
 
                             // This runs after the link row was inserted, updated or deleted. Fund
                             // types matched by either check never touch the budget row.
-                            if (mode.FundType != null && !BaseDataBll.IsZJXZ004(mode.FundType) && !BaseDataBll.IsZJXZ005(mode.FundType))
+                            if (model.FundType != null && !BaseDataBll.IsZJXZ004(model.FundType) && !BaseDataBll.IsZJXZ005(model.FundType))
                             {
-                                fundModel = deptNoFundDal.SelectOneByPrimary(mode.BudgetCode);
+                                fundModel = deptNoFundDal.SelectOneByPrimary(model.BudgetCode);
 
                                 // Deleted links already had their amounts returned above, so they
                                 // are skipped here.
-                                if (!mode.RelationCode.EndsWith("DELETE"))
+                                if (!model.RelationCode.EndsWith("DELETE"))
                                 {
                                     double before_MakeGoodsType = 0;
                                     double before_MakeServiceType = 0;
@@ -336,7 +336,7 @@ namespace ZENROVIA.Financial.Bll
                                         before_MakeAmount = budPrrModel.MakeAmount == null ? 0 : (double)budPrrModel.MakeAmount;
                                     }
 
-                                    if (mode.MakeGoodsType != null)
+                                    if (model.MakeGoodsType != null)
                                     {
                                         // A budget row with no usable value yet starts from its
                                         // full goods amount before anything is subtracted.
@@ -349,9 +349,9 @@ namespace ZENROVIA.Financial.Bll
                                         // 800. Without saveState only the new amount is
                                         // subtracted: 1000 - 500 = 500.
                                         if (saveState)
-                                            fundModel.UsableGoodsType = fundModel.UsableGoodsType + before_MakeGoodsType - mode.MakeGoodsType;
+                                            fundModel.UsableGoodsType = fundModel.UsableGoodsType + before_MakeGoodsType - model.MakeGoodsType;
                                         else
-                                            fundModel.UsableGoodsType = fundModel.UsableGoodsType - mode.MakeGoodsType;
+                                            fundModel.UsableGoodsType = fundModel.UsableGoodsType - model.MakeGoodsType;
 
                                         // This throw is caught below. The transaction rolls back
                                         // and the method returns false, so the caller never sees
@@ -363,15 +363,15 @@ namespace ZENROVIA.Financial.Bll
 
                                     }
 
-                                    if (mode.MakeProjectType != null)
+                                    if (model.MakeProjectType != null)
                                     {
                                         if (ObjectExtra.IsNullOrDBNull(fundModel.UsableProjectType))
                                             fundModel.UsableProjectType = fundModel.ProjectType;
 
                                         if (saveState)
-                                            fundModel.UsableProjectType = fundModel.UsableProjectType + before_MakeProjectType - mode.MakeProjectType;
+                                            fundModel.UsableProjectType = fundModel.UsableProjectType + before_MakeProjectType - model.MakeProjectType;
                                         else
-                                            fundModel.UsableProjectType = fundModel.UsableProjectType - mode.MakeProjectType;
+                                            fundModel.UsableProjectType = fundModel.UsableProjectType - model.MakeProjectType;
 
                                         if (fundModel.UsableProjectType < 0 && !pIsAllowOverBudget)
                                         {
@@ -379,15 +379,15 @@ namespace ZENROVIA.Financial.Bll
                                         }
                                     }
 
-                                    if (mode.MakeServiceType != null)
+                                    if (model.MakeServiceType != null)
                                     {
                                         if (ObjectExtra.IsNullOrDBNull(fundModel.UsableServiceType))
                                             fundModel.UsableServiceType = fundModel.ServiceType;
 
                                         if (saveState)
-                                            fundModel.UsableServiceType = fundModel.UsableServiceType + before_MakeServiceType - mode.MakeServiceType;
+                                            fundModel.UsableServiceType = fundModel.UsableServiceType + before_MakeServiceType - model.MakeServiceType;
                                         else
-                                            fundModel.UsableServiceType = fundModel.UsableServiceType - mode.MakeServiceType;
+                                            fundModel.UsableServiceType = fundModel.UsableServiceType - model.MakeServiceType;
 
                                         if (fundModel.UsableServiceType < 0 && !pIsAllowOverBudget)
                                         {
@@ -397,15 +397,15 @@ namespace ZENROVIA.Financial.Bll
 
                                     // Unlike the three type amounts, the total usable amount has
                                     // no over-budget check and may go negative.
-                                    if (mode.MakeAmount != null)
+                                    if (model.MakeAmount != null)
                                     {
                                         if (ObjectExtra.IsNullOrDBNull(fundModel.UsableAmount))
                                             fundModel.UsableAmount = fundModel.GovPurTotalAmount;
 
                                         if (saveState)
-                                            fundModel.UsableAmount = fundModel.UsableAmount + before_MakeAmount - mode.MakeAmount;
+                                            fundModel.UsableAmount = fundModel.UsableAmount + before_MakeAmount - model.MakeAmount;
                                         else
-                                            fundModel.UsableAmount = fundModel.UsableAmount - mode.MakeAmount;
+                                            fundModel.UsableAmount = fundModel.UsableAmount - model.MakeAmount;
                                     }
 
                                     deptNoFundDal.Update(fundModel);

@@ -66,37 +66,37 @@ namespace ZENROVIA.Financial.Forms.RoleAndUserManage
         public ZENROVIA.Financial.Model.PurchaseUnitModel getPurchaseUnitModelInfo()
         {
             ZENROVIA.Financial.Bll.PurchaseUnitBll bll = new ZENROVIA.Financial.Bll.PurchaseUnitBll();
-            ZENROVIA.Financial.Model.PurchaseUnitModel mode = new ZENROVIA.Financial.Model.PurchaseUnitModel();
-            mode.Address = txtAddress.Text.ToString();
-            mode.BugRalTreeCode = bll.GenerateTreeCode(ParentUnit);
-            mode.Comm = memoComm.Text.Trim().ToString();
-            mode.FaxNo = txtLinkPersonFax.Text.ToString();
-            mode.HostOrg = imgcboBelongSystem.EditValue.ToString();
+            ZENROVIA.Financial.Model.PurchaseUnitModel model = new ZENROVIA.Financial.Model.PurchaseUnitModel();
+            model.Address = txtAddress.Text.ToString();
+            model.BugRalTreeCode = bll.GenerateTreeCode(ParentUnit);
+            model.Comm = memoComm.Text.Trim().ToString();
+            model.FaxNo = txtLinkPersonFax.Text.ToString();
+            model.HostOrg = imgcboBelongSystem.EditValue.ToString();
             // A new unit starts as a leaf with State "1"; it becomes a parent only when a child is
             // added under it.
-            mode.IsLeaf = "1";
-            mode.LinkPerson = txtLinkPerson.Text.ToString();
-            mode.LinkPersonEmail = txtLinkPersonEmail.Text.ToString();
-            mode.LinkPersonFax = txtLinkPersonFax.Text.ToString();
-            mode.LinkPersonPhone = txtLinkPersonPhone.Text.ToString();
-            mode.LinkPersonTel = txtLinkPersonTel.Text.ToString();
-            mode.OrgCode = txtOrgCode.Text.ToString();
-            mode.OrgGrade = imgcboOrgGrade.EditValue.ToString();
-            mode.OrgProp = imgcboUnitNature.EditValue.ToString();
-            mode.Orgsign = imgcboDeptSign.EditValue.ToString();
-            mode.OrgType = imgcboOrgType.EditValue.ToString();
-            mode.ParentUnitId = ParentUnit.PurUnitId;
-            mode.Postcode = txtPostcode.Text.ToString();
-            mode.PsrsonNum = txtPsrsonNum.Text.ToString();
-            mode.PurUnitId = bll.GeneratePrimarykey();
-            mode.Region = imgcboArea.EditValue.ToString();
-            mode.Relation = imgcboAttachedRelationship.EditValue.ToString();
-            mode.RelationGrade = imgcboAttachedLevel.EditValue.ToString();
-            mode.ResponsiblePerson = txtResponsiblePerson.Text.ToString();
-            mode.ResponsiblePersonTel = txtResponsiblePersonTel.Text.ToString();
-            mode.State = "1";
-            mode.UnitName = txtUnitName.Text.ToString();
-            return mode;
+            model.IsLeaf = "1";
+            model.LinkPerson = txtLinkPerson.Text.ToString();
+            model.LinkPersonEmail = txtLinkPersonEmail.Text.ToString();
+            model.LinkPersonFax = txtLinkPersonFax.Text.ToString();
+            model.LinkPersonPhone = txtLinkPersonPhone.Text.ToString();
+            model.LinkPersonTel = txtLinkPersonTel.Text.ToString();
+            model.OrgCode = txtOrgCode.Text.ToString();
+            model.OrgGrade = imgcboOrgGrade.EditValue.ToString();
+            model.OrgProp = imgcboUnitNature.EditValue.ToString();
+            model.Orgsign = imgcboDeptSign.EditValue.ToString();
+            model.OrgType = imgcboOrgType.EditValue.ToString();
+            model.ParentUnitId = ParentUnit.PurUnitId;
+            model.Postcode = txtPostcode.Text.ToString();
+            model.PsrsonNum = txtPsrsonNum.Text.ToString();
+            model.PurUnitId = bll.GeneratePrimarykey();
+            model.Region = imgcboArea.EditValue.ToString();
+            model.Relation = imgcboAttachedRelationship.EditValue.ToString();
+            model.RelationGrade = imgcboAttachedLevel.EditValue.ToString();
+            model.ResponsiblePerson = txtResponsiblePerson.Text.ToString();
+            model.ResponsiblePersonTel = txtResponsiblePersonTel.Text.ToString();
+            model.State = "1";
+            model.UnitName = txtUnitName.Text.ToString();
+            return model;
         }
 
         /// <summary>
