@@ -547,9 +547,9 @@ namespace ZENROVIA.Financial.Bll
                 if (pApplyIdList != null && pApplyIdList.Count > 0)
                 {
                     PurchasePlanModel model;
-                    foreach (string singeltApplyId in pApplyIdList)
+                    foreach (string singleApplyId in pApplyIdList)
                     {
-                        model = _purchasePlanDal.SelectOneByPrimary(singeltApplyId);
+                        model = _purchasePlanDal.SelectOneByPrimary(singleApplyId);
                         // After the first failed update, the remaining plans are skipped and
                         // everything is rolled back.
                         if (returnValue && model != null)
@@ -850,9 +850,9 @@ namespace ZENROVIA.Financial.Bll
                 if (pPurchasePlanIdList != null && pPurchasePlanIdList.Count > 0)
                 {
                     PurchasePlanModel model;
-                    foreach (string singeltPurchasePlanId in pPurchasePlanIdList)
+                    foreach (string singlePurchasePlanId in pPurchasePlanIdList)
                     {
-                        model = _purchasePlanDal.SelectOneByPrimary(singeltPurchasePlanId);
+                        model = _purchasePlanDal.SelectOneByPrimary(singlePurchasePlanId);
                         if (returnValue && model != null)
                         {
                             model.PurPlanState = ((int)modelTemp.PurPlanState).ToString();
@@ -869,10 +869,10 @@ namespace ZENROVIA.Financial.Bll
                 // successfully.
                 if (returnValue && pGatPurchasePlanIdList != null && pGatPurchasePlanIdList.Count > 0)
                 {
-                    foreach (string singeltGatPurPlanId in pGatPurchasePlanIdList)
+                    foreach (string singleGatPurPlanId in pGatPurchasePlanIdList)
                     {
                         GatPurPlanModel model;
-                        model = new GatPurPlanDal(_purchasePlanDal.DataAccess).SelectOneByPrimary(singeltGatPurPlanId);
+                        model = new GatPurPlanDal(_purchasePlanDal.DataAccess).SelectOneByPrimary(singleGatPurPlanId);
                         if (returnValue && model != null)
                         {
                             model.PurPlanState = ((int)modelTemp.PurPlanState).ToString();
