@@ -1160,7 +1160,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public bool UpdateWaitSendBackToSendBackPL(List<string> addSubPurPlanIds)
         {
-            bool isSuccees = true;
+            bool isSuccess = true;
             try
             {
                 _addSubPurPlanDal.DataAccess.Open();
@@ -1171,14 +1171,14 @@ namespace ZENROVIA.Financial.Bll
                     foreach (string addSubPurPlanId in addSubPurPlanIds)
                     {
                         addSubPurPlanModel = _addSubPurPlanDal.SelectOneByPrimary(addSubPurPlanId);
-                        if (isSuccees && addSubPurPlanModel != null)
+                        if (isSuccess && addSubPurPlanModel != null)
                         {
                             addSubPurPlanModel.PurPlanState = "4";
-                            isSuccees = _addSubPurPlanDal.Update(addSubPurPlanModel);
+                            isSuccess = _addSubPurPlanDal.Update(addSubPurPlanModel);
                         }
                     }
                 }
-                if (isSuccees)
+                if (isSuccess)
                 {
                     _addSubPurPlanDal.Tran.Commit();
                 }
@@ -1189,7 +1189,7 @@ namespace ZENROVIA.Financial.Bll
             }
             catch (Exception ex)
             {
-                isSuccees = false;
+                isSuccess = false;
                 _addSubPurPlanDal.Tran.Rollback();
                 throw ex;
             }
@@ -1198,7 +1198,7 @@ namespace ZENROVIA.Financial.Bll
                 _addSubPurPlanDal.DataAccess.Close();
             }
 
-            return isSuccees;
+            return isSuccess;
         }
         #endregion
 
@@ -1252,7 +1252,7 @@ namespace ZENROVIA.Financial.Bll
         public bool UpdateAddPurPlanGradeAndState(List<DataRow> pDataRowList,
             ProcurePlanStateEnum pProcurePlanStateEnum, bool pIsGradeOne, ProcurePlanOperEnum pProcurePlanOperEnum, string pCurrentOrgId)
         {
-            bool isSucess = true;
+            bool isSuccess = true;
             ProcurePlanState procurePlanState = new ProcurePlanState();
             procurePlanState.SelectNextState(pProcurePlanStateEnum, pProcurePlanOperEnum, pIsGradeOne);
             if (pDataRowList != null && pDataRowList.Count > 0)
@@ -1267,14 +1267,14 @@ namespace ZENROVIA.Financial.Bll
                         AddSubPurPlanModel addSubPurPlanModel = _addSubPurPlanDal.SelectOneByPrimary(dr["AS_PURCHASE_PLAN_ID"].ToString());
                         // Once one update fails, later rows skip the state change, but the loop
                         // keeps running and the whole batch is rolled back.
-                        if (isSucess && addSubPurPlanModel != null)
+                        if (isSuccess && addSubPurPlanModel != null)
                         {
                             addSubPurPlanModel.PurPlanState = ((int)procurePlanState.PurPlanState).ToString();
-                            isSucess = _addSubPurPlanDal.Update(addSubPurPlanModel);
+                            isSuccess = _addSubPurPlanDal.Update(addSubPurPlanModel);
                         }
 
                         //新添加采购订单与计划申报编号关联表
-                        if (isSucess && pProcurePlanOperEnum == ProcurePlanOperEnum.Reject)
+                        if (isSuccess && pProcurePlanOperEnum == ProcurePlanOperEnum.Reject)
                         {
                             // These BLL objects open their own connections, so the order and
                             // relation changes for a rejected plan are made outside this
@@ -1286,21 +1286,21 @@ namespace ZENROVIA.Financial.Bll
                             // A rejection adds one back to the order's untreated count. This
                             // undoes the decrement made when an approval step handled the plan.
                             purchaseOrdersModel.UntreatedCount = purchaseOrdersModel.UntreatedCount + 1;
-                            isSucess = purchaseOrdersBll.Update(purchaseOrdersModel);
+                            isSuccess = purchaseOrdersBll.Update(purchaseOrdersModel);
 
                             PurordPurplanBll purordPurplanBLL = new PurordPurplanBll();
                             PurordPurplanModel purordPurplanModel = null;
                             //得到订单对应的采购计划申报
                             purordPurplanModel = purordPurplanBLL.SelectByPurchasePlanID(dr["AS_PURCHASE_PLAN_ID"].ToString(), purchaseOrdersModel.PurOrdersId);
                             purordPurplanModel.State = "1"; //处理该订单关联采购计划
-                            isSucess = purordPurplanBLL.Update(purordPurplanModel);
+                            isSuccess = purordPurplanBLL.Update(purordPurplanModel);
                         }
 
                         BudgetInfoDal budgetInfoDal;
                         BudgetPurplanDal budgetPurplanDal;
                         List<BudgetPurplanModel> budgetPurPlan;
                         BudgetInfoModel budgetInfo = null;//采购预算
-                        if (isSucess)
+                        if (isSuccess)
                         {
                             budgetInfoDal = new BudgetInfoDal(_addSubPurPlanDal.DataAccess);
                             budgetPurplanDal = new BudgetPurplanDal(_addSubPurPlanDal.DataAccess);
@@ -1341,7 +1341,7 @@ namespace ZENROVIA.Financial.Bll
                         }
 
                         //增加采购申请计划申报
-                        if (isSucess && pIsGradeOne)
+                        if (isSuccess && pIsGradeOne)
                         {
                             DeptYearBudgetModel deptYearBudget = deptYearBudgetDal.SelectOneByDeptYearType(
                                 addSubPurPlanModel.Orgsign,
@@ -1376,7 +1376,7 @@ namespace ZENROVIA.Financial.Bll
                             }
                         }
                     }
-                    if (isSucess)
+                    if (isSuccess)
                     {
                         _addSubPurPlanDal.Tran.Commit();
                     }
@@ -1387,7 +1387,7 @@ namespace ZENROVIA.Financial.Bll
                 }
                 catch
                 {
-                    isSucess = false;
+                    isSuccess = false;
                     _addSubPurPlanDal.Tran.Rollback();
                 }
                 finally
@@ -1395,7 +1395,7 @@ namespace ZENROVIA.Financial.Bll
                     _addSubPurPlanDal.DataAccess.Close();
                 }
             }
-            return isSucess;
+            return isSuccess;
         } 
         #endregion
 
@@ -1924,34 +1924,34 @@ namespace ZENROVIA.Financial.Bll
             {
                 tran.Begin();
                 //更新订单的上报项
-                bool isSucess = orderDal.UpdateCountByOrdersCode(AddPlanIDList.Count,ordersCode);
-                if (isSucess)
+                bool isSuccess = orderDal.UpdateCountByOrdersCode(AddPlanIDList.Count,ordersCode);
+                if (isSuccess)
                 {
                     //更新对应AddSubPlanCode项的操作改成上报
-                    isSucess = _addSubPurPlanDal.UpdateCurUnitCodeBySelectedCodes(AddPlanIDList, pUnitCode, ProcurePlanStateEnum.OP_UnAudit_Report);
+                    isSuccess = _addSubPurPlanDal.UpdateCurUnitCodeBySelectedCodes(AddPlanIDList, pUnitCode, ProcurePlanStateEnum.OP_UnAudit_Report);
 
                 }
-                if (isSucess) //转换成再次上报
+                if (isSuccess) //转换成再次上报
                 {
                     //更新采购项和订单直接的关联表
-                    isSucess = optDal.UpdateStateByOrdersIDandPurchaseIDList(ordersID,AddPlanIDList);
+                    isSuccess = optDal.UpdateStateByOrdersIDandPurchaseIDList(ordersID,AddPlanIDList);
                 }
                 
                     DataTable dt;
                 // This loop runs even after an earlier step failed. The guards inside keep later
-                // writes from running, but budgets are only written while isSucess is still true.
+                // writes from running, but budgets are only written while isSuccess is still true.
                 foreach(string id in AddPlanIDList)//将对应的订单状态改为再次上报
                 {
                    dt = orderDal.getOrdersCodebyPurchasePlanCode(id, pUnitCode); //取订单
                                           
-                   if (isSucess && dt != null && dt.Rows.Count > 0)
+                   if (isSuccess && dt != null && dt.Rows.Count > 0)
                    {
                        // ordersCode is reused here to hold the order id found for this plan. The
                        // parameter's value is no longer needed at this point.
                        ordersCode = dt.Rows[0]["PUR_ORDERS_ID"].ToString();
-                       isSucess = orderDal.UpdateStateByOrdersID(ordersCode, id, PurPlanOrderRelationState.Report); //处理订单
+                       isSuccess = orderDal.UpdateStateByOrdersID(ordersCode, id, PurPlanOrderRelationState.Report); //处理订单
                    }
-                   if (isSucess)  //处理采购计划的预算
+                   if (isSuccess)  //处理采购计划的预算
                    {
                        BudgetInfoDal infoDal = new BudgetInfoDal(_addSubPurPlanDal.DataAccess);
                        BudgetPurplanDal budgetPurplanDal = new BudgetPurplanDal(_addSubPurPlanDal.DataAccess);
@@ -1985,7 +1985,7 @@ namespace ZENROVIA.Financial.Bll
                                {
                                    budgetInfo.UsableAmount = budgetInfo.UsableAmount + item.MakeAmount;
                                }
-                               // Commits even when isSucess became false. The earlier successful
+                               // Commits even when isSuccess became false. The earlier successful
                                // writes stay, and the method then returns false.
                                rst = infoDal.Update(budgetInfo);
                            }
@@ -1993,9 +1993,9 @@ namespace ZENROVIA.Financial.Bll
                    }
                 }
                 tran.Commit();
-                // The result of each budget-info update is overwritten here, so only isSucess
+                // The result of each budget-info update is overwritten here, so only isSuccess
                 // decides the return value.
-                rst = isSucess;
+                rst = isSuccess;
             }
             catch(Exception ex)
             {
