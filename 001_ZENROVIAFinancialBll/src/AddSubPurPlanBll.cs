@@ -1729,7 +1729,7 @@ namespace ZENROVIA.Financial.Bll
                 _addSubPurPlanDal.DataAccess.Open();
                 PurchaseOrdersDal orderDal = new PurchaseOrdersDal(_addSubPurPlanDal.DataAccess);
                 PurchaseOrdersModel orderExist;
-                List<PurordPurplanModel> relationGronp;
+                List<PurordPurplanModel> relationGroup;
                 foreach (PurchaseOrdersModel order in data.PurchaseOrdersList)
                 {
                     orderExist = orderDal.SelectOneByPrimary(order.PurOrdersId);
@@ -1744,12 +1744,12 @@ namespace ZENROVIA.Financial.Bll
                     {
                         continue;//没有关系数据，跳过当前订单
                     }
-                    relationGronp = data.PurordPurplanList.FindAll(n => n.PurOrdersId == order.PurOrdersId);
-                    if (relationGronp == null || relationGronp.Count == 0)
+                    relationGroup = data.PurordPurplanList.FindAll(n => n.PurOrdersId == order.PurOrdersId);
+                    if (relationGroup == null || relationGroup.Count == 0)
                     {
                         continue;//跳过当前订单
                     }
-                    var planId = relationGronp.ConvertAll<string>(pp => pp.PurchasePlanId);
+                    var planId = relationGroup.ConvertAll<string>(pp => pp.PurchasePlanId);
                     // Relation rows point at supplementary plans by PurchasePlanId, which is
                     // compared with AsPurchasePlanId here.
                     var plans = data.AddSubPurPlanList.FindAll(aspp => planId.Contains(aspp.AsPurchasePlanId));
