@@ -188,36 +188,36 @@ namespace ZENROVIA.Financial.Bll
         { 
             // An unmatched purchase method, including cgfs001, returns an empty string; pOperenum
             // is not used.
-            string templeteID = string.Empty;
+            string templateID = string.Empty;
             switch (pPurMet)
             {
                 //公开招标
                 case "cgfs001":
                     break;
                 case "cgfs002":
-                    templeteID = "cgmb001";
+                    templateID = "cgmb001";
                     break;
 
                 case "cgfs003":
-                    templeteID = "cgmb002";
+                    templateID = "cgmb002";
                     break;
                 case "cgfs004":
-                    templeteID = "cgmb003";
+                    templateID = "cgmb003";
                     break;
                 case "cgfs005":
-                    templeteID = "cgmb004";
+                    templateID = "cgmb004";
                     break;
 
                 // This case matches a template code, not a cgfs method code, and maps it to
                 // itself.
                 case "cgmb005":
-                    templeteID = "cgmb005";
+                    templateID = "cgmb005";
                     break;
                 case "cgfs003001":
-                    templeteID = "cgmb006";
+                    templateID = "cgmb006";
                     break;
             }
-            return templeteID;
+            return templateID;
         }
     }
 }
