@@ -67,7 +67,7 @@ namespace ZENROVIA.Financial.Bll
                     // One verification id is shared by every extension row inserted in this call
                     // and by the audit record, which links them as one verification pass.
                     string verifUuid = Guid.NewGuid().ToString("N");
-                    string bugetYears = "";
+                    string budgetYears = "";
                     List<string> yearsList = new List<string>();
                     // The loop runs backwards so that RemoveAt does not shift indexes that are
                     // still to be visited; lines marked DELETE and fund types zjxz004, zjxz005 and
@@ -119,7 +119,7 @@ namespace ZENROVIA.Financial.Bll
                                 budgetPurplanProjExtModel.IsOverBudget = budgetPurplanModel.IsOverBudget;
                                 budgetPurplanProjExtModel.OperTime = DateTime.Now;
                                 budgetPurplanProjExtDal.Insert(budgetPurplanProjExtModel);
-                                // Each budget year is added once, and bugetYears becomes a
+                                // Each budget year is added once, and budgetYears becomes a
                                 // comma-separated list in first-seen order, for example
                                 // "2019,2020". GpmsYear must have a value, or .Value throws and
                                 // the whole save rolls back.
@@ -127,11 +127,11 @@ namespace ZENROVIA.Financial.Bll
                                 {
                                     if (yearsList.Count == 0)
                                     {
-                                        bugetYears += budgetInfoModel.GpmsYear.Value.Year.ToString();
+                                        budgetYears += budgetInfoModel.GpmsYear.Value.Year.ToString();
                                     }
                                     else
                                     {
-                                        bugetYears += "," + budgetInfoModel.GpmsYear.Value.Year.ToString();
+                                        budgetYears += "," + budgetInfoModel.GpmsYear.Value.Year.ToString();
                                     }
                                     yearsList.Add(budgetInfoModel.GpmsYear.Value.Year.ToString());
                                 }
@@ -244,7 +244,7 @@ namespace ZENROVIA.Financial.Bll
                         auditInfoModel.OperTime = DateTime.Now;
                         auditInfoModel.PurPlanState = returnPurchasePlanModel.PurPlanState;
                         auditInfoModel.IsExport = "0";
-                        auditInfoModel.BugetYear = bugetYears;
+                        auditInfoModel.BugetYear = budgetYears;
                         // IndexCount numbers the verifications of a plan from 1 in insertion
                         // order.
                         auditInfoModel.IndexCount = projExtVerifInfoDal.SelectCountByPurchasePlanId(purPlanId) + 1;
