@@ -303,7 +303,7 @@ namespace ZENROVIA.Financial.Bll
         /// <returns>政府采购金额</returns>
         public double SelectGovTotalMoenyByPurPlanId(string pPurPlanID, IDataAccess pDataAccess)
         {
-            double lnGovTotalMoeny = 0;
+            double lnGovTotalMoney = 0;
             BudgetPurplanDal lo_BudgetPurplanDal = new BudgetPurplanDal(pDataAccess);
             List<BudgetPurplanModel> _pBudgetPurplanList = lo_BudgetPurplanDal.SelectAllByPurchasePlanId1(pPurPlanID);
             if(_pBudgetPurplanList !=null)
@@ -327,13 +327,13 @@ namespace ZENROVIA.Financial.Bll
                             // list.
                             if(bugPanModel.MakeAmount.HasValue)
                             {
-                                lnGovTotalMoeny+=bugPanModel.MakeAmount.Value;
+                                lnGovTotalMoney+=bugPanModel.MakeAmount.Value;
                             }
                         }
                     }
                 }
             }
-            return lnGovTotalMoeny;
+            return lnGovTotalMoney;
         }
         /// <summary>
         /// Same total as the overload above, but read through a new DAL with its own default data
@@ -341,7 +341,7 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         public double SelectGovTotalMoenyByPurPlanId(string pPurPlanID)
         {
-            double lnGovTotalMoeny = 0;
+            double lnGovTotalMoney = 0;
             BudgetPurplanDal lo_BudgetPurplanDal = new BudgetPurplanDal();
             List<BudgetPurplanModel> _pBudgetPurplanList = lo_BudgetPurplanDal.SelectAllByPurchasePlanId1(pPurPlanID);
             if (_pBudgetPurplanList != null)
@@ -358,13 +358,13 @@ namespace ZENROVIA.Financial.Bll
                         {
                             if (bugPanModel.MakeAmount.HasValue)
                             {
-                                lnGovTotalMoeny += bugPanModel.MakeAmount.Value;
+                                lnGovTotalMoney += bugPanModel.MakeAmount.Value;
                             }
                         }
                     }
                 }
             }
-            return lnGovTotalMoeny;
+            return lnGovTotalMoney;
         }
     }
 
