@@ -116,7 +116,7 @@ namespace ZENROVIA.Financial.Bll
         /// <summary>
         /// 是否初始化数据
         /// </summary>
-        private List<SysLimitConditionModel> _sysLimitConditonModelList=null;
+        private List<SysLimitConditionModel> _sysLimitConditionModelList=null;
 
         /// <summary>
         /// 是否初始化
@@ -131,7 +131,7 @@ namespace ZENROVIA.Financial.Bll
             // With pInit false the list stays null, and every GetValue call then goes to the data
             // layer instead of the cache.
             if (pInit)
-                _sysLimitConditonModelList =  _sysLimitConditionDal.SelectAll();
+                _sysLimitConditionModelList =  _sysLimitConditionDal.SelectAll();
         }
 
         /// <summary>
@@ -140,14 +140,14 @@ namespace ZENROVIA.Financial.Bll
         /// </summary>
         private double GetValue(string pCode)
         {
-            if (_sysLimitConditonModelList != null && _sysLimitConditonModelList.Count > 0)
+            if (_sysLimitConditionModelList != null && _sysLimitConditionModelList.Count > 0)
             {
-                var sysLimitConditonModel = _sysLimitConditonModelList.Find(n => n.LimitConditionCode == pCode);
-                if (sysLimitConditonModel != null)
+                var sysLimitConditionModel = _sysLimitConditionModelList.Find(n => n.LimitConditionCode == pCode);
+                if (sysLimitConditionModel != null)
                 {
                     // A null LimitConditionAmount reads as 0, so callers cannot tell an unset
                     // limit from a limit of zero.
-                    return sysLimitConditonModel.LimitConditionAmount == null ? 0 : sysLimitConditonModel.LimitConditionAmount.Value;
+                    return sysLimitConditionModel.LimitConditionAmount == null ? 0 : sysLimitConditionModel.LimitConditionAmount.Value;
                 }
                 return 0;
             }
