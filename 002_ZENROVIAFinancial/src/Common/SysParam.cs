@@ -105,7 +105,7 @@ namespace ZENROVIA.Financial.Common
         /// <summary>
         /// 系统级金额单位
         /// </summary>
-        private static MoneyUnitEnum _modeyUnit;
+        private static MoneyUnitEnum _moneyUnit;
 
         /// <summary>
         /// 系统级金额单位
@@ -114,15 +114,15 @@ namespace ZENROVIA.Financial.Common
         {
             // Read when money editors and formatters are built, so changing it later does not
             // update editors that already exist.
-            get { return SysParam._modeyUnit; }
-            set { SysParam._modeyUnit = value; }
+            get { return SysParam._moneyUnit; }
+            set { SysParam._moneyUnit = value; }
         }
 
         /// <summary>
         /// Stays null until assigned, so readers of SysLimitCondition must handle a missing
         /// instance.
         /// </summary>
-        private static SysLimitConditionBll _sysLimitConditonBll = null;
+        private static SysLimitConditionBll _sysLimitConditionBll = null;
         /// <summary>
         /// 附件管理路径
         /// </summary>
@@ -147,8 +147,8 @@ namespace ZENROVIA.Financial.Common
         /// </summary>
         public static SysLimitConditionBll SysLimitCondition
         {
-            get { return SysParam._sysLimitConditonBll; }
-            set { SysParam._sysLimitConditonBll = value; }
+            get { return SysParam._sysLimitConditionBll; }
+            set { SysParam._sysLimitConditionBll = value; }
         }
     }
 }
