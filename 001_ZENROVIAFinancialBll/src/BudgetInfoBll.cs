@@ -339,8 +339,8 @@ namespace ZENROVIA.Financial.Bll
                                     // A new non-combined record is inserted only when nothing
                                     // matches it by the four-condition lookup, so a second record
                                     // for the same key under another code is not added.
-                                    List<BudgetInfoModel> budegts = temp.SelectAllByFourConditionAllType(import);
-                                    if (budegts == null || budegts.Count == 0)
+                                    List<BudgetInfoModel> budgets = temp.SelectAllByFourConditionAllType(import);
+                                    if (budgets == null || budgets.Count == 0)
                                         temp.Insert(import);
                                 }
                             }
@@ -436,10 +436,10 @@ namespace ZENROVIA.Financial.Bll
                                             // conditions.
                                             List<BudgetInfoModel> main = dal.SelectAllByFourCondition(model);
                                             model.BudgetType = "zblx002";
-                                            List<BudgetInfoModel> combind = dal.SelectAllByFourCondition(model);
-                                            if (combind != null && combind.Count > 0)
+                                            List<BudgetInfoModel> combined = dal.SelectAllByFourCondition(model);
+                                            if (combined != null && combined.Count > 0)
                                             {
-                                                foreach (BudgetInfoModel m in combind)
+                                                foreach (BudgetInfoModel m in combined)
                                                 {
                                                     BudgetInfoModel info2 = m;
                                                     if (info2 != null)
@@ -478,8 +478,8 @@ namespace ZENROVIA.Financial.Bll
                                         List<BudgetPurplanModel> listBPlan = budgetPurplanBll.SelectByBudgetCode(model.BudgetCode);
                                         BudgetPurplanProjExtBll budgetPurplanProjExtBll = new BudgetPurplanProjExtBll();
                                         List<BudgetPurplanProjExtModel> listBPlans = budgetPurplanProjExtBll.SelectByBudgetCode(model.BudgetCode);
-                                        BudgetInfoBll ifnoBll = new BudgetInfoBll();
-                                        DataTable dt = ifnoBll.SelectByParentCode(model.BudgetCode);
+                                        BudgetInfoBll infoBll = new BudgetInfoBll();
+                                        DataTable dt = infoBll.SelectByParentCode(model.BudgetCode);
 
                                         double goods = 0;
                                         double project = 0;
@@ -592,8 +592,8 @@ namespace ZENROVIA.Financial.Bll
                                                 List<BudgetPurplanModel> listBPlan = budgetPurplanBll.SelectByBudgetCode(model.BudgetCode);
                                                 BudgetPurplanProjExtBll budgetPurplanProjExtBll = new BudgetPurplanProjExtBll();
                                                 List<BudgetPurplanProjExtModel> listBPlans = budgetPurplanProjExtBll.SelectByBudgetCode(model.BudgetCode);
-                                                BudgetInfoBll ifnoBll = new BudgetInfoBll();
-                                                DataTable dt = ifnoBll.SelectByParentCode(model.BudgetCode);
+                                                BudgetInfoBll infoBll = new BudgetInfoBll();
+                                                DataTable dt = infoBll.SelectByParentCode(model.BudgetCode);
 
                                                 double goods = 0;
                                                 double project = 0;
