@@ -44,8 +44,8 @@ namespace ZENROVIA.Financial.Common
                     _data = mbdeptbll.SelectAllData();
                     break;
                 case "COURSE_INFO":
-                    CourseInfoBll courebll = new CourseInfoBll();
-                    _data = courebll.SelectAllData();
+                    CourseInfoBll coursebll = new CourseInfoBll();
+                    _data = coursebll.SelectAllData();
                     break;
                 case "base_data_control_type":
                     BaseDataTypeBll basedatatypebll = new BaseDataTypeBll();
