@@ -87,8 +87,8 @@ namespace ZENROVIA.Financial.Bll
                         if (model != null)
                         {
                             string filePath = Path.Combine(model.AppInfoCode, model.FilePath).Replace(@"/", "/");
-                            FileInfo filenInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
-                            if (filenInfo.Exists) filenInfo.Delete();
+                            FileInfo fileInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
+                            if (fileInfo.Exists) fileInfo.Delete();
                             t2AttachDal.DeleteOneByPrimary(model.Id);
                         }
                     }
@@ -172,14 +172,14 @@ namespace ZENROVIA.Financial.Bll
                     // Adjustments are unlinked before the bundle row is deleted.
                     _budgetAdjust.SetNullForBudgetAdjustBunDleByID(model.BudgetAdjustBundleId);
                     T2AttachFilesDal t2AttachDal = new T2AttachFilesDal(_budgetAdjustBundleDal.DataAccess);
-                    T2AttachFilesModel t2attachMolde = t2AttachDal.SelectOneByPrimary(model.AttachFile);
-                    if (t2attachMolde != null)
+                    T2AttachFilesModel t2attachModel = t2AttachDal.SelectOneByPrimary(model.AttachFile);
+                    if (t2attachModel != null)
                     {
-                        string filePath = Path.Combine(t2attachMolde.AppInfoCode, t2attachMolde.FilePath).Replace(@"/", "/");
-                        FileInfo filenInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
+                        string filePath = Path.Combine(t2attachModel.AppInfoCode, t2attachModel.FilePath).Replace(@"/", "/");
+                        FileInfo fileInfo = new FileInfo(SysConfig.GetPurPlanSALT() + filePath);
                         // The attachment file is deleted from disk only after the commit succeeds.
-                        lstDeletedFiles.Add(filenInfo);
-                        t2AttachDal.DeleteByApplyInfoId(t2attachMolde.Id);
+                        lstDeletedFiles.Add(fileInfo);
+                        t2AttachDal.DeleteByApplyInfoId(t2attachModel.Id);
                     }
                     _budgetAdjustBundleDal.DeleteOneByPrimary(model.BudgetAdjustBundleId);
                 }
