@@ -115,9 +115,9 @@ namespace ZENROVIA.Financial.Bll
         /// <returns></returns>
         public Boolean DeleteApplys(List<DataRow> delList, Boolean IsGradeOneManager)
         {
-            Boolean resutl = true;
+            Boolean result = true;
 
-            Boolean isMutiUnit = false;
+            Boolean isOwnEdit = false;
 
             SingleTransaction st = new SingleTransaction(_t2ApplyMainDal.DataAccess);
 
@@ -141,40 +141,40 @@ namespace ZENROVIA.Financial.Bll
                     // EditOrImport "0" means the row is deleted for real, along with all its
                     // children. Every other value is kept and only marked with the ImportDelte
                     // state.
-                    isMutiUnit = mainModel != null && mainModel.EditOrImport == "0" ? true : false;
+                    isOwnEdit = mainModel != null && mainModel.EditOrImport == "0" ? true : false;
               
 
                     // After the first failure the loop still runs, but later rows are skipped and
                     // the whole transaction is rolled back.
-                    if (resutl && mainModel != null)
+                    if (result && mainModel != null)
                     {
 
-                        if (isMutiUnit)
+                        if (isOwnEdit)
                         {
-                            resutl = DeleteApplysRelationTable(mainModel.Id, _t2ApplyMainDal.DataAccess);
-                            if (resutl)
-                                resutl = _t2ApplyMainDal.DeleteOneByPrimary(mainModel.Id);
+                            result = DeleteApplysRelationTable(mainModel.Id, _t2ApplyMainDal.DataAccess);
+                            if (result)
+                                result = _t2ApplyMainDal.DeleteOneByPrimary(mainModel.Id);
 
                         }
                         else
                         {
                             mainModel.State = ((int)ProcurePlanStateEnum.ImportDelte).ToString();
-                            resutl = _t2ApplyMainDal.Update(mainModel);
+                            result = _t2ApplyMainDal.Update(mainModel);
                         }
 
-                        if (resutl)
+                        if (result)
                             purPlanIdList.Add(mainModel.PurchasePlanId);
                     }
 
                 }
-                if (resutl)
+                if (result)
                     st.Commit();
                 else
                     st.Rollback();
             }
             catch (Exception)
             {
-                resutl = false;
+                result = false;
                 st.Rollback();
             }
             finally
@@ -186,7 +186,7 @@ namespace ZENROVIA.Financial.Bll
 
 
 
-            return resutl;
+            return result;
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace ZENROVIA.Financial.Bll
 
         public Boolean InsertOrUpdate(T2ApplyMainModel pT2ApplyMainModel, PurchasePlanModel pPurchasePlanModel)
         {
-            Boolean reuslt = true;
+            Boolean result = true;
 
             SingleTransaction st = new SingleTransaction(this._t2ApplyMainDal.DataAccess);
 
@@ -496,19 +496,19 @@ namespace ZENROVIA.Financial.Bll
 
                 if (_t2ApplyMainDal.SelectOneByPrimary(pT2ApplyMainModel.Id) == null)
                 {
-                    reuslt = _t2ApplyMainDal.Insert(pT2ApplyMainModel);
+                    result = _t2ApplyMainDal.Insert(pT2ApplyMainModel);
                 }
                 else
                 {
-                    reuslt = _t2ApplyMainDal.Update(pT2ApplyMainModel);
+                    result = _t2ApplyMainDal.Update(pT2ApplyMainModel);
                 }
 
-                if (reuslt)
+                if (result)
                 {
-                    reuslt = purPlanDal.Update(pPurchasePlanModel);
+                    result = purPlanDal.Update(pPurchasePlanModel);
                 }
 
-                if (reuslt)
+                if (result)
                 {
                     st.Commit();
                 }
@@ -530,7 +530,7 @@ namespace ZENROVIA.Financial.Bll
                 _t2ApplyMainDal.DataAccess.Close();
             }
 
-            return reuslt;
+            return result;
         }
 
         #region 导出操作
@@ -605,10 +605,10 @@ namespace ZENROVIA.Financial.Bll
 
                         //项目申请信息
                         ApprovalApplicationBll approvalApplicationBll = new ApprovalApplicationBll();
-                        List<ApprovalApplicationModel> ApprovalApplicationtList = approvalApplicationBll.SelectAllByGroupID(T2ApplyGroupsModel.Id);
-                        if (!ApprovalApplicationtList.IsNullOrDBNull())
+                        List<ApprovalApplicationModel> ApprovalApplicationList = approvalApplicationBll.SelectAllByGroupID(T2ApplyGroupsModel.Id);
+                        if (!ApprovalApplicationList.IsNullOrDBNull())
                         {
-                            foreach (ApprovalApplicationModel ApprovalApplicationModel in ApprovalApplicationtList)
+                            foreach (ApprovalApplicationModel ApprovalApplicationModel in ApprovalApplicationList)
                             {
                                 data.ApprovalApplicationList.Add(ApprovalApplicationModel);
 
