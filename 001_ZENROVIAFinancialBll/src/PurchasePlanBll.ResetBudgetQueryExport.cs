@@ -67,26 +67,26 @@ namespace ZENROVIA.Financial.Bll
                 DeptYearBudgetDal deptYearBudgetDal = new DeptYearBudgetDal(this._purchasePlanDal.DataAccess);
                 // Looks up the department's year budget row of type "1" for the plan's
                 // organisation and year. A new row uses the same type so later lookups find it.
-                DeptYearBudgetModel deptYesrBudgetModel = deptYearBudgetDal.SelectOneByDeptYearType(purPlan.Orgsign, purPlan.GpmsYear, "1");
-                if (deptYesrBudgetModel == null)
+                DeptYearBudgetModel deptYearBudgetModel = deptYearBudgetDal.SelectOneByDeptYearType(purPlan.Orgsign, purPlan.GpmsYear, "1");
+                if (deptYearBudgetModel == null)
                 {
                     // With no existing row, UsedMoney starts at the negative of budgetRestore,
                     // matching the update branch, which subtracts. For example, restoring 300
                     // gives a new row of -300, and turns an existing 1000 into 700.
-                    deptYesrBudgetModel = new DeptYearBudgetModel();
-                    deptYesrBudgetModel.DeptYearBudgetId = Guid.NewGuid().ToString("N");
-                    deptYesrBudgetModel.Orgsign = purPlan.Orgsign;
-                    deptYesrBudgetModel.Year = purPlan.GpmsYear;
-                    deptYesrBudgetModel.UsedMoney = -budgetRestore;
-                    deptYesrBudgetModel.Type = "1";
-                    IsInsert = deptYearBudgetDal.Insert(deptYesrBudgetModel);
+                    deptYearBudgetModel = new DeptYearBudgetModel();
+                    deptYearBudgetModel.DeptYearBudgetId = Guid.NewGuid().ToString("N");
+                    deptYearBudgetModel.Orgsign = purPlan.Orgsign;
+                    deptYearBudgetModel.Year = purPlan.GpmsYear;
+                    deptYearBudgetModel.UsedMoney = -budgetRestore;
+                    deptYearBudgetModel.Type = "1";
+                    IsInsert = deptYearBudgetDal.Insert(deptYearBudgetModel);
                 }
                 else
                 {
                     // A null or DBNull UsedMoney counts as 0, so the result can go negative. For
                     // example, 0 - 300 gives -300.
-                    deptYesrBudgetModel.UsedMoney = (deptYesrBudgetModel.UsedMoney.IsNullOrDBNull() ? 0 : deptYesrBudgetModel.UsedMoney.Value) - budgetRestore;
-                    IsInsert = deptYearBudgetDal.Update(deptYesrBudgetModel);
+                    deptYearBudgetModel.UsedMoney = (deptYearBudgetModel.UsedMoney.IsNullOrDBNull() ? 0 : deptYearBudgetModel.UsedMoney.Value) - budgetRestore;
+                    IsInsert = deptYearBudgetDal.Update(deptYearBudgetModel);
                 }
             }
             #endregion
