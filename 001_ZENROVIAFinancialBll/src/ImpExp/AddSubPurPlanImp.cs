@@ -35,14 +35,14 @@ namespace ZENROVIA.Financial.Bll.ImpExp
 
             List<string> configList = new List<string>();
             PurchaseOrdersDal purchaseOrdersDal = new PurchaseOrdersDal();
-            bool isCotaining;
+            bool isContaining;
 
             foreach (PurchaseOrdersModel model in pData.PurchaseOrdersList)
             {
                 // The ID is trimmed before lookup. Any request order already in the database
                 // blocks the whole import, and its code is listed in the error.
-                isCotaining = (purchaseOrdersDal.SelectOneByPrimary(model.PurOrdersId.Trim()) != null);
-                if (isCotaining)
+                isContaining = (purchaseOrdersDal.SelectOneByPrimary(model.PurOrdersId.Trim()) != null);
+                if (isContaining)
                 {
                     configList.Add(model.PurOrdersCode);
                 }

@@ -35,7 +35,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             List<string> errCodes=new List<string>();
             List<PurchasePlanModel> conflictPlans=new List<PurchasePlanModel>();
 
-            int exsitPlans=0;
+            int existPlans=0;
 
             foreach (PurchasePlanModel plan in data.PurchasePlanList)
             {
@@ -46,7 +46,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
                     continue;
                 }
 
-                exsitPlans++;
+                existPlans++;
 
                 // A plan conflicts if its state is neither "5" nor "2", or, for a director unit,
                 // if it does not sit with this unit's parent.
@@ -62,7 +62,7 @@ namespace ZENROVIA.Financial.Bll.ImpExp
 
             // Fails when none of the plans in the file exist locally, even though the list itself
             // was not empty.
-            if(exsitPlans==0)
+            if(existPlans==0)
             {
                 ErrorMsg = "数据文件中不包含有效的退回采购申请信息。";
                 return false;

@@ -75,14 +75,14 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             {
                 return TheEnsure;
             }
-            string TheDirecotry;
+            string TheDirectory;
             // One folder per application id under the root, for example root\A01 for id A01.
             foreach (T2ApplyMainModel item in pData.T2ApplyMainList)
             {
-                TheDirecotry = global::System.IO.Path.Combine(InnerFilePath, item.Id);
-                if (global::System.IO.Directory.Exists(TheDirecotry))
+                TheDirectory = global::System.IO.Path.Combine(InnerFilePath, item.Id);
+                if (global::System.IO.Directory.Exists(TheDirectory))
                 {
-                    TheEnsure.Add(TheDirecotry);
+                    TheEnsure.Add(TheDirectory);
                 }
             }
             // Attachment rows add the folder named by AppInfoCode. Ids already added by the loop
@@ -90,10 +90,10 @@ namespace ZENROVIA.Financial.Bll.ImpExp
             // null here.
             foreach (T2AttachFilesModel item in pData.T2AttachFilesList)
             {
-                TheDirecotry = global::System.IO.Path.Combine(InnerFilePath, item.AppInfoCode);
-                if (global::System.IO.Directory.Exists(TheDirecotry))
+                TheDirectory = global::System.IO.Path.Combine(InnerFilePath, item.AppInfoCode);
+                if (global::System.IO.Directory.Exists(TheDirectory))
                 {
-                    TheEnsure.Add(TheDirecotry);
+                    TheEnsure.Add(TheDirectory);
                 }
             }
             return TheEnsure;
