@@ -98,7 +98,7 @@ namespace ZENROVIA.Financial.Common
         // 生成缺省的文件名.
         private string GenerateFileName()
         {
-            string defaltFileName = null;
+            string defaultFileName = null;
             string temp = null;
             // Every branch assigns a name, so the method only returns null if the formatting
             // throws first. The timestamp is second-precision local time, so two exports in the
@@ -129,7 +129,7 @@ namespace ZENROVIA.Financial.Common
 
                     // The result looks like "SenderUnit_上报ReceiverUnit_采购申请数据_yyyyMMddHHmmss". A
                     // null receiveUnitName formats as an empty segment.
-                    defaltFileName = string.Format("{0}_上报{1}_{2}_{3:yyyyMMddHHmmss}",
+                    defaultFileName = string.Format("{0}_上报{1}_{2}_{3:yyyyMMddHHmmss}",
                         SysParam.CurrentPurchaseUnit.UnitName,
                         receiveUnitName, temp,
                         DateTime.Now);
@@ -143,7 +143,7 @@ namespace ZENROVIA.Financial.Common
                 case SysEnum.ImpExpType.采购结果数据:
                 case SysEnum.ImpExpType.采购合同数据:
                 case SysEnum.ImpExpType.资产配置数据:
-                    defaltFileName = string.Format("{0}_上报{1}_{2}_{3:yyyyMMddHHmmss}",
+                    defaultFileName = string.Format("{0}_上报{1}_{2}_{3:yyyyMMddHHmmss}",
                         SysParam.CurrentPurchaseUnit.UnitName,
                         receiveUnitName, Comm.SysEnum.GetLocationName(this.expType),
                         DateTime.Now);
@@ -165,7 +165,7 @@ namespace ZENROVIA.Financial.Common
                     // The "_" is attached to the receiver name, not to the format string. So the
                     // output has the same shape as the other 上报 branches, for example
                     // "Sender_上报Receiver_信息统计数据(普通执行情况)_yyyyMMddHHmmss".
-                    defaltFileName = string.Format("{0}_上报{1}{2}_{3:yyyyMMddHHmmss}",
+                    defaultFileName = string.Format("{0}_上报{1}{2}_{3:yyyyMMddHHmmss}",
                         SysParam.CurrentPurchaseUnit.UnitName,
                         receiveUnitName + "_", temp,
                         DateTime.Now);
@@ -174,12 +174,12 @@ namespace ZENROVIA.Financial.Common
                 default:
                     // Unlisted export kinds leave out the sending unit and the 上报 marker. The name
                     // is then just receiver, kind and timestamp.
-                    defaltFileName = string.Format("{0}_{1}_{2:yyyyMMddHHmmss}",
+                    defaultFileName = string.Format("{0}_{1}_{2:yyyyMMddHHmmss}",
                         receiveUnitName, Comm.SysEnum.GetLocationName(this.expType),
                         DateTime.Now);
                     break;
             }
-            return defaltFileName;
+            return defaultFileName;
         }
 
         /// <summary>
