@@ -455,14 +455,14 @@ namespace ZENROVIA.Financial.Bll
                                     if (doIt) doIt = importProjInfoDal.Insert(pair.Key);
                                     if (doIt)
                                     {
-                                        var impPlanRealModel = new ImportProjPlanRelaModel();
-                                        impPlanRealModel.PlanRelaUuid = Guid.NewGuid().ToString("N");
-                                        impPlanRealModel.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
-                                        impPlanRealModel.ProjUuid = pair.Key.ProjUuid;
+                                        var impPlanRelaModel = new ImportProjPlanRelaModel();
+                                        impPlanRelaModel.PlanRelaUuid = Guid.NewGuid().ToString("N");
+                                        impPlanRelaModel.PurchasePlanId = _purchasePlanModel.PurchasePlanId;
+                                        impPlanRelaModel.ProjUuid = pair.Key.ProjUuid;
                                         // Each new project is linked to this plan by a relation
                                         // row with ApplyType "res".
-                                        impPlanRealModel.ApplyType = "res";
-                                        doIt = importProjPlanRelaDal.Insert(impPlanRealModel);
+                                        impPlanRelaModel.ApplyType = "res";
+                                        doIt = importProjPlanRelaDal.Insert(impPlanRelaModel);
                                     }
                                     break;
                                 case DataRowState.Deleted:
