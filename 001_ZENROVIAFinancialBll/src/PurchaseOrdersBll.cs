@@ -471,13 +471,13 @@ namespace ZENROVIA.Financial.Bll
         /// <summary>
         /// 根据所填写条件查询订购单信息
         /// </summary>
-        /// <param name="modle"></param>
+        /// <param name="model"></param>
         /// <param name="startdate"></param>
         /// <param name="enddate"></param>
         /// <returns></returns>
-        public DataTable SelectByGivenCondition(PurchaseOrdersModel modle, string startdate, string enddate)
+        public DataTable SelectByGivenCondition(PurchaseOrdersModel model, string startdate, string enddate)
         {
-            return _purchaseOrdersDal.SelectByGivenCondition(modle, startdate, enddate);
+            return _purchaseOrdersDal.SelectByGivenCondition(model, startdate, enddate);
         }
 
 

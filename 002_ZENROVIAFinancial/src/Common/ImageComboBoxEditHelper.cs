@@ -211,9 +211,9 @@ namespace ZENROVIA.Financial.Common
             {
                 return;
             }
-            foreach (MbAreaModel modle in list)
+            foreach (MbAreaModel model in list)
             {
-                comboBox.Items.Add(new ImageComboBoxItem(modle.Name, modle.Code));
+                comboBox.Items.Add(new ImageComboBoxItem(model.Name, model.Code));
             }
         }
 
@@ -229,9 +229,9 @@ namespace ZENROVIA.Financial.Common
             {
                 return;
             }
-            foreach (MbPartyDeptModel modle in list)
+            foreach (MbPartyDeptModel model in list)
             {
-                comboBox.Items.Add(new ImageComboBoxItem(modle.Name, modle.Code));
+                comboBox.Items.Add(new ImageComboBoxItem(model.Name, model.Code));
             }
         }
 
@@ -248,9 +248,9 @@ namespace ZENROVIA.Financial.Common
             {
                 return;
             }
-            foreach (BaseDataModel modle in list)
+            foreach (BaseDataModel model in list)
             {
-                ImageComboBoxItem item = new ImageComboBoxItem(modle.DataName, modle.BaseDataId);
+                ImageComboBoxItem item = new ImageComboBoxItem(model.DataName, model.BaseDataId);
                 comboBox.Items.Add(item);
             }
         }
@@ -268,13 +268,13 @@ namespace ZENROVIA.Financial.Common
             {
                 return;
             }
-            foreach (BaseEnumDataModel modle in list)
+            foreach (BaseEnumDataModel model in list)
             {
                 // Code CGJHZT leaves out the entry whose Id is "-1"; every other entry of every
                 // enum code is added.
-                if (pMb == "CGJHZT" && modle.Id.Equals("-1")) { }
+                if (pMb == "CGJHZT" && model.Id.Equals("-1")) { }
                 else
-                    comboBox.Items.Add(new ImageComboBoxItem(modle.Mc, modle.Id));
+                    comboBox.Items.Add(new ImageComboBoxItem(model.Mc, model.Id));
             }
         }
         #endregion
