@@ -159,28 +159,28 @@ namespace ZENROVIA.Financial.Forms.Common
                 }
                 else
                 {
-                    string[] aa = parent.Split(',');
-                    List<string> bb = new List<string>();
-                    foreach(string s in aa)
+                    string[] givenCodes = parent.Split(',');
+                    List<string> keptCodes = new List<string>();
+                    foreach(string s in givenCodes)
                     {
                         // A code is dropped when an already kept code is its prefix, because the
                         // kept code's subtree already covers it. Only earlier codes are checked,
                         // so order matters: "01,0102,02" keeps "01" and "02", but "0102,01" keeps
                         // both.
-                        if(!bb.Exists(n=>s.Length>=n.Length&&s.Substring(0,n.Length).ToString().Equals(n)))
+                        if(!keptCodes.Exists(n=>s.Length>=n.Length&&s.Substring(0,n.Length).ToString().Equals(n)))
                         {
-                            bb.Add(s);
+                            keptCodes.Add(s);
                         }
                     }
                     
-                    List<string> pagent = new List<string>();
-                    for (int i = 0; i < bb.Count; i++)
+                    List<string> parentCodes = new List<string>();
+                    for (int i = 0; i < keptCodes.Count; i++)
                     {
-                        tPurchaseItemsModelList.AddRange(tPurchaseItemsBll.SelectAllValidByVersion(tPurchaseItemsVersionModel.Code, bb[i]));
+                        tPurchaseItemsModelList.AddRange(tPurchaseItemsBll.SelectAllValidByVersion(tPurchaseItemsVersionModel.Code, keptCodes[i]));
                         // Ancestors are collected separately so the loaded subtrees can be
                         // attached under their real parents.
-                        AddParentItemCode(ref parentItemsModelList, bb[i]);//将需被显示的父项目加入列表
-                        pagent.Add(tPurchaseItemsBll.SelectOneByPrimary(bb[i], tPurchaseItemsVersionModel.Code).ParentCode);
+                        AddParentItemCode(ref parentItemsModelList, keptCodes[i]);//将需被显示的父项目加入列表
+                        parentCodes.Add(tPurchaseItemsBll.SelectOneByPrimary(keptCodes[i], tPurchaseItemsVersionModel.Code).ParentCode);
                     }
                     tPurchaseItemsModelList = tPurchaseItemsModelList.Distinct().ToList();
                     // Goes backwards so RemoveAt does not shift the entries not yet visited.
