@@ -82,11 +82,11 @@ namespace ZENROVIA.Financial.Common
 
         #region 导出支持多表头格式
 
-        public static void ExportToExcel(this GridView gvw, string filePath, bool customer)
+        public static void ExportToExcel(this GridView gvw, string filePath, bool custom)
         {
-            // The standard DevExpress export is used unless customer is true, which takes the
+            // The standard DevExpress export is used unless custom is true, which takes the
             // Excel automation path with band headers and merged cells.
-            if (!customer)
+            if (!custom)
             {
                 gvw.ExportToXls(filePath);
             }
