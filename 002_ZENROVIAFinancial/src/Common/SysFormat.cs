@@ -455,11 +455,11 @@ namespace ZENROVIA.Financial.Common
         /// TextEdit控件金额格式化
         /// </summary>
         /// <param name="pRepositoryItemTextEdit">需格式化的文本框控件</param>
-        /// <param name="pAllowNavgate">是否允许Navigation导航，如允许，则将自动验证，不允许输入非法字符</param>
-        public static void SetRepositoryItemTextEditMoneyMask(DevExpress.XtraEditors.Repository.RepositoryItemTextEdit pRepositoryItemTextEdit, bool pAllowNavgate)
+        /// <param name="pAllowNavigate">是否允许Navigation导航，如允许，则将自动验证，不允许输入非法字符</param>
+        public static void SetRepositoryItemTextEditMoneyMask(DevExpress.XtraEditors.Repository.RepositoryItemTextEdit pRepositoryItemTextEdit, bool pAllowNavigate)
         {
             pRepositoryItemTextEdit.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            if (pAllowNavgate)
+            if (pAllowNavigate)
             {
                 // When navigation is allowed, leaving the cell is blocked unless it holds a number
                 // of zero or more.

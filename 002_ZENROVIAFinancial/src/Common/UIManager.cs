@@ -407,15 +407,15 @@ namespace ZENROVIA.Financial.Common
         /// <summary>
         /// 绑定树型视图数据
         /// </summary>
-        /// <param name="pPartentId"></param>
-        public void BusinessBindTree(string pPartentId)
+        /// <param name="pParentId"></param>
+        public void BusinessBindTree(string pParentId)
         {
             tlMenuTree.Nodes.Clear();
             // Assumes the parent id exists; a missing record throws when its Name is read.
-            ModelsModel model = _modelBll.SelectOneByPrimary(pPartentId);
+            ModelsModel model = _modelBll.SelectOneByPrimary(pParentId);
             TreeListNode rootNode = tlMenuTree.AppendNode(new object[] { model.Name }, 0);
 
-            AppendNode(rootNode, _modelBll.SelectSubMenu(pPartentId, _listModel));
+            AppendNode(rootNode, _modelBll.SelectSubMenu(pParentId, _listModel));
             rootNode.Expanded = true;
         }
 
