@@ -156,9 +156,9 @@ namespace ZENROVIA.Financial.Bll
         /// <summary>
         ///  根据采购预算编码删除采购预算信息,并释放采购预算额度
         /// </summary>
-        /// <param name="pRelactionCode"></param>
+        /// <param name="pRelationCode"></param>
         /// <returns></returns>
-        public bool DeleteAndRelaseBudget(string pRelactionCode)
+        public bool DeleteAndRelaseBudget(string pRelationCode)
         {
             bool res = false;
             // The transaction wraps the DAL's own connection, so the budget-item update and the
@@ -171,7 +171,7 @@ namespace ZENROVIA.Financial.Bll
                 //开启数据库事务
                 tran.Begin();
                 //得到采购预算
-                BudgetPurplanModel budgetPurModel = _budgetPurplanDal.SelectOneByPrimary(pRelactionCode);
+                BudgetPurplanModel budgetPurModel = _budgetPurplanDal.SelectOneByPrimary(pRelationCode);
                 // A missing purchase budget is not an error: nothing is changed, the empty
                 // transaction commits and the method still returns true.
                 if (budgetPurModel != null)
@@ -196,7 +196,7 @@ namespace ZENROVIA.Financial.Bll
                         budgetInfoDal.Update(budgetInfoModel);
                     }
                     //删除采购预算信息
-                    _budgetPurplanDal.DeleteOneByPrimary(pRelactionCode);
+                    _budgetPurplanDal.DeleteOneByPrimary(pRelationCode);
                 }
                 tran.Commit();
                 res = true;
@@ -231,17 +231,17 @@ namespace ZENROVIA.Financial.Bll
         ///  根据采购预算编码删除采购预算信息,并释放采购预算额度
         ///  外部事务传入
         /// </summary>
-        /// <param name="pRelactionCode"></param>
+        /// <param name="pRelationCode"></param>
         /// <param name="isRealDel">是否真物理删除</param>
         /// <returns></returns>
-        public bool DeleteAndRelaseBudget1(string pRelactionCode, SingleTransaction pTran, bool isRealDel)
+        public bool DeleteAndRelaseBudget1(string pRelationCode, SingleTransaction pTran, bool isRealDel)
         {
             bool res = false;
             try
             {
                 //得到采购预算
                 _budgetPurplanDal = new BudgetPurplanDal(pTran.DataAccess);
-                BudgetPurplanModel budgetPurModel = _budgetPurplanDal.SelectOneByPrimary(pRelactionCode);
+                BudgetPurplanModel budgetPurModel = _budgetPurplanDal.SelectOneByPrimary(pRelationCode);
                 if (budgetPurModel != null)
                 {
                     //得到预算项信息
@@ -280,7 +280,7 @@ namespace ZENROVIA.Financial.Bll
 
                     //删除采购预算信息
                     if(isRealDel)
-                        _budgetPurplanDal.DeleteOneByPrimary(pRelactionCode);
+                        _budgetPurplanDal.DeleteOneByPrimary(pRelationCode);
                 }
                 // True also when the purchase budget does not exist and nothing was changed.
                 res = true;
