@@ -228,16 +228,16 @@ namespace ZENROVIA.Financial.Bll
         /// <param name="endPurDate"></param>
         /// <param name="contractCode"></param>
         /// <param name="contractName"></param>
-        /// <param name="reciveUnitCode"></param>
+        /// <param name="receiveUnitCode"></param>
         /// <param name="pExecuteSituationType"></param>
         /// <returns></returns>
-        public DataTable SelectWaitingReportTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string reciveUnitCode, string pExecuteSituationType)
+        public DataTable SelectWaitingReportTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string receiveUnitCode, string pExecuteSituationType)
         {
             // This filter uses the receiving unit code, not the signing unit code used by the
             // editing tables.
             return _contractinfoDal.SelectWaitingReportTable(purUnitName, startPurDate, endPurDate,
                                                         contractCode, contractName,
-                                                        reciveUnitCode, pExecuteSituationType);
+                                                        receiveUnitCode, pExecuteSituationType);
         }
         /// <summary>
         /// 已上报的订单详细
@@ -266,17 +266,17 @@ namespace ZENROVIA.Financial.Bll
         /// <param name="endPurDate"></param>
         /// <param name="contractCode"></param>
         /// <param name="contractName"></param>
-        /// <param name="reciveUnitCode"></param>
+        /// <param name="receiveUnitCode"></param>
         /// <param name="pExecuteSituationType"></param>
         /// <returns></returns>
-        public DataTable SelectReturnedTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string reciveUnitCode, string pExecuteSituationType)
+        public DataTable SelectReturnedTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string receiveUnitCode, string pExecuteSituationType)
         {
 
             // This covers both returned contracts and those being edited, filtered by receiving
             // unit code.
             return _contractinfoDal.SelectReturnedTable(purUnitName, startPurDate, endPurDate,
                                                         contractCode, contractName,
-                                                        reciveUnitCode, pExecuteSituationType);
+                                                        receiveUnitCode, pExecuteSituationType);
         }
         /// <summary>
         /// 综合表1

@@ -173,9 +173,9 @@ namespace ZENROVIA.Financial.Bll
         /// <summary>
         /// 根据合同编码退回给申请单位
         /// </summary>
-        public bool ReturnByContractCodes(List<string> contractCodes, string reciveUnitID)
+        public bool ReturnByContractCodes(List<string> contractCodes, string receiveUnitID)
         {
-            bool ret = _executesituationDal.ReturnByContractCodes(contractCodes, reciveUnitID);
+            bool ret = _executesituationDal.ReturnByContractCodes(contractCodes, receiveUnitID);
             // 执行情况单中退回的项记为主管已退回（单的查看按此列出状态，重新上报只导出已上报的项）
             OrderExeSitDal orderExeSitDal = new OrderExeSitDal();
             foreach (string code in contractCodes)
