@@ -447,8 +447,8 @@ namespace ZENROVIA.Financial.Bll
                 // One connection is opened and shared by every child data-access object below,
                 // then closed in finally.
                 _baseDataDal.DataAccess.Open();
-                ItmeDirDal itmeDirBll = new ItmeDirDal(_baseDataDal.DataAccess);
-                List<ItmeDirModel> lstItmeDir = itmeDirBll.SelectByPurItemAndVer(pPurItemCode, pPurItemVersion);
+                ItmeDirDal itmeDirDal = new ItmeDirDal(_baseDataDal.DataAccess);
+                List<ItmeDirModel> lstItmeDir = itmeDirDal.SelectByPurItemAndVer(pPurItemCode, pPurItemVersion);
 
                 if (lstItmeDir != null && lstItmeDir.Count > 0)
                 {

@@ -998,8 +998,8 @@ namespace ZENROVIA.Financial.Bll
             //处理明细采购计划
             if (data.PurchasePlanList.Count > 0)
             {
-                PurchasePlanBll purchasePlanDal = new PurchasePlanBll(_gatPurPlanDal.DataAccess);
-                purchasePlanDal.SelectExpDataWithoutPurPlan(data);
+                PurchasePlanBll purchasePlanBll = new PurchasePlanBll(_gatPurPlanDal.DataAccess);
+                purchasePlanBll.SelectExpDataWithoutPurPlan(data);
             }
         }
 

@@ -98,14 +98,14 @@ namespace ZENROVIA.Financial.Bll
             
             // This complaints accessor is created but never called, so supplier-complaint data is
             // never exported from this method.
-            StaPurSupplierComplaintsDal staPurSupplierComplaintsBll = new StaPurSupplierComplaintsDal();
-            StaPurExpandinfoDal staPurExpandinfoBll = new StaPurExpandinfoDal();
+            StaPurSupplierComplaintsDal staPurSupplierComplaintsDal = new StaPurSupplierComplaintsDal();
+            StaPurExpandinfoDal staPurExpandinfoDal = new StaPurExpandinfoDal();
 
             // One lookup per plan ID, keeping the input order. A missing row adds whatever
             // SelectByPlanID returns, possibly null, to the list.
             foreach (string id in planIDs)
             {
-                StaPurExpandinfoModel sta = staPurExpandinfoBll.SelectByPlanID(id);
+                StaPurExpandinfoModel sta = staPurExpandinfoDal.SelectByPlanID(id);
                 data.StaPurExpFileList.Add(sta);
             }
             return data;
@@ -118,8 +118,8 @@ namespace ZENROVIA.Financial.Bll
         /// <returns>统计代码列表</returns>
         public List<string> SelectPurStaticsCodeByAeraCode(string areaCode)
         {
-            StaPurExpandinfoDal staPurExpandinfoBll = new StaPurExpandinfoDal();
-            return staPurExpandinfoBll.SelectPurExpertTableCodeByAeraCode(areaCode);
+            StaPurExpandinfoDal staPurExpandinfoDal = new StaPurExpandinfoDal();
+            return staPurExpandinfoDal.SelectPurExpertTableCodeByAeraCode(areaCode);
         }
     }
 }
