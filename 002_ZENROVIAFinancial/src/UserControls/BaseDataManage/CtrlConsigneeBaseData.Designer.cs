@@ -550,7 +550,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.lblUnitName);
             this.Name = "CtrlConsigneeBaseData";
             this.Size = new System.Drawing.Size(776, 467);
-            this.Load += new System.EventHandler(this.CtrlConsigneeList_Load);
+            this.Load += new System.EventHandler(this.CtrlConsigneeBaseData_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtPostcode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtConsigneeAddress.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtConsigneeUnitName.Properties)).EndInit();

@@ -115,7 +115,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// loaded
         /// </summary>
-        private void CtrlConsigneeList_Load(object sender, EventArgs e)
+        private void CtrlConsigneeBaseData_Load(object sender, EventArgs e)
         {
             //是否默认收货人格式化
             IS_DEFAULT.DisplayFormat.Format = new SysFormat("YESNO");
