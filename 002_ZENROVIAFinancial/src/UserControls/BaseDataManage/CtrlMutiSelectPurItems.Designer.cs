@@ -96,7 +96,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.tlPurItems);
             this.Name = "CtrlMutiSelectPurItems";
             this.Size = new System.Drawing.Size(505, 571);
-            this.Load += new System.EventHandler(this.CtrlRoleMenu_Load);
+            this.Load += new System.EventHandler(this.CtrlMutiSelectPurItems_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tlPurItems)).EndInit();
             this.ResumeLayout(false);
 

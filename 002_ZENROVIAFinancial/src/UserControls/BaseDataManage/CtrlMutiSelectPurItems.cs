@@ -284,7 +284,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
 
         #region 页面事件
 
-        private void CtrlRoleMenu_Load(object sender, EventArgs e)
+        private void CtrlMutiSelectPurItems_Load(object sender, EventArgs e)
         {
             InitModules();
         }
