@@ -326,7 +326,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.panelControl2);
             this.Name = "CtrlPurItemConfigDetail";
             this.Size = new System.Drawing.Size(542, 400);
-            this.Load += new System.EventHandler(this.CtrlSelectPurItemConfig_Load);
+            this.Load += new System.EventHandler(this.CtrlPurItemConfigDetail_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gdcPurItemConfigDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtValue)).EndInit();

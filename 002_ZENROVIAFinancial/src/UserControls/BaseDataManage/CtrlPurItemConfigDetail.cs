@@ -90,7 +90,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CtrlSelectPurItemConfig_Load(object sender, EventArgs e)
+        private void CtrlPurItemConfigDetail_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {

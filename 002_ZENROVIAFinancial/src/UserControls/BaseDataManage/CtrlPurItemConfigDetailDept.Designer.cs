@@ -476,7 +476,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.panelControl2);
             this.Name = "CtrlPurItemConfigDetailDept";
             this.Size = new System.Drawing.Size(795, 510);
-            this.Load += new System.EventHandler(this.CtrlSelectPurItemConfig_Load);
+            this.Load += new System.EventHandler(this.CtrlPurItemConfigDetailDept_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gdcPurItemConfigDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtValue)).EndInit();

@@ -483,7 +483,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// config type is bound first because LoadConfigDetialData reads
         /// rgpDeptConfigType.EditValue to decide which elements to build.
         /// </summary>
-        private void CtrlSelectPurItemConfig_Load(object sender, EventArgs e)
+        private void CtrlPurItemConfigDetailDept_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {

@@ -64,7 +64,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 页面加载事件
         /// </summary>
-        private void CtrlSelectPurItemConfig_Load(object sender, EventArgs e)
+        private void CtrlPurItemElementDept_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {
@@ -586,7 +586,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.panelControl2);
             this.Name = "CtrlPurItemElementDept";
             this.Size = new System.Drawing.Size(542, 256);
-            this.Load += new System.EventHandler(this.CtrlSelectPurItemConfig_Load);
+            this.Load += new System.EventHandler(this.CtrlPurItemElementDept_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

@@ -244,7 +244,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.panelControl2);
             this.Name = "CtrlPurItemElementParaDept";
             this.Size = new System.Drawing.Size(538, 185);
-            this.Load += new System.EventHandler(this.CtrlSelectPurItemConfig_Load);
+            this.Load += new System.EventHandler(this.CtrlPurItemElementParaDept_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

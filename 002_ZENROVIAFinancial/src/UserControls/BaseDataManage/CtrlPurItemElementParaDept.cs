@@ -43,7 +43,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             _purchaseItemsModel = pPurchaseItemsModel;
         }
 
-        private void CtrlSelectPurItemConfig_Load(object sender, EventArgs e)
+        private void CtrlPurItemElementParaDept_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {
