@@ -179,7 +179,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// InitUiData must run before LoadData, because LoadData selects values in the image combo
         /// boxes that InitUiData fills; reversing them would leave those boxes unselected.
         /// </summary>
-        private void CtrlPurUnitBaseInfo_Load(object sender, EventArgs e)
+        private void CtrlPurUnitBaseInfoView_Load(object sender, EventArgs e)
         {
             //初始化界面的数据
             InitUiData();
@@ -833,7 +833,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             this.Controls.Add(this.groupControl1);
             this.Name = "CtrlPurUnitBaseInfoView";
             this.Size = new System.Drawing.Size(814, 500);
-            this.Load += new System.EventHandler(this.CtrlPurUnitBaseInfo_Load);
+            this.Load += new System.EventHandler(this.CtrlPurUnitBaseInfoView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gpcPurUnit)).EndInit();
             this.gpcPurUnit.ResumeLayout(false);
             this.gpcPurUnit.PerformLayout();
