@@ -172,7 +172,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
             this.Controls.Add(this.lblAuditor);
             this.Name = "CtrlBudgetAudit";
             this.Size = new System.Drawing.Size(641, 232);
-            this.Load += new System.EventHandler(this.CtrlBudgetAudit_Load);
+            this.Load += new System.EventHandler(this.CtrlAdjustAudit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.memoAuditOpinion.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgcbolblIsPass.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAuditDate.Properties)).EndInit();

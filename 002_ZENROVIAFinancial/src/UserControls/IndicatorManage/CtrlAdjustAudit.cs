@@ -85,7 +85,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
 
         #region --方法--
 
-        private void CtrlBudgetAudit_Load(object sender, EventArgs e)
+        private void CtrlAdjustAudit_Load(object sender, EventArgs e)
         {
         }
 
