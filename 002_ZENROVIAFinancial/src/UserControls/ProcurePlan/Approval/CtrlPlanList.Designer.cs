@@ -1023,7 +1023,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             this.Controls.Add(this.gpMain);
             this.Name = "CtrlPlanList";
             this.Size = new System.Drawing.Size(1293, 442);
-            this.Load += new System.EventHandler(this.CtrlPlanRecord_Load);
+            this.Load += new System.EventHandler(this.CtrlPlanList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gpPurPlanList)).EndInit();
             this.gpPurPlanList.ResumeLayout(false);

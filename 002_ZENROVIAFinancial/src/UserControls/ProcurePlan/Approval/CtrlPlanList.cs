@@ -743,7 +743,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         }
         #endregion
 
-        void CtrlPlanRecord_Load(object sender, EventArgs e)
+        void CtrlPlanList_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {

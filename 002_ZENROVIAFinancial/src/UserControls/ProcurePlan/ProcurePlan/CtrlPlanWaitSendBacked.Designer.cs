@@ -776,7 +776,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Controls.Add(this.gpcPurPlanManage);
             this.Name = "CtrlPlanWaitSendBacked";
             this.Size = new System.Drawing.Size(1155, 600);
-            this.Load += new System.EventHandler(this.CtrlPlanRecord_Load);
+            this.Load += new System.EventHandler(this.CtrlPlanWaitSendBacked_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gpcPurPlanManage)).EndInit();
             this.gpcPurPlanManage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gpPurPlanList)).EndInit();

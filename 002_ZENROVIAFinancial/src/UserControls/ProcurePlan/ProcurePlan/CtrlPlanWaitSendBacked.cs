@@ -398,7 +398,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             SysMessageBox.ShowInformation(this, msg);
         }
 
-        private void CtrlPlanRecord_Load(object sender, EventArgs e)
+        private void CtrlPlanWaitSendBacked_Load(object sender, EventArgs e)
         {
             // Skipping this in design mode keeps the designer from running queries and lookups.
             if (!this.DesignMode)
