@@ -131,7 +131,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// <summary>
         ///窗体装载事件
         /// </summary>
-        private void CtrlPlanComplexQuery_Load(object sender, EventArgs e)
+        private void CtrlPlanProjectBudgetSurplusQuery_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {

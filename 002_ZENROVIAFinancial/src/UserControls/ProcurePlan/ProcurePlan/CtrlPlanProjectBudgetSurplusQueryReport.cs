@@ -163,7 +163,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CtrlPlanComplexQuery_Load(object sender, EventArgs e)
+        private void CtrlPlanProjectBudgetSurplusQueryReport_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {

@@ -128,7 +128,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// <summary>
         /// 页面加载时
         /// </summary>
-        private void CtrlPlanComplexQuery_Load(object sender, EventArgs e)
+        private void CtrlPlanTempBudgetQuery_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {

@@ -858,7 +858,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Controls.Add(this.groupControl1);
             this.Name = "CtrlPlanTempBudgetQueryReport";
             this.Size = new System.Drawing.Size(1020, 597);
-            this.Load += new System.EventHandler(this.CtrlPlanComplexQuery_Load);
+            this.Load += new System.EventHandler(this.CtrlPlanTempBudgetQueryReport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);

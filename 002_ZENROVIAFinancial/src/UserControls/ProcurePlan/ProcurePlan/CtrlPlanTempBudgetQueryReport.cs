@@ -136,7 +136,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         #endregion
 
         #region 加载时
-        private void CtrlPlanComplexQuery_Load(object sender, EventArgs e)
+        private void CtrlPlanTempBudgetQueryReport_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
             {
