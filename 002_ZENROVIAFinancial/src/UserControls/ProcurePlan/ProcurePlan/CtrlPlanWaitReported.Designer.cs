@@ -1168,7 +1168,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             this.Name = "CtrlPlanWaitReported";
             this.Size = new System.Drawing.Size(960, 600);
             this.Load += new System.EventHandler(this.CtrlPlanWaitReported_Load);
-            this.Disposed += new System.EventHandler(this.CtrlPlanMaintain_Disposed);
+            this.Disposed += new System.EventHandler(this.CtrlPlanWaitReported_Disposed);
             ((System.ComponentModel.ISupportInitialize)(this.tabWaitReported)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.buttonEditPurItemO.Properties)).EndInit();

@@ -188,7 +188,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             }
         }
 
-        private void CtrlPlanMaintain_Disposed(object sender, EventArgs e)
+        private void CtrlPlanWaitReported_Disposed(object sender, EventArgs e)
         {
 
         }
