@@ -88,7 +88,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                                                false, null, false, false, null);
                 }
                 ctrlResult.Dock = DockStyle.Fill;
-                ctrlResult.Disposed += CtrlPlanComplexQuery_Disposed;
+                ctrlResult.Disposed += CtrlPlanProjectBudgetSurplusQuery_Disposed;
                 Parent.Controls.Add(ctrlResult);
             }
             else
@@ -101,11 +101,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 if (dr["COMPILE_TYPE"].ToString() == "2")
                 {
                     // Only one non-supplement detail view of each kind may be open at a time. The
-                    // field is cleared in CtrlPlanComplexQuery_Disposed.
+                    // field is cleared in CtrlPlanProjectBudgetSurplusQuery_Disposed.
                     if (ctrlDecentralizedPurchasing != null) return;
                     ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 2, SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.查看, purchasePlanID, null, false, false, null);
                     ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
-                    ctrlDecentralizedPurchasing.Disposed += CtrlPlanComplexQuery_Disposed;
+                    ctrlDecentralizedPurchasing.Disposed += CtrlPlanProjectBudgetSurplusQuery_Disposed;
                     Parent.Controls.Add(ctrlDecentralizedPurchasing);
                 }
                 else
@@ -114,7 +114,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, 2, SysEnum.OperEnum.查看, purchasePlanID, null,
                                                                               false, null);
                     ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
-                    ctrlCentralizedPurchasing.Disposed += CtrlPlanComplexQuery_Disposed;
+                    ctrlCentralizedPurchasing.Disposed += CtrlPlanProjectBudgetSurplusQuery_Disposed;
                     Parent.Controls.Add(ctrlCentralizedPurchasing);
 
                 }
@@ -529,7 +529,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// fields, shows this control again and re-runs the query, so that changes made in the
         /// detail view are reflected in the list.
         /// </summary>
-        private void CtrlPlanComplexQuery_Disposed(object sender, EventArgs e)
+        private void CtrlPlanProjectBudgetSurplusQuery_Disposed(object sender, EventArgs e)
         {
             Visible = true;
             ctrlDecentralizedPurchasing = null;
@@ -769,7 +769,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             });
         }
         /// <summary>
-        /// This only shows the control again. Unlike CtrlPlanComplexQuery_Disposed, it does not
+        /// This only shows the control again. Unlike CtrlPlanProjectBudgetSurplusQuery_Disposed, it does not
         /// re-run the query.
         /// </summary>
         private void Ctrl_Disposed(object sender, EventArgs e)

@@ -113,7 +113,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 }
 
                 ctrl.Dock = DockStyle.Fill;
-                ctrl.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                ctrl.Disposed += new EventHandler(CtrlPlanProjectBudgetSurplusQueryReport_Disposed);
                 this.Parent.Controls.Add(ctrl);
             }
             else  if (applyType == "3" || applyType == "4")
@@ -135,7 +135,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         }
                         ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(SysEnum.PurPlanTypeEnum.Normal, SysEnum.OperEnum.Detail, purPlanId, null, false, false, null, true);
                         ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
-                        ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                        ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanProjectBudgetSurplusQueryReport_Disposed);
                         this.Parent.Controls.Add(ctrlDecentralizedPurchasing);
                     }
                     else
@@ -146,7 +146,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         }
                         ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, SysEnum.OperEnum.Detail, purPlanId, null, false, null);
                         ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
-                        ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                        ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanProjectBudgetSurplusQueryReport_Disposed);
                         this.Parent.Controls.Add(ctrlCentralizedPurchasing);
                     }
                 
@@ -521,7 +521,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CtrlPlanComplexQuery_Disposed(object sender, EventArgs e)
+        private void CtrlPlanProjectBudgetSurplusQueryReport_Disposed(object sender, EventArgs e)
         {
             this.Visible = true;
             // Both fields are cleared so the reuse guard in ClickViewDetailInfo allows a new

@@ -67,9 +67,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     nControl = new CtrlCentralizedPurchasing(true, 1, purPlanType, SysEnum.OperEnum.View, id, null, false, null, false, false, null);
                 }
                 nControl.Dock = DockStyle.Fill;
-                nControl.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                nControl.Disposed += new EventHandler(CtrlPlanTempBudgetQuery_Disposed);
                 // The detail view is placed in the parent container, and this control hides
-                // itself. When the view is disposed, CtrlPlanComplexQuery_Disposed shows the list
+                // itself. When the view is disposed, CtrlPlanTempBudgetQuery_Disposed shows the list
                 // again.
                 Parent.Controls.Add(nControl);
             }
@@ -93,7 +93,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         {
                             ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(true, 1, SysEnum.PurPlanTypeEnum.plan, SysEnum.OperEnum.View, id, null, false, false, null);
                             ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
-                            ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                            ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanTempBudgetQuery_Disposed);
                             Parent.Controls.Add(ctrlDecentralizedPurchasing);
                         }
                         else
@@ -111,7 +111,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         {
                             ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, 1, SysEnum.OperEnum.View, id, null, false, null);
                             ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
-                            ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                            ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanTempBudgetQuery_Disposed);
                             Parent.Controls.Add(ctrlCentralizedPurchasing);
                         }
                         else
@@ -420,7 +420,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             });
         }
 
-        private void CtrlPlanComplexQuery_Disposed(object sender, EventArgs e)
+        private void CtrlPlanTempBudgetQuery_Disposed(object sender, EventArgs e)
         {
             // Both cached views are cleared so the next open creates a new one, and the list is
             // queried again so it reflects changes made in the detail view.

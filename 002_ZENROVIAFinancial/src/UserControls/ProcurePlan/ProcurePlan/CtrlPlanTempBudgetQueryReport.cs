@@ -97,7 +97,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     ctl = new CtrlCentralizedPurchasing(type, OperEnum.查看, sPurchasePlanId,null,false,null,false,false,null,true);
                 }
                 ctl.Dock = DockStyle.Fill;
-                ctl.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                ctl.Disposed += new EventHandler(CtrlPlanTempBudgetQueryReport_Disposed);
                 // The detail view is added to the parent beside this control, and this control is
                 // hidden. Its Disposed handler shows this control again.
                 this.Parent.Controls.Add(ctl);
@@ -109,12 +109,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     if (drRow["COMPILE_TYPE"].ToString() == "2")
                     {
                         // Only one decentralized detail view at a time. The field is cleared again
-                        // in CtrlPlanComplexQuery_Disposed.
+                        // in CtrlPlanTempBudgetQueryReport_Disposed.
                         if (ctrlDecentralizedPurchasing != null)
                             return;
                         ctrlDecentralizedPurchasing = new CtrlDecentralizedPurchasing(PurPlanTypeEnum.临时预算,OperEnum.查看, sPurchasePlanId,null,false,false,null,true);
                         ctrlDecentralizedPurchasing.Dock = DockStyle.Fill;
-                        ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                        ctrlDecentralizedPurchasing.Disposed += new EventHandler(CtrlPlanTempBudgetQueryReport_Disposed);
                         this.Parent.Controls.Add(ctrlDecentralizedPurchasing);
                     }
                     else
@@ -125,7 +125,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                             return;
                         ctrlCentralizedPurchasing = new CtrlCentralizedPurchasing(true, OperEnum.查看, sPurchasePlanId, null, false, null);
                         ctrlCentralizedPurchasing.Dock = DockStyle.Fill;
-                        ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanComplexQuery_Disposed);
+                        ctrlCentralizedPurchasing.Disposed += new EventHandler(CtrlPlanTempBudgetQueryReport_Disposed);
                         this.Parent.Controls.Add(ctrlCentralizedPurchasing);
                     }
                 }
@@ -432,7 +432,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// Called when a detail view closes. It shows this control again, clears both view fields
         /// so another view can open, and refreshes the list.
         /// </summary>
-        void CtrlPlanComplexQuery_Disposed(object sender, EventArgs e)
+        void CtrlPlanTempBudgetQueryReport_Disposed(object sender, EventArgs e)
         {
             this.Visible = true;
             ctrlDecentralizedPurchasing = null;
