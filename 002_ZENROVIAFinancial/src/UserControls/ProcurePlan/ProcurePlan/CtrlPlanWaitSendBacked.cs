@@ -289,7 +289,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             else if (applyType == "3" || applyType == "4")
             {
                 control.Dock = DockStyle.Fill;
-                control.Disposed += new EventHandler(CtrlPlanAReportedView_Disposed);
+                control.Disposed += new EventHandler(CtrlPlanWaitSendBacked_Disposed);
                 this.Parent.Controls.Add(control);
             }
             else
@@ -308,13 +308,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // The detail control fills the parent while this control is hidden. The Disposed
                 // handler shows this control again when the detail closes.
                 control.Dock = DockStyle.Fill;
-                control.Disposed += new EventHandler(CtrlPlanAReportedView_Disposed);
+                control.Disposed += new EventHandler(CtrlPlanWaitSendBacked_Disposed);
                 this.Parent.Controls.Add(control);
             }
             this.Visible = false;
         }
 
-        private void CtrlPlanAReportedView_Disposed(object sender, EventArgs e)
+        private void CtrlPlanWaitSendBacked_Disposed(object sender, EventArgs e)
         {
             // This is the only place that makes the list visible again after a detail view.
             this.Visible = true;
