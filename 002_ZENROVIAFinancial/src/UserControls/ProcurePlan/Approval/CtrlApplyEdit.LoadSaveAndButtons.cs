@@ -109,7 +109,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         /// <summary>
         /// 保存或审核
         /// </summary>
-        private void SaveOrSaveSuditApplyMain()
+        private void SaveOrSaveAuditApplyMain()
         {
             //保存
             if (this._operEnum == ZENROVIA.Comm.SysEnum.OperEnum.Add)
@@ -497,7 +497,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     btnListUpdate.Enabled = false;
 
                     // In audit mode the Save button is relabelled and, through
-                    // SaveOrSaveSuditApplyMain, performs the audit.
+                    // SaveOrSaveAuditApplyMain, performs the audit.
                     btnSave.Visible = true;
                     btnSave.Enabled = true;
                     btnSave.Text = "审核";
@@ -605,11 +605,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     }
                 }
             }
-            // The flag must be set only around this call. SaveOrSaveSuditApplyMain reads it to
+            // The flag must be set only around this call. SaveOrSaveAuditApplyMain reads it to
             // choose the submitted state and the messages, and the reset keeps a later plain save
             // from being treated as a submission.
             _isWaitReport = true;
-            SaveOrSaveSuditApplyMain();
+            SaveOrSaveAuditApplyMain();
             _isWaitReport = false;
             if (!IsDisposed) return;
             _dialogResult = DialogResult.Cancel;
@@ -650,7 +650,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         /// <param name="e"></param>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveOrSaveSuditApplyMain();
+            SaveOrSaveAuditApplyMain();
         }
 
         /// <summary>
