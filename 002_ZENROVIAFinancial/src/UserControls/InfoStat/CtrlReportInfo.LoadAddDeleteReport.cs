@@ -499,7 +499,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         DataTable dtMS = _staStatisticsCodeBll.SelectInfoByModel(m_StaStatisticsCodeModel, _purchaseUnitModel.BugRalTreeCode);
                         
                         //2.1.2进行判定，上级再次汇总，必须是下级全部汇总
-                        Boolean isStste = true;
+                        Boolean isState = true;
                         foreach (DataRow qr in dtMS.Rows)
                         {
                             // Submission is allowed only when the period already holds a row with
@@ -507,10 +507,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                             // the user is told to summarise first and nothing is submitted.
                             if (qr["ORG_CODE"].ToString().Equals(_purchaseUnitModel.OrgCode) && qr["DATA_LEVEL"].ToString().Equals("2"))
                             {
-                                isStste = false;
+                                isState = false;
                             }
                         }
-                        if (isStste)
+                        if (isState)
                         {
                             SysMessageBox.ShowInformation("请汇总后再上报");
                             return;
