@@ -137,18 +137,18 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         {
             set
             {
-                bool visible = value;
+                bool enabled = value;
                 // Both totals and ZJXZ006 stay read-only whatever value is set. Only ZJXZ004,
                 // ZJXZ005, the grid and the buttons follow the value.
                 this.txtTotalAmount.ReadOnly = true;
                 this.txtTotalSumAmount.ReadOnly = true;
 
-                this.btnSelect.Enabled = visible;
-                this.btnDelete.Enabled = visible;
-                this.gridView1.OptionsBehavior.Editable = visible;
+                this.btnSelect.Enabled = enabled;
+                this.btnDelete.Enabled = enabled;
+                this.gridView1.OptionsBehavior.Editable = enabled;
 
-                txtZJXZ004.ReadOnly = !visible;
-                txtZJXZ005.ReadOnly = !visible;
+                txtZJXZ004.ReadOnly = !enabled;
+                txtZJXZ005.ReadOnly = !enabled;
                 txtZJXZ006.ReadOnly = true;
             }
         }
