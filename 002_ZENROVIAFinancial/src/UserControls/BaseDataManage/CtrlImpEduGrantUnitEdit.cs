@@ -68,8 +68,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             {
                 ImpEquGrantUnitBll bll = new ImpEquGrantUnitBll();
                 ImpEquGrantUnitModel impEduModel = bll.SelectOneByPrimary(uuid);
-                PurchaseUnitBll budgetAccountBll = new PurchaseUnitBll();
-                PurchaseUnitModel model = budgetAccountBll.SelectOneByPrimary(impEduModel.PurUnitId);
+                PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();
+                PurchaseUnitModel model = purchaseUnitBll.SelectOneByPrimary(impEduModel.PurUnitId);
                 // If the purchase unit is not found, none of the fields are filled in.
                 if (model != null)
                 {
