@@ -60,10 +60,10 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 }
                 else if (!string.IsNullOrEmpty(contractInfo.SignUnit))
                 {
-                    PurchaseUnitBll scaleNameBll = new PurchaseUnitBll();
-                    PurchaseUnitModel scaleNameMod = scaleNameBll.SelectOneByPrimary(contractInfo.SignUnit);
-                    txtSignUnit.Text = scaleNameMod.UnitName;
-                    txtSignUnit.Tag = scaleNameMod.PurUnitId;
+                    PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();
+                    PurchaseUnitModel signUnit = purchaseUnitBll.SelectOneByPrimary(contractInfo.SignUnit);
+                    txtSignUnit.Text = signUnit.UnitName;
+                    txtSignUnit.Tag = signUnit.PurUnitId;
                 }
 
                 imgcboContractState.EditValue = contractInfo.ContractState;
