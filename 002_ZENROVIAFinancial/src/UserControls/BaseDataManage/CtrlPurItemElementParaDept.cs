@@ -84,9 +84,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             txtConfigName.Text = pItmeConfigModel.ParameterValue;
 
             btnSelectElement.Text = pItmeConfigModel.ItemElementCode;
-            ItemElementBll subjBll = new ItemElementBll();
+            ItemElementBll itemElementBll = new ItemElementBll();
             if (!ObjectExtra.IsNullOrDBNull(pItmeConfigModel.ItemElementCode))
-                lbParentName.Text = subjBll.GetName(pItmeConfigModel.ItemElementCode);
+                lbParentName.Text = itemElementBll.GetName(pItmeConfigModel.ItemElementCode);
 
 
             // Status is matched by item value ("9" draft, "1" enabled, "0" disabled), not by
