@@ -220,7 +220,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 清空目录项信息
         /// </summary>
-        private void CleraDirItems()
+        private void ClearDirItems()
         {
             ctrlPurItemsTree1.ClearData();
             rdgIsBeiJingUse.SelectedIndex = 0;
@@ -323,7 +323,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 清空控制点数据
         /// </summary>
-        private void CleraControlPointData()
+        private void ClearControlPointData()
         {
             DataTable dtControlPoint = gdcControlPoint.DataSource as DataTable;
             // Rows.Count is never below 0, so only a null table makes this return.
@@ -364,7 +364,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             }
             else
             {
-                CleraControlPointData();
+                ClearControlPointData();
             }
             // The same table is assigned back to the grid so it shows the changed check values.
             gdcControlPoint.DataSource = dtControlPoint;
@@ -418,7 +418,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         {
             if (_currentDirectoryTypeModel != null)
             {
-                CleraControlPointData();
+                ClearControlPointData();
             }
         }
 
@@ -464,11 +464,11 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             // shown) still has rows.
             if (_deptDirTypeList == null || _deptDirTypeList.Rows.Count <= 0)
             {
-                CleraDirItems();
+                ClearDirItems();
             }
             if (_publicDirTypeList == null || _publicDirTypeList.Rows.Count <= 0)
             {
-                CleraDirItems();
+                ClearDirItems();
             }
         }
 
@@ -796,8 +796,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                         _currentDirectoryTypeModel = null;
                         _dirBaseDataOperType = OperEnum.NONE;
                         ClearBaseInfo();
-                        CleraControlPointData();
-                        CleraDirItems();
+                        ClearControlPointData();
+                        ClearDirItems();
                         BindDirList();
                         SysMessageBox.ShowInformation(this, Resources.SYS_DELETE_SUCCESS);
                     }
