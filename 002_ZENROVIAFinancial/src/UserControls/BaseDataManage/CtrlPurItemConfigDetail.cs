@@ -52,7 +52,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 加载要素配置详细信息表
         /// </summary>
-        private void LoadConfigDetialData()
+        private void LoadConfigDetailData()
         {
             ItemConfigDetailBll _itemConfigDetailBll = new ItemConfigDetailBll();
             if (_itmeConfig != null)
@@ -99,17 +99,17 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     case OperEnum.LookView:
                         //查看
                         LoadPurItemConfig(_itmeConfig);
-                        LoadConfigDetialData();
+                        LoadConfigDetailData();
                         EditEnable();
                         break;
                     case OperEnum.Create:
                         //新建
                         ClearConfigData();
-                        LoadConfigDetialData();
+                        LoadConfigDetailData();
                         break;
                     case OperEnum.Edit:
                         LoadPurItemConfig(_itmeConfig);
-                        LoadConfigDetialData();
+                        LoadConfigDetailData();
                         break;
                 }
 

@@ -53,7 +53,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 载入商品的配置详细信息
         /// </summary>
-        private void LoadConfigDetialData()
+        private void LoadConfigDetailData()
         {
             ItemConfigDetailBll itemConfigDetailBll = new ItemConfigDetailBll();
             
@@ -480,7 +480,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         #region Load
         /// <summary>
         /// Runs only at run time so the designer never queries the business layer. The department
-        /// config type is bound first because LoadConfigDetialData reads
+        /// config type is bound first because LoadConfigDetailData reads
         /// rgpDeptConfigType.EditValue to decide which elements to build.
         /// </summary>
         private void CtrlPurItemConfigDetailDept_Load(object sender, EventArgs e)
@@ -500,7 +500,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     case OperEnum.View:
                         {
                             LoadPurItemConfig(_itmeConfig);   //加载已有配置
-                            LoadConfigDetialData();
+                            LoadConfigDetailData();
                             EditEnable();
                             break;
                         }
@@ -514,16 +514,16 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                             _itmeConfig.PurItemCode = _purchaseItemsModel.PurItemCode;
 
                             ClearConfigData();
-                            LoadConfigDetialData();
+                            LoadConfigDetailData();
 
                             break;
                         }
                     case OperEnum.Edit:
                         {
                             LoadPurItemConfig(_itmeConfig);
-                            LoadConfigDetialData();
+                            LoadConfigDetailData();
                             // In Edit mode the summary is rebuilt and written to the database as
-                            // soon as the control loads. This must run after LoadConfigDetialData,
+                            // soon as the control loads. This must run after LoadConfigDetailData,
                             // because GetDataFromCtrl reads the element controls that call
                             // creates.
                             SaveConfigRemark(_itmeConfig);
