@@ -85,7 +85,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
         /// <summary>
         /// 一键查找选择项
         /// </summary>
-        private void SerachCheckedItem()
+        private void SearchCheckedItem()
         {
             // Rebuilt from the list on every save, so earlier results never carry over.
             _checkUsers.Clear();
@@ -133,7 +133,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SerachCheckedItem();
+            SearchCheckedItem();
             //保存
             UserRolesBll urBll = new UserRolesBll();
             if (urBll.SaveUserRole(_checkUsers, _rolesModel))
