@@ -245,7 +245,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 {
                     if (temp.ItemType == "0")
                     {
-                        GenExplian(temp);
+                        GenExplain(temp);
                     }
                     else
                     {
@@ -269,7 +269,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             // Every attachment slot starts hidden with VisibCount one lower, which undoes the
             // height and the count of 1 set in GenFileUpLoad. The control's height ends at 150
             // plus the explanation heights. Slots only appear later through a Yes answer in
-            // Explan_SelectValueChanged.
+            // Explain_SelectValueChanged.
             SuspendLayout();
             foreach (Control temp in flpnlContainer.Controls)
             {
@@ -289,9 +289,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
         /// 生成填报输入框
         /// </summary>
         /// <param name="pTemplateItemModel"></param>
-        private void GenExplian(TemplateItemModel pTemplateItemModel)
+        private void GenExplain(TemplateItemModel pTemplateItemModel)
         {
-            // The control name "item" + item code is how LoadData and Explan_SelectValueChanged
+            // The control name "item" + item code is how LoadData and Explain_SelectValueChanged
             // find the control later. Item codes must therefore be unique within one template.
             CtrlTemplateExplain tCtrlTemplateExplain = new CtrlTemplateExplain
             {
@@ -300,7 +300,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             tCtrlTemplateExplain.lblName.Text = pTemplateItemModel.ItmeName + "：";
             tCtrlTemplateExplain.Tag = pTemplateItemModel.ItmeCode;
             tCtrlTemplateExplain.TemplateItem = pTemplateItemModel;
-            tCtrlTemplateExplain.SelectValueChanged += Explan_SelectValueChanged;
+            tCtrlTemplateExplain.SelectValueChanged += Explain_SelectValueChanged;
             flpnlContainer.Controls.Add(tCtrlTemplateExplain);
             // The control grows by each added row. The parent grows too, when one is already
             // attached, so the outer layout keeps room for the new row.
@@ -346,7 +346,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
         /// </summary>
         /// <param name="pYesNoEnum"></param>
         /// <param name="pTemplateItemModel"></param>
-        private void Explan_SelectValueChanged(YesNoEnum pYesNoEnum, TemplateItemModel pTemplateItemModel)
+        private void Explain_SelectValueChanged(YesNoEnum pYesNoEnum, TemplateItemModel pTemplateItemModel)
         {
             // Without relation rows, or without an item, an answer has nothing to show or hide.
             if (_templateItemRelationModelList == null || _templateItemRelationModelList.Count <= 0 || pTemplateItemModel == null)
