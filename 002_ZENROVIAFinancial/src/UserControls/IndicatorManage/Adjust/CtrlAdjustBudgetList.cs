@@ -118,7 +118,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
             // visible button panels are both derived from it. The list is first queried in Load,
             // which runs after this constructor.
             SetCaption();
-            SetCtrlVisiable();
+            SetCtrlVisible();
         }
 
         #endregion
@@ -269,7 +269,7 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage.Adjust
 
         #region 按钮可见
 
-        private void SetCtrlVisiable()
+        private void SetCtrlVisible()
         {
             flpEdit.Visible = ListType == SysEnum.TListType.PreAdjust;
             flpRequest.Visible = ListType == SysEnum.TListType.Request;

@@ -90,7 +90,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 btnRevoke.Visible = true;
             }
             SetCaption();
-            SetCtrlVisiable();
+            SetCtrlVisible();
         }
 
         private ApplyTypeEnum ApprovalType;
@@ -143,7 +143,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             gpMain.Text = strText;
         }
 
-        private void SetCtrlVisiable()
+        private void SetCtrlVisible()
         {
             flpEdit.Visible = (ListType == TListType.Edit);
             flpRequest.Visible = (ListType == TListType.Review);
