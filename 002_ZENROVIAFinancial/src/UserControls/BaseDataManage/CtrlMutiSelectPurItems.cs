@@ -201,18 +201,18 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             ChangeChildStateImg(node, stateImg);
             // When ticking, every ancestor is ticked too. When unticking, only the node and its
             // subtree change, and the parents keep their tick.
-            ChageParentStateImg(node, stateImg);
+            ChangeParentStateImg(node, stateImg);
         }
 
         /// <summary>
         /// 切换节点及其父节点的选中框
         /// </summary>
         /// <param name="node"></param>
-        void ChageParentStateImg(TreeListNode node, int stateImge)
+        void ChangeParentStateImg(TreeListNode node, int stateImge)
         {
             // The checked list is updated together with the image, so what gets saved follows what
             // is shown.
-            MangeCheckedNode(node, stateImge);
+            ManageCheckedNode(node, stateImge);
             node.StateImageIndex = stateImge;
             
             if (node.ParentNode != null)
@@ -221,7 +221,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 // stay ticked with no ticked children.
                 if (stateImge == 0)
                 {
-                    ChageParentStateImg(node.ParentNode, stateImge);
+                    ChangeParentStateImg(node.ParentNode, stateImge);
                 }
                 else
                 {
@@ -237,7 +237,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// </summary>
         /// <param name="node"></param>
         /// <param name="stateImge"></param>
-        private void MangeCheckedNode(TreeListNode node, int stateImge)
+        private void ManageCheckedNode(TreeListNode node, int stateImge)
         {
             PurchaseItemsModel model = node.Tag as PurchaseItemsModel;
             if (model == null) return;
@@ -263,7 +263,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <param name="node"></param>
         private void ChangeChildStateImg(TreeListNode node, int stateImge)
         {
-            MangeCheckedNode(node, stateImge);
+            ManageCheckedNode(node, stateImge);
             node.StateImageIndex = stateImge;
             
             if (node.Nodes.Count > 0)

@@ -257,21 +257,21 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
         {
             var stateImge = node.StateImageIndex == 0 ? (int)CheckNodeStatus.UnChecked : (int)CheckNodeStatus.Checked;
             ChangeChildStateImg(node, stateImge);
-            ChageParentStateImg(node, stateImge);
+            ChangeParentStateImg(node, stateImge);
         }
 
         /// <summary>
         /// 向上修改状态
         /// </summary>
-        private void ChageParentStateImg(DevExpress.XtraTreeList.Nodes.TreeListNode node, int stateImge)
+        private void ChangeParentStateImg(DevExpress.XtraTreeList.Nodes.TreeListNode node, int stateImge)
         {
-            MangeCheckedNode(node, stateImge);
+            ManageCheckedNode(node, stateImge);
             node.StateImageIndex = stateImge;
             if (node.ParentNode != null)
             {
                 if (stateImge == (int)CheckNodeStatus.Checked)
                 {
-                    ChageParentStateImg(node.ParentNode, stateImge);
+                    ChangeParentStateImg(node.ParentNode, stateImge);
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
             }
         }
 
-        private void MangeCheckedNode(DevExpress.XtraTreeList.Nodes.TreeListNode node, int stateImge)
+        private void ManageCheckedNode(DevExpress.XtraTreeList.Nodes.TreeListNode node, int stateImge)
         {
             var temp = node.Tag as ZENROVIA.Financial.Model.ModelsModel;
             if (stateImge == (int)CheckNodeStatus.Checked)
@@ -304,7 +304,7 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
         /// </summary>
         private void ChangeChildStateImg(DevExpress.XtraTreeList.Nodes.TreeListNode node, int stateImge)
         {
-            MangeCheckedNode(node, stateImge);
+            ManageCheckedNode(node, stateImge);
             node.StateImageIndex = stateImge;
 
             if (node.Nodes.Count > 0)
