@@ -303,7 +303,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             IsBatch.DisplayFormat.Format = new SysFormat("YESNO");
 
             // 批量备案加载
-            SelectConditonControlsBindDataO();
+            SelectConditionControlsBindDataO();
             InitO();
             btnSearchO_Click(null, null);
 
@@ -956,7 +956,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// <summary>
         /// 待上报列表查询条件控件、各列表列格式
         /// </summary>
-        private void SelectConditonControlsBindDataO()
+        private void SelectConditionControlsBindDataO()
         {
             Dictionary<string, string> dirReportType = new Dictionary<string, string>();
             dirReportType.Add("0", "季报");
