@@ -222,7 +222,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 switch (year)
                 {
                     case 2015:
-                        RepotList2015();
+                        ReportList2015();
                         break;
                     case 2016:
                         // period 0 selects the 2015 layout, even for 2016 and later. Any other
@@ -230,18 +230,18 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                         // "0112016", "0122016" and "0132016".
                         if (period == 0)
                             //年报
-                            RepotList2015();
+                            ReportList2015();
                         else
                             //月报
-                            RepotList2016();
+                            ReportList2016();
                         break;
                     default:
                         if (period == 0)
                             //年报
-                            RepotList2015();
+                            ReportList2015();
                         else
                             //月报
-                            RepotList2016();
+                            ReportList2016();
                         break;
                 }
             }
@@ -253,7 +253,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 labelControl8.Text = "第" + period + "月";
                 // Child indexes of the root depend on which tree is loaded. The designer tree,
                 // used when year < 2015, has no PPP node, so "向中小型企业预留份额情况表" ("0") sits at index
-                // 9. RepotList2015 and RepotList2016 insert "34" before "7", which pushes "0" to
+                // 9. ReportList2015 and ReportList2016 insert "34" before "7", which pushes "0" to
                 // index 10.
                 if (year < 2015)  tlReportList.Nodes[0].Nodes[9].Visible = false;
                 else tlReportList.Nodes[0].Nodes[10].Visible = false;
@@ -304,7 +304,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// <summary>
         /// 2015年报表列表
         /// </summary>
-        private void RepotList2015()
+        private void ReportList2015()
         {
             tlReportList.ClearNodes();
             tlReportList.BeginUnboundLoad();
@@ -367,7 +367,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         /// <summary>
         /// 2016年报表列表
         /// </summary>
-        private void RepotList2016()
+        private void ReportList2016()
         {
             tlReportList.ClearNodes();
             tlReportList.BeginUnboundLoad();

@@ -44,7 +44,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             InitializeComponent();
             this.sModel = staModel;
             // This expands the first node of the designer-built tree. That tree is cleared right
-            // after by RepotList2016 or RepotList2017, and nothing expands the rebuilt nodes.
+            // after by ReportList2016 or ReportList2017, and nothing expands the rebuilt nodes.
             this.tlReportList.Nodes[0].Expanded = true;
             //加载列表数据
             this.labelControl12.Text = SysParam.CurrentPurchaseUnit.UnitName;
@@ -77,11 +77,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
             this.year = int.Parse(sModel.Year);
             if (year < 2017)
             {
-                RepotList2016();
+                ReportList2016();
             }
             else
             {
-                RepotList2017();
+                ReportList2017();
             }
 
 
@@ -90,7 +90,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         /// <summary>
         /// 生成2016年的报表列表
         /// </summary>
-        private void RepotList2016()
+        private void ReportList2016()
         {
             // Rebuilds the list from scratch, replacing the nodes the designer adds. AppendNode's
             // last argument is the parent's node id, counted in append order from 0, so 0 is
@@ -133,7 +133,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
         /// <summary>
         /// 生成2017年的报表列表
         /// </summary>
-        private void RepotList2017()
+        private void ReportList2017()
         {
             // In this shorter list the second root is the sixth node appended, so its children
             // hang under parent id 5, not 13.
