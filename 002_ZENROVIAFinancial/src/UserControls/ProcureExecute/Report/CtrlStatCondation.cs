@@ -107,9 +107,9 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute.Report
 
             // The report list takes this panel's place in the same parent and fills it. This panel
             // is only hidden, not removed.
-            CtrlReportList ctrlRepotList = new CtrlReportList(role, startDate, endDate, type);
-            ctrlRepotList.Dock = DockStyle.Fill;
-            this.Parent.Controls.Add(ctrlRepotList);
+            CtrlReportList ctrlReportList = new CtrlReportList(role, startDate, endDate, type);
+            ctrlReportList.Dock = DockStyle.Fill;
+            this.Parent.Controls.Add(ctrlReportList);
             this.Visible = false;
    
 
