@@ -498,10 +498,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // Blank amounts count as 0. The total available is the usable balance plus the
                 // row's current draw, just like the per-category figures. Example: usable 300 plus
                 // drawn 200 gives 500.
-                Double usableAmuont = (dataRow["USABLE_AMOUNT"] == null || string.IsNullOrEmpty(dataRow["USABLE_AMOUNT"].ToString())) ? 0 : Double.Parse(dataRow["USABLE_AMOUNT"].ToString());
+                Double usableAmount = (dataRow["USABLE_AMOUNT"] == null || string.IsNullOrEmpty(dataRow["USABLE_AMOUNT"].ToString())) ? 0 : Double.Parse(dataRow["USABLE_AMOUNT"].ToString());
                 Double makeAmount = (dataRow["MAKE_AMOUNT"] == null || string.IsNullOrEmpty(dataRow["MAKE_AMOUNT"].ToString())) ? 0 : Double.Parse(dataRow["MAKE_AMOUNT"].ToString());
-                _budgetUseAmount = usableAmuont;
-                _budgetUseAmountTotal = usableAmuont + makeAmount;
+                _budgetUseAmount = usableAmount;
+                _budgetUseAmountTotal = usableAmount + makeAmount;
             }
         }
     }
