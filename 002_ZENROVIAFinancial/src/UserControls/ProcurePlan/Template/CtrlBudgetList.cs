@@ -2092,12 +2092,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             if (dataRow != null)
             {
                 //获取焦点行可使用预算金额
-                var usableamoutn = dataRow["USABLE_AMOUNT"] != null && !string.IsNullOrEmpty(dataRow["USABLE_AMOUNT"].ToString()) ? double.Parse(dataRow["USABLE_AMOUNT"].ToString()) : 0;
+                var usableamount = dataRow["USABLE_AMOUNT"] != null && !string.IsNullOrEmpty(dataRow["USABLE_AMOUNT"].ToString()) ? double.Parse(dataRow["USABLE_AMOUNT"].ToString()) : 0;
                 // The focused-row cache keeps the row's usable amount and that amount plus its
                 // current allocation, which is the most the row can reach.
                 var makeamount = dataRow["MAKE_AMOUNT"] != null && !string.IsNullOrEmpty(dataRow["MAKE_AMOUNT"].ToString()) ? double.Parse(dataRow["MAKE_AMOUNT"].ToString()) : 0;
-                _budgetUseAmount = usableamoutn;
-                _budgetUseAmountTotal = usableamoutn + makeamount;
+                _budgetUseAmount = usableamount;
+                _budgetUseAmountTotal = usableamount + makeamount;
             }
         }
 
