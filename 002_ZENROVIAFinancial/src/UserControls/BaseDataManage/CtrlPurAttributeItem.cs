@@ -34,8 +34,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         {
             if (_policyAttributeModel != null)
             {
-                AttributeItmeBll attributBll = new AttributeItmeBll();
-                DataTable dt = attributBll.SelectByID(_policyAttributeModel.PolicyAttributeId);
+                AttributeItmeBll attributeBll = new AttributeItmeBll();
+                DataTable dt = attributeBll.SelectByID(_policyAttributeModel.PolicyAttributeId);
                 if (dt!=null)
                 {
                     gdcPolicyProperty.DataSource = dt;
