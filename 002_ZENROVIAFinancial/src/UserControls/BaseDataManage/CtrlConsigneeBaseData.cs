@@ -226,41 +226,41 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 }
             }
 
-            string colunmName = "";
+            string columnName = "";
             // The captions assume the column order of the table returned by the query. For
             // example, if column 4 is the first empty one, the message names 联系人电话. Indices 0 to 2
             // get no caption but still block the selection.
             switch (columnIndex)
             {
                 case 3:
-                    colunmName = "联系人姓名";
+                    columnName = "联系人姓名";
                     break;
                 case 4:
-                    colunmName = "联系人电话";
+                    columnName = "联系人电话";
                     break;
                 case 5:
-                    colunmName = "收货单位";
+                    columnName = "收货单位";
                     break;
                 case 6:
-                    colunmName = "收货地址";
+                    columnName = "收货地址";
                     break;
                 case 7:
-                    colunmName = "单位电话";
+                    columnName = "单位电话";
                     break;
                 case 8:
-                    colunmName = "发票单位";
+                    columnName = "发票单位";
                     break;
                 case 9:
-                    colunmName = "邮编";
+                    columnName = "邮编";
                     break;
                 case 10:
-                    colunmName = "所在区域";
+                    columnName = "所在区域";
                     break;
                  case 11:
-                    colunmName = "所在区域";
+                    columnName = "所在区域";
                     break;
                 case 12:
-                    colunmName = "收货人手机";
+                    columnName = "收货人手机";
                     break;
             }
 
@@ -268,7 +268,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             // the user is asked to complete the record.
             if (columnIndex >= 0 && columnIndex!=12)
             {
-                SysMessageBox.ShowInformation("收货人姓名为【" + rowNew[3] + "】的记录，【" + colunmName + "】等信息不完整，请先完善相关信息后，再进行选择！");
+                SysMessageBox.ShowInformation("收货人姓名为【" + rowNew[3] + "】的记录，【" + columnName + "】等信息不完整，请先完善相关信息后，再进行选择！");
                 return;
             }
             else
