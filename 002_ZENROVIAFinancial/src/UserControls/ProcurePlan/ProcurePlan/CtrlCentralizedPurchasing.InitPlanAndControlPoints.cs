@@ -455,13 +455,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 // Remaining budget is total minus used. For example, a total of 500000 with 320000
                 // used leaves 180000. A null UsedMoney counts as 0.
                 Double lUnUsedMoney = lTotalMoney - lUsedMoney; //剩余的总额
-                Double lConpanyTotalAmount = ObjectExtra.ConvertToDouble(_purchasePlanBll.GetCompanyTotalAmount("1", detPlanPurDateAudit.Text.ToString()));//扶持中小企业采购数额
+                Double lCompanyTotalAmount = ObjectExtra.ConvertToDouble(_purchasePlanBll.GetCompanyTotalAmount("1", detPlanPurDateAudit.Text.ToString()));//扶持中小企业采购数额
 
                 lblAuditTip1.Text = string.Format("1、政府采购总金额{0}，\n     政府采购已使用金额{1}。", SysFormat.FormatMoneyWithUnit(lTotalMoney), SysFormat.FormatMoneyWithUnit(lUsedMoney));
                 // The small and medium enterprise share is amount / total * 100, shown as "0.0#".
                 // For example, 45000 of 500000 gives 9.0. A zero total shows "0" so the division
                 // is never attempted.
-                lblAuditTip2.Text = string.Format("2、政府采购总金额{0}，\n     部门已审核通过的扶持中小企业金额数{1}，\n     占政府采购总金额的{2}%。", SysFormat.FormatMoneyWithUnit(lTotalMoney), SysFormat.FormatMoneyWithUnit(lConpanyTotalAmount), lTotalMoney == 0 ? "0" : (lConpanyTotalAmount / lTotalMoney * 100).ToString("0.0#"));
+                lblAuditTip2.Text = string.Format("2、政府采购总金额{0}，\n     部门已审核通过的扶持中小企业金额数{1}，\n     占政府采购总金额的{2}%。", SysFormat.FormatMoneyWithUnit(lTotalMoney), SysFormat.FormatMoneyWithUnit(lCompanyTotalAmount), lTotalMoney == 0 ? "0" : (lCompanyTotalAmount / lTotalMoney * 100).ToString("0.0#"));
             }
             else
             {
