@@ -24,7 +24,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// </summary>
         /// <param name="pControl"></param>
         /// <param name="pBaseDataType"></param>
-        private void RegisterControlByControlPoint(Control pControl, string pBaseDataType, int pDefoultWord)
+        private void RegisterControlByControlPoint(Control pControl, string pBaseDataType, int pDefaultWord)
         {
             // With no base-data list loaded, binding falls back to configuration for any control
             // type. With a list, only ImageComboBoxEdit controls are bound.
@@ -35,19 +35,19 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     List<BaseDataModel> models = _controlPointBaseDataList.FindAll(x => x.BaseDataTypeId.Equals(pBaseDataType));
                     if (models != null && models.Count > 0)
                     {
-                        ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, models, pDefoultWord);
+                        ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, models, pDefaultWord);
                     }
                     else
                     {
                         //如果没有从集合中没有找到则从配置中找
-                        ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, pBaseDataType, pDefoultWord);
+                        ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, pBaseDataType, pDefaultWord);
                     }
                     (pControl as ImageComboBoxEdit).SelectedIndex = 0;//第一个为空
                 }
             }
             else
             {
-                ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, pBaseDataType, pDefoultWord);
+                ImageComboBoxEditHelper.BindData(pControl as ImageComboBoxEdit, pBaseDataType, pDefaultWord);
             }
         }
 
