@@ -196,12 +196,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         private void CalculateBudgetMoneySum(int rowHandle)
         {
             DataRow dr = this.gvwProject.GetDataRow(rowHandle);
-            double dblGenenal = ObjectExtra.ConvertToNullableDouble(dr["PLAN_GENERAL_BUDGET_MONEY"]) ?? 0;
+            double dblGeneral = ObjectExtra.ConvertToNullableDouble(dr["PLAN_GENERAL_BUDGET_MONEY"]) ?? 0;
             double dblFund = ObjectExtra.ConvertToNullableDouble(dr["PLAN_FUND_MONEY"]) ?? 0;
             double dblAccount = ObjectExtra.ConvertToNullableDouble(dr["PLAN_ACCOUNT_MONEY"]) ?? 0;
             double dblNoBudget = ObjectExtra.ConvertToNullableDouble(dr["PLAN_NO_BUDGET_MONEY"]) ?? 0;
             double dblOther = ObjectExtra.ConvertToNullableDouble(dr["PLAN_OTHER_MONEY"]) ?? 0;
-            dr["BUDGET_MONEY_SUM"] = dblGenenal + dblFund + dblAccount + dblNoBudget + dblOther;
+            dr["BUDGET_MONEY_SUM"] = dblGeneral + dblFund + dblAccount + dblNoBudget + dblOther;
         }
 
         /// <summary>

@@ -791,12 +791,12 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             DataRow dr = this.gvwProject.GetDataRow(rowHandle);
             // Blank plan columns count as 0 in the total. For example, 100 + blank + 50 + 0 + 20
             // gives 170.
-            double dblGenenal = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_GENERAL_BUDGET_MONEY"]) ?? 0;
+            double dblGeneral = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_GENERAL_BUDGET_MONEY"]) ?? 0;
             double dblFund = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_FUND_MONEY"]) ?? 0;
             double dblAccount = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_ACCOUNT_MONEY"]) ?? 0;
             double dblNoBudget = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_NO_BUDGET_MONEY"]) ?? 0;
             double dblOther = ZENROVIA.Comm.ObjectExtra.ConvertToNullableDouble(dr["PLAN_OTHER_MONEY"]) ?? 0;
-            dr["BUDGET_MONEY_SUM"] = dblGenenal + dblFund + dblAccount + dblNoBudget + dblOther;
+            dr["BUDGET_MONEY_SUM"] = dblGeneral + dblFund + dblAccount + dblNoBudget + dblOther;
         }
     }
 }
