@@ -253,9 +253,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 删除指定行收货人信息
         /// </summary>
-        private void DeleteConsigneeInfo(int pRowHandel)
+        private void DeleteConsigneeInfo(int pRowHandle)
         {
-            DataRow delDataRow = gdvConsigneeList.GetDataRow(pRowHandel);
+            DataRow delDataRow = gdvConsigneeList.GetDataRow(pRowHandle);
 
             if (delDataRow != null)
             {

@@ -82,9 +82,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         }
 
         /// <summary>删除指定行的指标记录</summary>
-        private void DeleteBudget(int pRowHandel)
+        private void DeleteBudget(int pRowHandle)
         {
-            DataRow dataRow = gridView1.GetDataRow(pRowHandel);
+            DataRow dataRow = gridView1.GetDataRow(pRowHandle);
             if (dataRow != null)
             {
                 string budgetCode = dataRow["RELATION_CODE"].ToString();

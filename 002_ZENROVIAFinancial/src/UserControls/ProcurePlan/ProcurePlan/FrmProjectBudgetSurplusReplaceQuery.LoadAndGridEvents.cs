@@ -100,9 +100,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// The row handle only locates the grid row. The data row itself is removed from
         /// _tableBudgetInfo, so sorting or filtering of the grid does not matter.
         /// </summary>
-        private void DeleteBudget(int pRowHandel)
+        private void DeleteBudget(int pRowHandle)
         {
-            DataRow curRow = gridView1.GetDataRow(pRowHandel);
+            DataRow curRow = gridView1.GetDataRow(pRowHandle);
             if (curRow != null)
             {
                 string budgetCode = curRow["RELATION_CODE"].ToString();

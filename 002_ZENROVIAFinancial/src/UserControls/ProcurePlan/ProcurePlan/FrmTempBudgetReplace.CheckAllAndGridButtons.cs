@@ -421,9 +421,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// Rows in the Add state exist only in memory and are simply dropped. Any other row is
         /// copied into _tableDeleteBudgetInfo so the removal can be saved or undone by reselecting.
         /// </summary>
-        void DeleteBudget(int pRowHandel)
+        void DeleteBudget(int pRowHandle)
         {
-            System.Data.DataRow dr = gridView1.GetDataRow(pRowHandel);
+            System.Data.DataRow dr = gridView1.GetDataRow(pRowHandle);
 
             if (dr != null)
             {

@@ -1689,10 +1689,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
         /// <summary>
         /// 删除预算项
         /// </summary>
-        /// <param name="pRowHandel"></param>
-        private void DeleteBudget(int pRowHandel)
+        /// <param name="pRowHandle"></param>
+        private void DeleteBudget(int pRowHandle)
         {
-            var dataRow = gridView1.GetDataRow(pRowHandel);
+            var dataRow = gridView1.GetDataRow(pRowHandle);
             if (dataRow != null)
             {
                 string strRelationCode = dataRow["RELATION_CODE"].ToString();
@@ -1723,7 +1723,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 }
                 // RemoveAt uses the grid row handle as a table index, which matches only while the
                 // grid keeps table order.
-                _tableBudgetInfo.Rows.RemoveAt(pRowHandel);
+                _tableBudgetInfo.Rows.RemoveAt(pRowHandle);
 
                 // Rebinding restores the fund fields and totals.
                 BindData();
