@@ -190,7 +190,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     // equals the stored usable amount. Example: usable 500 and MAKE_GOODS_TYPE 120
                     // give 620 stored and 500 shown. Outside edit mode, the same row shows 500 -
                     // 120 = 380.
-                    if (this._isMangerEdit)  //修改采购预算
+                    if (this._isManagerEdit)  //修改采购预算
                     {
                         dbVal = ObjectExtra.IsNullOrDBNull(r["USABLE_GOODS_TYPE"]) ? double.NaN :
                             (double.Parse(r["USABLE_GOODS_TYPE"].ToString()) - goodsNoBudget);//可用于后代录入品目的采购预算额度 - 该条录入可采购预算 UsableBudget      
@@ -219,7 +219,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     var calcProjectBudget = ObjectExtra.IsNullOrDBNull(r["PROJECT_TYPE"]) ? double.NaN : double.Parse(r["PROJECT_TYPE"].ToString()); //采购品目工程类预算金额
                     var projectNoBudget = ObjectExtra.IsNullOrDBNull(r["MAKE_PROJECT_TYPE"]) ? 0 : (-double.Parse(r["MAKE_PROJECT_TYPE"].ToString()));    //非采购品目预算(工程类)
                     double dbVal;
-                    if (this._isMangerEdit)  //修改采购预算
+                    if (this._isManagerEdit)  //修改采购预算
                     {
                         // In edit mode, the row's own works amount is removed from the stored
                         // usable amount and written back, as for goods.
@@ -245,7 +245,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     var calcServiceBudget = ObjectExtra.IsNullOrDBNull(r["SERVICE_TYPE"]) ? double.NaN : double.Parse(r["SERVICE_TYPE"].ToString()); //采购品目服务类预算金额
                     var serviceNoBudget = ObjectExtra.IsNullOrDBNull(r["MAKE_SERVICE_TYPE"]) ? 0 : (-double.Parse(r["MAKE_SERVICE_TYPE"].ToString()));    //非采购品目预算(服务类)
                     double dbVal;
-                    if (this._isMangerEdit)  //修改采购预算
+                    if (this._isManagerEdit)  //修改采购预算
                     {
                         dbVal = ObjectExtra.IsNullOrDBNull(r["USABLE_SERVICE_TYPE"]) ? double.NaN :
                             (double.Parse(r["USABLE_SERVICE_TYPE"].ToString()) - serviceNoBudget);//可用于后代录入品目的采购预算额度 - 该条录入可采购预算 UsableBudget      
@@ -256,7 +256,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     }
                     // As for goods and works, USABLE_SERVICE_TYPE is written back only in edit
                     // mode.
-                    if (this._isMangerEdit) r["USABLE_SERVICE_TYPE"] = dbVal;
+                    if (this._isManagerEdit) r["USABLE_SERVICE_TYPE"] = dbVal;
                     var result = double.IsNaN(dbVal) ? calcServiceBudget : dbVal + serviceNoBudget;
                     r["_usable_service"] = result;
                     if (!ObjectExtra.IsNullOrDBNull(r["MAKE_SERVICE_TYPE"])) r["MAKE_SERVICE_TYPE"] = -double.Parse(r["MAKE_SERVICE_TYPE"].ToString());

@@ -64,7 +64,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 this._isOverBudgetProject = pIsOverBudget;
                 this._isOverBudgetServices = pIsOverBudget;
 
-                this._isMangerEdit = pIsManagerEdit;
+                this._isManagerEdit = pIsManagerEdit;
 
                 this._operEnum = pOperEnum;
                 this._purPlanTypeEnum = pPurPlanTypeEnum;
@@ -230,7 +230,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
 
         private double _budgetUseAmountTotal = double.NaN;
 
-        private bool _isMangerEdit = false;
+        private bool _isManagerEdit = false;
 
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         private string _purItemCode = string.Empty;
         private double _budgetUseAmount = double.NaN;
         private double _budgetUseAmountTotal = double.NaN;
-        private bool _isMangerEdit = false;
+        private bool _isManagerEdit = false;
         private DataTable _tableBudgetInfo = null;
         private DataTable _tableDeleteBudgetInfo = null;
         /// <summary>
@@ -506,7 +506,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 this._isOverBudgetGoods = pIsOverBudget;
                 this._isOverBudgetProject = pIsOverBudget;
                 this._isOverBudgetServices = pIsOverBudget;
-                this._isMangerEdit = pIsManagerEdit;
+                this._isManagerEdit = pIsManagerEdit;
 
                 this._operEnum = pOperEnum;
                 this._purPlanTypeEnum = pPurPlanTypeEnum;

@@ -178,7 +178,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     // amount.
                     double _make_goods_type = dr["MAKE_GOODS_TYPE"].IsNullOrDBNull() ? 0 : -double.Parse(dr["MAKE_GOODS_TYPE"].ToString());
                     double _usable_goods_type;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         // In manager edit the stored usable value is raised by the netted
                         // remainder, and the shown usable amount keeps the original figure. With
@@ -204,7 +204,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double _project_type = dr["PROJECT_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["PROJECT_TYPE"].ToString());
                     double _make_project_type = dr["MAKE_PROJECT_TYPE"].IsNullOrDBNull() ? 0 : -double.Parse(dr["MAKE_PROJECT_TYPE"].ToString());
                     double _usable_project_type;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         _usable_project_type = dr["USABLE_PROJECT_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_PROJECT_TYPE"].ToString()) - _make_project_type;
                         dr["USABLE_PROJECT_TYPE"] = _usable_project_type;
@@ -226,7 +226,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double _service_type = dr["SERVICE_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["SERVICE_TYPE"].ToString());
                     double _make_service_type = dr["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? 0 : -double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
                     double _usable_service_type;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         _usable_service_type = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString()) - _make_service_type;
                     }

@@ -369,7 +369,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double db = ObjectExtra.IsNullOrDBNull(row["GOODS_TYPE"]) ? Double.NaN : double.Parse(row["GOODS_TYPE"].ToString());
                     double cs = ObjectExtra.IsNullOrDBNull(row["MAKE_GOODS_TYPE"]) ? 0 : -double.Parse(row["MAKE_GOODS_TYPE"].ToString());
                     double cnn;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         // In manager edit, the usable amount is first reduced by cs and written
                         // back, then cs is added again. Example: usable 500, MAKE -30: cs = 30,
@@ -398,7 +398,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double db = ObjectExtra.IsNullOrDBNull(row["PROJECT_TYPE"]) ? Double.NaN : double.Parse(row["PROJECT_TYPE"].ToString());
                     double cs = ObjectExtra.IsNullOrDBNull(row["MAKE_PROJECT_TYPE"]) ? 0 : -double.Parse(row["MAKE_PROJECT_TYPE"].ToString());
                     double cnn;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         cnn = ObjectExtra.IsNullOrDBNull(row["USABLE_PROJECT_TYPE"]) ? Double.NaN : double.Parse(row["USABLE_PROJECT_TYPE"].ToString()) - cs;
                         row["USABLE_PROJECT_TYPE"] = cnn;
@@ -420,7 +420,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     double db = ObjectExtra.IsNullOrDBNull(row["SERVICE_TYPE"]) ? Double.NaN : double.Parse(row["SERVICE_TYPE"].ToString());
                     double cs = ObjectExtra.IsNullOrDBNull(row["MAKE_SERVICE_TYPE"]) ? 0 : -double.Parse(row["MAKE_SERVICE_TYPE"].ToString());
                     double cnn;
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         cnn = ObjectExtra.IsNullOrDBNull(row["USABLE_SERVICE_TYPE"]) ? Double.NaN : double.Parse(row["USABLE_SERVICE_TYPE"].ToString()) - cs;
                     }

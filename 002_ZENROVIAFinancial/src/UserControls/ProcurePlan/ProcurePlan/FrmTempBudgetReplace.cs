@@ -546,7 +546,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         private double _budgetUseAmountTotal = double.NaN;
 
 
-        private bool _isMangerEdit = false;//措施执行管理员修改后的单子
+        private bool _isManagerEdit = false;//措施执行管理员修改后的单子
         private DataTable _tableBudgetInfo = null;//预算调剂涉及的预算值
         private DataTable _tableDeleteBudgetInfo = null;//预算调剂涉及的预算值
         private string _purPlanId = OperEnum.Update.ToString();
@@ -592,7 +592,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 this._isOverBudgetGoods = pIsOverBudget;
                 this._isOverBudgetProject = pIsOverBudget;
                 this._isOverBudgetServices = pIsOverBudget;
-                this._isMangerEdit = pIsManagerEdit;
+                this._isManagerEdit = pIsManagerEdit;
                 this._operEnum = pOperEnum;
                 this._purPlanTypeEnum = pPurPlanTypeEnum;
                 this._tableDeleteBudgetInfo = null;

@@ -70,7 +70,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
         /// <summary>
         /// 管理员编辑
         /// </summary>
-        private bool _isMangerEdit = false;
+        private bool _isManagerEdit = false;
 
         /// <summary>
         /// 预算指标表
@@ -651,7 +651,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 _isOverBudgetProject = pIsOverBudget;
                 _isOverBudgetServices = pIsOverBudget;
 
-                _isMangerEdit = pIsManagerEdit;
+                _isManagerEdit = pIsManagerEdit;
                 _operEnum = pOperEnum;
                 _purPlanTypeEnum = pPurPlanTypeEnum;
                 // Each instance starts with nothing deleted.
@@ -1237,7 +1237,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     // Under manager edit, the stored usable amount is first adjusted by mgoods and
                     // written back. The usable value below therefore adds mgoods to a figure that
                     // already had it subtracted.
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         ugoods = dr["USABLE_GOODS_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_GOODS_TYPE"].ToString()) - mgoods;
                         dr["USABLE_GOODS_TYPE"] = ugoods;
@@ -1263,7 +1263,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     double mgoods = dr["MAKE_PROJECT_TYPE"].IsNullOrDBNull() ? 0 : -double.Parse(dr["MAKE_PROJECT_TYPE"].ToString());
                     double ugoods;
                     // Same manager rule.
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         ugoods = dr["USABLE_PROJECT_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_PROJECT_TYPE"].ToString()) - mgoods;
                         dr["USABLE_PROJECT_TYPE"] = ugoods;
@@ -1291,7 +1291,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     double mgoods = dr["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? 0 : -double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
                     double ugoods;
                     // Same rule.
-                    if (_isMangerEdit)
+                    if (_isManagerEdit)
                     {
                         ugoods = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString()) - mgoods;
                     }
