@@ -1175,17 +1175,17 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                     DeptYearBudgetBll deptYearBudgetBll = new DeptYearBudgetBll();
                     // This makes sure a type "1" year-total row exists for the organisation and
                     // the budget year. It runs in every save mode, including audit.
-                    DeptYearBudgetModel deptYearBudgetMdel = deptYearBudgetBll.SelectOneByDeptYearType(SysParam.CurrentPurchaseUnit.Orgsign, _budegetInfo.GpmsYear.Value.Year.ToString(), "1");
-                    if (deptYearBudgetMdel == null)
+                    DeptYearBudgetModel deptYearBudgetModel = deptYearBudgetBll.SelectOneByDeptYearType(SysParam.CurrentPurchaseUnit.Orgsign, _budegetInfo.GpmsYear.Value.Year.ToString(), "1");
+                    if (deptYearBudgetModel == null)
                     {
-                        deptYearBudgetMdel = new DeptYearBudgetModel();
-                        deptYearBudgetMdel.DeptYearBudgetId = Guid.NewGuid().ToString("N");
-                        deptYearBudgetMdel.Orgsign = SysParam.CurrentPurchaseUnit.Orgsign;
-                        deptYearBudgetMdel.Year = _budegetInfo.GpmsYear.Value.Year.ToString();
-                        deptYearBudgetMdel.UsedMoney = 0.0;
-                        deptYearBudgetMdel.Type = "1";
-                        deptYearBudgetMdel.TotalMoney = 0.0;
-                        deptYearBudgetBll.Insert(deptYearBudgetMdel);
+                        deptYearBudgetModel = new DeptYearBudgetModel();
+                        deptYearBudgetModel.DeptYearBudgetId = Guid.NewGuid().ToString("N");
+                        deptYearBudgetModel.Orgsign = SysParam.CurrentPurchaseUnit.Orgsign;
+                        deptYearBudgetModel.Year = _budegetInfo.GpmsYear.Value.Year.ToString();
+                        deptYearBudgetModel.UsedMoney = 0.0;
+                        deptYearBudgetModel.Type = "1";
+                        deptYearBudgetModel.TotalMoney = 0.0;
+                        deptYearBudgetBll.Insert(deptYearBudgetModel);
                     }
 
                     // The control closes its host form when it has one. Otherwise it disposes
