@@ -587,15 +587,15 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             ContractinfoBll contractinfoBll = new ContractinfoBll();
             contractInfo = contractinfoBll.SelectOneByPrimary(contractCode);
             ExecutesituationBll executesituationbll = new ExecutesituationBll();
-            ExecutesituationModel tempExeModle = executesituationbll.GetExecutesituationModelByContractCode(contractCode);
+            ExecutesituationModel tempExeModel = executesituationbll.GetExecutesituationModelByContractCode(contractCode);
 
             
             if (contractInfo != null)
             {
                 // The displayed contract code comes from the execute-situation record, not from
                 // contractInfo; without that record the box is left as it is.
-                if (tempExeModle != null)
-                    this.txtContractCode.Text = tempExeModle.BugRalTreeCode;
+                if (tempExeModel != null)
+                    this.txtContractCode.Text = tempExeModel.BugRalTreeCode;
                 this.contractCode = contractInfo.ContractCode;
                 this.txtContractName.Text = contractInfo.ContractName;
                 if (contractInfo.ContractMoney != null)
