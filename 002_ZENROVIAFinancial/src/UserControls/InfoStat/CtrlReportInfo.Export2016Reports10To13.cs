@@ -89,11 +89,11 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 SetCellRange(sheet, 1, 0, str);
 
                 #region 计算要显示的数据为万元格式
-                MoneyUnitEnum moenyType = SysParam.MoneyUnit;
+                MoneyUnitEnum moneyType = SysParam.MoneyUnit;
                 // Stored amounts are divided by this factor to match the chosen unit. For example,
                 // 123456 yuan prints as 12.3456 in 万元 (factor 10000) and as 0.00123456 in 亿元.
                 int type10000 = 1;
-                switch (moenyType)
+                switch (moneyType)
                 {
                     case MoneyUnitEnum.yuan:
                         str = "金额单位： 元";
@@ -281,9 +281,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 SetCellRange(sheet, 1, 0, str);
 
                 #region 计算要显示的数据为万元格式
-                MoneyUnitEnum moenyType = SysParam.MoneyUnit;
+                MoneyUnitEnum moneyType = SysParam.MoneyUnit;
                 int type10000 = 1;
-                switch (moenyType)
+                switch (moneyType)
                 {
                     case MoneyUnitEnum.yuan:
                         str = "金额单位： 元";
@@ -454,9 +454,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 SetCellRange(sheet, 1, 0, str);
 
                 #region 计算要显示的数据为万元格式
-                MoneyUnitEnum moenyType = SysParam.MoneyUnit;
+                MoneyUnitEnum moneyType = SysParam.MoneyUnit;
                 int type10000 = 1;
-                switch (moenyType)
+                switch (moneyType)
                 {
                     case MoneyUnitEnum.yuan:
                         str = "金额单位： 元";
@@ -662,9 +662,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 SetCellRange(sheet, 1, 0, str);
 
                 #region 计算要显示的数据为万元格式
-                MoneyUnitEnum moenyType = SysParam.MoneyUnit;
+                MoneyUnitEnum moneyType = SysParam.MoneyUnit;
                 int type10000 = 1;
-                switch (moenyType)
+                switch (moneyType)
                 {
                     case MoneyUnitEnum.yuan:
                         str = "金额单位： 元";
