@@ -31,11 +31,11 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         /// </summary>
         private void gvwProduct_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            foreach (DataRow drProect in dtItemProcinfo.Rows)
+            foreach (DataRow drProject in dtItemProcinfo.Rows)
             {
                 // Deleted rows are skipped because reading fields of a deleted DataRow throws. The
                 // same check guards the inner loop.
-                if (!drProect.RowState.ToString().Equals("Deleted"))
+                if (!drProject.RowState.ToString().Equals("Deleted"))
                 {
                     double realPurchaseSum = 0;
                     foreach (DataRow drProductW in dtProConInfo.Rows)
@@ -45,7 +45,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                             // Product rows are matched to their project row by EXECUTE_CODE,
                             // compared as strings. A product row with no matching project row adds
                             // to no total.
-                            if (drProductW["EXECUTE_CODE"].ToString().Equals(drProect["EXECUTE_CODE"].ToString()))
+                            if (drProductW["EXECUTE_CODE"].ToString().Equals(drProject["EXECUTE_CODE"].ToString()))
                             {
                                 // A blank ACTUAL_PURCHASE_NUM counts as 0, so a row with no
                                 // quantity typed still sums cleanly. Any other non-numeric text
@@ -54,7 +54,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                             }
                         }
                     }
-                    drProect["ACTUAL_PURCHASE_NUM"] = realPurchaseSum;
+                    drProject["ACTUAL_PURCHASE_NUM"] = realPurchaseSum;
                 }
             }
 
