@@ -180,18 +180,18 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         {
             // The code is tried first as a main plan code, then as an add/sub plan code whose
             // parent plan is found by ID. Null is returned when neither resolves.
-            ReplyPurchasePlanModel puchasePlan = GetPurPlanWithCode(planCode);
-            if (puchasePlan == null)
+            ReplyPurchasePlanModel purchasePlan = GetPurPlanWithCode(planCode);
+            if (purchasePlan == null)
             {
                 RepAddSubPurPlanModel addPurPlan = GetAddPurPlanWithCode(planCode);
                 if (addPurPlan != null)
                 {
-                    puchasePlan = GetPurPlanWithId(addPurPlan.PurchasePlanId);
+                    purchasePlan = GetPurPlanWithId(addPurPlan.PurchasePlanId);
                 }
             }
-            if (puchasePlan != null)
+            if (purchasePlan != null)
             {
-                return puchasePlan.GpmsYear;
+                return purchasePlan.GpmsYear;
             }
             return null;
         }
