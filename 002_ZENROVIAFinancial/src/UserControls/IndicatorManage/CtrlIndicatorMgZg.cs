@@ -1077,15 +1077,15 @@ namespace ZENROVIA.Financial.UserControls.IndicatorManage
                                 PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();
 
 
-                                PurchaseUnitModel purcahseUnitModel = purchaseUnitBll.SelectOneByOrgCode(
+                                PurchaseUnitModel purchaseUnitModel = purchaseUnitBll.SelectOneByOrgCode(
                                     drone[3].ToString());
-                                if (purcahseUnitModel != null)
+                                if (purchaseUnitModel != null)
                                 {
-                                    model.PurUnitId = purcahseUnitModel.PurUnitId;
+                                    model.PurUnitId = purchaseUnitModel.PurUnitId;
                                     // The unit is looked up by org code. Its budget tree code and
                                     // name must also equal the sheet's columns 2 and 4, or the
                                     // whole import stops at this row.
-                                    if (!purcahseUnitModel.BugRalTreeCode.ToString().Equals(drone[2].ToString()) || !purcahseUnitModel.UnitName.ToString().Equals(drone[4].ToString()))
+                                    if (!purchaseUnitModel.BugRalTreeCode.ToString().Equals(drone[2].ToString()) || !purchaseUnitModel.UnitName.ToString().Equals(drone[4].ToString()))
                                     {
                                         SysMessageBox.ShowInformation("导入失败，部分数据不正确");
                                         return;
