@@ -119,7 +119,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 
             btnPrePurPlan.Visible = isPrePlan;
 
-            PurchasePlanBll purchasPlanBll = new PurchasePlanBll();
+            PurchasePlanBll purchasePlanBll = new PurchasePlanBll();
             PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();
             _t2ApplyMainBll = new T2ApplyMainBll();
             _t2ApplyGroupsBll = new T2ApplyGroupsBll();
@@ -162,7 +162,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 // costs the group query before it throws.
                 if (ObjectExtra.IsNullOrDBNull(_curT2ApplyMainModel))
                     throw (new Exception("未找到方式和进口申请，请检查。"));
-                _prePurchasePlanModel = purchasPlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId);
+                _prePurchasePlanModel = purchasePlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId);
 
                 _purUnit = purchaseUnitBll.SelectOneByPrimary(_curT2ApplyMainModel.PurUnitId);
 
@@ -186,7 +186,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     throw (new Exception("采购申请主键不存在，请检查。"));
 
 
-                _prePurchasePlanModel = purchasPlanBll.SelectOneByPrimary(pPurPlanId);
+                _prePurchasePlanModel = purchasePlanBll.SelectOneByPrimary(pPurPlanId);
 
                 _purUnit = purchaseUnitBll.SelectOneByPrimary(_prePurchasePlanModel.PurUnitId);
             }
@@ -263,7 +263,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         {
             InitializeComponent();
 
-            PurchasePlanBll purchasPlanBll = new PurchasePlanBll();
+            PurchasePlanBll purchasePlanBll = new PurchasePlanBll();
             PurchaseUnitBll purchaseUnitBll = new PurchaseUnitBll();
             _t2ApplyMainBll = new T2ApplyMainBll();
             _t2ApplyGroupsBll = new T2ApplyGroupsBll();
@@ -302,7 +302,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
 
                 if (ObjectExtra.IsNullOrDBNull(_curT2ApplyMainModel))
                     throw (new Exception("未找到方式和进口申请，请检查。"));
-                _prePurchasePlanModel = purchasPlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId);
+                _prePurchasePlanModel = purchasePlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId);
 
                 _purUnit = purchaseUnitBll.SelectOneByPrimary(_curT2ApplyMainModel.PurUnitId);
 
@@ -324,7 +324,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                     throw (new Exception("采购申请主键不存在，请检查。"));
 
 
-                _prePurchasePlanModel = purchasPlanBll.SelectOneByPrimary(pPurPlanId);
+                _prePurchasePlanModel = purchasePlanBll.SelectOneByPrimary(pPurPlanId);
 
                 _purUnit = purchaseUnitBll.SelectOneByPrimary(_prePurchasePlanModel.PurUnitId);
             }
@@ -388,17 +388,17 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 this.txtApplyFileNo.Text = _curT2ApplyMainModel.ApproveCode.Trim();
                 this.txtApplyDate.Text = _curT2ApplyMainModel.CreateDate.Value.ToString("yyyy-MM-dd");
 
-                PurchasePlanBll purchasPlanBll = new PurchasePlanBll();
+                PurchasePlanBll purchasePlanBll = new PurchasePlanBll();
                 T2ApplyMainBll t2ApplyMainBll = new T2ApplyMainBll();
                 // The saved apply record and its plan are re-read so that the repay flag reflects
                 // the stored values. For Types "1" and "4" the apply record's own IsRepay is used;
                 // for other types the plan's IsRepay is used.
-                if ((purchasPlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId) != null) && (t2ApplyMainBll.SelectOneByPrimary(_curT2ApplyMainModel.Id) != null))
+                if ((purchasePlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId) != null) && (t2ApplyMainBll.SelectOneByPrimary(_curT2ApplyMainModel.Id) != null))
                 {
                     if (!t2ApplyMainBll.SelectOneByPrimary(_curT2ApplyMainModel.Id).Type.ToString().Equals("1") &&
                         !t2ApplyMainBll.SelectOneByPrimary(_curT2ApplyMainModel.Id).Type.ToString().Equals("4"))
                     {
-                        this.checkBox1.Checked = (purchasPlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId).IsRepay.Equals("1") ? true : false);
+                        this.checkBox1.Checked = (purchasePlanBll.SelectOneByPrimary(_curT2ApplyMainModel.PurchasePlanId).IsRepay.Equals("1") ? true : false);
                     }
                     else
                     {
@@ -488,7 +488,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                 if (_isManagerEdit && SysParam.CurrentPurchaseUnit.OrgGrade.Equals("1")
                     && _old_applyType != ApplyTypeEnum.NoTender && _old_applyType != ApplyTypeEnum.SingleSource)
                 {
-                    PurchasePlanBll purchasPlanBll = new PurchasePlanBll();
+                    PurchasePlanBll purchasePlanBll = new PurchasePlanBll();
 
                     DeptYearBudgetBll deptBudgetBll = new DeptYearBudgetBll();
                     DeptYearBudgetModel deptBudget = deptBudgetBll.SelectOneByDeptAndYear(SysParam.CurrentPurchaseUnit.Orgsign, _prePurchasePlanModel.GpmsYear);
@@ -498,7 +498,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                         // A department budget row with no used amount counts as zero.
                         double usedMoney = deptBudget.UsedMoney.HasValue ? ObjectExtra.ConvertToDouble(deptBudget.UsedMoney.Value.ToString()) : 0;
                         double remainMoney = totalMoney - usedMoney;
-                        double thisPurAmount = ObjectExtra.ConvertToDouble(purchasPlanBll.GetCompanyTotalAmount("1", _prePurchasePlanModel.PlanPurchaseTime.ToString()));
+                        double thisPurAmount = ObjectExtra.ConvertToDouble(purchasePlanBll.GetCompanyTotalAmount("1", _prePurchasePlanModel.PlanPurchaseTime.ToString()));
 
 
                         this.lblAuditTip1.Text = String.Format(this.lblAuditTip1.Tag.ToString(), SysFormat.FormatMoneyWithUnit(totalMoney), SysFormat.FormatMoneyWithUnit(usedMoney));
