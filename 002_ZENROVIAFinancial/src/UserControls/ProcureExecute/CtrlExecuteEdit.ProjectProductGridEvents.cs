@@ -175,7 +175,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             if (e.Column == gcProjectItem)
             {
                 var executeCode = curRowData[this.gcProjectExecuteCode.FieldName].ToString();
-                string purcheseItem = curRowData[this.gcProjectItem.FieldName].ToString();
+                string purchaseItem = curRowData[this.gcProjectItem.FieldName].ToString();
                 // The item version is stamped with the current version together with the item, so
                 // the display name can be resolved later.
                 var measureUnit = GetItemMeasureUnitByItemCode(e.Value.ToString());
@@ -188,7 +188,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     var key = this.gvwBaseInfo.GetRowCellValue(i, (this.gcBaseExecuteCode.FieldName)).ToString();
                     if (key == executeCode)
                     {
-                        this.gvwBaseInfo.SetRowCellValue(i, this.gcBaseItem, purcheseItem);
+                        this.gvwBaseInfo.SetRowCellValue(i, this.gcBaseItem, purchaseItem);
                         this.gvwBaseInfo.SetRowCellValue(i, this.gcBaseMeasureUnit, measureUnit);
                         break;
                     }
@@ -198,7 +198,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     var key = this.gvwProduct.GetRowCellValue(i, (this.gcProductExecuteCode.FieldName)).ToString();
                     if (key == executeCode)
                     {
-                        this.gvwProduct.SetRowCellValue(i, this.gcProductItem, purcheseItem);
+                        this.gvwProduct.SetRowCellValue(i, this.gcProductItem, purchaseItem);
                     }
                 }
             }
