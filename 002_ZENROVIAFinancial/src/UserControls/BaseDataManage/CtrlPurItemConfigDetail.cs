@@ -358,8 +358,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 {
                     // Reads REQUIRED from the focused row. Calling ToString throws if that cell is
                     // null.
-                    string isRequird = this.gridView2.GetFocusedRowCellValue(colRequired).ToString();
-                    if (isRequird == "1")
+                    string isRequired = this.gridView2.GetFocusedRowCellValue(colRequired).ToString();
+                    if (isRequired == "1")
                     {
                         if (ObjectExtra.IsNullOrDBNull(e.Value) || e.Value.ToString().Trim() == String.Empty)
                         {
