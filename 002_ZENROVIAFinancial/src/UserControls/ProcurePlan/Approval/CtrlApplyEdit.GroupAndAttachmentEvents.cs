@@ -322,10 +322,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             // text.
             if (txtProjectRemark.Text.Length >= 200)
             {
-                int sSart = txtProjectRemark.SelectionStart;
+                int sStart = txtProjectRemark.SelectionStart;
                 txtProjectRemark.Text = txtProjectRemark.Text.Substring(0, 199);
                 txtProjectRemark.ScrollToCaret();
-                txtProjectRemark.SelectionStart = sSart;
+                txtProjectRemark.SelectionStart = sStart;
             }
         }
 
@@ -348,10 +348,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
         {
             if (txtProjectRemark.Text.Length >= 200)
             {
-                int sSart = txtProjectRemark.SelectionStart;
+                int sStart = txtProjectRemark.SelectionStart;
                 txtProjectRemark.Text = txtProjectRemark.Text.Substring(0, 199);
                 txtProjectRemark.ScrollToCaret();
-                txtProjectRemark.SelectionStart = sSart;
+                txtProjectRemark.SelectionStart = sStart;
             }
         }
 
