@@ -58,12 +58,12 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
         /// <returns></returns>
         private bool PurMetIsValid()
         {
-            bool isVailable = true;
+            bool isAvailable = true;
             if (IsGrealLimitMoney())
             {
-                isVailable = false;
+                isAvailable = false;
             }
-            return isVailable;
+            return isAvailable;
         }
 
         /// <summary>
