@@ -222,11 +222,11 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                 }
                 REPORT_TYPE.DisplayFormat.Format = new SysFormat(dic);
 
-                SysFormat foratPurplanState = new SysFormat("CGJHZT");
+                SysFormat formatPurplanState = new SysFormat("CGJHZT");
                 // State "4" is shown with its own label here instead of the label from the CGJHZT
                 // list.
-                foratPurplanState.SetFormat("4", "退回");
-                PUR_PLAN_STATE.DisplayFormat.Format = foratPurplanState;
+                formatPurplanState.SetFormat("4", "退回");
+                PUR_PLAN_STATE.DisplayFormat.Format = formatPurplanState;
 
                 SysFormat.SetFormatMoney(PURCHASE_TOTAL_AMOUNT);
                 SysFormat.SetFormatMoney(PLAN_EXT_AMOUNT);
