@@ -93,8 +93,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             string strReportType = "ReportType";
             SaveConfig(strReportType, rdgReportType.EditValue.ToString());
 
-            string strAcess = "Access";
-            SaveConfig(strAcess, txtAceessPath.Text);
+            string strAccess = "Access";
+            SaveConfig(strAccess, txtAceessPath.Text);
             SysMessageBox.ShowInformation(this, Resources.SAVE_SUCCESS);
         }
 
