@@ -230,15 +230,15 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     // give 1, 4-6 give 2 and 10-12 give 4; for example March 2015 becomes
                     // "2015年第1季度". PlanPurchaseTime must have a value here, since .Value throws on
                     // null.
-                    String quter = lModel.PlanPurchaseTime.Value.Year + "年第" + ((lModel.PlanPurchaseTime.Value.Month - 1) / 3 + 1) + "季度";
-                    detPlanPurDateAudit.Text = quter;
-                    detPlanPurDateAudit.SelectedItem = quter;
+                    String quarter = lModel.PlanPurchaseTime.Value.Year + "年第" + ((lModel.PlanPurchaseTime.Value.Month - 1) / 3 + 1) + "季度";
+                    detPlanPurDateAudit.Text = quarter;
+                    detPlanPurDateAudit.SelectedItem = quarter;
                     if (detPlanPurDateAudit.SelectedItem == null)
                     {
                         // When the saved quarter is not among the items bound just above, it is
                         // appended so an older plan still shows its own period instead of an empty
                         // box.
-                        detPlanPurDateAudit.Properties.Items.Add(new ImageComboBoxItem(quter));
+                        detPlanPurDateAudit.Properties.Items.Add(new ImageComboBoxItem(quarter));
                     }
 
                 }
