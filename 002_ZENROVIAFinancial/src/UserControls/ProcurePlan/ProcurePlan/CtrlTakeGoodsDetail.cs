@@ -236,13 +236,13 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             {
                 foreach (var pc in purConsignees)
                 {
-                    var drCoungeesRow = tableData.NewRow();
-                    drCoungeesRow[gcConsignee.FieldName] = pc.LinkmanName;
+                    var drConsigneesRow = tableData.NewRow();
+                    drConsigneesRow[gcConsignee.FieldName] = pc.LinkmanName;
                     // The row index is taken before the row is added, so it equals the row's
                     // position: the first consignee gets 0, the second 1. A duplicate ConsigneeId
                     // throws on Add.
                     consigneesToRowIndex.Add(pc.ConsigneeId, tableData.Rows.Count);
-                    tableData.Rows.Add(drCoungeesRow);
+                    tableData.Rows.Add(drConsigneesRow);
                 }
             }
 
