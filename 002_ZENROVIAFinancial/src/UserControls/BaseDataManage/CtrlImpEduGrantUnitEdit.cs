@@ -100,10 +100,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
             }
             // Tag holds the picked unit ids joined by commas, and one record is built per id. In
             // edit mode every record reuses the same uuid.
-            string[] purAccounUnit = txtSignUnit.Tag.ToString().Split(',');
+            string[] purAccountUnit = txtSignUnit.Tag.ToString().Split(',');
             ImpEquGrantUnitBll bll = new ImpEquGrantUnitBll();
             List<ImpEquGrantUnitModel> list = new List<ImpEquGrantUnitModel>();
-            foreach (var grantUnitId in purAccounUnit)
+            foreach (var grantUnitId in purAccountUnit)
             {
                 var model = new ImpEquGrantUnitModel();
                 // A new record gets a fresh Guid in "N" format, which is 32 hex digits with no
@@ -160,10 +160,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 dxErrorCheck.SetError(rgStuOrReg, "该项为必输项。");
                 return false;
             }
-            string[] purAccounUnit = txtSignUnit.Tag.ToString().Split(',');
+            string[] purAccountUnit = txtSignUnit.Tag.ToString().Split(',');
             ImpEquGrantUnitBll impEqu = new ImpEquGrantUnitBll();
             // Validation stops at the first rejected unit, so only one name is reported at a time.
-            foreach (var grantUnitId in purAccounUnit)
+            foreach (var grantUnitId in purAccountUnit)
             {
                 if (impEqu.SelectIsStuOrReg(grantUnitId))
                 {
