@@ -231,7 +231,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
         /// 构建申启请预算列表
         /// </summary>
         /// <returns>预算列表</returns>
-        private List<BudgetInfoModel> ConstractBudGetInfoList()
+        private List<BudgetInfoModel> ConstructBudGetInfoList()
         {
             // With no budget rows this returns null, not an empty list. The insert call receives
             // that null.
@@ -431,7 +431,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                 return;
             }
             ReplyPurchasePlanModel purPlan = ConstructReplyPurPlan();
-            List<BudgetInfoModel> budGetInfoModels = ConstractBudGetInfoList();
+            List<BudgetInfoModel> budGetInfoModels = ConstructBudGetInfoList();
             ReplyPurchasePlanBll purPlanBll = new ReplyPurchasePlanBll();
 
             // On success the result is set before Dispose, so a host that reads DialogResult after
