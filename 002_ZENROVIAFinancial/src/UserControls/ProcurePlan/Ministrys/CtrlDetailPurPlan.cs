@@ -475,8 +475,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Ministrys
             }
             selDetailIds.Append(")");
            GatPurPlanBll gatPurPlanBll = new GatPurPlanBll();
-            bool deletBool = gatPurPlanBll.DeleteGatPurPlanRelation(m_GatPurPlanId, selDetailIds.ToString());
-            if (deletBool)
+            bool deleteBool = gatPurPlanBll.DeleteGatPurPlanRelation(m_GatPurPlanId, selDetailIds.ToString());
+            if (deleteBool)
             {
                 // Grid rows are removed only after the relation delete reports success, so a
                 // failed delete leaves the grid matching the stored data.
