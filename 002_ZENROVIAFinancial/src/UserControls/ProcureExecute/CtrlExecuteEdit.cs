@@ -615,8 +615,8 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
                     this.Text = "市-县采购办审核";
                     break;
                 case SysEnum.OperEnum.ReceiveOrder: //接单
-                    DataRow[] dreeiveOrder = this.dtStaticInfoState.Select("TYPE='ExecuteState' AND ENUM_VAUE='" + FunctionInterfaceType.EXECUTION_RECEIVE_ORDER + "'");
-                    if (dreeiveOrder.Length != 0)
+                    DataRow[] drReceiveOrder = this.dtStaticInfoState.Select("TYPE='ExecuteState' AND ENUM_VAUE='" + FunctionInterfaceType.EXECUTION_RECEIVE_ORDER + "'");
+                    if (drReceiveOrder.Length != 0)
                     {
                         this.imgcboContractState.EditValue = FunctionInterfaceType.EXECUTION_RECEIVE_ORDER;
                     }
