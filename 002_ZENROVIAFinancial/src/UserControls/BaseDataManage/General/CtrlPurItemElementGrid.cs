@@ -22,10 +22,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
         /// These separators are both parsed and forbidden inside values, so changing one means
         /// stored strings and the validation messages must change with it.
         /// </summary>
-        const string _stringSeprator = "&&";  //不同项目信息必须用'&&’来分隔；
-        const string _itemSeprator = "##";    //同一项目信息必须用‘##’来分隔。
-        const string _commSeprator = "||";    //编码信息||名称信息
-        const string _colonSeprator = ":";  //编码##要素值&&编码##要素值||要素名称:要素值&&要素名称:要素值
+        const string _stringSeparator = "&&";  //不同项目信息必须用'&&’来分隔；
+        const string _itemSeparator = "##";    //同一项目信息必须用‘##’来分隔。
+        const string _commSeparator = "||";    //编码信息||名称信息
+        const string _colonSeparator = ":";  //编码##要素值&&编码##要素值||要素名称:要素值&&要素名称:要素值
         List<ItemElementModel> _itemElementModelList = null;
         string _value = string.Empty;
 
@@ -44,28 +44,28 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                     // "A1##Red&&B2##L&&||Color:Red&&Size:L&&".
                     string _codeInfo = string.Format("{0}{1}{2}",
                                                       this.gdvPurItemElements.GetRowCellValue(i, this.colCode),
-                                                      _itemSeprator,
+                                                      _itemSeparator,
                                                       this.gdvPurItemElements.GetRowCellValue(i, this.colValue)
                                                       );
                     _sbCode.Append(_codeInfo);
 
                     string _nameInfo = string.Format("{0}{1}{2}",
                                                       this.gdvPurItemElements.GetRowCellValue(i, this.colName),
-                                                      _colonSeprator,
+                                                      _colonSeparator,
                                                       this.gdvPurItemElements.GetRowCellValue(i, this.colValue)
                                                       );
                     _sbName.Append(_nameInfo);
 
                     if (i < this.gdvPurItemElements.RowCount)
                     {
-                        _sbCode.Append(_stringSeprator);
-                        _sbName.Append(_stringSeprator);
+                        _sbCode.Append(_stringSeparator);
+                        _sbName.Append(_stringSeparator);
                     }
                 }
 
                 // The code part comes first and the name part after "||". SetUiInputs reads only
                 // the code pairs back.
-                return _sbCode.Append(_commSeprator).Append(_sbName.ToString()).ToString();
+                return _sbCode.Append(_commSeparator).Append(_sbName.ToString()).ToString();
             }
             set
             {
@@ -73,7 +73,7 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                 if (!string.IsNullOrEmpty(value))
                 {
                     elementValue = value.ToString();
-                    int _commIndex = elementValue.LastIndexOf(_commSeprator);
+                    int _commIndex = elementValue.LastIndexOf(_commSeparator);
                     if (_commIndex >= 0)
                         elementValue = elementValue.Substring(0, _commIndex);
                 }
@@ -146,12 +146,12 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                 _value = pElementValue;
 
                 // Empty entries are dropped, so a trailing or doubled "&&" adds no pair.
-                var aa = pElementValue.Split(new string[] { _stringSeprator }, StringSplitOptions.RemoveEmptyEntries);
+                var aa = pElementValue.Split(new string[] { _stringSeparator }, StringSplitOptions.RemoveEmptyEntries);
                 if (aa != null && aa.Length > 0)
                 {
                     foreach (var a in aa)
                     {
-                        var bb = a.Split(new string[] { _itemSeprator }, StringSplitOptions.RemoveEmptyEntries);
+                        var bb = a.Split(new string[] { _itemSeparator }, StringSplitOptions.RemoveEmptyEntries);
                         // Only exact code##value pairs are used. An entry with no "##", an empty
                         // value, or a value that itself holds "##" is skipped. That row then keeps
                         // the empty RemarkInfo set above.
@@ -192,11 +192,11 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                         retValue = false;
                         break;
                     }
-                    else if (_value.ToString().IndexOf(_commSeprator) >= 0 || _value.ToString().IndexOf(_itemSeprator) >= 0 || _value.ToString().IndexOf(_stringSeprator) >= 0)
+                    else if (_value.ToString().IndexOf(_commSeparator) >= 0 || _value.ToString().IndexOf(_itemSeparator) >= 0 || _value.ToString().IndexOf(_stringSeparator) >= 0)
                     {
                         this.gdvPurItemElements.FocusedRowHandle = i;
-                        this.gdvPurItemElements.SetColumnError(this.colValue, string.Format("值不能包含{0}、{1}、{2}等字符串.", _stringSeprator,
-                            _itemSeprator, _commSeprator));
+                        this.gdvPurItemElements.SetColumnError(this.colValue, string.Format("值不能包含{0}、{1}、{2}等字符串.", _stringSeparator,
+                            _itemSeparator, _commSeparator));
 
                         retValue = false;
                         break;
@@ -218,10 +218,10 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                     e.Valid = false;
                     e.ErrorText = Resources.NOTNULL;
                 }
-                else if (e.Value.ToString().IndexOf(_commSeprator) >= 0 || e.Value.ToString().IndexOf(_itemSeprator) >= 0 || e.Value.ToString().IndexOf(_stringSeprator) >= 0)
+                else if (e.Value.ToString().IndexOf(_commSeparator) >= 0 || e.Value.ToString().IndexOf(_itemSeparator) >= 0 || e.Value.ToString().IndexOf(_stringSeparator) >= 0)
                 {
                     e.Valid = false;
-                    e.ErrorText = string.Format("值不能包含{0}、{1}、{2}等字符串.", _stringSeprator, _itemSeprator, _commSeprator);
+                    e.ErrorText = string.Format("值不能包含{0}、{1}、{2}等字符串.", _stringSeparator, _itemSeparator, _commSeparator);
                 }
             }
         }
