@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         private TextEdit txtIndependentFinancialCentragency;
         private TextEdit txtSetednumFocusagencies;
         /// <summary>
-        /// Read-only and skipped by Tab. Filled by txtFinaceIssuedTotal_EditValueChanged from the
+        /// Read-only and skipped by Tab. Filled by txtAgenciesnum1_EditValueChanged from the
         /// two agency counts.
         /// </summary>
         private TextEdit txtAgenciesTotal;
@@ -425,7 +425,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
         }
 
         /// <summary>社会代理机构数量变化</summary>
-        private void txtFinaceIssuedTotal_EditValueChanged(object sender, EventArgs e)
+        private void txtAgenciesnum1_EditValueChanged(object sender, EventArgs e)
         {
             // Wired only to the two agency-count fields. The staff counts are not part of this
             // total. For example, 4 and 6 give "10".
@@ -1483,7 +1483,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.txtAgenciesnum1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtAgenciesnum1.Size = new System.Drawing.Size(174, 21);
             this.txtAgenciesnum1.TabIndex = 12;
-            this.txtAgenciesnum1.EditValueChanged += new System.EventHandler(this.txtFinaceIssuedTotal_EditValueChanged);
+            this.txtAgenciesnum1.EditValueChanged += new System.EventHandler(this.txtAgenciesnum1_EditValueChanged);
             // 
             // txtGovprocofficers1
             // 
@@ -1506,7 +1506,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             this.txtAgenciesnum4.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtAgenciesnum4.Size = new System.Drawing.Size(174, 21);
             this.txtAgenciesnum4.TabIndex = 14;
-            this.txtAgenciesnum4.EditValueChanged += new System.EventHandler(this.txtFinaceIssuedTotal_EditValueChanged);
+            this.txtAgenciesnum4.EditValueChanged += new System.EventHandler(this.txtAgenciesnum1_EditValueChanged);
             // 
             // txtGovprocofficers4
             // 
