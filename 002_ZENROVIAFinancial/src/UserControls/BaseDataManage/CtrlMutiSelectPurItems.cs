@@ -130,8 +130,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
         /// <summary>
         /// 绑定控件
         /// </summary>
-        /// <param name="pPartentId"></param>
-        public void BusinessBindTree(string pPartentId)
+        /// <param name="pParentId"></param>
+        public void BusinessBindTree(string pParentId)
         {
             tlPurItems.Nodes.Clear();
 
@@ -143,9 +143,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                 var rootNode = tlPurItems.AppendNode(new object[] { root.PurItemName }, int.Parse(_root));
                 rootNode.Tag = root;
                 rootNode.StateImageIndex = 1;
-                // Items whose ParentCode equals pPartentId are hung under the root node.
+                // Items whose ParentCode equals pParentId are hung under the root node.
                 // InitModules passes _root, so these are the top-level items.
-                AppendNode(rootNode, _purchaseItemsModelList.FindAll(n => n.ParentCode == pPartentId));
+                AppendNode(rootNode, _purchaseItemsModelList.FindAll(n => n.ParentCode == pParentId));
 
                 rootNode.Expanded = true;
             }
