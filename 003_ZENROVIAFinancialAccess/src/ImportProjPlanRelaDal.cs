@@ -337,24 +337,24 @@ namespace ZENROVIA.Financial.Access
         /// </summary>
         public ImportProjPlanRelaModel DataRowToModel(System.Data.DataRow dr)
         {
-            ImportProjPlanRelaModel vWBSTreeModel = new ImportProjPlanRelaModel();
+            ImportProjPlanRelaModel vImportProjPlanRelaModel = new ImportProjPlanRelaModel();
             if (dr.Table.Columns.Contains("PLAN_RELA_UUID") && dr["PLAN_RELA_UUID"] != null && dr["PLAN_RELA_UUID"] != System.DBNull.Value)
             {
-                vWBSTreeModel.PlanRelaUuid = dr["PLAN_RELA_UUID"].ToString().Trim();
+                vImportProjPlanRelaModel.PlanRelaUuid = dr["PLAN_RELA_UUID"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("PURCHASE_PLAN_ID") && dr["PURCHASE_PLAN_ID"] != null && dr["PURCHASE_PLAN_ID"] != System.DBNull.Value)
             {
-                vWBSTreeModel.PurchasePlanId = dr["PURCHASE_PLAN_ID"].ToString().Trim();
+                vImportProjPlanRelaModel.PurchasePlanId = dr["PURCHASE_PLAN_ID"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("PROJ_UUID") && dr["PROJ_UUID"] != null && dr["PROJ_UUID"] != System.DBNull.Value)
             {
-                vWBSTreeModel.ProjUuid = dr["PROJ_UUID"].ToString().Trim();
+                vImportProjPlanRelaModel.ProjUuid = dr["PROJ_UUID"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("APPLY_TYPE") && dr["APPLY_TYPE"] != null && dr["APPLY_TYPE"] != System.DBNull.Value)
             {
-                vWBSTreeModel.ApplyType = dr["APPLY_TYPE"].ToString().Trim();
+                vImportProjPlanRelaModel.ApplyType = dr["APPLY_TYPE"].ToString().Trim();
             }
-            return vWBSTreeModel;
+            return vImportProjPlanRelaModel;
         }
 
 

@@ -354,23 +354,23 @@ namespace ZENROVIA.Financial.Access
         /// </summary>
         public ProjectPlanidModel DataRowToModel(System.Data.DataRow dr)
         {
-            ProjectPlanidModel vWBSTreeModel = new ProjectPlanidModel();
+            ProjectPlanidModel vProjectPlanidModel = new ProjectPlanidModel();
             if (dr.Table.Columns.Contains("PURCHASE_PLAN_ID") && dr["PURCHASE_PLAN_ID"] != null && dr["PURCHASE_PLAN_ID"] != System.DBNull.Value)
             {
-                vWBSTreeModel.PurchasePlanId = dr["PURCHASE_PLAN_ID"].ToString().Trim();
+                vProjectPlanidModel.PurchasePlanId = dr["PURCHASE_PLAN_ID"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("UPDATE_PERSON_ID") && dr["UPDATE_PERSON_ID"] != null && dr["UPDATE_PERSON_ID"] != System.DBNull.Value)
             {
-                vWBSTreeModel.UpdatePersonId = dr["UPDATE_PERSON_ID"].ToString().Trim();
+                vProjectPlanidModel.UpdatePersonId = dr["UPDATE_PERSON_ID"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("UPDATE_PRESON_NAME") && dr["UPDATE_PRESON_NAME"] != null && dr["UPDATE_PRESON_NAME"] != System.DBNull.Value)
             {
-                vWBSTreeModel.UpdatePresonName = dr["UPDATE_PRESON_NAME"].ToString().Trim();
+                vProjectPlanidModel.UpdatePresonName = dr["UPDATE_PRESON_NAME"].ToString().Trim();
             }
 
             if (dr.Table.Columns.Contains("STATE") && dr["STATE"] != null && dr["STATE"] != System.DBNull.Value)
             {
-                vWBSTreeModel.State = dr["STATE"].ToString().Trim();
+                vProjectPlanidModel.State = dr["STATE"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("UPDATE_DATE") && dr["UPDATE_DATE"] != null && dr["UPDATE_DATE"] != System.DBNull.Value)
             {
@@ -384,17 +384,17 @@ namespace ZENROVIA.Financial.Access
                     DateTime tmpVal = DateTime.Now;
                     if (DateTime.TryParse(val, out tmpVal))
                     {
-                        vWBSTreeModel.UpdateDate = tmpVal;
+                        vProjectPlanidModel.UpdateDate = tmpVal;
                     }
                 }
             }
             if (dr.Table.Columns.Contains("IS_EXPORT") && dr["IS_EXPORT"] != null && dr["IS_EXPORT"] != System.DBNull.Value)
             {
-                vWBSTreeModel.IsExport = dr["IS_EXPORT"].ToString().Trim();
+                vProjectPlanidModel.IsExport = dr["IS_EXPORT"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("BUGET_YEAR") && dr["BUGET_YEAR"] != null && dr["BUGET_YEAR"] != System.DBNull.Value)
             {
-                vWBSTreeModel.BugetYear = dr["BUGET_YEAR"].ToString().Trim();
+                vProjectPlanidModel.BugetYear = dr["BUGET_YEAR"].ToString().Trim();
             }
             if (dr.Table.Columns.Contains("INDEX_COUNT") && dr["INDEX_COUNT"] != null && dr["INDEX_COUNT"] != System.DBNull.Value)
             {
@@ -406,15 +406,15 @@ namespace ZENROVIA.Financial.Access
                     Double tmpVal = 0.0;
                     if (Double.TryParse(val, out tmpVal))
                     {
-                        vWBSTreeModel.IndexCount = tmpVal;
+                        vProjectPlanidModel.IndexCount = tmpVal;
                     }
                 }
             }
             if (dr.Table.Columns.Contains("DATA_SOURCES") && dr["DATA_SOURCES"] != null && dr["DATA_SOURCES"] != System.DBNull.Value)
             {
-                vWBSTreeModel.DataSources = dr["DATA_SOURCES"].ToString().Trim();
+                vProjectPlanidModel.DataSources = dr["DATA_SOURCES"].ToString().Trim();
             }
-            return vWBSTreeModel;
+            return vProjectPlanidModel;
         }
 
 
