@@ -369,7 +369,7 @@ namespace ZENROVIA.Financial.Access.Report
         /// <returns>基本数据表</returns>
         public DataTable SelectAllGovernmentPurchaseSpecialCountEnvironmentData(string pReportIndex, string period, string year, Int32? type, string signUnitCode, string role, string execType)
         {
-            DataTable dtGovernmentPurchaseSpecialCountComputerData = new DataTable();
+            DataTable dtGovernmentPurchaseSpecialCountEnvironmentData = new DataTable();
             StringBuilder queryString = new StringBuilder();
             // Oracle is not supported by this reader, which returns null rather than an empty
             // table. Callers must check for null.
@@ -442,14 +442,14 @@ namespace ZENROVIA.Financial.Access.Report
                 {
                     // On failure the error and the SQL are logged, and an empty table is returned
                     // instead of throwing.
-                    dtGovernmentPurchaseSpecialCountComputerData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
+                    dtGovernmentPurchaseSpecialCountEnvironmentData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
                 }
                 catch (Exception exception)
                 {
                     Log.Error(string.Format("{0}->SelectAllGovernmentPurchaseSpecialCountComputerData:{1}\nSQL:{2}", "GovernmentPurchaseSpecialCountDal", exception.Message, queryString));
                 }
                 finally { }
-                return dtGovernmentPurchaseSpecialCountComputerData;
+                return dtGovernmentPurchaseSpecialCountEnvironmentData;
             }
         }
 
@@ -459,7 +459,7 @@ namespace ZENROVIA.Financial.Access.Report
         /// <returns>基本数据表</returns>
         public DataTable SelectAllGovernmentPurchaseSpecialCountEnvironmentData(string level, string pReportIndex, string period, string year, Int32? type, string signUnitCode, string role, string execType)
         {
-            DataTable dtGovernmentPurchaseSpecialCountComputerData = new DataTable();
+            DataTable dtGovernmentPurchaseSpecialCountEnvironmentData = new DataTable();
             StringBuilder queryString = new StringBuilder();
             if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)
             {
@@ -503,14 +503,14 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 try
                 {
-                    dtGovernmentPurchaseSpecialCountComputerData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
+                    dtGovernmentPurchaseSpecialCountEnvironmentData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
                 }
                 catch (Exception exception)
                 {
                     Log.Error(string.Format("{0}->SelectAllGovernmentPurchaseSpecialCountComputerData:{1}\nSQL:{2}", "GovernmentPurchaseSpecialCountDal", exception.Message, queryString));
                 }
                 finally { }
-                return dtGovernmentPurchaseSpecialCountComputerData;
+                return dtGovernmentPurchaseSpecialCountEnvironmentData;
             }
         }
 
@@ -520,7 +520,7 @@ namespace ZENROVIA.Financial.Access.Report
         /// <returns>基本数据表</returns>
         public DataTable SelectAllGovernmentPurchaseSpecialCountEnvironmentData(string level, string pReportIndex, string period, string year, Int32? type, string signUnitCode, string role, string code, string execType)
         {
-            DataTable dtGovernmentPurchaseSpecialCountComputerData = new DataTable();
+            DataTable dtGovernmentPurchaseSpecialCountEnvironmentData = new DataTable();
             StringBuilder queryString = new StringBuilder();
             if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)
             {
@@ -563,14 +563,14 @@ namespace ZENROVIA.Financial.Access.Report
                 }
                 try
                 {
-                    dtGovernmentPurchaseSpecialCountComputerData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
+                    dtGovernmentPurchaseSpecialCountEnvironmentData = DataAccess.ExecuteDataset(queryString.ToString()).Tables[0];
                 }
                 catch (Exception exception)
                 {
                     Log.Error(string.Format("{0}->SelectAllGovernmentPurchaseSpecialCountComputerData:{1}\nSQL:{2}", "GovernmentPurchaseSpecialCountDal", exception.Message, queryString));
                 }
                 finally { }
-                return dtGovernmentPurchaseSpecialCountComputerData;
+                return dtGovernmentPurchaseSpecialCountEnvironmentData;
             }
         }
 
