@@ -510,7 +510,7 @@ namespace ZENROVIA.Financial.Access
 
             // Re-codes every link that points at the old budget code, not just one row. The result
             // is false when no row carried the old code.
-            const string sqlParamter = "BUDGET_CODE=@BudgetCodeNew";
+            const string strSet = "BUDGET_CODE=@BudgetCodeNew";
             string strWhere = "BUDGET_CODE=@BudgetCodeOld";
 
             string sql = string.Empty;
@@ -519,11 +519,11 @@ namespace ZENROVIA.Financial.Access
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Sqlite)
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, sqlParamter, strWhere);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, strSet, strWhere);
                 }
                 else
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, sqlParamter, strWhere);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, strSet, strWhere);
                 }
 
                 QueryParameterCollection para = new QueryParameterCollection();
@@ -843,17 +843,17 @@ namespace ZENROVIA.Financial.Access
         {
             bool result = false;
             string sql = string.Empty;
-            const string sqlParamter = "[BUDGET_CODE]=@BUDGET_CODE,[FUND_TYPE]=@FUND_TYPE,[MAKE_AMOUNT]=@MAKE_AMOUNT,[PUR_PLAN_TYPE]=@PUR_PLAN_TYPE,[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[MAKE_PROJECT_TYPE]=@MAKE_PROJECT_TYPE,[MAKE_GOODS_TYPE]=@MAKE_GOODS_TYPE,[MAKE_SERVICE_TYPE]=@MAKE_SERVICE_TYPE,[IS_OVER_BUDGET]=@IS_OVER_BUDGET";
+            const string strSet = "[BUDGET_CODE]=@BUDGET_CODE,[FUND_TYPE]=@FUND_TYPE,[MAKE_AMOUNT]=@MAKE_AMOUNT,[PUR_PLAN_TYPE]=@PUR_PLAN_TYPE,[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[MAKE_PROJECT_TYPE]=@MAKE_PROJECT_TYPE,[MAKE_GOODS_TYPE]=@MAKE_GOODS_TYPE,[MAKE_SERVICE_TYPE]=@MAKE_SERVICE_TYPE,[IS_OVER_BUDGET]=@IS_OVER_BUDGET";
             string strWhere = "[RELATION_CODE]=@RELATION_CODE";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Sqlite)
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, sqlParamter, strWhere);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, strSet, strWhere);
                 }
                 else
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, sqlParamter, strWhere);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, strSet, strWhere);
                 }
 
                 QueryParameterCollection para = new QueryParameterCollection();
