@@ -281,8 +281,8 @@ namespace ZENROVIA.Financial.Access
                     {
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            string newPorjName = dt.Rows[i]["PUR_STATISTICS_CODE"].ToString();
-                            list.Add(newPorjName);
+                            string purStatisticsCode = dt.Rows[i]["PUR_STATISTICS_CODE"].ToString();
+                            list.Add(purStatisticsCode);
                         }
                     }
                 }
