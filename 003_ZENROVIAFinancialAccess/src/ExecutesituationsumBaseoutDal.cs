@@ -406,14 +406,14 @@ namespace ZENROVIA.Financial.Access
 				// different decimal separator, is silently left at the model default instead of
 				// raising an error.
 				string strvalue = dr["MEASUREMENT_UNIT"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				// Whitespace-only text becomes empty after Trim and is skipped the same way as
 				// DBNull.
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.MeasurementUnit = valuescore;
+						result.MeasurementUnit = doubleValue;
 					}
 
 				}
@@ -421,12 +421,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ACT_PURCHASE_NUM") && dr["ACT_PURCHASE_NUM"]!=null && !Convert.IsDBNull(dr["ACT_PURCHASE_NUM"]))
 			{
 				string strvalue = dr["ACT_PURCHASE_NUM"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.ActPurchaseNum = valuescore;
+						result.ActPurchaseNum = doubleValue;
 					}
 
 				}
@@ -435,12 +435,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("MONEY_FINANCE") && dr["MONEY_FINANCE"]!=null && !Convert.IsDBNull(dr["MONEY_FINANCE"]))
 			{
 				string strvalue = dr["MONEY_FINANCE"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.MoneyFinance = valuescore;
+						result.MoneyFinance = doubleValue;
 					}
 
 				}
@@ -449,12 +449,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ACT_PURCHASE_MONEY_OTHER") && dr["ACT_PURCHASE_MONEY_OTHER"]!=null && !Convert.IsDBNull(dr["ACT_PURCHASE_MONEY_OTHER"]))
 			{
 				string strvalue = dr["ACT_PURCHASE_MONEY_OTHER"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.ActPurchaseMoneyOther = valuescore;
+						result.ActPurchaseMoneyOther = doubleValue;
 					}
 
 				}
@@ -463,12 +463,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ACT_PURCHASE_MONEY_SUM") && dr["ACT_PURCHASE_MONEY_SUM"]!=null && !Convert.IsDBNull(dr["ACT_PURCHASE_MONEY_SUM"]))
 			{
 				string strvalue = dr["ACT_PURCHASE_MONEY_SUM"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.ActPurchaseMoneySum = valuescore;
+						result.ActPurchaseMoneySum = doubleValue;
 					}
 
 				}
@@ -477,12 +477,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ORG_FORM1") && dr["ORG_FORM1"]!=null && !Convert.IsDBNull(dr["ORG_FORM1"]))
 			{
 				string strvalue = dr["ORG_FORM1"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.OrgForm1 = valuescore;
+						result.OrgForm1 = doubleValue;
 					}
 
 				}
@@ -491,12 +491,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ORG_FORM2") && dr["ORG_FORM2"]!=null && !Convert.IsDBNull(dr["ORG_FORM2"]))
 			{
 				string strvalue = dr["ORG_FORM2"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.OrgForm2 = valuescore;
+						result.OrgForm2 = doubleValue;
 					}
 
 				}
@@ -505,12 +505,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("ORG_FORM3") && dr["ORG_FORM3"]!=null && !Convert.IsDBNull(dr["ORG_FORM3"]))
 			{
 				string strvalue = dr["ORG_FORM3"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.OrgForm3 = valuescore;
+						result.OrgForm3 = doubleValue;
 					}
 
 				}
@@ -519,12 +519,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_MET1") && dr["PUR_MET1"]!=null && !Convert.IsDBNull(dr["PUR_MET1"]))
 			{
 				string strvalue = dr["PUR_MET1"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurMet1 = valuescore;
+						result.PurMet1 = doubleValue;
 					}
 
 				}
@@ -533,12 +533,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_MET2") && dr["PUR_MET2"]!=null && !Convert.IsDBNull(dr["PUR_MET2"]))
 			{
 				string strvalue = dr["PUR_MET2"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurMet2 = valuescore;
+						result.PurMet2 = doubleValue;
 					}
 
 				}
@@ -547,12 +547,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_MET3") && dr["PUR_MET3"]!=null && !Convert.IsDBNull(dr["PUR_MET3"]))
 			{
 				string strvalue = dr["PUR_MET3"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurMet3 = valuescore;
+						result.PurMet3 = doubleValue;
 					}
 
 				}
@@ -561,12 +561,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_MET4") && dr["PUR_MET4"]!=null && !Convert.IsDBNull(dr["PUR_MET4"]))
 			{
 				string strvalue = dr["PUR_MET4"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurMet4 = valuescore;
+						result.PurMet4 = doubleValue;
 					}
 
 				}
@@ -575,12 +575,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_MET5") && dr["PUR_MET5"]!=null && !Convert.IsDBNull(dr["PUR_MET5"]))
 			{
 				string strvalue = dr["PUR_MET5"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurMet5 = valuescore;
+						result.PurMet5 = doubleValue;
 					}
 
 				}
@@ -589,12 +589,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_FORM1") && dr["PUR_FORM1"]!=null && !Convert.IsDBNull(dr["PUR_FORM1"]))
 			{
 				string strvalue = dr["PUR_FORM1"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurForm1 = valuescore;
+						result.PurForm1 = doubleValue;
 					}
 
 				}
@@ -603,12 +603,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_FORM2") && dr["PUR_FORM2"]!=null && !Convert.IsDBNull(dr["PUR_FORM2"]))
 			{
 				string strvalue = dr["PUR_FORM2"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurForm2 = valuescore;
+						result.PurForm2 = doubleValue;
 					}
 
 				}
@@ -617,12 +617,12 @@ namespace ZENROVIA.Financial.Access
 			if(dr.Table.Columns.Contains("PUR_FORM3") && dr["PUR_FORM3"]!=null && !Convert.IsDBNull(dr["PUR_FORM3"]))
 			{
 				string strvalue = dr["PUR_FORM3"].ToString().Trim();
-				double valuescore;
+				double doubleValue;
 				if (!string.IsNullOrEmpty(strvalue))
 				{
-					if (double.TryParse(strvalue, out valuescore))
+					if (double.TryParse(strvalue, out doubleValue))
 					{
-						result.PurForm3 = valuescore;
+						result.PurForm3 = doubleValue;
 					}
 
 				}
