@@ -64,12 +64,12 @@ namespace ZENROVIA.Financial.Access
                 throw ex;
             }
 
-            List<TemplateItemModel> tarsPlanModelTmpList = new List<TemplateItemModel>(tableTmp.Rows.Count);
+            List<TemplateItemModel> templateItemModelTmpList = new List<TemplateItemModel>(tableTmp.Rows.Count);
             foreach (DataRow dataRow in tableTmp.Rows)
             {
-                tarsPlanModelTmpList.Add(DataRowToModel(dataRow));
+                templateItemModelTmpList.Add(DataRowToModel(dataRow));
             }
-            return tarsPlanModelTmpList;
+            return templateItemModelTmpList;
         }
 
         /// <summary>

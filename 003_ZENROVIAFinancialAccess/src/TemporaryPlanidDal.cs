@@ -143,12 +143,12 @@ namespace ZENROVIA.Financial.Access
            }
 
            // Capacity is preset to the row count, since each row becomes exactly one model.
-           List<TemporaryPlanidModel> tarsPlanModelTmpList = new List<TemporaryPlanidModel>(tableTmp.Rows.Count);
+           List<TemporaryPlanidModel> temporaryPlanidModelTmpList = new List<TemporaryPlanidModel>(tableTmp.Rows.Count);
            foreach (DataRow dataRow in tableTmp.Rows)
            {
-               tarsPlanModelTmpList.Add(DataRowToModel(dataRow));
+               temporaryPlanidModelTmpList.Add(DataRowToModel(dataRow));
            }
-           return tarsPlanModelTmpList;
+           return temporaryPlanidModelTmpList;
        }
        /// <summary>
        /// 根据查询字符串获得数据列表
