@@ -373,7 +373,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountServiceItemData(reportIndex, period, year, type, pUnit.PurUnitId, role,execType, isAll);
 
-                    int inint = 0;
+                    int lineNumber = 0;
 
                     #region 添加
                     foreach (DataRow dr in dtAll.Rows)
@@ -449,7 +449,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             queryParams2015.Add("@purStatisticsCode", purStatisticsCode);
                             // Line numbers are shared across both target tables. Detail and
                             // subtotal rows interleave in one sequence in query order.
-                            queryParams2015.Add("@lineNumber", ++inint);
+                            queryParams2015.Add("@lineNumber", ++lineNumber);
                             queryParams2015.Add("@PurMoneyTotal", te17total);
                             queryParams2015.Add("@CentralizedPur", te17focus);
                             queryParams2015.Add("@DepCentralizedPur", te17branch);
@@ -538,7 +538,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             QueryParameterCollection queryParams2015 = new QueryParameterCollection();
                             queryParams2015.Add("@ID", System.Guid.NewGuid().ToString("N"));
                             queryParams2015.Add("@purStatisticsCode", purStatisticsCode);
-                            queryParams2015.Add("@lineNumber", ++inint);
+                            queryParams2015.Add("@lineNumber", ++lineNumber);
                             queryParams2015.Add("@PurMoneyTotal", te17total);
                             queryParams2015.Add("@CentralizedPur", te17focus);
                             queryParams2015.Add("@DepCentralizedPur", te17branch);
