@@ -367,9 +367,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 // The loop runs once, with index 1, so only the unfiltered variant is produced and
                 // STATISTIC_TYPE is stored as "1".
-                for (int indexx = 1; indexx < 2; indexx++)
+                for (int index = 1; index < 2; index++)
                 {
-                    string reportIndex = indexx.ToString();
+                    string reportIndex = index.ToString();
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountServiceItemData(reportIndex, period, year, type, pUnit.PurUnitId, role,execType, isAll);
 
@@ -460,7 +460,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             queryParams2015.Add("@SingleSource", te17single);
                             queryParams2015.Add("@InquiryPrice", te17inquiry);
                             queryParams2015.Add("@ProjectName", dataname);
-                            queryParams2015.Add("@pReportIndex", indexx.ToString());
+                            queryParams2015.Add("@pReportIndex", index.ToString());
                             queryParams2015.Add("@FixPoinTpur", te17fix);
                             queryParams2015.Add("@AgreeOnlineBind", te17agree);
                             queryParams2015.Add("@CompeteConsult", te17cs);
@@ -549,7 +549,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             queryParams2015.Add("@SingleSource", te17single);
                             queryParams2015.Add("@InquiryPrice", te17inquiry);
                             queryParams2015.Add("@ProjectName", dataname);
-                            queryParams2015.Add("@pReportIndex", indexx.ToString());
+                            queryParams2015.Add("@pReportIndex", index.ToString());
                             queryParams2015.Add("@FixPoinTpur", te17fix);
                             queryParams2015.Add("@AgreeOnlineBind", te17agree);
                             queryParams2015.Add("@CompeteConsult", te17cs);
@@ -987,9 +987,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 // A single pass with index 0 gives report index "06", and STATISTIC_TYPE is
                 // written as "1".
-                for (int indexx = 0; indexx < 1; indexx++)
+                for (int index = 0; index < 1; index++)
                 {
-                    string reportIndex = indexx.ToString()+"6";
+                    string reportIndex = index.ToString()+"6";
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountComputerData(reportIndex, period, year, type, pUnit.PurUnitId, role, execType, isAll);
 
@@ -1020,7 +1020,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         queryParams2015.Add("@MiniFund", dr[8].ToString());
                         queryParams2015.Add("@TotalCount", dr[9].ToString());
                         queryParams2015.Add("@TotalFund", dr[10].ToString());
-                        queryParams2015.Add("@pReportIndex", (indexx + 1).ToString());
+                        queryParams2015.Add("@pReportIndex", (index + 1).ToString());
                         DataAccess.ExecuteNonQuery(sql2015, queryParams2015);
 
                     }
@@ -1754,10 +1754,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             }
             try
             {
-                for (int indexx = 0; indexx < 1; indexx++)
+                for (int index = 0; index < 1; index++)
                 {
                     // A single pass gives report index "07", and STATISTIC_TYPE is written as "1".
-                    string reportIndex = indexx.ToString() + "7";
+                    string reportIndex = index.ToString() + "7";
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountCarData(reportIndex, period, year, type, pUnit.PurUnitId, role, execType, isAll);
 
@@ -1818,7 +1818,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         queryParams2015.Add("@Total1Count", (double.Parse(dr["轿车1数量"].ToString()) + double.Parse(dr["越野车1数量"].ToString()) + double.Parse(dr["专用车1数量"].ToString()) + double.Parse(dr["商务车1数量"].ToString()) + double.Parse(dr["其他汽车1数量"].ToString())));
                         queryParams2015.Add("@Total1Fund", (double.Parse(dr["轿车1金额"].ToString()) + double.Parse(dr["越野车1金额"].ToString()) + double.Parse(dr["专用车1金额"].ToString()) + double.Parse(dr["商务车1金额"].ToString()) + double.Parse(dr["其他汽车1金额"].ToString())));
 
-                        queryParams2015.Add("@pReportIndex", (indexx + 1).ToString());
+                        queryParams2015.Add("@pReportIndex", (index + 1).ToString());
                         DataAccess.ExecuteNonQuery(sql2015, queryParams2015);
                     }
 
@@ -2020,10 +2020,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             try
             {
-                for (int indexx = 0; indexx < 1; indexx++)
+                for (int index = 0; index < 1; index++)
                 {
                     // A single pass gives report index "08", and STATISTIC_TYPE is written as "1".
-                    string reportIndex = indexx.ToString() + "8";
+                    string reportIndex = index.ToString() + "8";
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountSaveEnergyData(reportIndex, period, year, type, pUnit.PurUnitId, role, execType,  isAll);
               
@@ -2248,7 +2248,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         // is no spend, to avoid dividing by zero. Example: 1234.5 out of 5000
                         // gives 24.69.
                         queryParams1.Add("@EnvBuyRotio", BuyFund == 0 ? 0 : Math.Round(EnvBuyFund / BuyFund * 100, 2));
-                        queryParams1.Add("@pReportIndex", (indexx + 1).ToString());
+                        queryParams1.Add("@pReportIndex", (index + 1).ToString());
                         // The count ratio follows the same rule. Example: 3 of 8 units gives 37.5.
                         queryParams1.Add("@EnvBuyCountRotio", BuyCount == 0 ? 0 : Math.Round(EnvBuyCount / BuyCount * 100, 2));
                         DataAccess.ExecuteNonQuery(insert1, queryParams1);
@@ -2269,7 +2269,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // The "其他" ratios use the leftover totals. If the subtractions were wrong,
                     // these could come out negative or above 100.
                     queryParamsOther.Add("@EnvBuyRotio", BuyFundTotal == 0 ? 0 : Math.Round(EnvBuyFundTotal / BuyFundTotal * 100, 2));
-                    queryParamsOther.Add("@pReportIndex", (indexx + 1).ToString());
+                    queryParamsOther.Add("@pReportIndex", (index + 1).ToString());
                     queryParamsOther.Add("@EnvBuyCountRotio", BuyCountTotal == 0 ? 0 : Math.Round(EnvBuyCountTotal / BuyCountTotal * 100, 2));
 
                     DataAccess.ExecuteNonQuery(insertOther, queryParamsOther);
@@ -2456,11 +2456,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             try
             {
-                for (int indexx = 0; indexx < 1; indexx++)
+                for (int index = 0; index < 1; index++)
                 {
                     // A single pass gives report index "09". The budget filters key on "18" and
                     // "28", so neither applies.
-                    string reportIndex = indexx.ToString() + "9";
+                    string reportIndex = index.ToString() + "9";
 
                     DataTable dtAll = Select2017AllGovernmentPurchaseSpecialCountEnvironmentData(reportIndex, period, year, type, pUnit.PurUnitId, role, execType, isAll);
              
@@ -2624,7 +2624,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         queryParams1.Add("@EnvBuyCount", EnvBuyCount);
                         queryParams1.Add("@EnvBuyFund", EnvBuyFund);
                         queryParams1.Add("@EnvBuyRotio", BuyFund == 0 ? 0 : Math.Round(EnvBuyFund / BuyFund * 100, 2));
-                        queryParams1.Add("@pReportIndex", (indexx + 1).ToString());
+                        queryParams1.Add("@pReportIndex", (index + 1).ToString());
                         queryParams1.Add("@EnvBuyCountRotio", BuyCount == 0 ? 0 : Math.Round(EnvBuyCount / BuyCount * 100, 2));
                         DataAccess.ExecuteNonQuery(insert1, queryParams1);
                     }
@@ -2641,7 +2641,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     queryParams1.Add("@EnvBuyCount", EnvBuyCountTotal);
                     queryParams1.Add("@EnvBuyFund", EnvBuyFundTotal);
                     queryParams1.Add("@EnvBuyRotio", BuyFundTotal == 0 ? 0 : Math.Round(EnvBuyFundTotal / BuyFundTotal * 100, 2));
-                    queryParams1.Add("@pReportIndex", (indexx + 1).ToString());
+                    queryParams1.Add("@pReportIndex", (index + 1).ToString());
                     queryParams1.Add("@EnvBuyCountRotio", BuyCountTotal == 0 ? 0 : Math.Round(EnvBuyCountTotal / BuyCountTotal * 100, 2));
                     DataAccess.ExecuteNonQuery(insertOther, queryParams1);
                     #endregion
