@@ -2059,58 +2059,58 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         string pCode = "";
                         string pName = "";
-                        int lengt = 0;
+                        int length = 0;
                         switch (i)
                         {
                             case 0://A020101
                                 pCode = "A020101";
                                 pName = "计算机设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 1://A02010104
                                 pCode = "A02010104";
                                 pName = "台式计算机 ";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 2://A02010105
                                 pCode = "A02010105";
                                 pName = "便携式计算机";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 3:
                                 pCode = "A02010107";//A02010107
                                 pName = "平板式微型计算机";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 4://A020106
                                 pCode = "A020106";
                                 pName = "输入输出设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 5://A0201060102
                                 pCode = "A0201060102";
                                 pName = "激光打印机";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 6://A0201060104	
                                 pCode = "A0201060104";
                                 pName = "针式打印机";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 7://A0201060401
                                 pCode = "A0201060401";
                                 pName = "液晶显示器";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 8://A020202
                                 pCode = "A020202";
                                 pName = "投影仪";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 9://A020204
                                 pCode = "A020204";
                                 pName = "多功能一体机";
-                                lengt = 7;
+                                length = 7;
                                 break;
 
                             #region 公共汽车 table 3
@@ -2118,52 +2118,52 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 10://A020305
                                 pCode = "A020305";
                                 pName = "乘用车";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 11://A020306
                                 pCode = "A020306";
                                 pName = "客车";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 12://A020307
                                 pCode = "A020307";
                                 pName = "专用车辆";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             #endregion
 
                             case 13:
                                 pCode = "A020523";//A020523 制冷空调设备
                                 pName = "制冷空调设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
 
                             #region 家用电器 table 6
                             case 14://A020615
                                 pCode = "A020615";
                                 pName = "电源设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 15:
                                 pCode = "A020617";//A020617	
                                 pName = "生产辅助用电器";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 16://A020618
                                 pCode = "A020618";
                                 pName = "生活用电器";
-                                lengt = 7;
+                                length = 7;
                                 break;
 
                             case 17://A0206180203
                                 pCode = "A0206180203";
                                 pName = "空调机";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 18://A02061808 热水器
                                 pCode = "A02061808";
                                 pName = "热水器";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             #endregion
 
@@ -2171,17 +2171,17 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 19://A020619
                                 pCode = "A020619";
                                 pName = "照明设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 20://A0206199901	
                                 pCode = "A0206199901";
                                 pName = "普通照明用自镇流荧光灯";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 21://A0206199902	
                                 pCode = "A0206199902";
                                 pName = "普通照明用双端荧光灯";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             #endregion
 
@@ -2189,12 +2189,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 22://A020910
                                 pCode = "A020910";
                                 pName = "电视设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 23://A020911
                                 pCode = "A020911";
                                 pName = "视频设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             #endregion
 
@@ -2208,13 +2208,13 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             // Codes shorter than the prefix are skipped before Substring, which
                             // would otherwise throw ArgumentOutOfRangeException. An empty or null
                             // code becomes "" here and is skipped the same way.
-                            if (dr[0].ToString().Length < lengt) continue;
+                            if (dr[0].ToString().Length < length) continue;
                             // A row counts toward pCode when its item code starts with pCode's
-                            // first lengt characters. Example: with pCode "A020619" and lengt 7,
+                            // first length characters. Example: with pCode "A020619" and length 7,
                             // "A0206199901" matches. Under the A020619 prefix, the three codes
                             // A0206190001 to A0206190003 are left out. They still count toward the
                             // leftover "其他" totals.
-                            if (dr[0].ToString().Substring(0, lengt).Equals(pCode) && !((dr[0].ToString().Equals("A0206190001") || dr[0].ToString().Equals("A0206190002") || dr[0].ToString().Equals("A0206190003")) && pCode.Equals("A020619")))
+                            if (dr[0].ToString().Substring(0, length).Equals(pCode) && !((dr[0].ToString().Equals("A0206190001") || dr[0].ToString().Equals("A0206190002") || dr[0].ToString().Equals("A0206190003")) && pCode.Equals("A020619")))
                             {
                                 BuyCount += double.Parse(dr[2].ToString());
                                 BuyFund += double.Parse(dr[3].ToString());
@@ -2490,53 +2490,53 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         string pCode = "";
                         string pName = "";
-                        int lengt = 0;
+                        int length = 0;
                         switch (i)
                         {
                             case 0://A020101
                                 pCode = "A020101";
                                 pName = "计算机设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 1://A02010104
                                 pCode = "A02010104";
                                 pName = "台式计算机";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 2://A02010105
                                 pCode = "A02010105";
                                 pName = "便携式计算机";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 3:
                                 pCode = "A02010107";//A02010107
                                 pName = "平板式微型计算机";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 4://A020106
                                 pCode = "A020106";
                                 pName = "输入输出设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 5://A0201060102
                                 pCode = "A0201060102";
                                 pName = "激光打印机";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 6://A0201060104	
                                 pCode = "A0201060104";
                                 pName = "针式打印机";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 7://A0201060401
                                 pCode = "A0201060401";
                                 pName = "液晶显示器";
-                                lengt = 11;
+                                length = 11;
                                 break;
                             case 8://A020204
                                 pCode = "A020204";
                                 pName = "多功能一体机";
-                                lengt = 7;
+                                length = 7;
                                 break;
 
                             #region 公共汽车 table 3
@@ -2544,17 +2544,17 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 9://A020305
                                 pCode = "A020305";
                                 pName = "乘用车";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 10://A02030501
                                 pCode = "A02030501";
                                 pName = "轿车";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             case 11://A02030599
                                 pCode = "A02030599";
                                 pName = "其他乘用车（轿车）";
-                                lengt = 9;
+                                length = 9;
                                 break;
                             #endregion
 
@@ -2562,7 +2562,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 12://A020618
                                 pCode = "A020618";
                                 pName = "生活用电器";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             #endregion
 
@@ -2571,7 +2571,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 13://A020910
                                 pCode = "A020910";
                                 pName = "电视设备";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             #endregion
 
@@ -2579,12 +2579,12 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                             case 14://A090101
                                 pCode = "A090101";
                                 pName = "复印纸（包括再生复印纸）";
-                                lengt = 7;
+                                length = 7;
                                 break;
                             case 15:
                                 pCode = "A090201";//A090201 办公用品	
                                 pName = "鼓粉盒（包括再生鼓粉盒）";
-                                lengt = 7;
+                                length = 7;
                                 break;
 
                             #endregion
@@ -2595,8 +2595,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         double EnvBuyFund = 0.0;
                         foreach (DataRow dr in dtAll.Rows)
                         {
-                            if (dr[0].ToString().Length < lengt) continue;
-                            if (dr[0].ToString().Substring(0, lengt).Equals(pCode))
+                            if (dr[0].ToString().Length < length) continue;
+                            if (dr[0].ToString().Substring(0, length).Equals(pCode))
                             {
                                 BuyCount += double.Parse(dr[2].ToString());
                                 BuyFund += double.Parse(dr[3].ToString());
