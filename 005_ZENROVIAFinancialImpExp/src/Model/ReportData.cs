@@ -82,7 +82,7 @@ namespace ZENROVIA.Financial.ImpExp.Model
         /// <summary>
         /// 台账--政府采购项目采购统计表(汇总)--新
         /// </summary>
-        private List<Financial.Model.StaGovBuyStatisticsModel> _staGovBuyStatistitsList;
+        private List<Financial.Model.StaGovBuyStatisticsModel> _staGovBuyStatisticsList;
 
         /// <summary>
         /// 台账--地方政府采购重点项目(汇总)--新
@@ -92,7 +92,7 @@ namespace ZENROVIA.Financial.ImpExp.Model
         /// <summary>
         /// 台账--地方政府采购统计代码表--新
         /// </summary>
-        private List<Financial.Model.StaStatisticsCodeModel> _staStaticsCodeList;
+        private List<Financial.Model.StaStatisticsCodeModel> _staStatisticsCodeList;
 
         /// <summary>
         /// 台账--公务用车汇总表(汇总)2015
@@ -127,7 +127,7 @@ namespace ZENROVIA.Financial.ImpExp.Model
         /// <summary>
         /// 台账--政府采购项目采购统计表(汇总)2015
         /// </summary>
-        private List<Financial.Model.StaGovBuyStatistics2015Model> _staGovBuyStatistitsListy2015List;
+        private List<Financial.Model.StaGovBuyStatistics2015Model> _staGovBuyStatistics2015List;
 
         /// <summary>
         /// 台账--地方政府采购重点项目(汇总)2015
@@ -187,7 +187,7 @@ namespace ZENROVIA.Financial.ImpExp.Model
         /// <summary>
         /// 台帐表数据_采购项目信息（新）
         /// </summary>
-        private List<Financial.Model.CenProExecModel> _cenProExecIist;
+        private List<Financial.Model.CenProExecModel> _cenProExecList;
 
         /// <summary>
         /// 台帐表数据_货物类采购执行（新）
@@ -432,10 +432,9 @@ namespace ZENROVIA.Financial.ImpExp.Model
         [XmlArrayItem("STA_GOV_BUY_STATISTICS")]
         public List<Financial.Model.StaGovBuyStatisticsModel> StaGovBuyStatisticsList
         {
-            // The field name differs in spelling from the property. Only the attribute strings
-            // decide the XML, so the field can be renamed freely.
-            get { return _staGovBuyStatistitsList; }
-            set { _staGovBuyStatistitsList = value; }
+            // Only the attribute strings decide the XML, so the field can be renamed freely.
+            get { return _staGovBuyStatisticsList; }
+            set { _staGovBuyStatisticsList = value; }
         }
 
         /// <summary>
@@ -458,8 +457,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
         {
             // STA_STATISTICS_CODE_SET is read and written like the other sets, one
             // STA_STATISTICS_CODE entry per item.
-            get { return _staStaticsCodeList; }
-            set { _staStaticsCodeList = value; }
+            get { return _staStatisticsCodeList; }
+            set { _staStatisticsCodeList = value; }
         }
 
         /// <summary>
@@ -537,8 +536,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
         {
             // This field backs the _2015 statistics set, not the older STA_GOV_BUY_STATISTICS_SET.
             // Keep the two apart when editing.
-            get { return _staGovBuyStatistitsListy2015List; }
-            set { _staGovBuyStatistitsListy2015List = value; }
+            get { return _staGovBuyStatistics2015List; }
+            set { _staGovBuyStatistics2015List = value; }
         }
 
         /// <summary>
@@ -676,8 +675,8 @@ namespace ZENROVIA.Financial.ImpExp.Model
         public List<Financial.Model.CenProExecModel>  CenProExecList
         {
             // This field backs CEN_PRO_EXEC_SET and is reached only through this property.
-            get { return _cenProExecIist; }
-            set { _cenProExecIist = value; }
+            get { return _cenProExecList; }
+            set { _cenProExecList = value; }
         }
 
         /// <summary>
