@@ -9,14 +9,14 @@ namespace ZENROVIA.Financial.DBUtility
   /// Used only by the capacity constructor; nothing in this class reads it back, so it does not
   /// presize the inner list.
   /// </summary>
-  private int intitialCapacity=10;
+  private int initialCapacity=10;
   public QueryParameterCollection()
   {
   }
 
   public QueryParameterCollection(int initCapacity)
   {
-   intitialCapacity = initCapacity;  
+   initialCapacity = initCapacity;  
   }
 
   /// <summary>
