@@ -311,16 +311,16 @@ namespace ZENROVIA.Financial.Access
             // BID_FAIL_ID is left out of the SET list because it identifies the row in the WHERE
             // clause. The key itself cannot be changed through this method.
             string updateColNames = "[PURCHASE_PLAN_ID_CHANGED]=@PURCHASE_PLAN_ID_CHANGED,[PURCHASE_PLAN_ID_BEFORE]=@PURCHASE_PLAN_ID_BEFORE,[PACKAGE_NO]=@PACKAGE_NO,[PACKAGE_NAME]=@PACKAGE_NAME,[REMARK]=@REMARK";
-            string updateConditation = "[BID_FAIL_ID]=@BID_FAIL_ID";
+            string updateCondition = "[BID_FAIL_ID]=@BID_FAIL_ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, updateColNames, updateConditation);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, updateColNames, updateCondition);
                 }
                 else
                 {
-                    sql = string.Format("update {0} set {1} where {2}", TableName, updateColNames, updateConditation);
+                    sql = string.Format("update {0} set {1} where {2}", TableName, updateColNames, updateCondition);
                 }
                 QueryParameterCollection paramCollection = new QueryParameterCollection();
                 // As in Insert, empty strings become null and are written back into the caller's

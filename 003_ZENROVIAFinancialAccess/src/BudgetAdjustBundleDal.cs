@@ -288,16 +288,16 @@ namespace ZENROVIA.Financial.Access
 			// Every non-key column is overwritten, so any field left unset on the model replaces
 			// the stored value with its default or NULL.
 			string setClause = "[BUNDLE_NAME]=@BUNDLE_NAME,[BUNDLE_TIME]=@BUNDLE_TIME,[OPERATOR_ID]=@OPERATOR_ID,[OPERATOR_ROLE]=@OPERATOR_ROLE,[TRANSACT_UNIT]=@TRANSACT_UNIT,[REPORT_DATE]=@REPORT_DATE,[ATTACH_FILE]=@ATTACH_FILE,[BUNDLE_STATE]=@BUNDLE_STATE,[BUNDLE_EXPORT_FILE]=@BUNDLE_EXPORT_FILE,[ADJUST_MONEY]=@ADJUST_MONEY,[ADJUST_COUNT]=@ADJUST_COUNT,[REMARKS]=@REMARKS";
-			string whereCluase = "[BUDGET_ADJUST_BUNDLE_ID]=@BUDGET_ADJUST_BUNDLE_ID";
+			string whereClause = "[BUDGET_ADJUST_BUNDLE_ID]=@BUDGET_ADJUST_BUNDLE_ID";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.SQLSERVER)
 				{
-					sql = string.Format("update {0} set {1} where {2}", TableName, setClause, whereCluase);
+					sql = string.Format("update {0} set {1} where {2}", TableName, setClause, whereClause);
 				}
 				else
 				{
-					sql = string.Format("update {0} set {1} where {2}", TableName, setClause, whereCluase);
+					sql = string.Format("update {0} set {1} where {2}", TableName, setClause, whereClause);
 				}
 
 				QueryParameterCollection collection = new QueryParameterCollection();

@@ -409,14 +409,14 @@ namespace ZENROVIA.Financial.Access {
             // This SET list must stay in step with ColNames minus RELATION_CODE. Every column here
             // needs a matching QParameters.Add below.
             string upCol = "[BUDGET_CODE]=@BUDGET_CODE,[VERIF_UUID]=@VERIF_UUID,[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[FUND_TYPE]=@FUND_TYPE,[MAKE_AMOUNT]=@MAKE_AMOUNT,[PUR_PLAN_TYPE]=@PUR_PLAN_TYPE,[MAKE_PROJECT_TYPE]=@MAKE_PROJECT_TYPE,[MAKE_GOODS_TYPE]=@MAKE_GOODS_TYPE,[MAKE_SERVICE_TYPE]=@MAKE_SERVICE_TYPE,[IS_OVER_BUDGET]=@IS_OVER_BUDGET,[OPER_TIME]=@OPER_TIME";
-            string strConditon = "[RELATION_CODE]=@RELATION_CODE";
+            string strCondition = "[RELATION_CODE]=@RELATION_CODE";
             try {
                 //获取SQL语句
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer) {
-                    strSQL = string.Format("update {0} set {1} where {2}", TableName, upCol, strConditon);
+                    strSQL = string.Format("update {0} set {1} where {2}", TableName, upCol, strCondition);
                 }
                 else {
-                    strSQL = string.Format(@"update {0} set {1} where {2}", TableName, upCol, strConditon);
+                    strSQL = string.Format(@"update {0} set {1} where {2}", TableName, upCol, strCondition);
                 }
 
                 //添加sql参数

@@ -274,16 +274,16 @@ namespace ZENROVIA.Financial.Access
             // CONSIGNEE_ID is left out of the SET list because it identifies the row; the id
             // cannot be changed through Update.
             string strParamName = @"[PUR_UNIT_ID]=@PUR_UNIT_ID,[LINKMAN_NAME]=@LINKMAN_NAME,[LINKMAN_TEL]=@LINKMAN_TEL,[CONSIGNEE_UNIT_NAME]=@CONSIGNEE_UNIT_NAME,[CONSIGNEE_ADDRESS]=@CONSIGNEE_ADDRESS,[POSTCODE]=@POSTCODE,[IS_DEFAULT]=@IS_DEFAULT,[LINKMAN_PHONE]=@LINKMAN_PHONE,[BILL_UNIT]=@BILL_UNIT,[AREA_CODE]=@AREA_CODE,[AREA_NAME]=@AREA_NAME,[MOBILE_PHONE]=@MOBILE_PHONE";
-            string strCondiation = "[CONSIGNEE_ID]=@CONSIGNEE_ID";
+            string strCondition = "[CONSIGNEE_ID]=@CONSIGNEE_ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.OLEDB)
                 {
-                    strSql = string.Format("update {0} set {1} where {2}", TableName, strParamName, strCondiation);
+                    strSql = string.Format("update {0} set {1} where {2}", TableName, strParamName, strCondition);
                 }
                 else
                 {
-                    strSql = string.Format("update {0} set {1} where {2}", TableName, strParamName, strCondiation);
+                    strSql = string.Format("update {0} set {1} where {2}", TableName, strParamName, strCondition);
                 }
 
                 //参数对象

@@ -432,18 +432,18 @@ namespace ZENROVIA.Financial.Access
 
             parameters.Add(new QueryParameter("@CONFIG_CODE", pConfigCode));
             parameters.Add(new QueryParameter("@ITEM_ELEMENT_CODE", pElement));
-            string selectCodition = " CONFIG_CODE=@CONFIG_CODE AND ITEM_ELEMENT_CODE = @ITEM_ELEMENT_CODE ";
+            string selectCondition = " CONFIG_CODE=@CONFIG_CODE AND ITEM_ELEMENT_CODE = @ITEM_ELEMENT_CODE ";
             // With no second element given, the second element column is not filtered at all, so
             // any value, including NULL, matches and the first row found wins.
             if (!string.IsNullOrEmpty(p2ndElement))
             {
-                selectCodition += " AND [SECOND_ITEM_ELEMENT_CODE] = @SECOND_ITEM_ELEMENT_CODE ";
+                selectCondition += " AND [SECOND_ITEM_ELEMENT_CODE] = @SECOND_ITEM_ELEMENT_CODE ";
                 parameters.Add(new QueryParameter("@SECOND_ITEM_ELEMENT_CODE", p2ndElement));
             }
 
 
             // The list is null when nothing matches, hence the null check before indexing.
-            List<ItemConfigDetailModel> lstConfigDetail = ConvertTableToModelList(SelectByCondation(selectCodition, parameters));
+            List<ItemConfigDetailModel> lstConfigDetail = ConvertTableToModelList(SelectByCondation(selectCondition, parameters));
 
             if (!lstConfigDetail.IsNullOrDBNull() && lstConfigDetail.Count > 0)
             {

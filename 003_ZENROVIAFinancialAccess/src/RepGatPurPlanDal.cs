@@ -442,16 +442,16 @@ namespace ZENROVIA.Financial.Access
             // The SET list covers every column in ColNames except the key. A column added to the
             // table must be added here, in Insert's placeholders and in ColNames.
             string colNameValue="[GAT_PUR_PLAN_ID]=@GAT_PUR_PLAN_ID,[GAT_PUR_PLAN_CODE]=@GAT_PUR_PLAN_CODE,[PUR_UNIT_ID]=@PUR_UNIT_ID,[AGENCY_CODE]=@AGENCY_CODE,[UNIT_NAME]=@UNIT_NAME,[GAT_TIME]=@GAT_TIME,[GAT_PERSON]=@GAT_PERSON,[GAT_BGT_AMT]=@GAT_BGT_AMT,[CUR_ACC_UNIT_ID]=@CUR_ACC_UNIT_ID,[PUR_PLAN_STATE]=@PUR_PLAN_STATE,[ORG_FORM]=@ORG_FORM,[PUR_FORM]=@PUR_FORM,[PUR_MET]=@PUR_MET,[GPMS_YEAR]=@GPMS_YEAR,[DURING]=@DURING,[REPORT_TYPE]=@REPORT_TYPE,[PUR_PLAN_TYPE]=@PUR_PLAN_TYPE,[APP_RET_MARK]=@APP_RET_MARK,[CHANGE_FORM_MARK]=@CHANGE_FORM_MARK,[IS_LOCAL]=@IS_LOCAL,[IS_IMPORT]=@IS_IMPORT,[VERSION]=@VERSION,[PUR_ITEM_CODE]=@PUR_ITEM_CODE,[REPORT_TIME]=@REPORT_TIME,[PLAN_PURCHASE_TIME]=@PLAN_PURCHASE_TIME,[AMOUNT_UNIT]=@AMOUNT_UNIT,[MIN_ORG_CODE]=@MIN_ORG_CODE,[COMPILE_PERSON_NAME]=@COMPILE_PERSON_NAME,[ORDER_TYPE]=@ORDER_TYPE,[GAT_LEVEL]=@GAT_LEVEL,[GAT_AMOUNT]=@GAT_AMOUNT,[ORGSIGN]=@ORGSIGN,[REPLY_TIME]=@REPLY_TIME,[IMPORT_DATE]=@IMPORT_DATE,[SERIAL_NUMBER]=@SERIAL_NUMBER,[PURITEM_CONFIG_TYPE]=@PURITEM_CONFIG_TYPE" ;
-            string condations="[REPLY_GAT_PURPLAN_ID]=@REPLY_GAT_PURPLAN_ID";
+            string condition="[REPLY_GAT_PURPLAN_ID]=@REPLY_GAT_PURPLAN_ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Access)
                 {
-                    sqlStr = string.Format("update {0} set {1} where {2}",TableName,colNameValue,condations);
+                    sqlStr = string.Format("update {0} set {1} where {2}",TableName,colNameValue,condition);
                 }
                 else
                 {
-                    sqlStr=string.Format("update {0} set {1} where {2}",TableName,colNameValue,condations);;
+                    sqlStr=string.Format("update {0} set {1} where {2}",TableName,colNameValue,condition);;
                 }
                 QueryParameterCollection qParComp=new QueryParameterCollection();
                 if(pRepGatPurPlan.GatPurPlanId !=null && pRepGatPurPlan.GatPurPlanId.Length == 0)

@@ -241,18 +241,18 @@ namespace ZENROVIA.Financial.Access
 			bool temp = false;
 			string sql = string.Empty;
 			string sets = @"[AGENCY_CODE]=@AGENCY_CODE,[BASE_DATA_ID]=@BASE_DATA_ID";
-			string conditon="[RELATION_ID]=@RELATION_ID";
+			string condition="[RELATION_ID]=@RELATION_ID";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)
 				{
                     sql = string.Format("update {0} set {1} where {2}",
-		                                 TableName, sets, conditon);
+		                                 TableName, sets, condition);
 		      	}
 		      	else
 		      	{
                     sql = string.Format("update {0} set {1} where {2}",
-		                                TableName, sets, conditon);
+		                                TableName, sets, condition);
 		        }
                 QueryParameterCollection collection = new QueryParameterCollection();
 					

@@ -191,16 +191,16 @@ namespace ZENROVIA.Financial.Access
 			// The record id is also in the set list, so the model's id is assigned along with the
 			// other fields.
 			string colSet = "[STA_BASE_DATA_ID]=@STA_BASE_DATA_ID,[STA_BASE_DATA_TYPE_ID]=@STA_BASE_DATA_TYPE_ID,[DATA_NAME]=@DATA_NAME,[DATA_CODE]=@DATA_CODE,[IS_AVAILABLE]=@IS_AVAILABLE";
-			string sqlCondtion = "";
+			string sqlCondition = "";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Access)
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondtion);
+					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondition);
 				}
 				else
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondtion);
+					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondition);
 				}
 				
 				QueryParameterCollection cmm = new QueryParameterCollection();

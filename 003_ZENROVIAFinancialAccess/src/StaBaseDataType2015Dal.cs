@@ -193,16 +193,16 @@ namespace ZENROVIA.Financial.Access
 			string sql = string.Empty;
 			// The set list includes the id column, so the id in the model is also written back.
 			string colSet = "[STA_BASE_DATA_TYPE_ID]=@STA_BASE_DATA_TYPE_ID,[STA_BASE_DATA_TYPE_NAME]=@STA_BASE_DATA_TYPE_NAME,[STA_BASE_DATA_TYPE_CODE]=@STA_BASE_DATA_TYPE_CODE,[REMARK_INFO]=@REMARK_INFO";
-			string sqlCondtion = "";
+			string sqlCondition = "";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Access)
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondtion);
+					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondition);
 				}
 				else
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondtion);
+					sql = string.Format("update {0} set {1} where {2}",TableName,colSet,sqlCondition);
 				}
 				
 				QueryParameterCollection cmm = new QueryParameterCollection();

@@ -192,16 +192,16 @@ namespace ZENROVIA.Financial.Access
             // This set clause also assigns ID, so any change to a record's ID goes through this
             // list together with the other columns.
             string tmpColNames = "[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[PROJECT_NAME]=@PROJECT_NAME,[PROJECT_TYPE]=@PROJECT_TYPE,[STATISTIC_TYPE]=@STATISTIC_TYPE,[SORT_INFO]=@SORT_INFO,[GOODS_FUND]=@GOODS_FUND,[ENGINEERING_FUND]=@ENGINEERING_FUND,[SERVE_FUND]=@SERVE_FUND,[GOODS_COUNT]=@GOODS_COUNT,[ENGINEERING_COUNT]=@ENGINEERING_COUNT,[SERVE_COUNT]=@SERVE_COUNT";
-            string tmpCondate = "";
+            string tmpCondition = "";
             try
             {
                 switch (PersistenceProperty.DatabaseType)
                 {
                     case DatabaseType.SqlServer:
-                        tmpSQL = string.Format("update {0} set {1} where {2}", TableName, tmpColNames, tmpCondate);
+                        tmpSQL = string.Format("update {0} set {1} where {2}", TableName, tmpColNames, tmpCondition);
                         break;
                     default:
-                        tmpSQL = string.Format("update {0} set {1} where {2}", TableName, tmpColNames, tmpCondate);
+                        tmpSQL = string.Format("update {0} set {1} where {2}", TableName, tmpColNames, tmpCondition);
                         break;
                 }
                 //序列化对象

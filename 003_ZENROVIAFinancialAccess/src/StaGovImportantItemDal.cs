@@ -234,17 +234,17 @@ namespace ZENROVIA.Financial.Access
             /*******AUTO_UPDATE_UPDATE_SET_BEGIN********/
             string vSQLWhere = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[LINE_NUMBER]=@LINE_NUMBER,[PUR_ITEM_CODE]=@PUR_ITEM_CODE,[PUR_ITEM_NAME]=@PUR_ITEM_NAME,[MEASURE_UNIT]=@MEASURE_UNIT,[BUY_COUNT]=@BUY_COUNT,[BUY_MONEY]=@BUY_MONEY,[STATISTIC_TYPE]=@STATISTIC_TYPE,[SORT_INFO]=@SORT_INFO,[CENTRALIZED_PUR]=@CENTRALIZED_PUR,[DEP_CENTRALIZED_PUR]=@DEP_CENTRALIZED_PUR,[DISPERSION_PUR]=@DISPERSION_PUR,[PUB_TENDER]=@PUB_TENDER,[INVITE_TENDER]=@INVITE_TENDER,[COMPETE_NEGO]=@COMPETE_NEGO,[SINGLE_SOURCE]=@SINGLE_SOURCE,[INQUIRY_PRICE]=@INQUIRY_PRICE,[FIX_POIN_TPUR]=@FIX_POIN_TPUR,[AGREE_ONLINE_BIND]=@AGREE_ONLINE_BIND,[DOMESTIC]=@DOMESTIC,[IMPORT]=@IMPORT,[COMPETE_CONSULT]=@COMPETE_CONSULT";
             /*******AUTO_UPDATE_UPDATE_SET_END********/
-            string vSqlCodition = "";
+            string vSqlCondition = "";
 
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
                 {
-                    vSql = string.Format("update {0} set {1} where {2}", TableName, vSQLWhere, vSqlCodition);
+                    vSql = string.Format("update {0} set {1} where {2}", TableName, vSQLWhere, vSqlCondition);
                 }
                 else
                 {
-                    vSql = string.Format("update {0} set {1} where {2}", TableName, vSQLWhere, vSqlCodition);
+                    vSql = string.Format("update {0} set {1} where {2}", TableName, vSQLWhere, vSqlCondition);
                 }
                 QueryParameterCollection vPCollection = new QueryParameterCollection();
 

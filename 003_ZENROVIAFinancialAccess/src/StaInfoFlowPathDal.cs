@@ -222,18 +222,18 @@ namespace ZENROVIA.Financial.Access
 			bool temp = false;
 			string sql = string.Empty;
 			string sets = @"[STA_INFO_ID]=@STA_INFO_ID,[OPERATOR_ID]=@OPERATOR_ID,[OPERATOR_ROLE]=@OPERATOR_ROLE,[TRANSACT_UNIT]=@TRANSACT_UNIT,[PATH_ORDER]=@PATH_ORDER,[PUR_UNIT]=@PUR_UNIT";
-			string conditon="[ID]=@ID";
+			string condition="[ID]=@ID";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)
 				{
                     sql = string.Format("update {0} set {1} where {2}",
-		                                 TableName, sets, conditon);
+		                                 TableName, sets, condition);
 		      	}
 		      	else
 		      	{
                     sql = string.Format("update {0} set {1} where {2}",
-		                                TableName, sets, conditon);
+		                                TableName, sets, condition);
 		        }
                 QueryParameterCollection collection = new QueryParameterCollection();
 					

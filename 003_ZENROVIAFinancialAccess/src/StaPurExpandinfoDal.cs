@@ -77,13 +77,13 @@ namespace ZENROVIA.Financial.Access
         /// <returns>StaPurExpandinfoModel</returns>
         public StaPurExpandinfoModel SelectByPeriod(int type, int year, int period, string unitCode)
         {
-            const string condtion = "TYPE=@Type AND EXECUTESIT_YEAR=@Year AND EXECUTESIT_PERIOD=@Period AND PUR_UNIT_CODE=@UnitCode";
+            const string condition = "TYPE=@Type AND EXECUTESIT_YEAR=@Year AND EXECUTESIT_PERIOD=@Period AND PUR_UNIT_CODE=@UnitCode";
             QueryParameterCollection pCollection = new QueryParameterCollection();
             pCollection.Add("Type", type.ToString());
             pCollection.Add("Year", year.ToString());
             pCollection.Add("Period", period.ToString());
             pCollection.Add("UnitCode", unitCode);
-            DataTable dt = SelectByCondation(condtion, pCollection);
+            DataTable dt = SelectByCondation(condition, pCollection);
             // Only the first row is used if several records share the same type, year, period and
             // unit.
             if (dt == null || dt.Rows.Count == 0) return null;
@@ -302,12 +302,12 @@ namespace ZENROVIA.Financial.Access
         /// <returns>StaPurExpandinfoModel</returns>
         public StaPurExpandinfoModel SelectByPlanID(string planCode)
         {
-            const string condtion = "PUR_STATISTICS_CODE=@planCode";
+            const string condition = "PUR_STATISTICS_CODE=@planCode";
             QueryParameterCollection pCollection = new QueryParameterCollection();
             // The key is added as "PlanCode" while the condition uses @planCode; the match relies
             // on how the parameter collection resolves names.
             pCollection.Add("PlanCode", planCode);
-            DataTable dt = SelectByCondation(condtion, pCollection);
+            DataTable dt = SelectByCondation(condition, pCollection);
             if (dt == null || dt.Rows.Count == 0) return null;
             return DataRowToModel(dt.Rows[0]);
         }
