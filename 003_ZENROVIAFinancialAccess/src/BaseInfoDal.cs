@@ -499,7 +499,7 @@ namespace ZENROVIA.Financial.Access
             {
                 return new List<BaseInfoModel>();
             }
-            QueryParameterCollection quereyParams = new QueryParameterCollection();
+            QueryParameterCollection queryParams = new QueryParameterCollection();
             StringBuilder queryCondition = new StringBuilder();
             queryCondition.Append("IPI.CONTRACT_CODE in (");
             var index = 0;
@@ -511,7 +511,7 @@ namespace ZENROVIA.Financial.Access
                 if (index > 0) queryCondition.Append(" , ");
                 string paramName = "@Code" + index;
                 queryCondition.Append(paramName);
-                quereyParams.Add(paramName, codes[index]);
+                queryParams.Add(paramName, codes[index]);
             }
             queryCondition.Append(" )");
 
@@ -524,7 +524,7 @@ namespace ZENROVIA.Financial.Access
 
             List<BaseInfoModel> retModels = new List<BaseInfoModel>();
 
-            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), quereyParams);
+            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), queryParams);
             if (queryDataSet != null && queryDataSet.Tables.Count > 0)
             {
                 var queryDataTable = queryDataSet.Tables[0];
@@ -547,9 +547,9 @@ namespace ZENROVIA.Financial.Access
         /// <returns></returns>
         public List<BaseInfoModel> SelectByContractSignTimeRange(DateTime startTime, DateTime endTime)
         {
-            QueryParameterCollection quereyParams = new QueryParameterCollection();
-            quereyParams.Add("@StartTime", startTime);
-            quereyParams.Add("@EndTime", endTime);
+            QueryParameterCollection queryParams = new QueryParameterCollection();
+            queryParams.Add("@StartTime", startTime);
+            queryParams.Add("@EndTime", endTime);
 
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.Append("SELECT T.* ");
@@ -563,7 +563,7 @@ namespace ZENROVIA.Financial.Access
 
             List<BaseInfoModel> retModels = new List<BaseInfoModel>();
 
-            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), quereyParams);
+            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), queryParams);
             if (queryDataSet != null && queryDataSet.Tables.Count > 0)
             {
                 var queryDataTable = queryDataSet.Tables[0];
@@ -593,8 +593,8 @@ namespace ZENROVIA.Financial.Access
 
         public List<BaseInfoModel> SelectByOrderID(string orderID)
         {
-            QueryParameterCollection quereyParams = new QueryParameterCollection();
-            quereyParams.Add("@OrderID", orderID);
+            QueryParameterCollection queryParams = new QueryParameterCollection();
+            queryParams.Add("@OrderID", orderID);
 
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.Append("SELECT T.* ");
@@ -608,7 +608,7 @@ namespace ZENROVIA.Financial.Access
             // caller supplies.
             sqlBuilder.AppendFormat("WHERE OES.EXE_SIT_ORDERS_ID=@OrderID AND OES.STATE='{0}'", (int)OrderIDState.UsedOrderID);
             List<BaseInfoModel> retModels = new List<BaseInfoModel>();
-            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), quereyParams);
+            var queryDataSet = this.DataAccess.ExecuteDataset(sqlBuilder.ToString(), queryParams);
             if (queryDataSet != null && queryDataSet.Tables.Count > 0)
             {
                 var queryDataTable = queryDataSet.Tables[0];

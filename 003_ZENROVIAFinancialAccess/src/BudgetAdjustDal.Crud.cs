@@ -62,12 +62,12 @@ SQL:{2}", "BudgetAdjustDal", ex.Message, SelectSql));
             }
             // The list is pre-sized to the row count, and models are returned in the order the
             // database returned the rows.
-            List<BudgetAdjustModel> colection = new List<BudgetAdjustModel>(dataTable.Rows.Count);
+            List<BudgetAdjustModel> collection = new List<BudgetAdjustModel>(dataTable.Rows.Count);
             foreach(DataRow dr in dataTable.Rows)
             {
-                colection.Add(DataRowToModel(dr));
+                collection.Add(DataRowToModel(dr));
             }
-			return colection;
+			return collection;
 		}
 
          /// <summary>

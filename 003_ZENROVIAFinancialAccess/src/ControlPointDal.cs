@@ -167,9 +167,9 @@ namespace ZENROVIA.Financial.Access
         /// </summary>
         public ControlPointModel SelectOneByPrimary(string pControlPointId)
         {
-            QueryParameterCollection paramers = new QueryParameterCollection();
-            paramers.Add("@CONTROL_POINT_ID", pControlPointId);
-            DataTable dt = SelectByCondation("CONTROL_POINT_ID=@CONTROL_POINT_ID", paramers);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@CONTROL_POINT_ID", pControlPointId);
+            DataTable dt = SelectByCondation("CONTROL_POINT_ID=@CONTROL_POINT_ID", parameters);
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Returns only the first row even if several rows share the key; returns null when
@@ -334,9 +334,9 @@ namespace ZENROVIA.Financial.Access
         /// </summary>
         public bool DeleteOneByPrimary(string pControlPointId)
         {
-            QueryParameterCollection paramers = new QueryParameterCollection();
-            paramers.Add("@CONTROL_POINT_ID", pControlPointId);
-            return DeleteByCondation("CONTROL_POINT_ID=@CONTROL_POINT_ID", paramers);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@CONTROL_POINT_ID", pControlPointId);
+            return DeleteByCondation("CONTROL_POINT_ID=@CONTROL_POINT_ID", parameters);
         }
         #endregion
 

@@ -54,14 +54,14 @@ namespace ZENROVIA.Financial.Access
                                                                         " left join STATIC_INFO_STATE on STATIC_INFO_STATE.ID=EXECUTESITUATION_ITEMOUT.EXECUTESIT_ITEMOUT_ID " +
  " where STATIC_INFO_STATE.STATE<>'-1' AND EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE=@statisticType and COMPILE_TYPE=@compileType and PAY_KIND=@payKind order by  PURCHASE_ITEMS.PUR_ITEM_CODE";
             //PURCHASE_ITEMS 为了取PUR_ITEM_CODE
-            QueryParameterCollection parames = new QueryParameterCollection();
+            QueryParameterCollection parameters = new QueryParameterCollection();
             // All four filters are parameters and must all match exactly. A null argument matches
             // no row.
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            parames.Add("@statisticType", statisticType);
-            parames.Add("@compileType", compileType);
-            parames.Add("@payKind", payKind);
-            DataSet ds = DataAccess.ExecuteDataset(sqlStr, parames);
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            parameters.Add("@statisticType", statisticType);
+            parameters.Add("@compileType", compileType);
+            parameters.Add("@payKind", payKind);
+            DataSet ds = DataAccess.ExecuteDataset(sqlStr, parameters);
             if (ds != null)
                 dt = ds.Tables[0];
             return dt;
@@ -87,9 +87,9 @@ namespace ZENROVIA.Financial.Access
                                                                         " left join STATIC_INFO_STATE on STATIC_INFO_STATE.ID=EXECUTESITUATIONS_TERRITORIAL.EXECUTESIT_TERRITORIAL_ID " +
                 " where STATIC_INFO_STATE.STATE<>'-1' AND EXECUTESIT_TERRITORIAL_ID=@purStatisticsCode order by  PURCHASE_ITEMS.PUR_ITEM_CODE";
             //PURCHASE_ITEMS 为了取PUR_ITEM_CODE
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataSet ds = DataAccess.ExecuteDataset(sqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataSet ds = DataAccess.ExecuteDataset(sqlStr, parameters);
             if (ds != null)
                 dt = ds.Tables[0];
             return dt;
@@ -114,12 +114,12 @@ namespace ZENROVIA.Financial.Access
             // the new ones.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                 " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='1' and COMPILE_TYPE='1' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
             // The delete runs on its own, before the source query and outside the try block.
             // Nothing here wraps it in a transaction with the inserts. If the inserts then fail,
             // the slice stays empty and the method returns false.
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -303,9 +303,9 @@ namespace ZENROVIA.Financial.Access
             // COMPILE_TYPE '1', and the insert below writes '3' to match.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                 " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='3' and COMPILE_TYPE='1' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -449,9 +449,9 @@ namespace ZENROVIA.Financial.Access
             // the insert loop below.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                    " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='2' and COMPILE_TYPE='1' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -594,9 +594,9 @@ namespace ZENROVIA.Financial.Access
             // covers both compile types for the same source report type.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                 " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='1' and COMPILE_TYPE='2' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -738,9 +738,9 @@ namespace ZENROVIA.Financial.Access
             // Slice for STATISTIC_TYPE '3' with COMPILE_TYPE '2'. It pairs with AddReport02.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                    " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='3' and COMPILE_TYPE='2' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -882,9 +882,9 @@ namespace ZENROVIA.Financial.Access
             // Slice for STATISTIC_TYPE '2' with COMPILE_TYPE '2'. It pairs with AddReport03.
             string delsqlStr = " delete from EXECUTESITUATION_ITEMOUT " +
                                    " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_ITEMOUT_ID=@purStatisticsCode and STATISTIC_TYPE='2' and COMPILE_TYPE='2' and PAY_KIND='zclx002' ";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;
@@ -1026,9 +1026,9 @@ namespace ZENROVIA.Financial.Access
             // filters. Each run therefore replaces every territorial row for that code and flag.
             string delsqlStr = " delete from EXECUTESITUATIONS_TERRITORIAL " +
                                 " where IS_MANAGER='" + (isManager ? "1" : "0") + "' and EXECUTESIT_TERRITORIAL_ID=@purStatisticsCode";
-            QueryParameterCollection parames = new QueryParameterCollection();
-            parames.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(delsqlStr, parames);
+            QueryParameterCollection parameters = new QueryParameterCollection();
+            parameters.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(delsqlStr, parameters);
 
             DateTime? startDate = null;
             DateTime? endDate = null;

@@ -619,7 +619,7 @@ namespace ZENROVIA.Financial.Access
 				
 				if (dt != null && dt.Rows.Count > 0)
 				{
-					QueryParameterCollection paramers = new QueryParameterCollection();
+					QueryParameterCollection relationParameters = new QueryParameterCollection();
 
 					relationInsertSql.Append(" insert into PURPLAN_GATPURPLAN \r\n");
                     relationInsertSql.Append(" ( RELATION_ID, GAT_PUR_PLAN_ID, PURCHASE_PLAN_ID) \r\n");
@@ -627,13 +627,13 @@ namespace ZENROVIA.Financial.Access
 					
 					foreach (DataRow dr in dt.Rows)
 					{
-						paramers.Clear();
+						relationParameters.Clear();
 						// "N" formatting gives 32 hex digits with no hyphens.
-						paramers.Add(new QueryParameter("@RELATION_ID", Guid.NewGuid().ToString("N")));
-						paramers.Add(new QueryParameter("@GAT_PUR_PLAN_ID", gatPurPlanModel.GatPurPlanId));
-                        paramers.Add(new QueryParameter("@PURCHASE_PLAN_ID", dr["PURCHASE_PLAN_ID"].ToString()));
+						relationParameters.Add(new QueryParameter("@RELATION_ID", Guid.NewGuid().ToString("N")));
+						relationParameters.Add(new QueryParameter("@GAT_PUR_PLAN_ID", gatPurPlanModel.GatPurPlanId));
+                        relationParameters.Add(new QueryParameter("@PURCHASE_PLAN_ID", dr["PURCHASE_PLAN_ID"].ToString()));
 						// num keeps only the count from the last insert, not a total.
-						num = DataAccess.ExecuteNonQuery(relationInsertSql.ToString(), paramers);
+						num = DataAccess.ExecuteNonQuery(relationInsertSql.ToString(), relationParameters);
 					}
 				}
 				
@@ -1487,7 +1487,7 @@ namespace ZENROVIA.Financial.Access
 
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    QueryParameterCollection paramers = new QueryParameterCollection();
+                    QueryParameterCollection relationParameters = new QueryParameterCollection();
 
                     relationInsertSql.Append(" insert into PURPLAN_GATPURPLAN \r\n");
                     relationInsertSql.Append(" ( RELATION_ID, GAT_PUR_PLAN_ID, PURCHASE_PLAN_ID) \r\n");
@@ -1495,11 +1495,11 @@ namespace ZENROVIA.Financial.Access
 
                     foreach (DataRow dr in dt.Rows)
                     {
-                        paramers.Clear();
-                        paramers.Add(new QueryParameter("@RELATION_ID", Guid.NewGuid().ToString("N")));
-                        paramers.Add(new QueryParameter("@GAT_PUR_PLAN_ID", gatPurPlanModel.GatPurPlanId));
-                        paramers.Add(new QueryParameter("@PURCHASE_PLAN_ID", dr["PURCHASE_PLAN_ID"].ToString()));
-                        num = DataAccess.ExecuteNonQuery(relationInsertSql.ToString(), paramers);
+                        relationParameters.Clear();
+                        relationParameters.Add(new QueryParameter("@RELATION_ID", Guid.NewGuid().ToString("N")));
+                        relationParameters.Add(new QueryParameter("@GAT_PUR_PLAN_ID", gatPurPlanModel.GatPurPlanId));
+                        relationParameters.Add(new QueryParameter("@PURCHASE_PLAN_ID", dr["PURCHASE_PLAN_ID"].ToString()));
+                        num = DataAccess.ExecuteNonQuery(relationInsertSql.ToString(), relationParameters);
                     }
                 }
 

@@ -111,18 +111,18 @@ namespace ZENROVIA.Financial.Access
 		{ 
 			bool bResult = false;
             string strSQL = string.Empty; 
-			string paramters = "@LCR_ID,@TYPE,@ORGSIGN,@YEAR,@TOTAL_NUMBER,@USED_NUMBER,@EXEC_NUMBER,@PUR_ITEM_CODE,@ITEM_VERSION,@PUR_ITEM_NAME,@OPERTIME"; 
+			string parameters = "@LCR_ID,@TYPE,@ORGSIGN,@YEAR,@TOTAL_NUMBER,@USED_NUMBER,@EXEC_NUMBER,@PUR_ITEM_CODE,@ITEM_VERSION,@PUR_ITEM_NAME,@OPERTIME"; 
 			string names = ColNames; 
 			try
 			{
 
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
                 {
-                    strSQL = string.Format("insert into {0}({1}) values({2}) ", TableName, names, paramters);
+                    strSQL = string.Format("insert into {0}({1}) values({2}) ", TableName, names, parameters);
                 }
                 else
                 {
-                    strSQL = string.Format("insert into {0}({1}) values({2}) ", TableName, names, paramters);
+                    strSQL = string.Format("insert into {0}({1}) values({2}) ", TableName, names, parameters);
                 } 
 				QueryParameterCollection param = new QueryParameterCollection(); 
 				if(pLimitConditionResult.LcrId != null && pLimitConditionResult.LcrId.Length == 0)

@@ -98,9 +98,9 @@ namespace ZENROVIA.Financial.Access {
          /// the id, only the first is returned.
          /// </summary>
          public MyBacklogModel SelectOneByPrimary(string pBacklogId) {
-        QueryParameterCollection parames=new QueryParameterCollection();
-                        parames.Add("@BACKLOG_ID",pBacklogId);
-            System.Data.DataTable table = SelectByCondation("BACKLOG_ID=@BACKLOG_ID", parames);
+        QueryParameterCollection parameters=new QueryParameterCollection();
+                        parameters.Add("@BACKLOG_ID",pBacklogId);
+            System.Data.DataTable table = SelectByCondation("BACKLOG_ID=@BACKLOG_ID", parameters);
             if (table != null && table.Rows.Count > 0) {
                 return DataRowToModel(table.Rows[0]);
             }
@@ -129,49 +129,49 @@ namespace ZENROVIA.Financial.Access {
                 // Each empty string is turned into null before it is bound, so an empty field is
                 // stored as a database NULL. This also changes the caller's model: after the call
                 // its empty fields read as null.
-                QueryParameterCollection parames=new QueryParameterCollection();
+                QueryParameterCollection parameters=new QueryParameterCollection();
                 if(pMyBacklog.BacklogId != null && pMyBacklog.BacklogId.Length == 0){
                 pMyBacklog.BacklogId = null;
                 }
-                parames.Add("@BACKLOG_ID",pMyBacklog.BacklogId);
+                parameters.Add("@BACKLOG_ID",pMyBacklog.BacklogId);
                 if(pMyBacklog.BacklogContext != null && pMyBacklog.BacklogContext.Length == 0){
                 pMyBacklog.BacklogContext = null;
                 }
-                parames.Add("@BACKLOG_CONTEXT",pMyBacklog.BacklogContext);
+                parameters.Add("@BACKLOG_CONTEXT",pMyBacklog.BacklogContext);
                 if(pMyBacklog.BacklogUrl != null && pMyBacklog.BacklogUrl.Length == 0){
                 pMyBacklog.BacklogUrl = null;
                 }
-                parames.Add("@BACKLOG_URL",pMyBacklog.BacklogUrl);
+                parameters.Add("@BACKLOG_URL",pMyBacklog.BacklogUrl);
                 if(pMyBacklog.BacklogDate != null && pMyBacklog.BacklogDate.Length == 0){
                 pMyBacklog.BacklogDate = null;
                 }
-                parames.Add("@BACKLOG_DATE",pMyBacklog.BacklogDate);
+                parameters.Add("@BACKLOG_DATE",pMyBacklog.BacklogDate);
                 if(pMyBacklog.BacklogPerson != null && pMyBacklog.BacklogPerson.Length == 0){
                 pMyBacklog.BacklogPerson = null;
                 }
-                parames.Add("@BACKLOG_PERSON",pMyBacklog.BacklogPerson);
+                parameters.Add("@BACKLOG_PERSON",pMyBacklog.BacklogPerson);
                 if(pMyBacklog.BacklogOrgId != null && pMyBacklog.BacklogOrgId.Length == 0){
                 pMyBacklog.BacklogOrgId = null;
                 }
-                parames.Add("@BACKLOG_ORG_ID",pMyBacklog.BacklogOrgId);
+                parameters.Add("@BACKLOG_ORG_ID",pMyBacklog.BacklogOrgId);
                 if(pMyBacklog.BacklogRoleId != null && pMyBacklog.BacklogRoleId.Length == 0){
                 pMyBacklog.BacklogRoleId = null;
                 }
-                parames.Add("@BACKLOG_ROLE_ID",pMyBacklog.BacklogRoleId);
+                parameters.Add("@BACKLOG_ROLE_ID",pMyBacklog.BacklogRoleId);
                 if(pMyBacklog.BacklogIndex != null && pMyBacklog.BacklogIndex.Length == 0){
                 pMyBacklog.BacklogIndex = null;
                 }
-                parames.Add("@BACKLOG_INDEX",pMyBacklog.BacklogIndex);
+                parameters.Add("@BACKLOG_INDEX",pMyBacklog.BacklogIndex);
                 if(pMyBacklog.BacklogType != null && pMyBacklog.BacklogType.Length == 0){
                 pMyBacklog.BacklogType = null;
                 }
-                parames.Add("@BACKLOG_TYPE",pMyBacklog.BacklogType);
+                parameters.Add("@BACKLOG_TYPE",pMyBacklog.BacklogType);
                 if(pMyBacklog.DataSign != null && pMyBacklog.DataSign.Length == 0){
                 pMyBacklog.DataSign = null;
                 }
-                parames.Add("@DATA_SIGN",pMyBacklog.DataSign);
+                parameters.Add("@DATA_SIGN",pMyBacklog.DataSign);
                 // A count of zero gives false without an exception.
-                isSucc = DataAccess.ExecuteNonQuery(sql, parames) > 0;
+                isSucc = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
             }
             catch (Exception ex) {
 
@@ -203,46 +203,46 @@ namespace ZENROVIA.Financial.Access {
                 // Empty strings become null here as in Insert, and the caller's model is changed
                 // the same way. The id is not converted, so an empty id matches only rows whose id
                 // is the empty string.
-                QueryParameterCollection parames=new QueryParameterCollection();
+                QueryParameterCollection parameters=new QueryParameterCollection();
                 if(pMyBacklog.BacklogContext != null && pMyBacklog.BacklogContext.Length == 0){
                 pMyBacklog.BacklogContext = null;
                 }
-                parames.Add("@BACKLOG_CONTEXT",pMyBacklog.BacklogContext);
+                parameters.Add("@BACKLOG_CONTEXT",pMyBacklog.BacklogContext);
                 if(pMyBacklog.BacklogUrl != null && pMyBacklog.BacklogUrl.Length == 0){
                 pMyBacklog.BacklogUrl = null;
                 }
-                parames.Add("@BACKLOG_URL",pMyBacklog.BacklogUrl);
+                parameters.Add("@BACKLOG_URL",pMyBacklog.BacklogUrl);
                 if(pMyBacklog.BacklogDate != null && pMyBacklog.BacklogDate.Length == 0){
                 pMyBacklog.BacklogDate = null;
                 }
-                parames.Add("@BACKLOG_DATE",pMyBacklog.BacklogDate);
+                parameters.Add("@BACKLOG_DATE",pMyBacklog.BacklogDate);
                 if(pMyBacklog.BacklogPerson != null && pMyBacklog.BacklogPerson.Length == 0){
                 pMyBacklog.BacklogPerson = null;
                 }
-                parames.Add("@BACKLOG_PERSON",pMyBacklog.BacklogPerson);
+                parameters.Add("@BACKLOG_PERSON",pMyBacklog.BacklogPerson);
                 if(pMyBacklog.BacklogOrgId != null && pMyBacklog.BacklogOrgId.Length == 0){
                 pMyBacklog.BacklogOrgId = null;
                 }
-                parames.Add("@BACKLOG_ORG_ID",pMyBacklog.BacklogOrgId);
+                parameters.Add("@BACKLOG_ORG_ID",pMyBacklog.BacklogOrgId);
                 if(pMyBacklog.BacklogRoleId != null && pMyBacklog.BacklogRoleId.Length == 0){
                 pMyBacklog.BacklogRoleId = null;
                 }
-                parames.Add("@BACKLOG_ROLE_ID",pMyBacklog.BacklogRoleId);
+                parameters.Add("@BACKLOG_ROLE_ID",pMyBacklog.BacklogRoleId);
                 if(pMyBacklog.BacklogIndex != null && pMyBacklog.BacklogIndex.Length == 0){
                 pMyBacklog.BacklogIndex = null;
                 }
-                parames.Add("@BACKLOG_INDEX",pMyBacklog.BacklogIndex);
+                parameters.Add("@BACKLOG_INDEX",pMyBacklog.BacklogIndex);
                 if(pMyBacklog.BacklogType != null && pMyBacklog.BacklogType.Length == 0){
                 pMyBacklog.BacklogType = null;
                 }
-                parames.Add("@BACKLOG_TYPE",pMyBacklog.BacklogType);
+                parameters.Add("@BACKLOG_TYPE",pMyBacklog.BacklogType);
                 if(pMyBacklog.DataSign != null && pMyBacklog.DataSign.Length == 0){
                 pMyBacklog.DataSign = null;
                 }
-                parames.Add("@DATA_SIGN",pMyBacklog.DataSign);
+                parameters.Add("@DATA_SIGN",pMyBacklog.DataSign);
                 // The key parameter is added last. It feeds only the where clause.
-                parames.Add("@BACKLOG_ID",pMyBacklog.BacklogId);
-                isSucc = DataAccess.ExecuteNonQuery(sql, parames) > 0;
+                parameters.Add("@BACKLOG_ID",pMyBacklog.BacklogId);
+                isSucc = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
             }
             catch (Exception ex) {
 
@@ -286,9 +286,9 @@ namespace ZENROVIA.Financial.Access {
          /// </summary>
          public bool DeleteOneByPrimary(string pBacklogId)
          {
-        QueryParameterCollection parames=new QueryParameterCollection();
-                        parames.Add("@BACKLOG_ID",pBacklogId);
-            return DeleteByCondation("BACKLOG_ID=@BACKLOG_ID",parames);
+        QueryParameterCollection parameters=new QueryParameterCollection();
+                        parameters.Add("@BACKLOG_ID",pBacklogId);
+            return DeleteByCondation("BACKLOG_ID=@BACKLOG_ID",parameters);
         }
         
 

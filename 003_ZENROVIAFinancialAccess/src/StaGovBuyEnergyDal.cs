@@ -137,7 +137,7 @@ namespace ZENROVIA.Financial.Access
 					sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colNames, paraValues);
 				}
 
-				QueryParameterCollection pColleciton = new QueryParameterCollection();
+				QueryParameterCollection pCollection = new QueryParameterCollection();
 				
 				// An empty string is stored as NULL, not as ''. This also changes the caller's
 				// model, so after Insert the property reads null.
@@ -145,47 +145,47 @@ namespace ZENROVIA.Financial.Access
 				{
 					pStaGovBuyEnergy.PurStatisticsCode = null;
 				}
-				pColleciton.Add("@PUR_STATISTICS_CODE", pStaGovBuyEnergy.PurStatisticsCode);
+				pCollection.Add("@PUR_STATISTICS_CODE", pStaGovBuyEnergy.PurStatisticsCode);
 				
-				pColleciton.Add("@LINE_NUMBER", pStaGovBuyEnergy.LineNumber);
+				pCollection.Add("@LINE_NUMBER", pStaGovBuyEnergy.LineNumber);
 				
 				if (pStaGovBuyEnergy.ProjectType != null && pStaGovBuyEnergy.ProjectType.Length == 0)
 				{
 					pStaGovBuyEnergy.ProjectType = null;
 				}
-				pColleciton.Add("@PROJECT_TYPE", pStaGovBuyEnergy.ProjectType);
+				pCollection.Add("@PROJECT_TYPE", pStaGovBuyEnergy.ProjectType);
 				
 				if (pStaGovBuyEnergy.ProjectName != null && pStaGovBuyEnergy.ProjectName.Length == 0)
 				{
 					pStaGovBuyEnergy.ProjectName = null;
 				}
-				pColleciton.Add("@PROJECT_NAME", pStaGovBuyEnergy.ProjectName);
+				pCollection.Add("@PROJECT_NAME", pStaGovBuyEnergy.ProjectName);
 				
-				pColleciton.Add("@BUY_COUNT", pStaGovBuyEnergy.BuyCount);
+				pCollection.Add("@BUY_COUNT", pStaGovBuyEnergy.BuyCount);
 				
-				pColleciton.Add("@BUY_FUND", pStaGovBuyEnergy.BuyFund);
+				pCollection.Add("@BUY_FUND", pStaGovBuyEnergy.BuyFund);
 				
-				pColleciton.Add("@ENV_BUY_COUNT", pStaGovBuyEnergy.EnvBuyCount);
+				pCollection.Add("@ENV_BUY_COUNT", pStaGovBuyEnergy.EnvBuyCount);
 				
-				pColleciton.Add("@ENV_BUY_FUND", pStaGovBuyEnergy.EnvBuyFund);
+				pCollection.Add("@ENV_BUY_FUND", pStaGovBuyEnergy.EnvBuyFund);
 				
-				pColleciton.Add("@ENV_BUY_ROTIO", pStaGovBuyEnergy.EnvBuyRotio);
+				pCollection.Add("@ENV_BUY_ROTIO", pStaGovBuyEnergy.EnvBuyRotio);
 				
 				if (pStaGovBuyEnergy.ProProperty != null && pStaGovBuyEnergy.ProProperty.Length == 0)
 				{
 					pStaGovBuyEnergy.ProProperty = null;
 				}
-				pColleciton.Add("@PRO_PROPERTY", pStaGovBuyEnergy.ProProperty);
+				pCollection.Add("@PRO_PROPERTY", pStaGovBuyEnergy.ProProperty);
 				
 				if (pStaGovBuyEnergy.StatisticType != null && pStaGovBuyEnergy.StatisticType.Length == 0)
 				{
 					pStaGovBuyEnergy.StatisticType = null;
 				}
-				pColleciton.Add("@STATISTIC_TYPE", pStaGovBuyEnergy.StatisticType);
+				pCollection.Add("@STATISTIC_TYPE", pStaGovBuyEnergy.StatisticType);
 				
-				pColleciton.Add("@ENV_BUY_COUNT_ROTIO", pStaGovBuyEnergy.EnvBuyCountRotio);
+				pCollection.Add("@ENV_BUY_COUNT_ROTIO", pStaGovBuyEnergy.EnvBuyCountRotio);
 				// Returns true when the insert affected at least one row.
-				result = (this.DataAccess.ExecuteNonQuery(sql, pColleciton) > 0);
+				result = (this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0);
 			}
 			catch(Exception ex)
 			{
@@ -219,7 +219,7 @@ namespace ZENROVIA.Financial.Access
 					sql = string.Format("update {0} set {1} where {2}", TableName, setValues, condation);
 				}
 
-				QueryParameterCollection pColleciton = new QueryParameterCollection();
+				QueryParameterCollection pCollection = new QueryParameterCollection();
 				
 				// As in Insert, empty strings become NULL and the caller's model is changed in
 				// place.
@@ -227,47 +227,47 @@ namespace ZENROVIA.Financial.Access
 				{
 					pStaGovBuyEnergy.PurStatisticsCode = null;
 				}
-				pColleciton.Add("@PUR_STATISTICS_CODE", pStaGovBuyEnergy.PurStatisticsCode);
+				pCollection.Add("@PUR_STATISTICS_CODE", pStaGovBuyEnergy.PurStatisticsCode);
 				
-				pColleciton.Add("@LINE_NUMBER", pStaGovBuyEnergy.LineNumber);
+				pCollection.Add("@LINE_NUMBER", pStaGovBuyEnergy.LineNumber);
 				
 				if (pStaGovBuyEnergy.ProjectType != null && pStaGovBuyEnergy.ProjectType.Length == 0)
 				{
 					pStaGovBuyEnergy.ProjectType = null;
 				}
-				pColleciton.Add("@PROJECT_TYPE", pStaGovBuyEnergy.ProjectType);
+				pCollection.Add("@PROJECT_TYPE", pStaGovBuyEnergy.ProjectType);
 				
 				if (pStaGovBuyEnergy.ProjectName != null && pStaGovBuyEnergy.ProjectName.Length == 0)
 				{
 					pStaGovBuyEnergy.ProjectName = null;
 				}
-				pColleciton.Add("@PROJECT_NAME", pStaGovBuyEnergy.ProjectName);
+				pCollection.Add("@PROJECT_NAME", pStaGovBuyEnergy.ProjectName);
 				
-				pColleciton.Add("@BUY_COUNT", pStaGovBuyEnergy.BuyCount);
+				pCollection.Add("@BUY_COUNT", pStaGovBuyEnergy.BuyCount);
 				
-				pColleciton.Add("@BUY_FUND", pStaGovBuyEnergy.BuyFund);
+				pCollection.Add("@BUY_FUND", pStaGovBuyEnergy.BuyFund);
 				
-				pColleciton.Add("@ENV_BUY_COUNT", pStaGovBuyEnergy.EnvBuyCount);
+				pCollection.Add("@ENV_BUY_COUNT", pStaGovBuyEnergy.EnvBuyCount);
 				
-				pColleciton.Add("@ENV_BUY_FUND", pStaGovBuyEnergy.EnvBuyFund);
+				pCollection.Add("@ENV_BUY_FUND", pStaGovBuyEnergy.EnvBuyFund);
 				
-				pColleciton.Add("@ENV_BUY_ROTIO", pStaGovBuyEnergy.EnvBuyRotio);
+				pCollection.Add("@ENV_BUY_ROTIO", pStaGovBuyEnergy.EnvBuyRotio);
 				
 				if (pStaGovBuyEnergy.ProProperty != null && pStaGovBuyEnergy.ProProperty.Length == 0)
 				{
 					pStaGovBuyEnergy.ProProperty = null;
 				}
-				pColleciton.Add("@PRO_PROPERTY", pStaGovBuyEnergy.ProProperty);
+				pCollection.Add("@PRO_PROPERTY", pStaGovBuyEnergy.ProProperty);
 				
 				if (pStaGovBuyEnergy.StatisticType != null && pStaGovBuyEnergy.StatisticType.Length == 0)
 				{
 					pStaGovBuyEnergy.StatisticType = null;
 				}
-				pColleciton.Add("@STATISTIC_TYPE", pStaGovBuyEnergy.StatisticType);
+				pCollection.Add("@STATISTIC_TYPE", pStaGovBuyEnergy.StatisticType);
 				
-				pColleciton.Add("@ENV_BUY_COUNT_ROTIO", pStaGovBuyEnergy.EnvBuyCountRotio);
+				pCollection.Add("@ENV_BUY_COUNT_ROTIO", pStaGovBuyEnergy.EnvBuyCountRotio);
 				// Returns false when no row matched the update's WHERE clause.
-				result = (this.DataAccess.ExecuteNonQuery(sql, pColleciton) > 0);
+				result = (this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0);
 			}
 			catch(Exception ex)
 			{

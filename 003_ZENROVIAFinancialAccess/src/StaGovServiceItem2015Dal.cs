@@ -136,20 +136,20 @@ namespace ZENROVIA.Financial.Access
             // Values are positional, so this list must follow ColNames column for column; adding,
             // removing or reordering a column means changing both together, or values land in the
             // wrong columns.
-            string parames = "@ID,@PUR_STATISTICS_CODE,@PUR_ITEM_NAME,@TYPE,@STATISTIC_TYPE,@SORT_INFO,@SERV_PROJ_TYPE_NAME,@SERV_PROJ_TYPE_CODE,@PRE_MONEY,@CONTRACT_MONEY,@CENTRALIZED_PUR,@DEP_CENTRALIZED_PUR,@DISPERSION_PUR,@PUB_TENDER,@INVITE_TENDER,@COMPETE_NEGO,@COMPETE_TALK,@SINGLE_SOURCE,@OTHER_PURCHASE,@INQUIRY_PRICE,@AGREE_ONLINE_BIND,@FIX_POIN_TPUR";
+            string parameters = "@ID,@PUR_STATISTICS_CODE,@PUR_ITEM_NAME,@TYPE,@STATISTIC_TYPE,@SORT_INFO,@SERV_PROJ_TYPE_NAME,@SERV_PROJ_TYPE_CODE,@PRE_MONEY,@CONTRACT_MONEY,@CENTRALIZED_PUR,@DEP_CENTRALIZED_PUR,@DISPERSION_PUR,@PUB_TENDER,@INVITE_TENDER,@COMPETE_NEGO,@COMPETE_TALK,@SINGLE_SOURCE,@OTHER_PURCHASE,@INQUIRY_PRICE,@AGREE_ONLINE_BIND,@FIX_POIN_TPUR";
             string cols = ColNames;
 
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, cols, parames);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, cols, parameters);
 
                 }
 
                 else
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, cols, parames);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, cols, parameters);
                 }
 
                 QueryParameterCollection c = new QueryParameterCollection();

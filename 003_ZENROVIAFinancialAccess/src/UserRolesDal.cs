@@ -161,17 +161,17 @@ public bool Insert(UserRolesModel pUserRoles)
         }
         // Empty strings become null before binding, and the caller's model is changed the same
         // way. A missing role or user code is therefore sent as a database NULL.
-        QueryParameterCollection parames=new QueryParameterCollection();
+        QueryParameterCollection parameters=new QueryParameterCollection();
         if(pUserRoles.OperatorRoleCode != null && pUserRoles.OperatorRoleCode.Length == 0){
         pUserRoles.OperatorRoleCode = null;
         }
-        parames.Add("@Operator_Role_Code",pUserRoles.OperatorRoleCode);
+        parameters.Add("@Operator_Role_Code",pUserRoles.OperatorRoleCode);
         if(pUserRoles.OperatorCode != null && pUserRoles.OperatorCode.Length == 0){
         pUserRoles.OperatorCode = null;
         }
-        parames.Add("@Operator_Code",pUserRoles.OperatorCode);
+        parameters.Add("@Operator_Code",pUserRoles.OperatorCode);
         // Returns true when a row was written. A database error is logged and rethrown.
-        isSucc = DataAccess.ExecuteNonQuery(sql, parames) > 0;
+        isSucc = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
     }
     catch (Exception ex)
     {
@@ -205,11 +205,11 @@ public bool Insert(UserRolesModel pUserRoles)
 				    sql=string.Format("update {0} set {1} where {2}",TableName,set,where);
 
 				}
-                QueryParameterCollection parames = new QueryParameterCollection();
+                QueryParameterCollection parameters = new QueryParameterCollection();
                  // Both parameters feed the where clause only.
-                 parames.Add("@Operator_Role_Code", pUserRoles.OperatorRoleCode);
-                 parames.Add("@Operator_Code", pUserRoles.OperatorCode);
-				isSucc =  DataAccess.ExecuteNonQuery(sql,parames)>0;
+                 parameters.Add("@Operator_Role_Code", pUserRoles.OperatorRoleCode);
+                 parameters.Add("@Operator_Code", pUserRoles.OperatorCode);
+				isSucc =  DataAccess.ExecuteNonQuery(sql,parameters)>0;
 			}
 			catch(Exception ex)
 			{
@@ -413,14 +413,14 @@ public bool Insert(UserRolesModel pUserRoles)
                 Tran.Begin();
                 foreach (var userRoleModel in userRoleModels)
                 {
-                    QueryParameterCollection parames = new QueryParameterCollection();
+                    QueryParameterCollection parameters = new QueryParameterCollection();
                     // Null codes are sent as empty strings, unlike Insert, which stores NULL. Rows
                     // written here are matched by an empty-string check, not an IS NULL check.
-                    parames.Add("@Operator_Role_Code", userRoleModel.OperatorRoleCode ?? String.Empty);
-                    parames.Add("@Operator_Code", userRoleModel.OperatorCode ?? String.Empty);
+                    parameters.Add("@Operator_Role_Code", userRoleModel.OperatorRoleCode ?? String.Empty);
+                    parameters.Add("@Operator_Code", userRoleModel.OperatorCode ?? String.Empty);
                     // Each insert runs inside the open transaction, so one failure cancels every
                     // insert in this call.
-                    DataAccess.ExecuteNonQuery(insertSql, parames);
+                    DataAccess.ExecuteNonQuery(insertSql, parameters);
                 }
                 Tran.Commit();
 

@@ -20,11 +20,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public bool Add2015GovMainInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             string sql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=4 or PROJECT_TYPE=5 or PROJECT_TYPE=6)";
-            QueryParameterCollection parmeterCollection = new QueryParameterCollection();
-            parmeterCollection.Add("@purStatisticsCode", purStatisticsCode);
+            QueryParameterCollection parameterCollection = new QueryParameterCollection();
+            parameterCollection.Add("@purStatisticsCode", purStatisticsCode);
             // The delete runs before period and year are parsed. If a later parse or insert
             // throws, the old rows are already gone and only part of the new rows may exist.
-            DataAccess.ExecuteNonQuery(sql, parmeterCollection);
+            DataAccess.ExecuteNonQuery(sql, parameterCollection);
 
             DateTime? startYear = null;
             DateTime? endYear = null;
@@ -140,9 +140,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public bool AddGovMainInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             string sql = " delete from STA_GOV_BUY_STATISTICS  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE='按单位性质划分' or PROJECT_TYPE='按政府级次划分' or PROJECT_TYPE='按所属系统划分')";
-            QueryParameterCollection parmeterCollection = new QueryParameterCollection();
-            parmeterCollection.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sql, parmeterCollection);
+            QueryParameterCollection parameterCollection = new QueryParameterCollection();
+            parameterCollection.Add("@purStatisticsCode", purStatisticsCode);
+            DataAccess.ExecuteNonQuery(sql, parameterCollection);
 
             DateTime? startYear = null;
             DateTime? endYear = null;

@@ -105,30 +105,30 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                                         "  values(@purStatisticsCode,@lineNumber,@ProjectType,@ProjectName," +
                                         "@GoodsFund,@EngineeringFund,@ServeFund,@GoodsCount,@EngineeringCount,@ServeCount,@TotalCount,@Code,@Total,@pReportIndex)";
 
-                        QueryParameterCollection paramer = new QueryParameterCollection();
-                        paramer.Add("@purStatisticsCode", purStatisticsCode);
+                        QueryParameterCollection parameters = new QueryParameterCollection();
+                        parameters.Add("@purStatisticsCode", purStatisticsCode);
                         // This increments before use, so the first row gets line number 1.
-                        paramer.Add("@lineNumber", index = index + 1);
-                        paramer.Add("@ProjectType", dr[0].ToString());
-                        paramer.Add("@ProjectName", dr[1].ToString());
+                        parameters.Add("@lineNumber", index = index + 1);
+                        parameters.Add("@ProjectType", dr[0].ToString());
+                        parameters.Add("@ProjectName", dr[1].ToString());
 
                         // The columns are read by position. Columns 3 to 5 are funds, 7 to 9 are
                         // counts, 6 is the count total and 2 is the amount total. An empty value
                         // is stored as 0, and any other text that is not numeric makes
                         // double.Parse throw.
-                        paramer.Add("@GoodsFund", "".Equals(dr[3].ToString()) ? 0d : double.Parse(dr[3].ToString()));
-                        paramer.Add("@EngineeringFund", "".Equals(dr[4].ToString()) ? 0d : double.Parse(dr[4].ToString()));
-                        paramer.Add("@ServeFund", "".Equals(dr[5].ToString()) ? 0d : double.Parse(dr[5].ToString()));
-                        paramer.Add("@GoodsCount", "".Equals(dr[7].ToString()) ? 0d : double.Parse(dr[7].ToString()));
-                        paramer.Add("@EngineeringCount", "".Equals(dr[8].ToString()) ? 0d : double.Parse(dr[8].ToString()));
-                        paramer.Add("@ServeCount", "".Equals(dr[9].ToString()) ? 0d : double.Parse(dr[9].ToString()));
-                        paramer.Add("@TotalCount", "".Equals(dr[6].ToString()) ? 0d : double.Parse(dr[6].ToString()));
+                        parameters.Add("@GoodsFund", "".Equals(dr[3].ToString()) ? 0d : double.Parse(dr[3].ToString()));
+                        parameters.Add("@EngineeringFund", "".Equals(dr[4].ToString()) ? 0d : double.Parse(dr[4].ToString()));
+                        parameters.Add("@ServeFund", "".Equals(dr[5].ToString()) ? 0d : double.Parse(dr[5].ToString()));
+                        parameters.Add("@GoodsCount", "".Equals(dr[7].ToString()) ? 0d : double.Parse(dr[7].ToString()));
+                        parameters.Add("@EngineeringCount", "".Equals(dr[8].ToString()) ? 0d : double.Parse(dr[8].ToString()));
+                        parameters.Add("@ServeCount", "".Equals(dr[9].ToString()) ? 0d : double.Parse(dr[9].ToString()));
+                        parameters.Add("@TotalCount", "".Equals(dr[6].ToString()) ? 0d : double.Parse(dr[6].ToString()));
                         // No code is written for these rows.
-                        paramer.Add("@Code", null);
-                        paramer.Add("@Total", "".Equals(dr[2].ToString()) ? 0d : double.Parse(dr[2].ToString()));
-                        paramer.Add("@pReportIndex", ir);
+                        parameters.Add("@Code", null);
+                        parameters.Add("@Total", "".Equals(dr[2].ToString()) ? 0d : double.Parse(dr[2].ToString()));
+                        parameters.Add("@pReportIndex", ir);
 
-                        DataAccess.ExecuteNonQuery(insert, paramer);
+                        DataAccess.ExecuteNonQuery(insert, parameters);
 
                     }
 
@@ -303,27 +303,27 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                                             "  values(@ID,@purStatisticsCode,@lineNumber,@ProjectType,@ProjectName," +
                                             "@GoodsFund,@EngineeringFund,@ServeFund,@GoodsCount,@EngineeringCount,@ServeCount,@pReportIndex)";
 
-                            QueryParameterCollection paramer = new QueryParameterCollection();
+                            QueryParameterCollection parameters = new QueryParameterCollection();
                             // Each row gets a new GUID as its key, so reruns depend on the delete
                             // above to avoid duplicates.
-                            paramer.Add("@ID", Guid.NewGuid().ToString());
-                            paramer.Add("@purStatisticsCode", purStatisticsCode);
-                            paramer.Add("@lineNumber", index);
+                            parameters.Add("@ID", Guid.NewGuid().ToString());
+                            parameters.Add("@purStatisticsCode", purStatisticsCode);
+                            parameters.Add("@lineNumber", index);
                             // The first column must parse as an integer, since the 2015 table's
                             // PROJECT_TYPE is numeric. The synthetic row uses "9".
-                            paramer.Add("@ProjectType", int.Parse(dr[0].ToString()));
-                            paramer.Add("@ProjectName", sortInfo);
-                            paramer.Add("@GoodsFund", "".Equals(dr[3].ToString()) ? 0d : double.Parse(dr[3].ToString()));
-                            paramer.Add("@EngineeringFund", "".Equals(dr[4].ToString()) ? 0d : double.Parse(dr[4].ToString()));
-                            paramer.Add("@ServeFund", "".Equals(dr[5].ToString()) ? 0d : double.Parse(dr[5].ToString()));
-                            paramer.Add("@GoodsCount", "".Equals(dr[7].ToString()) ? 0d : double.Parse(dr[7].ToString()));
-                            paramer.Add("@EngineeringCount", "".Equals(dr[8].ToString()) ? 0d : double.Parse(dr[8].ToString()));
-                            paramer.Add("@ServeCount", "".Equals(dr[9].ToString()) ? 0d : double.Parse(dr[9].ToString()));
+                            parameters.Add("@ProjectType", int.Parse(dr[0].ToString()));
+                            parameters.Add("@ProjectName", sortInfo);
+                            parameters.Add("@GoodsFund", "".Equals(dr[3].ToString()) ? 0d : double.Parse(dr[3].ToString()));
+                            parameters.Add("@EngineeringFund", "".Equals(dr[4].ToString()) ? 0d : double.Parse(dr[4].ToString()));
+                            parameters.Add("@ServeFund", "".Equals(dr[5].ToString()) ? 0d : double.Parse(dr[5].ToString()));
+                            parameters.Add("@GoodsCount", "".Equals(dr[7].ToString()) ? 0d : double.Parse(dr[7].ToString()));
+                            parameters.Add("@EngineeringCount", "".Equals(dr[8].ToString()) ? 0d : double.Parse(dr[8].ToString()));
+                            parameters.Add("@ServeCount", "".Equals(dr[9].ToString()) ? 0d : double.Parse(dr[9].ToString()));
                             // The stored statistic type is i + 1, which is "1" for the single
                             // pass. This is not the "04" used for the query.
-                            paramer.Add("@pReportIndex", (i + 1).ToString());
+                            parameters.Add("@pReportIndex", (i + 1).ToString());
 
-                            DataAccess.ExecuteNonQuery(insert, paramer);
+                            DataAccess.ExecuteNonQuery(insert, parameters);
                         }
                     }
 
