@@ -160,7 +160,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns>bool</returns>
 		public bool Insert(BasicDataUpdatesModel pBasicDataUpdates)
 		{
-			bool isSccess = false;
+			bool isSuccess = false;
 			string sql = string.Empty;
 			// The placeholders follow the same order as ColNames. Adding a column means changing
 			// both strings.
@@ -236,14 +236,14 @@ namespace ZENROVIA.Financial.Access
 				pc.Add("@PREVIOUS_UPDATES_ID", pBasicDataUpdates.PreviousUpdatesId);
 
 				// True only when the database reports at least one affected row.
-				isSccess = this.DataAccess.ExecuteNonQuery(sql, pc) > 0;
+				isSuccess = this.DataAccess.ExecuteNonQuery(sql, pc) > 0;
 			}
 			catch (Exception ex) 
 			{
 				Log.Error(string.Format("{0}->Insert:{1}\nSQL:{2}", "BasicDataUpdatesDal", ex.Message, sql));
 				throw ex;
 			}
-			return isSccess;
+			return isSuccess;
 		} 
 		
 		#endregion Insert(数据插入)代码结束
@@ -257,7 +257,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns>bool</returns>
 		public bool Update(BasicDataUpdatesModel pBasicDataUpdates)
 		{
-			bool isSccess = false;
+			bool isSuccess = false;
 			string sql = string.Empty;
 			string strSet = "[UPDATES_NAME]=@UPDATES_NAME,[UPDATES_STATE]=@UPDATES_STATE,[UPDATES_VERSION]=@UPDATES_VERSION,[ORGSIGN]=@ORGSIGN,[CREAT_DATE]=@CREAT_DATE,[IMPORT_DATE]=@IMPORT_DATE,[UPDATES_PATH]=@UPDATES_PATH,[REMARK_INFO]=@REMARK_INFO,[PREVIOUS_UPDATES_ID]=@PREVIOUS_UPDATES_ID";
 			string strWhere = "[UPDATES_ID]=@UPDATES_ID";
@@ -329,14 +329,14 @@ namespace ZENROVIA.Financial.Access
 				pc.Add("@UPDATES_ID", pBasicDataUpdates.UpdatesId);
 
 				// False means no row had this UPDATES_ID. Nothing is inserted in that case.
-				isSccess = this.DataAccess.ExecuteNonQuery(sql, pc) > 0;
+				isSuccess = this.DataAccess.ExecuteNonQuery(sql, pc) > 0;
 			}
 			catch (Exception ex) 
 			{
 				Log.Error(string.Format("{0}->Update:{1}\nSQL:{2}", "BasicDataUpdatesDal", ex.Message, sql));
 				throw ex;
 			}
-			return isSccess;
+			return isSuccess;
 		} 
 		
 		#endregion Update(更新数据)代码结束
@@ -351,7 +351,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns>bool</returns>
 		public bool DeleteByCondation(string pCondation, QueryParameterCollection pCollection)
 		{
-			bool isSccess = false;
+			bool isSuccess = false;
 			// Like the select, a delete needs a condition and at least one parameter, so a call
 			// can never empty the whole table.
 			if (string.IsNullOrEmpty(pCondation) || pCollection.Count <= 0)
@@ -372,7 +372,7 @@ namespace ZENROVIA.Financial.Access
 					sql = string.Format("delete from {0} where {1}", TableName, pCondation);
 				}
 
-				isSccess = this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
+				isSuccess = this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
 			} 
 			catch(Exception ex) 
 			{
@@ -380,7 +380,7 @@ namespace ZENROVIA.Financial.Access
 				throw ex;
 			}
 
-			return isSccess;
+			return isSuccess;
 		}
 	
 		#endregion 按条件删除代码结束

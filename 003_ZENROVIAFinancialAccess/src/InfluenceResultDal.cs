@@ -54,9 +54,9 @@ namespace ZENROVIA.Financial.Access
                     strSql = string.Format("select {0} from {1} where {2}", ColNames, TableName, pCondation);
                 }
 
-                DataSet dsRusult = DataAccess.ExecuteDataset(strSql, pCollection);
+                DataSet dsResult = DataAccess.ExecuteDataset(strSql, pCollection);
                 // Only the first table of the returned set is used.
-                return dsRusult.Tables[0];
+                return dsResult.Tables[0];
             }
             catch (Exception ex)
             {

@@ -133,7 +133,7 @@ namespace ZENROVIA.Financial.Access {
         /// <param name="pRepAddSubPurPlan">RepAddSubPurPlanModel对象</param>
         /// <returns>插入是否成功</returns>
         public bool Insert(RepAddSubPurPlanModel pRepAddSubPurPlan) {
-            bool isSucess = false;
+            bool isSuccess = false;
             string sql = string.Empty;
             string replacements ="@REP_AS_PURCHASE_PLAN_ID,@AS_PURCHASE_PLAN_ID,@AS_PURCHASE_PLAN_CODE,@PURCHASE_PLAN_ID,@PURCHASE_PLAN_NAME,@PLAN_PURCHASE_TIME,@PURCHASE_AMOUNT,@USE_AMOUNT,@PURCHASE_TOTAL_AMOUNT,@CUR_ACC_UNIT_ORG_CODE,@PUR_PLAN_STATE,@MIN_PUR_PLAN_CODE,@COMPILE_TIME,@COMPILE_PERSON,@DURING,@REPORT_TYPE,@PUR_PLAN_TYPE,@APP_RET_MARK,@REPORT_TIME,@AMOUNT_UNIT,@PUR_UNIT_ID,@COMPILE_PUR_UNIT_ID,@ORDER_TYPE,@PUR_PLAN_VERSION,@DATA_SOURCES,@ORGSIGN,@REPLY_TIME,@TRANSACTOR_ROLE,@IS_OVER_BUDGET,@IMPORT_DATE";
 string cols = ColNames;
@@ -250,13 +250,13 @@ string cols = ColNames;
                                             parameters.Add("@IMPORT_DATE", pRepAddSubPurPlan.ImportDate);
 
                 // Success means at least one row was affected.
-                isSucess = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
+                isSuccess = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
             }
             catch (Exception ex) {
                 Log.Error(string.Format("{0}->Insert:{1}\nSQL:{2}", "RepAddSubPurPlanDal", ex.Message, sql));
                 throw ex;
             }
-            return isSucess;
+            return isSuccess;
         }
         #endregion
         
@@ -267,7 +267,7 @@ string cols = ColNames;
         /// <param name="pRepAddSubPurPlan">RepAddSubPurPlanModel对象</param>
         /// <returns>更新是否成功</returns>
         public bool Update(RepAddSubPurPlanModel pRepAddSubPurPlan) {
-            bool isSucess = false;
+            bool isSuccess = false;
             string sql = string.Empty;
 
             string setValues = @"[AS_PURCHASE_PLAN_ID]=@AS_PURCHASE_PLAN_ID,[AS_PURCHASE_PLAN_CODE]=@AS_PURCHASE_PLAN_CODE,[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[PURCHASE_PLAN_NAME]=@PURCHASE_PLAN_NAME,[PLAN_PURCHASE_TIME]=@PLAN_PURCHASE_TIME,[PURCHASE_AMOUNT]=@PURCHASE_AMOUNT,[USE_AMOUNT]=@USE_AMOUNT,[PURCHASE_TOTAL_AMOUNT]=@PURCHASE_TOTAL_AMOUNT,[CUR_ACC_UNIT_ORG_CODE]=@CUR_ACC_UNIT_ORG_CODE,[PUR_PLAN_STATE]=@PUR_PLAN_STATE,[MIN_PUR_PLAN_CODE]=@MIN_PUR_PLAN_CODE,[COMPILE_TIME]=@COMPILE_TIME,[COMPILE_PERSON]=@COMPILE_PERSON,[DURING]=@DURING,[REPORT_TYPE]=@REPORT_TYPE,[PUR_PLAN_TYPE]=@PUR_PLAN_TYPE,[APP_RET_MARK]=@APP_RET_MARK,[REPORT_TIME]=@REPORT_TIME,[AMOUNT_UNIT]=@AMOUNT_UNIT,[PUR_UNIT_ID]=@PUR_UNIT_ID,[COMPILE_PUR_UNIT_ID]=@COMPILE_PUR_UNIT_ID,[ORDER_TYPE]=@ORDER_TYPE,[PUR_PLAN_VERSION]=@PUR_PLAN_VERSION,[DATA_SOURCES]=@DATA_SOURCES,[ORGSIGN]=@ORGSIGN,[REPLY_TIME]=@REPLY_TIME,[TRANSACTOR_ROLE]=@TRANSACTOR_ROLE,[IS_OVER_BUDGET]=@IS_OVER_BUDGET,[IMPORT_DATE]=@IMPORT_DATE";
@@ -382,13 +382,13 @@ string condation = "[REP_AS_PURCHASE_PLAN_ID]=@REP_AS_PURCHASE_PLAN_ID";
                                             parameters.Add("@REP_AS_PURCHASE_PLAN_ID", pRepAddSubPurPlan.RepAsPurchasePlanId);
 
                 // False means no row had this key; nothing is inserted in that case.
-                isSucess = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
+                isSuccess = DataAccess.ExecuteNonQuery(sql, parameters) > 0;
             }
             catch (Exception ex) {
                 Log.Error(string.Format("{0}->Update:{1}\nSQL:{2}", "RepAddSubPurPlanDal", ex.Message, sql));
                 throw ex;
             }
-            return isSucess;
+            return isSuccess;
         }
         #endregion
         
@@ -400,7 +400,7 @@ string condation = "[REP_AS_PURCHASE_PLAN_ID]=@REP_AS_PURCHASE_PLAN_ID";
         /// <param name="pCollection">参数集合</param>
         /// <returns>删除是否成功</returns>
         public bool DeleteByCondation(string pCondation, QueryParameterCollection pCollection) {
-            bool isSucess = false;
+            bool isSuccess = false;
             // Both a condition and parameters are required, so a call can never delete every row
             // of the table.
             if (string.IsNullOrEmpty(pCondation) || pCollection.Count <= 0) {
@@ -416,14 +416,14 @@ string condation = "[REP_AS_PURCHASE_PLAN_ID]=@REP_AS_PURCHASE_PLAN_ID";
                     sql = string.Format("delete from {0} where {1}", TableName, pCondation);
                 }
 
-                isSucess = DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
+                isSuccess = DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
             } 
             catch (Exception ex) {
                 Log.Error(string.Format("{0}->DeleteByCondation:{1}\nSQL:{2}", 
                                 "RepAddSubPurPlanDal", ex.Message, sql));
                 throw ex;
             }
-            return isSucess;
+            return isSuccess;
         }
         /// <summary>
         /// 按主键删除某RepAddSubPurPlanModel

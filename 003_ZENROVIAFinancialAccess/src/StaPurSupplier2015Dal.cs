@@ -131,7 +131,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns></returns>
 		public bool Insert(StaPurSupplier2015Model pStaPurSupplier2015)
 		{
-			bool lvRecult = false;
+			bool lvResult = false;
 			string lvSql = string.Empty;
 			// Each name must line up with the column at the same position in ColNames. There are
 			// 39 on both sides; if the counts differ the database rejects the insert, and if the
@@ -209,7 +209,7 @@ namespace ZENROVIA.Financial.Access
 				ltCollection.Add("@PUR_METHOD08_COMPLAINT", pStaPurSupplier2015.PurMethod08Complaint);
 				// The result is true only when at least one row was affected. A statement that
 				// runs but touches no row returns false rather than throwing.
-				lvRecult = DataAccess.ExecuteNonQuery(lvSql, ltCollection) > 0 ? true : false;
+				lvResult = DataAccess.ExecuteNonQuery(lvSql, ltCollection) > 0 ? true : false;
 			}
 			catch (Exception ltException)
 			{
@@ -218,7 +218,7 @@ namespace ZENROVIA.Financial.Access
 				Log.Error(string.Format("{0}->Insert:{1}\nSQL:{2}", "StaPurSupplier2015Dal", ltException.Message, lvSql));
 				throw ltException;
 			}
-			return lvRecult;
+			return lvResult;
 		}
 		/// <summary>
 		/// 更新StaPurSupplier2015Model
@@ -227,7 +227,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns></returns>
 		public bool Update(StaPurSupplier2015Model pStaPurSupplier2015)
 		{
-			bool lvRecult = false;
+			bool lvResult = false;
 			string lvSql = string.Empty;
 			// Each assignment names its own parameter, so the order here does not have to match
 			// ColNames. Every parameter named here still needs a matching Add below.
@@ -299,7 +299,7 @@ namespace ZENROVIA.Financial.Access
 				ltCollection.Add("@PUR_METHOD08_COMPLAINT", pStaPurSupplier2015.PurMethod08Complaint);
 				// Returns true only when at least one row was changed. A statement that matches no
 				// row gives false.
-				lvRecult = DataAccess.ExecuteNonQuery(lvSql, ltCollection) > 0 ? true : false;
+				lvResult = DataAccess.ExecuteNonQuery(lvSql, ltCollection) > 0 ? true : false;
 			}
 			catch (Exception ltException)
 			{
@@ -307,7 +307,7 @@ namespace ZENROVIA.Financial.Access
 				Log.Error(string.Format("{0}->Update:{1}\nSQL:{2}", "StaPurSupplier2015Dal", ltException.Message, lvSql));
 				throw ltException;
 			}
-			return lvRecult;
+			return lvResult;
 		}
 
 
@@ -319,7 +319,7 @@ namespace ZENROVIA.Financial.Access
 		/// <returns></returns>
 		public bool DeleteByCondation(string pCondation, QueryParameterCollection pCollection)
 		{
-			bool lvRecult = false;
+			bool lvResult = false;
 			// Deleting needs both a condition and at least one parameter. This keeps the method
 			// from ever building a delete with no where clause.
 			if (string.IsNullOrEmpty(pCondation) || pCollection.Count <= 0)
@@ -340,7 +340,7 @@ namespace ZENROVIA.Financial.Access
 					lvSql = string.Format("delete from {0} where {1}", TableName, pCondation);
 				}
 				// True when at least one row was deleted. False means nothing matched.
-				lvRecult = DataAccess.ExecuteNonQuery(lvSql, pCollection) > 0 ? true : false;
+				lvResult = DataAccess.ExecuteNonQuery(lvSql, pCollection) > 0 ? true : false;
 			}
 			catch (Exception ltException)
 			{
@@ -348,7 +348,7 @@ namespace ZENROVIA.Financial.Access
 				Log.Error(string.Format("{0}->DeleteByCondation:{1}\nSQL:{2}", "StaPurSupplier2015Dal", ltException.Message, lvSql));
 				throw ltException;
 			}
-			return lvRecult;
+			return lvResult;
 		}
 
 		/// <summary>

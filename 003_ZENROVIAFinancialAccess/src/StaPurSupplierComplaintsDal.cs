@@ -485,7 +485,7 @@ namespace ZENROVIA.Financial.Access
         /// <returns>删除成功返回true，否则返回false。</returns>
         public bool DeleteByCondation(string pCondation, QueryParameterCollection pCollection)
         {
-            bool isSucess = false;
+            bool isSuccess = false;
             // The same guard as for select: a delete without a condition or parameters would empty
             // the table, so it is refused with an exception.
             if (string.IsNullOrEmpty(pCondation) || pCollection.Count <= 0)
@@ -509,7 +509,7 @@ namespace ZENROVIA.Financial.Access
 
                 // Returns true when at least one row was removed. If the condition matches several
                 // rows, they are all deleted.
-                isSucess = this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
+                isSuccess = this.DataAccess.ExecuteNonQuery(sql, pCollection) > 0;
             }
             catch (Exception ex)
             {
@@ -517,7 +517,7 @@ namespace ZENROVIA.Financial.Access
                 throw ex;
             }
 
-            return isSucess;
+            return isSuccess;
         }
 
         /// <summary>

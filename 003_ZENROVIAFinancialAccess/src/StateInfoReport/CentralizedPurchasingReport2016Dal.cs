@@ -1823,29 +1823,29 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
         public bool AddAutoReport2016(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
 
-            bool retFalg;
+            bool retFlag;
 
 
             //2016 的统计表
-            retFalg = Add2016CentralizedGovOrgFormInfo(purStatisticsCode, period, year, type, pUnit, execType, isAll);
-            if (!retFalg)
+            retFlag = Add2016CentralizedGovOrgFormInfo(purStatisticsCode, period, year, type, pUnit, execType, isAll);
+            if (!retFlag)
             {
-                return retFalg;
+                return retFlag;
             }
             //2016 的主要品目表
-            retFalg = Add2016AllCentralizedPurchasingItemsData(purStatisticsCode, period, year, type, pUnit, execType, isAll);
-            if (!retFalg)
+            retFlag = Add2016AllCentralizedPurchasingItemsData(purStatisticsCode, period, year, type, pUnit, execType, isAll);
+            if (!retFlag)
             {
-                return retFalg;
+                return retFlag;
             }
             //2016 的协议定点表
-            retFalg = Add2016SupplyAgreementFixedProcurement(purStatisticsCode, period, year, type, pUnit, execType, isAll);
-            if (!retFalg)
+            retFlag = Add2016SupplyAgreementFixedProcurement(purStatisticsCode, period, year, type, pUnit, execType, isAll);
+            if (!retFlag)
             {
-                return retFalg;
+                return retFlag;
             }
 
-            return retFalg;
+            return retFlag;
 
         }
 
@@ -1860,8 +1860,8 @@ strSql.Append("ExecuteSituation.IMPLEMENTATION_FORM , Left(PRO_CON_INFO.pur_item
         public bool AddAutoReport2017(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             CentralizedPurchasingReport2017Dal tmpDal= new CentralizedPurchasingReport2017Dal(DataAccess);
-             bool retFalg=    tmpDal.AddAutoReport2017(purStatisticsCode,  period,  year,  type,  pUnit,  execType,  isAll);
-            return retFalg;
+             bool retFlag=    tmpDal.AddAutoReport2017(purStatisticsCode,  period,  year,  type,  pUnit,  execType,  isAll);
+            return retFlag;
         }
 
         /// <summary>
