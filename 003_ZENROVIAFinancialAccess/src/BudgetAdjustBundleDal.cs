@@ -39,7 +39,7 @@ namespace ZENROVIA.Financial.Access
                 collection.Add(new QueryParameter("@BUNDLE_NAME", "%" + bundleName + "%"));
                 sql.Append(@" and BUDGET_ADJUST_BUNDLE.BUNDLE_NAME like @BUNDLE_NAME ");
             }
-            String dtformart = "";
+            String dtFormatted = "";
             // Each date filter is added only when its bound is given, so a null start or end
             // leaves that side of the range open.
             if (!dtS.IsNullOrDBNull())
@@ -47,14 +47,14 @@ namespace ZENROVIA.Financial.Access
                 // The time of day is dropped, so the start bound is midnight of the given day,
                 // inclusive. For example, 15:30 on day D still matches every record from 00:00 on
                 // D.
-                dtformart = dtS.Value.ToString("yyyy-MM-dd");
-                collection.Add(new QueryParameter("@BUNDLE_TIME_DATE_START", dtformart));
+                dtFormatted = dtS.Value.ToString("yyyy-MM-dd");
+                collection.Add(new QueryParameter("@BUNDLE_TIME_DATE_START", dtFormatted));
                 sql.Append(@" and BUDGET_ADJUST_BUNDLE.BUNDLE_TIME >= @BUNDLE_TIME_DATE_START ");
             }
             if (!dtE.IsNullOrDBNull())
             {
-                dtformart = dtE.Value.ToString("yyyy-MM-dd");
-                collection.Add(new QueryParameter("@BUNDLE_TIME_DATE_END", dtformart));
+                dtFormatted = dtE.Value.ToString("yyyy-MM-dd");
+                collection.Add(new QueryParameter("@BUNDLE_TIME_DATE_END", dtFormatted));
                 // The end bound is exclusive and uses the date only, so passing a day D returns
                 // records up to but not including midnight of D. Pass the following day to include
                 // all of D.

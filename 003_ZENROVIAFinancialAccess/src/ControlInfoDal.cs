@@ -120,7 +120,7 @@ namespace ZENROVIA.Financial.Access
 
             // Placeholder names and order must line up with ColNames and with the parameters added
             // below.
-            string colValus = "@CONTROL_INFO_CODE,@PURCHASE_PLAN_CODE,@CONTOR_POINT,@CON_POI_NAME,@IS_RADIO";
+            string colValues = "@CONTROL_INFO_CODE,@PURCHASE_PLAN_CODE,@CONTOR_POINT,@CON_POI_NAME,@IS_RADIO";
             string colsName = ControlInfoDal.ColNames;
             string sql = string.Empty;
             try
@@ -128,11 +128,11 @@ namespace ZENROVIA.Financial.Access
                 //MSSQL服务器
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlDatabase)
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValus);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValues);
                 }
                 else
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValus);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValues);
                 }
 
                 QueryParameterCollection pCollection = new QueryParameterCollection();

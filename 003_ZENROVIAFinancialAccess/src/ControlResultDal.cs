@@ -189,17 +189,17 @@ namespace ZENROVIA.Financial.Access
 			bool flag = false;
 			string sql = string.Empty;
 			// The key is kept out of the set clause so updates cannot change it.
-			string fieldEqulesValues = "[DIR_ATTR_CODE]=@DIR_ATTR_CODE,[CONTROL_RESULT]=@CONTROL_RESULT";
-			string conditionEqulesValues = "[CONTROL_RESULT_CODE]=@CONTROL_RESULT_CODE";
+			string fieldEqualsValues = "[DIR_ATTR_CODE]=@DIR_ATTR_CODE,[CONTROL_RESULT]=@CONTROL_RESULT";
+			string conditionEqualsValues = "[CONTROL_RESULT_CODE]=@CONTROL_RESULT_CODE";
 			try
 			{
 				if( PersistenceProperty.DatabaseType == DatabaseType.Sybase)
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqulesValues,conditionEqulesValues);
+					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqualsValues,conditionEqualsValues);
                 }
 				else
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqulesValues,conditionEqulesValues);
+					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqualsValues,conditionEqualsValues);
 				}							
 				QueryParameterCollection pc = new QueryParameterCollection();
 				// Empty values become nulls here too, changing the caller's model.

@@ -202,17 +202,17 @@ namespace ZENROVIA.Financial.Access
 			bool flag = false;
 			string sql = string.Empty;
 			// The key column is left out of the set list, so an update never changes the key.
-			string fieldEqulesValues = "[DIR_CODE]=@DIR_CODE,[CONTROL_POINT]=@CONTROL_POINT,[IS_RADIO]=@IS_RADIO,[IS_FORCE]=@IS_FORCE,[REMARK_INFO]=@REMARK_INFO";
-			string conditionEqulesValues = "[DIR_ATTR_CODE]=@DIR_ATTR_CODE";
+			string fieldEqualsValues = "[DIR_CODE]=@DIR_CODE,[CONTROL_POINT]=@CONTROL_POINT,[IS_RADIO]=@IS_RADIO,[IS_FORCE]=@IS_FORCE,[REMARK_INFO]=@REMARK_INFO";
+			string conditionEqualsValues = "[DIR_ATTR_CODE]=@DIR_ATTR_CODE";
 			try
 			{
 				if( PersistenceProperty.DatabaseType == DatabaseType.Sybase)
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqulesValues,conditionEqulesValues);
+					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqualsValues,conditionEqualsValues);
                 }
 				else
 				{
-					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqulesValues,conditionEqulesValues);
+					sql = string.Format("update {0} set {1} where {2}",TableName,fieldEqualsValues,conditionEqualsValues);
 				}							
 				QueryParameterCollection pc = new QueryParameterCollection();
 				// As with insert, empty strings become nulls and the caller's model is changed in

@@ -145,18 +145,18 @@ namespace ZENROVIA.Financial.Access
             bool isSuccess = false;
 
             string sql = string.Empty;
-            string colValus = "@ID,@PID,@Name,@Seq,@Control,@IsValid,@Comm";
+            string colValues = "@ID,@PID,@Name,@Seq,@Control,@IsValid,@Comm";
             string colsName = ModelsDal.ColNames;
             try
             {
                 //MSSQL服务器
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlDatabase)
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValus);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValues);
                 }
                 else
                 {
-                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValus);
+                    sql = string.Format("insert into {0}({1}) values({2}) ", TableName, colsName, colValues);
                 }
                 QueryParameterCollection pCollection = new QueryParameterCollection();
                 ;
@@ -166,7 +166,7 @@ namespace ZENROVIA.Financial.Access
                 {
                     pModels.Id = null;
                 }
-                // Parameter names must match the placeholders in colValus.
+                // Parameter names must match the placeholders in colValues.
                 pCollection.Add("@ID", pModels.Id);
                 if (pModels.Pid != null && pModels.Pid.Length == 0)
                 {

@@ -589,34 +589,34 @@ namespace ZENROVIA.Financial.Access
 
         private DataTable SelectPurchaseOredersInfo(string condition, QueryParameterCollection collection)
         {
-            StringBuilder sbComand = new StringBuilder();
+            StringBuilder sbCommand = new StringBuilder();
             try
             {
-                sbComand.Append(" select PURCHASE_ORDERS.PUR_ORDERS_ID, ");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_ORDERS_CODE,  ");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_UNIT_ID,  ");
-                sbComand.Append(" PURCHASE_ORDERS.UNIT_NAME, ");
-                sbComand.Append(" PURCHASE_ORDERS.REPORT_TIME, ");
-                sbComand.Append(" PURCHASE_ORDERS.REPORT_UNIT_ID, ");
-                sbComand.Append(" PURCHASE_ORDERS.ORDER_TYPE, ");
-                sbComand.Append(" PURCHASE_ORDERS.RECEIVE_UNIT_ID, ");
-                sbComand.Append(" PURCHASE_ORDERS.OPERATOR_ID, ");
-                sbComand.Append(" PURCHASE_ORDERS.UNTREATED_COUNT,  ");
-                sbComand.Append(" PURCHASE_ORDERS.TOTAL_COUNT,  ");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_APP_TYPE,  ");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_ORDERS_TYPE,  ");
-                sbComand.Append(" PURCHASE_ORDERS.DATA_SOURCES  ");
-                sbComand.Append(" from PURCHASE_ORDERS ");
+                sbCommand.Append(" select PURCHASE_ORDERS.PUR_ORDERS_ID, ");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_ORDERS_CODE,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_UNIT_ID,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.UNIT_NAME, ");
+                sbCommand.Append(" PURCHASE_ORDERS.REPORT_TIME, ");
+                sbCommand.Append(" PURCHASE_ORDERS.REPORT_UNIT_ID, ");
+                sbCommand.Append(" PURCHASE_ORDERS.ORDER_TYPE, ");
+                sbCommand.Append(" PURCHASE_ORDERS.RECEIVE_UNIT_ID, ");
+                sbCommand.Append(" PURCHASE_ORDERS.OPERATOR_ID, ");
+                sbCommand.Append(" PURCHASE_ORDERS.UNTREATED_COUNT,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.TOTAL_COUNT,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_APP_TYPE,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_ORDERS_TYPE,  ");
+                sbCommand.Append(" PURCHASE_ORDERS.DATA_SOURCES  ");
+                sbCommand.Append(" from PURCHASE_ORDERS ");
                 // "1=1" lets the condition string, whose clauses each begin with " AND ", be
                 // appended directly. An empty condition returns every order.
-                sbComand.Append(" where 1=1 ");
+                sbCommand.Append(" where 1=1 ");
                 if (!string.IsNullOrEmpty(condition))
                 {
-                    sbComand.AppendFormat("{0} ", condition);
+                    sbCommand.AppendFormat("{0} ", condition);
                 }
                 // Results are ordered by order id.
-                sbComand.Append("  order by PURCHASE_ORDERS.PUR_ORDERS_ID");
-                return DataAccess.ExecuteDataset(sbComand.ToString(), collection).Tables[0];
+                sbCommand.Append("  order by PURCHASE_ORDERS.PUR_ORDERS_ID");
+                return DataAccess.ExecuteDataset(sbCommand.ToString(), collection).Tables[0];
             }
             catch (Exception ex)
             {
@@ -624,11 +624,11 @@ namespace ZENROVIA.Financial.Access
                 // result.
                 Log.Error(string.Format("{0}->GetPurchaseOredersByCondition:{1}\nSQL:{2}",
                     "PurchasePlanDal->SelectPurchaseOredersInfo(string condition, QueryParameterCollection collection)",
-                                     ex.Message, sbComand.ToString()));
+                                     ex.Message, sbCommand.ToString()));
             }
             finally
             {
-                sbComand = null;
+                sbCommand = null;
             }
 
             return null;
@@ -642,29 +642,29 @@ namespace ZENROVIA.Financial.Access
         /// <returns></returns>
         public DataTable SelectOrdersNumber(string purOrdersCode)
         {
-            StringBuilder sbComand = new StringBuilder();
+            StringBuilder sbCommand = new StringBuilder();
             try
             {
                 QueryParameterCollection collection = new QueryParameterCollection();
-                sbComand.Append(" select Max(PURCHASE_ORDERS.PUR_ORDERS_CODE) ");
-                sbComand.Append(" from PURCHASE_ORDERS ");
+                sbCommand.Append(" select Max(PURCHASE_ORDERS.PUR_ORDERS_CODE) ");
+                sbCommand.Append(" from PURCHASE_ORDERS ");
                 // The pattern is used exactly as passed, so the caller must add any % wildcards.
                 // The result is always one row holding the highest matching code, or NULL when no
                 // code matches.
-                sbComand.Append(" where PUR_ORDERS_CODE like @PUR_ORDERS_CODE");
+                sbCommand.Append(" where PUR_ORDERS_CODE like @PUR_ORDERS_CODE");
                 collection.Add("@PUR_ORDERS_CODE", purOrdersCode);
                
-                return DataAccess.ExecuteDataset(sbComand.ToString(), collection).Tables[0];
+                return DataAccess.ExecuteDataset(sbCommand.ToString(), collection).Tables[0];
             }
             catch (Exception ex)
             {
                 // Failures are logged and the method returns null.
                 Log.Error(string.Format("{0}->{1}","PurchasePlanDal->SelectOrdersNumber(string purOrdersCode)",
-                                     ex.Message, sbComand.ToString()));
+                                     ex.Message, sbCommand.ToString()));
             }
             finally
             {
-                sbComand = null;
+                sbCommand = null;
             }
 
             return null;
@@ -679,43 +679,43 @@ namespace ZENROVIA.Financial.Access
         /// <returns></returns>
         public PurchaseOrdersModel SelectOrdersByPurchasePlanID(string purchasePlanID, string PurUnitId)
         {
-            StringBuilder sbComand = new StringBuilder();
+            StringBuilder sbCommand = new StringBuilder();
             try
             {
                 QueryParameterCollection collection = new QueryParameterCollection();
-                sbComand.Append(" select PURCHASE_ORDERS.PUR_ORDERS_ID, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_ORDERS_CODE,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_UNIT_ID,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.UNIT_NAME, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.REPORT_TIME, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.REPORT_UNIT_ID, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.ORDER_TYPE, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.RECEIVE_UNIT_ID, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.OPERATOR_ID, \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.UNTREATED_COUNT,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.TOTAL_COUNT,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_APP_TYPE,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.PUR_ORDERS_TYPE,  \r\n");
-                sbComand.Append(" PURCHASE_ORDERS.DATA_SOURCES  \r\n");
-                sbComand.Append(" from PURCHASE_ORDERS,PURORD_PURPLAN \r\n");
-                sbComand.Append(" where  PURCHASE_ORDERS.PUR_ORDERS_ID = PURORD_PURPLAN.PUR_ORDERS_ID \r\n");
-                sbComand.Append(" and PURORD_PURPLAN.PURCHASE_PLAN_ID = @PURCHASE_PLAN_ID\r\n");
+                sbCommand.Append(" select PURCHASE_ORDERS.PUR_ORDERS_ID, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_ORDERS_CODE,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_UNIT_ID,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.UNIT_NAME, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.REPORT_TIME, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.REPORT_UNIT_ID, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.ORDER_TYPE, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.RECEIVE_UNIT_ID, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.OPERATOR_ID, \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.UNTREATED_COUNT,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.TOTAL_COUNT,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_APP_TYPE,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.PUR_ORDERS_TYPE,  \r\n");
+                sbCommand.Append(" PURCHASE_ORDERS.DATA_SOURCES  \r\n");
+                sbCommand.Append(" from PURCHASE_ORDERS,PURORD_PURPLAN \r\n");
+                sbCommand.Append(" where  PURCHASE_ORDERS.PUR_ORDERS_ID = PURORD_PURPLAN.PUR_ORDERS_ID \r\n");
+                sbCommand.Append(" and PURORD_PURPLAN.PURCHASE_PLAN_ID = @PURCHASE_PLAN_ID\r\n");
                 collection.Add("@PURCHASE_PLAN_ID", purchasePlanID);
                 // The subquery finds the highest order code among orders that are linked to this
                 // plan and received by PurUnitId. The outer query then returns the plan-linked
                 // order that carries that code, so the result is the latest-coded order for that
                 // pair. Codes compare as text, so "9" sorts above "10".
-                sbComand.Append(" and PURCHASE_ORDERS.PUR_ORDERS_CODE = (\r\n");
-                sbComand.Append(" select Max(PURCHASE_ORDERS.PUR_ORDERS_CODE) \r\n");
-                sbComand.Append(" from PURCHASE_ORDERS,PURORD_PURPLAN \r\n");
-                sbComand.Append(" where  PURCHASE_ORDERS.PUR_ORDERS_ID = PURORD_PURPLAN.PUR_ORDERS_ID \r\n");
-                sbComand.Append(" and PURCHASE_ORDERS.RECEIVE_UNIT_ID = @RECEIVE_UNIT_ID \r\n");
+                sbCommand.Append(" and PURCHASE_ORDERS.PUR_ORDERS_CODE = (\r\n");
+                sbCommand.Append(" select Max(PURCHASE_ORDERS.PUR_ORDERS_CODE) \r\n");
+                sbCommand.Append(" from PURCHASE_ORDERS,PURORD_PURPLAN \r\n");
+                sbCommand.Append(" where  PURCHASE_ORDERS.PUR_ORDERS_ID = PURORD_PURPLAN.PUR_ORDERS_ID \r\n");
+                sbCommand.Append(" and PURCHASE_ORDERS.RECEIVE_UNIT_ID = @RECEIVE_UNIT_ID \r\n");
                 collection.Add("@RECEIVE_UNIT_ID", PurUnitId);
-                sbComand.Append(" and PURORD_PURPLAN.PURCHASE_PLAN_ID = @SUB_PURCHASE_PLAN_ID)\r\n");
+                sbCommand.Append(" and PURORD_PURPLAN.PURCHASE_PLAN_ID = @SUB_PURCHASE_PLAN_ID)\r\n");
                 collection.Add("@SUB_PURCHASE_PLAN_ID", purchasePlanID);
                 // The result table is stored in the instance field tb, not a local, so each call
                 // replaces what an earlier call left there.
-                tb= DataAccess.ExecuteDataset(sbComand.ToString(), collection).Tables[0];
+                tb= DataAccess.ExecuteDataset(sbCommand.ToString(), collection).Tables[0];
                 if (tb != null && tb.Rows.Count > 0)
                 {
                     // Only the first row is mapped. When several linked orders share the maximum
@@ -730,11 +730,11 @@ namespace ZENROVIA.Financial.Access
                 // nothing matches and when the query fails.
                 Log.Error(string.Format("{0}:{1}\nSQL:{2}",
                     "PurchaseOrdersDal->SelectOrdersByPurchasePlanID(string condition)",
-                                     ex.Message, sbComand.ToString()));
+                                     ex.Message, sbCommand.ToString()));
             }
             finally
             {
-                sbComand = null;
+                sbCommand = null;
             }
 
             return null;

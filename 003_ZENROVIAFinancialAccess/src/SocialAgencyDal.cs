@@ -136,17 +136,17 @@ namespace ZENROVIA.Financial.Access
 			Boolean bReand = false;
 			String sqlText = String.Empty;
 			String pValue = "@AGENCY_CODE,@ORG_NAME,@ORG_APPROVE_CRED,@ORG_CONFIRM_CRED,@ORG_UNITPERSON,@ORG_LINKMAN,@ORG_TEL,@ORG_MOBLE,@ORG_FAX,@ORG_URL,@ORG_EMAIL,@ORG_ZIP,@ORG_ADDRESS,@ORG_PERSON,@ORG_TIME,@ORG_REMARK,@ORGSIGN,@STATE,@ORG_TYPE";
-			String clumnValue = ColNames;
+			String columnValue = ColNames;
 			try
 			{
 				//生成增加字符串
 				if(PersistenceProperty.DatabaseType == DatabaseType.Sqlserver)
 				{
-					sqlText = String.Format("insert into {0}({1}) values({2}) ", TableName, clumnValue, pValue);
+					sqlText = String.Format("insert into {0}({1}) values({2}) ", TableName, columnValue, pValue);
 				}
 				else 
 				{
-					sqlText = String.Format("insert into {0}({1}) values({2}) ", TableName, clumnValue, pValue);
+					sqlText = String.Format("insert into {0}({1}) values({2}) ", TableName, columnValue, pValue);
 				}
 				//参数
 				QueryParameterCollection operCols = new QueryParameterCollection();

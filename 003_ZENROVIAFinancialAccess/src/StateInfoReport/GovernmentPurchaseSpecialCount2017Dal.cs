@@ -1964,10 +1964,10 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // Only rows whose PROJECT_TYPE is 节能, 节水 or 节能节水 are cleared. Other rows in this table
             // under the same report code survive a rerun. Rows inserted below always use 节能节水, so
             // a rerun replaces them.
-            string sqlDelEnerge = " delete from STA_GOV_BUY_ENERGY_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE='节能' or PROJECT_TYPE='节水' or PROJECT_TYPE='节能节水')";
+            string sqlDelEnergy = " delete from STA_GOV_BUY_ENERGY_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE='节能' or PROJECT_TYPE='节水' or PROJECT_TYPE='节能节水')";
             QueryParameterCollection queryParamsDel = new QueryParameterCollection();
             queryParamsDel.Add("@purStatisticsCode", purStatisticsCode);
-            DataAccess.ExecuteNonQuery(sqlDelEnerge, queryParamsDel);
+            DataAccess.ExecuteNonQuery(sqlDelEnergy, queryParamsDel);
 
             DateTime? calcDateStart = null;
             DateTime? calcDateEnd = null;

@@ -298,7 +298,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // the query returned nothing for it. In that case every amount is zero.
                     for (int k = 0; k < 3; k++)
                     {
-                        double purFundsSumAll = 0, budgetFundsSumAll = 0, budGenerFundsSumAll = 0, budGovFundsSumAll = 0, purOtherFundsSumAll = 0, purFiscaltFundsSumNot = 0, practAchaFundsSumAll = 0, practFundsSumAll = 0, practGenerFundsSumAll = 0, practGovFundsSumAll = 0, practOtherFundsSumAll = 0, practFiscaltFundsSumNot = 0, spareOtherFundsSumAll = 0, spareEconomizePersentage = 0, centraFundsSumAll = 0;
+                        double purFundsSumAll = 0, budgetFundsSumAll = 0, budGenerFundsSumAll = 0, budGovFundsSumAll = 0, purOtherFundsSumAll = 0, purFiscaltFundsSumNot = 0, practAchaFundsSumAll = 0, practFundsSumAll = 0, practGenerFundsSumAll = 0, practGovFundsSumAll = 0, practOtherFundsSumAll = 0, practFiscaltFundsSumNot = 0, spareOtherFundsSumAll = 0, spareEconomizePercentage = 0, centraFundsSumAll = 0;
                         string project = "";
                         switch (k)
                         {
@@ -335,11 +335,11 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         // planned total stores 0 instead of dividing.
                         if (purFundsSumAll != 0)
                         {
-                            spareEconomizePersentage = double.Parse((spareOtherFundsSumAll / purFundsSumAll * 100).ToString("F2"));
+                            spareEconomizePercentage = double.Parse((spareOtherFundsSumAll / purFundsSumAll * 100).ToString("F2"));
                         }
                         else
                         {
-                            spareEconomizePersentage = 0;
+                            spareEconomizePercentage = 0;
                         }
                         string sql = "insert into STA_GOV_BUY_FUND_2016(ID,PROJECT_NAME,STATISTIC_TYPE,SORT_INFO,PUR_STATISTICS_CODE,BUDGET_FUND_ALL,BUDGET_COMMON_BUDGET,BUDGET_OVERNMENT_FUND,PURCHASE_OTHER_FUND,PURCHASE_FISCALL_FUND_NOT,SPARE_OTHER_FUND_ALL,ECONOMIZE_PERCENTAGE,CENTRALIZED_PAYMENT,PRACTICAL_FUND_ALL,PRACTICAL_COMMON_BUDGET,PRACTICAL_OVERNMENT_FUND,PRACTICAL_OTHER_FUND,PRACTICAL_FISCAL_FUND_NOT,PURCHASE_PLAN_FUND_ALL,PRACTICAL_ACHAT_FUND_ALL) VALUES(@ID,@PROJECT_NAME,@STATISTIC_TYPE,@SORT_INFO,@PUR_STATISTICS_CODE,@BUDGET_FUND_ALL,@BUDGET_COMMON_BUDGET,@BUDGET_OVERNMENT_FUND,@PURCHASE_OTHER_FUND,@PURCHASE_FISCALL_FUND_NOT,@SPARE_OTHER_FUND_ALL,@ECONOMIZE_PERCENTAGE,@CENTRALIZED_PAYMENT,@PRACTICAL_FUND_ALL,@PRACTICAL_COMMON_BUDGET,@PRACTICAL_OVERNMENT_FUND,@PRACTICAL_OTHER_FUND,@PRACTICAL_FISCAL_FUND_NOT,@PURCHASE_PLAN_FUND_ALL,@PRACTICAL_ACHAT_FUND_ALL)";
                         QueryParameterCollection parametersList = new QueryParameterCollection();
@@ -357,7 +357,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         parametersList.Add("@PURCHASE_OTHER_FUND", purOtherFundsSumAll);
                         parametersList.Add("@PURCHASE_FISCALL_FUND_NOT", purFiscaltFundsSumNot);
                         parametersList.Add("@SPARE_OTHER_FUND_ALL", spareOtherFundsSumAll);
-                        parametersList.Add("@ECONOMIZE_PERCENTAGE", spareEconomizePersentage);
+                        parametersList.Add("@ECONOMIZE_PERCENTAGE", spareEconomizePercentage);
                         parametersList.Add("@CENTRALIZED_PAYMENT", centraFundsSumAll);
                         parametersList.Add("@PRACTICAL_FUND_ALL", practFundsSumAll);
                         parametersList.Add("@PRACTICAL_COMMON_BUDGET", practGenerFundsSumAll);
