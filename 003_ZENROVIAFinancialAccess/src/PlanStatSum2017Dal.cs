@@ -973,16 +973,16 @@ namespace ZENROVIA.Financial.Access
             // added to the parameter collection below, or the statement fails when it runs.
             string realString = "[PLAN_SUM_ID]=@PLAN_SUM_ID,[PLAN_SUM_YEAR]=@PLAN_SUM_YEAR,[PLAN_SUM_PERIOD]=@PLAN_SUM_PERIOD,[PLAN_SUM_TYPE]=@PLAN_SUM_TYPE,[ITEM_ELEMENT_NAME]=@ITEM_ELEMENT_NAME,[MEASUREMENT_UNIT]=@MEASUREMENT_UNIT,[PURCHASE_NUM]=@PURCHASE_NUM,[PLAN_GENERAL_BUDGET_MONEY]=@PLAN_GENERAL_BUDGET_MONEY,[PLAN_FUND_MONEY]=@PLAN_FUND_MONEY,[PLAN_ACCOUNT_MONEY]=@PLAN_ACCOUNT_MONEY,[PLAN_NO_BUDGET_MONEY]=@PLAN_NO_BUDGET_MONEY,[PURCHASE_MONEY_SUM]=@PURCHASE_MONEY_SUM,[PUR_MET1]=@PUR_MET1,[PUR_MET2]=@PUR_MET2,[PUR_MET3]=@PUR_MET3,[PUR_MET4]=@PUR_MET4,[PUR_MET5]=@PUR_MET5,[PUR_MET6]=@PUR_MET6,[PUR_MET7]=@PUR_MET7,[ORGA_FORM1]=@ORGA_FORM1,[ORGA_FORM2]=@ORGA_FORM2,[ORGA_FORM3]=@ORGA_FORM3,[IMPORT_Y]=@IMPORT_Y,[IMPORT_N]=@IMPORT_N,[SMALL_COMP_Y]=@SMALL_COMP_Y,[SMALL_COMP_N]=@SMALL_COMP_N,[ORG_TYPE]=@ORG_TYPE,[ORG_ID]=@ORG_ID,[STATISTIC_TYPE]=@STATISTIC_TYPE,[COMPILE_TYPE]=@COMPILE_TYPE,[PAY_KIND]=@PAY_KIND,[ITEM_NO]=@ITEM_NO,[ITEM_VERSION]=@ITEM_VERSION,[PRISON_Y]=@PRISON_Y,[PRISON_N]=@PRISON_N,[IS_MANAGER]=@IS_MANAGER,[PUR_MET3_001]=@PUR_MET3_001,[BUDGET_FUND_ALL]=@BUDGET_FUND_ALL,[BUDGET_COMMON_BUDGET]=@BUDGET_COMMON_BUDGET,[BUDGET_OVERNMENT_FUND]=@BUDGET_OVERNMENT_FUND,[JZXCS_MONEY]=@JZXCS_MONEY,[PURCHASE_OTHER_FUND]=@PURCHASE_OTHER_FUND,[PUR_UNIT_ID]=@PUR_UNIT_ID,[PLAN_OTHER_MONEY]=@PLAN_OTHER_MONEY";
 
-            string realRefrence = "";
+            string condition = "";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlServer)
                 {
-                    sqlString = string.Format("update {0} set {1} where {2}", TableName, realString, realRefrence);
+                    sqlString = string.Format("update {0} set {1} where {2}", TableName, realString, condition);
                 }
                 else
                 {
-                    sqlString = string.Format("update {0} set {1} where {2}", TableName, realString, realRefrence);
+                    sqlString = string.Format("update {0} set {1} where {2}", TableName, realString, condition);
                 }
 
                 QueryParameterCollection currentCollection = new QueryParameterCollection();
