@@ -230,10 +230,10 @@ namespace ZENROVIA.Financial.Access
             }
             pTable = DataAccess.ExecuteDataset(pSql).Tables[0];
         }
-        catch (Exception expection)
+        catch (Exception exception)
         {         
-             Log.Error(string.Format("{0}->SelectAll:{1}\nSQL:{2}", "PurPlanPolicyReqDal" , expection.Message ,pSql));            
-             throw expection;		             
+             Log.Error(string.Format("{0}->SelectAll:{1}\nSQL:{2}", "PurPlanPolicyReqDal" , exception.Message ,pSql));            
+             throw exception;		             
         }  
         List<PurPlanPolicyReqModel> pModelList=new List<PurPlanPolicyReqModel>(pTable.Rows.Count);       
        foreach (DataRow dr in pTable.Rows)
@@ -263,10 +263,10 @@ namespace ZENROVIA.Financial.Access
             }
             pTable = DataAccess.ExecuteDataset(pSql, pCollection).Tables[0];
         }
-        catch(Exception expection)
+        catch(Exception exception)
         {
-             Log.Error(string.Format("{0}->SelectByCondation:{1}\nSQL:{2}", "PurPlanPolicyReqDal" , expection.Message, pSql));            
-             throw expection;
+             Log.Error(string.Format("{0}->SelectByCondation:{1}\nSQL:{2}", "PurPlanPolicyReqDal" , exception.Message, pSql));            
+             throw exception;
         }
         return pTable;
    }
@@ -323,10 +323,10 @@ namespace ZENROVIA.Financial.Access
             pCollection.Add("@PUR_PLAN_TYPE", pPurPlanPolicyReq.PurPlanType);
             b=DataAccess.ExecuteNonQuery(pSql, pCollection) > 0;
 		}
-		catch(Exception expection)
+		catch(Exception exception)
         {
-             Log.Error(string.Format("{0}->Insert:{1}\nSQL:{2}", "PurPlanPolicyReqDal", expection.Message, pSql));
-             throw expection;		             
+             Log.Error(string.Format("{0}->Insert:{1}\nSQL:{2}", "PurPlanPolicyReqDal", exception.Message, pSql));
+             throw exception;		             
         }       
         return b;
    }
@@ -366,10 +366,10 @@ namespace ZENROVIA.Financial.Access
             pCollection.Add("@PUR_PLAN_POLICY_REQ_CODE", pPurPlanPolicyReq.PurPlanPolicyReqCode);
             b=DataAccess.ExecuteNonQuery(pSql, pCollection) > 0;
 		}
-		catch(Exception expection)
+		catch(Exception exception)
         {
-             Log.Error(string.Format("{0}->Update:{1}\nSQL:{2}","PurPlanPolicyReqDal" , expection.Message, pSql));
-             throw expection;		             
+             Log.Error(string.Format("{0}->Update:{1}\nSQL:{2}","PurPlanPolicyReqDal" , exception.Message, pSql));
+             throw exception;		             
         }  
         return b;
    }
@@ -393,10 +393,10 @@ namespace ZENROVIA.Financial.Access
             }
             b=DataAccess.ExecuteNonQuery(pSql, pCollection) > 0;
         }
-        catch(Exception expection)
+        catch(Exception exception)
         {
-             Log.Error(string.Format("{0}->DeleteByCondation:{1}\nSQL:{2}","PurPlanPolicyReqDal" , expection.Message, pSql));                     
-             throw expection;		             
+             Log.Error(string.Format("{0}->DeleteByCondation:{1}\nSQL:{2}","PurPlanPolicyReqDal" , exception.Message, pSql));                     
+             throw exception;		             
         }         
          return b;
    }

@@ -260,9 +260,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // instead of throwing.
                     dt = DataAccess.ExecuteDataset(strBul.ToString()).Tables[0];
                 }
-                catch (Exception exed)
+                catch (Exception ex)
                 {
-                    Log.Error(string.Format("{0}->SelectGovOrgFormInfo:{1}\nSQL:{2}", "StateInfoReportDal", exed.Message, strBul));
+                    Log.Error(string.Format("{0}->SelectGovOrgFormInfo:{1}\nSQL:{2}", "StateInfoReportDal", ex.Message, strBul));
                 }
                 finally
                 {
