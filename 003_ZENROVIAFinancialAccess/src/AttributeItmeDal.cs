@@ -390,10 +390,10 @@ namespace ZENROVIA.Financial.Access
         /// <summary>
         /// 根据DirTypeCode查询属性取值
         /// </summary>
-        /// <param name="pDirdTypeCode">DirTypeCode</param>
+        /// <param name="pDirTypeCode">DirTypeCode</param>
         /// <param name="pPolicyAttributeId">PolicyAttributeId</param>
         /// <returns></returns>
-        public List<AttributeItmeModel> SelectAttributeItmeByDirTypeCodeAndDirVersion(string pPolicyAttributeId, string pDirdTypeCode)
+        public List<AttributeItmeModel> SelectAttributeItmeByDirTypeCodeAndDirVersion(string pPolicyAttributeId, string pDirTypeCode)
         {
             List<AttributeItmeModel> value = null;
             DataTable table = null;
@@ -410,7 +410,7 @@ namespace ZENROVIA.Financial.Access
                 // empty model in the list.
                 sql = "select ATTRIBUTE_ITME.ATTR_ITME_CODE, ATTRIBUTE_ITME.POLICY_ATTRIBUTE_ID, ATTRIBUTE_ITME.ATTR_ITME_NAME, ATTRIBUTE_ITME.IS_DEFULT, ATTRIBUTE_ITME.SORT_INFO, ATTRIBUTE_ITME.REMARK_INFO FROM ATTRIBUTE_ITME RIGHT JOIN (CONTROL_RESULT RIGHT JOIN DIR_ATTR ON CONTROL_RESULT.DIR_ATTR_CODE = DIR_ATTR.DIR_ATTR_CODE) ON ATTRIBUTE_ITME.ATTR_ITME_CODE = CONTROL_RESULT.CONTROL_RESULT where DIR_ATTR.DIR_TYPE_CODE=@DIR_TYPE_CODE and DIR_ATTR.CONTROL_POINT=@CONTROL_POINT";
                 QueryParameterCollection collection = new QueryParameterCollection();
-                collection.Add("@DIR_TYPE_CODE", pDirdTypeCode);
+                collection.Add("@DIR_TYPE_CODE", pDirTypeCode);
                 collection.Add("@CONTROL_POINT", pPolicyAttributeId);
 
                 try

@@ -144,10 +144,10 @@ namespace ZENROVIA.Financial.Access
         /// 根据目录类型,目录版本和基础数据类型ID取得相应的基础数据信息
         /// </summary>
         /// <param name="pBaseDataTypeId">基础数据类型ID</param>
-        /// <param name="pDirdTypeCode">目录类型代码</param>
+        /// <param name="pDirTypeCode">目录类型代码</param>
         /// <param name="pDirVersion">目录版本</param>
         /// <returns></returns>
-        public List<BaseDataModel> SelectBaseDataByDirTypeCodeAndDirVersion(string pBaseDataTypeId, string pDirdTypeCode, string pDirVersion)
+        public List<BaseDataModel> SelectBaseDataByDirTypeCodeAndDirVersion(string pBaseDataTypeId, string pDirTypeCode, string pDirVersion)
         {
             List<BaseDataModel> result = null;
             DataTable tdt = null;
@@ -166,7 +166,7 @@ namespace ZENROVIA.Financial.Access
                           + "where DIR_ATTR.DIR_TYPE_CODE=@DIR_TYPE_CODE and DIR_ATTR.DIR_VERSION=@DIR_VERSION and DIR_ATTR.CONTROL_POINT=@CONTROL_POINT";
 
                 QueryParameterCollection paraCollect = new QueryParameterCollection();
-                paraCollect.Add("@DIR_TYPE_CODE", pDirdTypeCode);
+                paraCollect.Add("@DIR_TYPE_CODE", pDirTypeCode);
                 paraCollect.Add("@DIR_VERSION", pDirVersion);
                 // The base data type id is matched against DIR_ATTR.CONTROL_POINT, not against
                 // BASE_DATA.BASE_DATA_TYPE_ID.

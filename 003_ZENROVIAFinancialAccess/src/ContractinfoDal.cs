@@ -1166,16 +1166,16 @@ FROM (((CONTRACTINFO CI INNER JOIN EXECUTESITUATION ES ON CI.CONTRACT_CODE = ES.
 		/// <param name="endPurDate">代理接受日期</param>
 		/// <param name="contractCode">合同编号</param>
 		/// <param name="contractName">合同名称</param>
-		/// <param name="reciveUnitCode">主管部门树结构编码</param>
+		/// <param name="receiveUnitCode">主管部门树结构编码</param>
 		/// <param name="pExecuteSituationType">执行情况单类型</param>
 		/// <returns></returns>
-		public DataTable SelectWaitingReportTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string reciveUnitCode, string pExecuteSituationType)
+		public DataTable SelectWaitingReportTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string receiveUnitCode, string pExecuteSituationType)
 		{
-			if (string.IsNullOrEmpty(reciveUnitCode.Trim())) return null;
+			if (string.IsNullOrEmpty(receiveUnitCode.Trim())) return null;
 			StringBuilder sql = ConstructSelectDataTableSql(purUnitName, startPurDate, endPurDate, contractCode, contractName);
 			sql.Append("WHERE ES.RECEIVE_UNIT_ID = @ReciveUnitID AND ES.STATE= @State");
 			QueryParameterCollection paraColl = new QueryParameterCollection();
-			paraColl.Add("ReciveUnitID", reciveUnitCode);
+			paraColl.Add("ReciveUnitID", receiveUnitCode);
 			paraColl.Add("State", ((int)ProcureExecuteState.WaitingReport).ToString());
 			AppendCondition(purUnitName, startPurDate, endPurDate, contractCode, contractName, pExecuteSituationType, sql, paraColl);
 			sql.AppendLine();
@@ -1226,16 +1226,16 @@ FROM (((CONTRACTINFO CI INNER JOIN EXECUTESITUATION ES ON CI.CONTRACT_CODE = ES.
 		///	<param name="endPurDate">代理接受日期</param>
 		///	<param name="contractCode">合同编号</param>
 		///	<param name="contractName">合同名称</param>
-		///	<param name="reciveUnitCode">主管部门树结构编码</param>
+		///	<param name="receiveUnitCode">主管部门树结构编码</param>
 		/// <param name="pExecuteSituationType">执行情况单类型</param>
 		///	<returns></returns>
-		public DataTable SelectReturnedTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string reciveUnitCode, string pExecuteSituationType)
+		public DataTable SelectReturnedTable(string purUnitName, DateTime? startPurDate, DateTime? endPurDate, string contractCode, string contractName, string receiveUnitCode, string pExecuteSituationType)
 		{
-			if (string.IsNullOrEmpty(reciveUnitCode.Trim())) return null;
+			if (string.IsNullOrEmpty(receiveUnitCode.Trim())) return null;
 			StringBuilder sql = ConstructSelectDataTableSql(purUnitName, startPurDate, endPurDate, contractCode, contractName);
 			sql.Append("WHERE ES.RECEIVE_UNIT_ID = @ReciveUnitID AND ES.STATE= @State");
 			QueryParameterCollection paraColl = new QueryParameterCollection();
-			paraColl.Add("ReciveUnitID", reciveUnitCode);
+			paraColl.Add("ReciveUnitID", receiveUnitCode);
 			paraColl.Add("State", ((int)ProcureExecuteState.SendBack).ToString());
 			AppendCondition(purUnitName, startPurDate, endPurDate, contractCode, contractName, pExecuteSituationType, sql, paraColl);
 			sql.AppendLine();

@@ -238,8 +238,8 @@ namespace ZENROVIA.Financial.Access
         /// 退回至编制
         /// </summary>
         /// <param name="contractCode">合同编号</param>
-        /// <param name="reciveUnitID">接收单位</param>
-        public bool ReturnByContractCodes(List<string> contractCode, string reciveUnitID)
+        /// <param name="receiveUnitID">接收单位</param>
+        public bool ReturnByContractCodes(List<string> contractCode, string receiveUnitID)
         {
             IDbTransaction transaction = null;
             try
@@ -256,7 +256,7 @@ namespace ZENROVIA.Financial.Access
                     update.AppendLine();
                     update.AppendFormat(" WHERE ES.CONTRACT_CODE=@ContractCode ", code);
                     QueryParameterCollection para = new QueryParameterCollection();
-                    para.Add("@ReceiveUnitID", reciveUnitID);
+                    para.Add("@ReceiveUnitID", receiveUnitID);
                     para.Add("@ContractCode", code);
                     DataAccess.ExecuteNonQuery(update.ToString(), para);
                 }

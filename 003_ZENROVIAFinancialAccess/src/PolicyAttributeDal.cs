@@ -362,10 +362,10 @@ namespace ZENROVIA.Financial.Access
         /// <summary>
         /// 根据指南类型获取【指南相关属性】
         /// </summary>
-        /// <param name="pDirdTypeCode">指南类型</param>
+        /// <param name="pDirTypeCode">指南类型</param>
         /// <returns>属性集合</returns>
 
-        public List<PolicyAttributeModel> SelectPolicyAttributeByDirTypeCodeAndDirVersion(string pDirdTypeCode)
+        public List<PolicyAttributeModel> SelectPolicyAttributeByDirTypeCodeAndDirVersion(string pDirTypeCode)
         {
             List<PolicyAttributeModel> datalist = null;
             DataTable dt = null;
@@ -384,7 +384,7 @@ namespace ZENROVIA.Financial.Access
                 try
                 {
                     QueryParameterCollection collection = new QueryParameterCollection();
-                    collection.Add("@DIR_TYPE_CODE", pDirdTypeCode);
+                    collection.Add("@DIR_TYPE_CODE", pDirTypeCode);
                     dt = DataAccess.ExecuteDataset(sql, collection).Tables[0];
 
                     if (dt != null && dt.Rows.Count > 0)

@@ -67,14 +67,14 @@ namespace ZENROVIA.Financial.Access
         /// 根据模板类型和是否有效查询模板
         /// </summary>
         /// <param name="pTemplateType">模板类型</param>
-        /// <param name="pIsAvailiable">有效</param>
+        /// <param name="pIsAvailable">有效</param>
         /// <returns>记录集。</returns>
-        public DataTable SelectValidByTemplateType(string pTemplateType, string pIsAvailiable)
+        public DataTable SelectValidByTemplateType(string pTemplateType, string pIsAvailable)
         {
             List<PurPlanConfigTemplateModel> list = new List<PurPlanConfigTemplateModel>();
             QueryParameterCollection collection = new QueryParameterCollection();
             collection.Add(new QueryParameter("@TEMPLAT_TYPE", pTemplateType));
-            collection.Add(new QueryParameter("@IS_AVAILABLE", pIsAvailiable));
+            collection.Add(new QueryParameter("@IS_AVAILABLE", pIsAvailable));
             // Both values are compared for exact equality, so passing null for either argument
             // matches no rows under SQL equality rules.
             return this.SelectByCondation(" TEMPLAT_TYPE=@TEMPLAT_TYPE and IS_AVAILABLE=@IS_AVAILABLE ", collection);

@@ -408,24 +408,24 @@ namespace ZENROVIA.Financial.Access
    }
     public PurPlanPolicyReqModel DataRowToModel(DataRow dr)
 {
-       PurPlanPolicyReqModel pEntiy=new PurPlanPolicyReqModel();
+       PurPlanPolicyReqModel pEntity=new PurPlanPolicyReqModel();
         if(dr.Table.Columns.Contains("PUR_PLAN_POLICY_REQ_CODE")&&dr["PUR_PLAN_POLICY_REQ_CODE"] != null && dr["PUR_PLAN_POLICY_REQ_CODE"] is DBNull==false)
         {
-	         pEntiy.PurPlanPolicyReqCode =dr["PUR_PLAN_POLICY_REQ_CODE"].ToString().Trim();
+	         pEntity.PurPlanPolicyReqCode =dr["PUR_PLAN_POLICY_REQ_CODE"].ToString().Trim();
         }
         if(dr.Table.Columns.Contains("POLICY_ATTRIBUTE_ID")&&dr["POLICY_ATTRIBUTE_ID"] != null && dr["POLICY_ATTRIBUTE_ID"] is DBNull==false)
         {
-	         pEntiy.PolicyAttributeId =dr["POLICY_ATTRIBUTE_ID"].ToString().Trim();
+	         pEntity.PolicyAttributeId =dr["POLICY_ATTRIBUTE_ID"].ToString().Trim();
         }
         if(dr.Table.Columns.Contains("PURCHASE_PLAN_ID")&&dr["PURCHASE_PLAN_ID"] != null && dr["PURCHASE_PLAN_ID"] is DBNull==false)
         {
-	         pEntiy.PurchasePlanId =dr["PURCHASE_PLAN_ID"].ToString().Trim();
+	         pEntity.PurchasePlanId =dr["PURCHASE_PLAN_ID"].ToString().Trim();
         }
         if(dr.Table.Columns.Contains("PUR_PLAN_TYPE")&&dr["PUR_PLAN_TYPE"] != null && dr["PUR_PLAN_TYPE"] is DBNull==false)
         {
-	         pEntiy.PurPlanType =dr["PUR_PLAN_TYPE"].ToString().Trim();
+	         pEntity.PurPlanType =dr["PUR_PLAN_TYPE"].ToString().Trim();
         }
-        return pEntiy;
+        return pEntity;
       }
    }
 }

@@ -82,11 +82,11 @@ namespace ZENROVIA.Financial.Access
         /// 根据执行计划时间，查询采购预算
         /// </summary>
         /// <param name="startYear"></param>
-        /// <param name="startQuater"></param>
+        /// <param name="startQuarter"></param>
         /// <param name="endYear"></param>
-        /// <param name="endQuater"></param>
+        /// <param name="endQuarter"></param>
         /// <returns></returns>
-        public DataTable SelectAllByExcutePlanDate(string startYear, string startQuater, string endYear, string endQuater)
+        public DataTable SelectAllByExcutePlanDate(string startYear, string startQuarter, string endYear, string endQuarter)
         {
             QueryParameterCollection collection = new QueryParameterCollection(4);
 
@@ -113,10 +113,10 @@ namespace ZENROVIA.Financial.Access
 
                 // The start value is the year and quarter strings joined with no separator. For
                 // example, "2015" and "3" become "20153".
-                collection.Add(new QueryParameter("@startDate", startYear + startQuater));
+                collection.Add(new QueryParameter("@startDate", startYear + startQuarter));
                 // The end value is built the same way as the start value, from the end year and
                 // end quarter.
-                collection.Add(new QueryParameter("@endDate", endYear + endQuater));
+                collection.Add(new QueryParameter("@endDate", endYear + endQuarter));
 
                 dt = DataAccess.ExecuteDataset(sql, collection).Tables[0];
             }

@@ -525,7 +525,7 @@ namespace ZENROVIA.Financial.Access
         /// 根据编制日期、采购单位和经办角色查询下一个流水号
         /// </summary>
         /// <returns></returns>
-        public int SelectPurPlanByDateAndUnitCode(string pDate,string pUintId,string pRole)
+        public int SelectPurPlanByDateAndUnitCode(string pDate,string pUnitId,string pRole)
         {
             // The next serial number is one more than the number of plans already stored for the
             // same role, compile time and purchasing unit.
@@ -539,7 +539,7 @@ namespace ZENROVIA.Financial.Access
                 QueryParameterCollection queryParms = new QueryParameterCollection();
                 queryParms.Add(new QueryParameter("@TRANSACTOR_ROLE", pRole));
                 queryParms.Add(new QueryParameter("@COMPILE_TIME", pDate));
-                queryParms.Add(new QueryParameter("@PUR_UNIT_ID", pUintId));
+                queryParms.Add(new QueryParameter("@PUR_UNIT_ID", pUnitId));
                 object obj = DataAccess.ExecuteScalar(sql, queryParms);
                 // A null scalar yields 1. Otherwise the count is incremented: with 3 existing
                 // plans, the result is 4.

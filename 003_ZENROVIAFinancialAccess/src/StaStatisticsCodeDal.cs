@@ -37,7 +37,7 @@ namespace ZENROVIA.Financial.Access
         /// 获取报表状态
         /// </summary>
         /// <returns></returns>
-        public string GetState(string type, string year, string period, string uintid)
+        public string GetState(string type, string year, string period, string unitId)
         {
             DataTable dt = null;
             System.Text.StringBuilder sbSql = new System.Text.StringBuilder();
@@ -52,7 +52,7 @@ namespace ZENROVIA.Financial.Access
             {
                 sbSql.AppendFormat(" select STATE FROM V_REPORT_UNIT_STATE ");
                 sbSql.AppendFormat(" WHERE REPORT_UNIT_ID = @ReportUnitId AND YEAR =@Year AND PERIOD = @Period AND TYPE = @Type \r\n ");
-                coll.Add(new QueryParameter("@ReportUnitId", uintid));
+                coll.Add(new QueryParameter("@ReportUnitId", unitId));
                 coll.Add(new QueryParameter("@Year", year));
                 coll.Add(new QueryParameter("@Period", period));
                 coll.Add(new QueryParameter("@Type", type));

@@ -93,14 +93,14 @@ namespace ZENROVIA.Financial.Model.Common
         /// <summary>
         /// Builds attachment rows, numbering them from 0 in list order, each with a fresh GUID id.
         /// </summary>
-        public static List<T2AttachFilesModel> AttachFileInfoListToT2FileModelList(List<AttachFileInfo> pAttachFileInfoList, bool pIsInclodeDelete, string appInfoCode, string tPathAttach)
+        public static List<T2AttachFilesModel> AttachFileInfoListToT2FileModelList(List<AttachFileInfo> pAttachFileInfoList, bool pIsIncludeDelete, string appInfoCode, string tPathAttach)
         {
             int seqNum = 0;
             List<T2AttachFilesModel> t2AttachFilesModelList = new List<T2AttachFilesModel>();
             if (pAttachFileInfoList != null && pAttachFileInfoList.Count > 0)
             {
                 List<AttachFileInfo> tAttachFileInfoListCacheLatest = null;
-                if (pIsInclodeDelete)
+                if (pIsIncludeDelete)
                 {
                     tAttachFileInfoListCacheLatest = pAttachFileInfoList;
                 }
@@ -148,13 +148,13 @@ namespace ZENROVIA.Financial.Model.Common
         /// Joins hidden names with ';'. Returns null, not an empty string, when nothing is left
         /// after filtering.
         /// </summary>
-        public static string AttachFileInfoListToString(List<AttachFileInfo> pAttachFileInfoList, bool pIsInclodeDelete)
+        public static string AttachFileInfoListToString(List<AttachFileInfo> pAttachFileInfoList, bool pIsIncludeDelete)
         {
             string tResult = null;
             if (pAttachFileInfoList != null && pAttachFileInfoList.Count > 0)
             {
                 List<AttachFileInfo> tAttachFileInfoListCacheLatest = null;
-                if (pIsInclodeDelete)
+                if (pIsIncludeDelete)
                 {
                     tAttachFileInfoListCacheLatest = pAttachFileInfoList;
                 }
