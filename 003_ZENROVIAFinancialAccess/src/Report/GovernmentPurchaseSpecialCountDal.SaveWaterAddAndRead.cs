@@ -104,7 +104,7 @@ namespace ZENROVIA.Financial.Access.Report
                 // that group.
                 for (int i = 0; i < 3; i++)
                 {
-                    DataTable datagove = SelectAllGovernmentPurchaseSpecialCountSaveWaterData("" + (i) + "8", pStartDate, pEndDate,pUnit.PurUnitId, role,execType,isAll);
+                    DataTable dataGov = SelectAllGovernmentPurchaseSpecialCountSaveWaterData("" + (i) + "8", pStartDate, pEndDate,pUnit.PurUnitId, role,execType,isAll);
                     // Line numbers are pre-incremented from 9, so each group writes line 10 for
                     // the summary, 11 for the toilet-fixture row and 12 for "其他2".
                     int num = 9;
@@ -140,12 +140,12 @@ namespace ZENROVIA.Financial.Access.Report
                     // Column 0 is read as the category code, and columns 2 to 5 as count, fund,
                     // saving-product count and saving-product fund. Any value that double.Parse
                     // cannot read throws and ends the whole rebuild.
-                    foreach (DataRow drGovePurchase in datagove.Rows)
+                    foreach (DataRow drGovPurchase in dataGov.Rows)
                     {
-                        dBuyCount += double.Parse(drGovePurchase[2].ToString());
-                        dBuyFund += double.Parse(drGovePurchase[3].ToString());
-                        dEnvBuyCount += double.Parse(drGovePurchase[4].ToString());
-                        dEnvBuyFund += double.Parse(drGovePurchase[5].ToString());
+                        dBuyCount += double.Parse(drGovPurchase[2].ToString());
+                        dBuyFund += double.Parse(drGovPurchase[3].ToString());
+                        dEnvBuyCount += double.Parse(drGovPurchase[4].ToString());
+                        dEnvBuyFund += double.Parse(drGovPurchase[5].ToString());
                     }
 
                     QueryParameterCollection cmdParms1 = new QueryParameterCollection();
@@ -173,14 +173,14 @@ namespace ZENROVIA.Financial.Access.Report
                     // here, and each would take the next line number.
                     for (int j = 0; j < 1; j++)
                     {
-                        string statisticrCode = "";
+                        string statisticCode = "";
                         string name = "";
                         int length = 0;
                         switch (j)
                         {
                             case 0:
-                                statisticrCode = "A060805";
-                                name = statisticrCode + "便器";
+                                statisticCode = "A060805";
+                                name = statisticCode + "便器";
                                 length = 7;
                                 break;
                         }
@@ -188,30 +188,30 @@ namespace ZENROVIA.Financial.Access.Report
                         double cBuyFund = 0.0;
                         double cEnvBuyCount = 0.0;
                         double cEnvBuyFund = 0.0;
-                        foreach (DataRow drGovePurchase in datagove.Rows)
+                        foreach (DataRow drGovPurchase in dataGov.Rows)
                         {
                             // Codes shorter than the prefix are skipped, because Substring(0,
                             // length) would throw on them.
-                            if (drGovePurchase[0].ToString().Length < length)
+                            if (drGovPurchase[0].ToString().Length < length)
                             {
                                 continue;
                             }
                             // This is a prefix match, so every sub-code starting with A060805
                             // counts toward the toilet-fixture row.
-                            if (drGovePurchase[0].ToString().Substring(0, length).Equals(statisticrCode))
+                            if (drGovPurchase[0].ToString().Substring(0, length).Equals(statisticCode))
                             {
-                                cBuyCount += double.Parse(drGovePurchase[2].ToString());
-                                cBuyFund += double.Parse(drGovePurchase[3].ToString());
-                                cEnvBuyCount += double.Parse(drGovePurchase[4].ToString());
-                                cEnvBuyFund += double.Parse(drGovePurchase[5].ToString());
+                                cBuyCount += double.Parse(drGovPurchase[2].ToString());
+                                cBuyFund += double.Parse(drGovPurchase[3].ToString());
+                                cEnvBuyCount += double.Parse(drGovPurchase[4].ToString());
+                                cEnvBuyFund += double.Parse(drGovPurchase[5].ToString());
 
                                 // Matched rows are also removed from the running totals. The "其他2"
                                 // row therefore equals the summary minus the toilet rows: a total
                                 // fund of 100 with 30 in toilets leaves 70.
-                                dBuyCount -= double.Parse(drGovePurchase[2].ToString());
-                                dBuyFund -= double.Parse(drGovePurchase[3].ToString());
-                                dEnvBuyCount -= double.Parse(drGovePurchase[4].ToString());
-                                dEnvBuyFund -= double.Parse(drGovePurchase[5].ToString());
+                                dBuyCount -= double.Parse(drGovPurchase[2].ToString());
+                                dBuyFund -= double.Parse(drGovPurchase[3].ToString());
+                                dEnvBuyCount -= double.Parse(drGovPurchase[4].ToString());
+                                dEnvBuyFund -= double.Parse(drGovPurchase[5].ToString());
                             }
                         }
 
@@ -392,7 +392,7 @@ namespace ZENROVIA.Financial.Access.Report
                 // 12 in each, as the earlier method.
                 for (int i = 0; i < 3; i++)
                 {
-                    DataTable datagove = SelectAllGovernmentPurchaseSpecialCountSaveWaterData("" + (i) + "8", 
+                    DataTable dataGov = SelectAllGovernmentPurchaseSpecialCountSaveWaterData("" + (i) + "8", 
                         pStartDate, pEndDate,pUnit.PurUnitId, role,execType,isAll);
                     int num = 9;
 
@@ -429,12 +429,12 @@ namespace ZENROVIA.Financial.Access.Report
                     double dBuyFund = 0.0;
                     double dEnvBuyCount = 0.0;
                     double dEnvBuyFund = 0.0;
-                    foreach (DataRow drGovePurchase in datagove.Rows)
+                    foreach (DataRow drGovPurchase in dataGov.Rows)
                     {
-                        dBuyCount += double.Parse(drGovePurchase[2].ToString());
-                        dBuyFund += double.Parse(drGovePurchase[3].ToString());
-                        dEnvBuyCount += double.Parse(drGovePurchase[4].ToString());
-                        dEnvBuyFund += double.Parse(drGovePurchase[5].ToString());
+                        dBuyCount += double.Parse(drGovPurchase[2].ToString());
+                        dBuyFund += double.Parse(drGovPurchase[3].ToString());
+                        dEnvBuyCount += double.Parse(drGovPurchase[4].ToString());
+                        dEnvBuyFund += double.Parse(drGovPurchase[5].ToString());
                     }
 
                     QueryParameterCollection cmdParms1 = new QueryParameterCollection();
@@ -457,14 +457,14 @@ namespace ZENROVIA.Financial.Access.Report
 
                     for (int j = 0; j < 1; j++)
                     {
-                        string statisticrCode = "";
+                        string statisticCode = "";
                         string name = "";
                         int length = 0;
                         switch (j)
                         {
                             case 0:
-                                statisticrCode = "A060805";
-                                name = statisticrCode + "便器";
+                                statisticCode = "A060805";
+                                name = statisticCode + "便器";
                                 length = 7;
                                 break;
                         }
@@ -472,27 +472,27 @@ namespace ZENROVIA.Financial.Access.Report
                         double cBuyFund = 0.0;
                         double cEnvBuyCount = 0.0;
                         double cEnvBuyFund = 0.0;
-                        foreach (DataRow drGovePurchase in datagove.Rows)
+                        foreach (DataRow drGovPurchase in dataGov.Rows)
                         {
                             // The length guard keeps Substring from throwing on codes shorter than
                             // seven characters.
-                            if (drGovePurchase[0].ToString().Length < length)
+                            if (drGovPurchase[0].ToString().Length < length)
                             {
                                 continue;
                             }
-                            if (drGovePurchase[0].ToString().Substring(0, length).Equals(statisticrCode))
+                            if (drGovPurchase[0].ToString().Substring(0, length).Equals(statisticCode))
                             {
-                                cBuyCount += double.Parse(drGovePurchase[2].ToString());
-                                cBuyFund += double.Parse(drGovePurchase[3].ToString());
-                                cEnvBuyCount += double.Parse(drGovePurchase[4].ToString());
-                                cEnvBuyFund += double.Parse(drGovePurchase[5].ToString());
+                                cBuyCount += double.Parse(drGovPurchase[2].ToString());
+                                cBuyFund += double.Parse(drGovPurchase[3].ToString());
+                                cEnvBuyCount += double.Parse(drGovPurchase[4].ToString());
+                                cEnvBuyFund += double.Parse(drGovPurchase[5].ToString());
 
                                 // The toilet rows are taken out of the group totals, so the "其他2"
                                 // row below holds the remainder.
-                                dBuyCount -= double.Parse(drGovePurchase[2].ToString());
-                                dBuyFund -= double.Parse(drGovePurchase[3].ToString());
-                                dEnvBuyCount -= double.Parse(drGovePurchase[4].ToString());
-                                dEnvBuyFund -= double.Parse(drGovePurchase[5].ToString());
+                                dBuyCount -= double.Parse(drGovPurchase[2].ToString());
+                                dBuyFund -= double.Parse(drGovPurchase[3].ToString());
+                                dEnvBuyCount -= double.Parse(drGovPurchase[4].ToString());
+                                dEnvBuyFund -= double.Parse(drGovPurchase[5].ToString());
                             }
                         }
 
