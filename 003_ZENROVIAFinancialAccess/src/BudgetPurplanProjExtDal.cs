@@ -65,7 +65,7 @@ namespace ZENROVIA.Financial.Access {
             List<BudgetPurplanProjExtModel> budgetPurplanProjExtModel = null;
             // Unlike the other finders, this always returns a list, which is empty when nothing
             // matches.
-            List<BudgetInfoModel> budgetInfoMoel = new List<BudgetInfoModel>();
+            List<BudgetInfoModel> budgetInfoModels = new List<BudgetInfoModel>();
             BudgetInfoDal bll = new BudgetInfoDal();
 
             QueryParameterCollection collect = new QueryParameterCollection();
@@ -86,12 +86,12 @@ namespace ZENROVIA.Financial.Access {
                     // number of links.
                     BudgetInfoModel budgetInfo = bll.SelectOneByPrimary(model.BudgetCode);
                     if (budgetInfo != null) {
-                        budgetInfoMoel.Add(budgetInfo);
+                        budgetInfoModels.Add(budgetInfo);
                     }
                 }
             }
 
-            return budgetInfoMoel;
+            return budgetInfoModels;
         }
 
         /// <summary>

@@ -916,8 +916,8 @@ GROUP BY PRO_CON_INFO.PUR_ITEM_CODE,PRO_CON_INFO.ITEM_VERSION";
             {
                 // The rows already carry the resolved plan codes, so the models take
                 // PURCHASE_PLAN_CODE from the plan lookups rather than from the stored column.
-                var temInporcMode=DataRowToModel((DataRow) dr);
-                list.Add(temInporcMode);
+                var itemProcinfoModel=DataRowToModel((DataRow) dr);
+                list.Add(itemProcinfoModel);
             }
             return list;
         }

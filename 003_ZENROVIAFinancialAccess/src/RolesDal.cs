@@ -68,12 +68,12 @@ namespace ZENROVIA.Financial.Access
             }
             // dt is always set here, because any failure in the try rethrows. An empty table gives
             // a list with Count 0, never null.
-            List<RolesModel> Rolessure = new List<RolesModel>(dt.Rows.Count);
+            List<RolesModel> rolesList = new List<RolesModel>(dt.Rows.Count);
             foreach (DataRow dr in dt.Rows)
             {
-                Rolessure.Add(DataRowToModel(dr));
+                rolesList.Add(DataRowToModel(dr));
             }
-            return Rolessure;
+            return rolesList;
 
         }
 
