@@ -125,7 +125,7 @@ namespace ZENROVIA.Financial.ImpExp
         /// <returns></returns>
         public string ExtractZipFile(string zipFileName, string targetDirectory)
         {
-            string extractFileName = null;
+            string extractedFolder = null;
 
             using (ZipFile zip = new ZipFile(zipFileName))
             {
@@ -162,7 +162,7 @@ namespace ZENROVIA.Financial.ImpExp
                     }
                     // Stays null when no entry name contains "XML"; extraction still runs and null
                     // is returned.
-                    extractFileName = Path.Combine(targetDirectory, rootFolder);
+                    extractedFolder = Path.Combine(targetDirectory, rootFolder);
                 }
             }
             // The listing above only finds the name; extraction happens separately, and an empty
@@ -170,7 +170,7 @@ namespace ZENROVIA.Financial.ImpExp
             FastZip zip1 = new FastZip();
             zip1.Password = ZipPassword;
             zip1.ExtractZip(zipFileName, targetDirectory, string.Empty);
-            return extractFileName;
+            return extractedFolder;
         }
     }
 }
