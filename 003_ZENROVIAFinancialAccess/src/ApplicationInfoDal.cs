@@ -389,11 +389,11 @@ namespace ZENROVIA.Financial.Access
             DataTable dt = DataAccess.ExecuteDataset(sql.ToString(), collection).Tables[0];
             if ((dt != null) && (dt.Rows.Count > 0))
             {
-                ApplicationInfoModel operationRecord;
+                ApplicationInfoModel appInfo;
                 foreach (DataRow dr in dt.Rows)
                 {
-                    operationRecord = this.DataRowToModel(dr);
-                    appInfoList.Add(operationRecord);
+                    appInfo = this.DataRowToModel(dr);
+                    appInfoList.Add(appInfo);
                 }
             }
             return appInfoList;
