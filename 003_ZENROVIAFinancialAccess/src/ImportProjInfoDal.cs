@@ -545,18 +545,18 @@ namespace ZENROVIA.Financial.Access
         /// <summary>
         /// 根据提交计划获取进口审批信息
         /// </summary>
-        public DataTable SelectAllByUnitId(string unitId)
+        public DataTable SelectAllByUnitId(string purchasePlanId)
         {
             
             // The left join keeps relation rows that have no matching proposal, so a plan can
             // yield rows whose proposal columns are all DBNull; DataRowToModel would turn such a
             // row into an empty model. The parameter is matched against PURCHASE_PLAN_ID, so
-            // callers pass a purchase plan id despite the parameter name.
+            // callers pass a purchase plan id despite the method name.
             string sql = "select i.* from IMPORT_PROJ_PLAN_RELA r left join IMPORT_PROJ_INFO i on ";
             sql+="r.PROJ_UUID=i.PROJ_UUID ";
             sql += "where PURCHASE_PLAN_ID=@PURCHASE_PLAN_ID";
             QueryParameterCollection parameterCollection = new QueryParameterCollection();
-            parameterCollection.Add("@PURCHASE_PLAN_ID", unitId);
+            parameterCollection.Add("@PURCHASE_PLAN_ID", purchasePlanId);
             // Errors are not caught or logged here, unlike the other queries, so they reach the
             // caller directly.
             DataTable dt = DataAccess.ExecuteDataset(sql, parameterCollection).Tables[0];
