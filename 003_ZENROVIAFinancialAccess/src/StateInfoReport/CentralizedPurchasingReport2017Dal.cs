@@ -242,25 +242,25 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                         if (rowIndex != 0)
                         {
                             string SqlInsert = "insert into STA_GOV_BUY_CGSSTJ_2016(ID,PUR_STATISTICS_CODE,HJ_CENTRALIZED_PUR,HJ_DEP_CENTRALIZED_PUR,HW_CENTRALIZED_PUR,HW_DEP_CENTRALIZED_PUR,GC_CENTRALIZED_PUR,GC_DEP_CENTRALIZED_PUR,FW_CENTRALIZED_PUR,FW_DEP_CENTRALIZED_PUR,SORT_INFO,PROJECT_NAME,STATISTIC_TYPE,PROJECT_TYPE)  values(@ID,@purStatisticsCode,@HJ_CENTRALIZED_PUR,@HJ_DEP_CENTRALIZED_PUR,@HW_CENTRALIZED_PUR,@HW_DEP_CENTRALIZED_PUR,@GC_CENTRALIZED_PUR,@GC_DEP_CENTRALIZED_PUR,@FW_CENTRALIZED_PUR,@FW_DEP_CENTRALIZED_PUR,@lineNumber,@ProjectName,@pReportIndex,@ProjectType)";
-                            QueryParameterCollection inserparam = new QueryParameterCollection();
-                            inserparam.Add("@ID", Guid.NewGuid().ToString("N"));
-                            inserparam.Add("@purStatisticsCode", purStatisticsCode);
-                            inserparam.Add("@HJ_CENTRALIZED_PUR", "".Equals(dr["集中采购合计"].ToString()) ? 0.0 : double.Parse(dr["集中采购合计"].ToString()));
-                            inserparam.Add("@HJ_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购合计"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购合计"].ToString()));
-                            inserparam.Add("@HW_CENTRALIZED_PUR", "".Equals(dr["集中采购货物"].ToString()) ? 0.0 : double.Parse(dr["集中采购货物"].ToString()));
-                            inserparam.Add("@HW_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购货物"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购货物"].ToString()));
-                            inserparam.Add("@GC_CENTRALIZED_PUR", "".Equals(dr["集中采购工程"].ToString()) ? 0.0 : double.Parse(dr["集中采购工程"].ToString()));
-                            inserparam.Add("@GC_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购工程"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购工程"].ToString()));
-                            inserparam.Add("@FW_CENTRALIZED_PUR", "".Equals(dr["集中采购服务"].ToString()) ? 0.0 : double.Parse(dr["集中采购服务"].ToString()));
-                            inserparam.Add("@FW_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购服务"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购服务"].ToString()));
-                            inserparam.Add("@lineNumber", rowIndex);
-                            inserparam.Add("@ProjectName", pItem);
-                            inserparam.Add("@pReportIndex", (k + 1).ToString());
+                            QueryParameterCollection insertParam = new QueryParameterCollection();
+                            insertParam.Add("@ID", Guid.NewGuid().ToString("N"));
+                            insertParam.Add("@purStatisticsCode", purStatisticsCode);
+                            insertParam.Add("@HJ_CENTRALIZED_PUR", "".Equals(dr["集中采购合计"].ToString()) ? 0.0 : double.Parse(dr["集中采购合计"].ToString()));
+                            insertParam.Add("@HJ_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购合计"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购合计"].ToString()));
+                            insertParam.Add("@HW_CENTRALIZED_PUR", "".Equals(dr["集中采购货物"].ToString()) ? 0.0 : double.Parse(dr["集中采购货物"].ToString()));
+                            insertParam.Add("@HW_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购货物"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购货物"].ToString()));
+                            insertParam.Add("@GC_CENTRALIZED_PUR", "".Equals(dr["集中采购工程"].ToString()) ? 0.0 : double.Parse(dr["集中采购工程"].ToString()));
+                            insertParam.Add("@GC_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购工程"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购工程"].ToString()));
+                            insertParam.Add("@FW_CENTRALIZED_PUR", "".Equals(dr["集中采购服务"].ToString()) ? 0.0 : double.Parse(dr["集中采购服务"].ToString()));
+                            insertParam.Add("@FW_DEP_CENTRALIZED_PUR", "".Equals(dr["部门集中采购服务"].ToString()) ? 0.0 : double.Parse(dr["部门集中采购服务"].ToString()));
+                            insertParam.Add("@lineNumber", rowIndex);
+                            insertParam.Add("@ProjectName", pItem);
+                            insertParam.Add("@pReportIndex", (k + 1).ToString());
                             // PROJECT_TYPE comes from the query's fl column, which is '3' for the
                             // procurement-method half and '11' for the implementation-form half.
                             // These are the same two values the delete above clears.
-                            inserparam.Add("@ProjectType", int.Parse(dr[0].ToString()));
-                            DataAccess.ExecuteNonQuery(SqlInsert, inserparam);
+                            insertParam.Add("@ProjectType", int.Parse(dr[0].ToString()));
+                            DataAccess.ExecuteNonQuery(SqlInsert, insertParam);
                         }
                     }
                 }
@@ -835,33 +835,33 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         _t++;
                         string SqlInsert = "insert into STA_GOV_BUY_CGPMZX_2016 (ID,pur_statistics_code,sort_info,pur_item_name,pur_item_code,version,measure_unit,pl_purchase_count,fpl_purchase_count,pl_purchase_sum,fpl_purchase_count_sum,gkzb_type,yqzb_type,jzxtp_type,jzxcs_type,dylycg_type,xj_type,remarks,pur_item_version,EXEC_STATE,v_start_date,v_end_date,statistic_type) values(@ID,@pur_statistics_code,@sort_info,@pur_item_name,@pur_item_code,@version,@measure_unit,@pl_purchase_count,@fpl_purchase_count,@pl_purchase_sum,@fpl_purchase_count_sum,@gkzb_type,@yqzb_type,@jzxtp_type,@jzxcs_type,@dylycg_type,@xj_type,@remarks,@pur_item_version,@EXEC_STATE,@v_start_date,@v_end_date,@statistic_type)";
-                        QueryParameterCollection inserparam = new QueryParameterCollection();
-                        inserparam.Add("@ID", Guid.NewGuid().ToString("N"));
-                        inserparam.Add("@pur_statistics_code", purStatisticsCode);
-                        inserparam.Add("@sort_info", _t);
-                        inserparam.Add("@pur_item_name", dr["PUR_ITEM_NAME"].ToString());
-                        inserparam.Add("@pur_item_code", dr["PUR_ITEM_CODE"].ToString());
-                        inserparam.Add("@version", dr["VERSION"].ToString());
-                        inserparam.Add("@measure_unit", dr["MEASURE_UNIT"].ToString());
-                        inserparam.Add("@pl_purchase_count", double.Parse(dr["批量实际采购数量"].ToString()));
-                        inserparam.Add("@fpl_purchase_count", double.Parse(dr["非批量实际采购数量"].ToString()));
-                        inserparam.Add("@pl_purchase_sum", double.Parse(dr["批量实际采购金额"].ToString()));
-                        inserparam.Add("@fpl_purchase_count_sum", double.Parse(dr["非批量实际采购金额"].ToString()));
-                        inserparam.Add("@gkzb_type", double.Parse(dr["公开招标"].ToString()));
-                        inserparam.Add("@yqzb_type", double.Parse(dr["邀请招标"].ToString()));
-                        inserparam.Add("@jzxtp_type", double.Parse(dr["竞争性谈判"].ToString()));
-                        inserparam.Add("@jzxcs_type", double.Parse(dr["竞争性磋商"].ToString()));
-                        inserparam.Add("@dylycg_type", double.Parse(dr["单一来源"].ToString()));
-                        inserparam.Add("@xj_type", double.Parse(dr["询价"].ToString()));
-                        inserparam.Add("@remarks", "");
-                        inserparam.Add("@pur_item_versionE", dr["VERSION"].ToString());
-                        inserparam.Add("@EXEC_STATE", period);
+                        QueryParameterCollection insertParam = new QueryParameterCollection();
+                        insertParam.Add("@ID", Guid.NewGuid().ToString("N"));
+                        insertParam.Add("@pur_statistics_code", purStatisticsCode);
+                        insertParam.Add("@sort_info", _t);
+                        insertParam.Add("@pur_item_name", dr["PUR_ITEM_NAME"].ToString());
+                        insertParam.Add("@pur_item_code", dr["PUR_ITEM_CODE"].ToString());
+                        insertParam.Add("@version", dr["VERSION"].ToString());
+                        insertParam.Add("@measure_unit", dr["MEASURE_UNIT"].ToString());
+                        insertParam.Add("@pl_purchase_count", double.Parse(dr["批量实际采购数量"].ToString()));
+                        insertParam.Add("@fpl_purchase_count", double.Parse(dr["非批量实际采购数量"].ToString()));
+                        insertParam.Add("@pl_purchase_sum", double.Parse(dr["批量实际采购金额"].ToString()));
+                        insertParam.Add("@fpl_purchase_count_sum", double.Parse(dr["非批量实际采购金额"].ToString()));
+                        insertParam.Add("@gkzb_type", double.Parse(dr["公开招标"].ToString()));
+                        insertParam.Add("@yqzb_type", double.Parse(dr["邀请招标"].ToString()));
+                        insertParam.Add("@jzxtp_type", double.Parse(dr["竞争性谈判"].ToString()));
+                        insertParam.Add("@jzxcs_type", double.Parse(dr["竞争性磋商"].ToString()));
+                        insertParam.Add("@dylycg_type", double.Parse(dr["单一来源"].ToString()));
+                        insertParam.Add("@xj_type", double.Parse(dr["询价"].ToString()));
+                        insertParam.Add("@remarks", "");
+                        insertParam.Add("@pur_item_versionE", dr["VERSION"].ToString());
+                        insertParam.Add("@EXEC_STATE", period);
                         // The date range is stored with each row. The dates stay null for a type
                         // that none of the branches above handle.
-                        inserparam.Add("@v_start_date", yearFromTime);
-                        inserparam.Add("@v_end_date", yearToTime);
-                        inserparam.Add("@statistic_type", "1");
-                        DataAccess.ExecuteNonQuery(SqlInsert, inserparam);
+                        insertParam.Add("@v_start_date", yearFromTime);
+                        insertParam.Add("@v_end_date", yearToTime);
+                        insertParam.Add("@statistic_type", "1");
+                        DataAccess.ExecuteNonQuery(SqlInsert, insertParam);
                     }
                 };
             }
@@ -1218,29 +1218,29 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     {
                         _t++;
                         string SqlInsert = "insert into STA_GOV_BUY_XYDDZX_2016 (ID,pur_statistics_code,sort_info,pur_item_name,pur_item_code,version,measure_unit,sjcg_purchase_count,sjcg_purchase_sum,xygh_total,xygh_nlinebidding,ddcg_sum,remarks,pur_item_version,EXEC_STATE,v_start_date,v_end_date,statistic_type) values(@ID,@pur_statistics_code,@sort_info,@pur_item_name,@pur_item_code,@version,@measure_unit,@sjcg_purchase_count,@sjcg_purchase_sum,@xygh_total,@xygh_nlinebidding,@ddcg_sum,@remarks,@pur_item_version,@EXEC_STATE,@v_start_date,@v_end_date,@statistic_type)";
-                        QueryParameterCollection inserparam = new QueryParameterCollection();
-                        inserparam.Add("@ID", Guid.NewGuid().ToString("N"));
-                        inserparam.Add("@pur_statistics_code", purStatisticsCode);
-                        inserparam.Add("@sort_info", _t);
-                        inserparam.Add("@pur_item_name", dr["PUR_ITEM_NAME"].ToString());
-                        inserparam.Add("@pur_item_code", dr["PUR_ITEM_CODE"].ToString());
-                        inserparam.Add("@version", dr["VERSION"].ToString());
-                        inserparam.Add("@measure_unit", dr["MEASURE_UNIT"].ToString());
-                        inserparam.Add("@sjcg_purchase_count", double.Parse(dr["实际采购数量"].ToString()));
-                        inserparam.Add("@sjcg_purchase_sum", double.Parse(dr["实际采购金额"].ToString()));
+                        QueryParameterCollection insertParam = new QueryParameterCollection();
+                        insertParam.Add("@ID", Guid.NewGuid().ToString("N"));
+                        insertParam.Add("@pur_statistics_code", purStatisticsCode);
+                        insertParam.Add("@sort_info", _t);
+                        insertParam.Add("@pur_item_name", dr["PUR_ITEM_NAME"].ToString());
+                        insertParam.Add("@pur_item_code", dr["PUR_ITEM_CODE"].ToString());
+                        insertParam.Add("@version", dr["VERSION"].ToString());
+                        insertParam.Add("@measure_unit", dr["MEASURE_UNIT"].ToString());
+                        insertParam.Add("@sjcg_purchase_count", double.Parse(dr["实际采购数量"].ToString()));
+                        insertParam.Add("@sjcg_purchase_sum", double.Parse(dr["实际采购金额"].ToString()));
                         // The agreement-supply total includes online bidding. For example, 100
                         // from plain agreement supply plus 30 from online bidding gives a total of
                         // 130, stored with 30 as the online-bidding part.
-                        inserparam.Add("@xygh_total", double.Parse(dr["协议供货"].ToString()) + double.Parse(dr["网上竞价"].ToString()));
-                        inserparam.Add("@xygh_nlinebidding", double.Parse(dr["网上竞价"].ToString()));
-                        inserparam.Add("@ddcg_sum", double.Parse(dr["定点采购"].ToString()));
-                        inserparam.Add("@remarks", "");
-                        inserparam.Add("@pur_item_versionE", dr["VERSION"].ToString());
-                        inserparam.Add("@EXEC_STATE", period);
-                        inserparam.Add("@v_start_date", yearFromTime);
-                        inserparam.Add("@v_end_date", yearToTime);
-                        inserparam.Add("@statistic_type", "1");
-                        DataAccess.ExecuteNonQuery(SqlInsert, inserparam);
+                        insertParam.Add("@xygh_total", double.Parse(dr["协议供货"].ToString()) + double.Parse(dr["网上竞价"].ToString()));
+                        insertParam.Add("@xygh_nlinebidding", double.Parse(dr["网上竞价"].ToString()));
+                        insertParam.Add("@ddcg_sum", double.Parse(dr["定点采购"].ToString()));
+                        insertParam.Add("@remarks", "");
+                        insertParam.Add("@pur_item_versionE", dr["VERSION"].ToString());
+                        insertParam.Add("@EXEC_STATE", period);
+                        insertParam.Add("@v_start_date", yearFromTime);
+                        insertParam.Add("@v_end_date", yearToTime);
+                        insertParam.Add("@statistic_type", "1");
+                        DataAccess.ExecuteNonQuery(SqlInsert, insertParam);
                     }
                 };
             }
