@@ -31,7 +31,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             DataAccess.ExecuteNonQuery(deleteSql, list);
 
-            DateTime? SelectSarttime = null;
+            DateTime? SelectStarttime = null;
             DateTime? SelectEndtime = null;
 
             // The range is the first day of the period up to the first day of the next one.
@@ -44,16 +44,16 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 switch (int.Parse(period))
                 {
                     case 1:
-                        SelectSarttime = Convert.ToDateTime(year + "-1-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-1-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-4-1 00:00"); break;
                     case 2:
-                        SelectSarttime = Convert.ToDateTime(year + "-4-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-4-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-7-1 00:00"); break;
                     case 3:
-                        SelectSarttime = Convert.ToDateTime(year + "-7-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-7-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-10-1 00:00"); break;
                     case 4:
-                        SelectSarttime = Convert.ToDateTime(year + "-10-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-10-1 00:00");
                         SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00"); break;
                     default: break;
                 }
@@ -64,7 +64,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 // 2014 gives 2014-12-1 to 2015-1-1.
                 if (int.Parse(period) == 12)
                 {
-                    SelectSarttime = Convert.ToDateTime(year + "-12-1 00:00");
+                    SelectStarttime = Convert.ToDateTime(year + "-12-1 00:00");
                     SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00");
                 }
                 else
@@ -72,7 +72,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
                     // Period "3" of year "2014" gives 2014-3-1 to 2014-4-1. The month text is used
                     // as passed, so it must be a number from 1 to 11 here.
-                    SelectSarttime = Convert.ToDateTime(year + "-" + period + "-1 00:00");
+                    SelectStarttime = Convert.ToDateTime(year + "-" + period + "-1 00:00");
                     SelectEndtime = Convert.ToDateTime(year + "-" + (int.Parse(period) + 1) + "-1 00:00");
                 }
             }
@@ -80,7 +80,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             // or 3 leaves both bounds null.
             if (type == 3)
             {
-                SelectSarttime = Convert.ToDateTime(year + "-1-1 00:00");
+                SelectStarttime = Convert.ToDateTime(year + "-1-1 00:00");
                 SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00");
             }
 
@@ -94,7 +94,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     // the stored STATISTIC_TYPE.
                     string ir = i + "4";
 
-                    DataTable dt = SelectGovPurContract(ir, SelectSarttime, SelectEndtime, pUnit.PurUnitId, execType, isAll);
+                    DataTable dt = SelectGovPurContract(ir, SelectStarttime, SelectEndtime, pUnit.PurUnitId, execType, isAll);
 
                     // Line numbers start again at 1 for each report index and follow the row order
                     // returned by the query.
@@ -165,7 +165,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
 
             DataAccess.ExecuteNonQuery(deleteSql, list);
 
-            DateTime? SelectSarttime = null;
+            DateTime? SelectStarttime = null;
             DateTime? SelectEndtime = null;
 
             // The period bounds follow the same rules as in AddGovPurContract.
@@ -174,16 +174,16 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 switch (int.Parse(period))
                 {
                     case 1:
-                        SelectSarttime = Convert.ToDateTime(year + "-1-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-1-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-4-1 00:00"); break;
                     case 2:
-                        SelectSarttime = Convert.ToDateTime(year + "-4-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-4-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-7-1 00:00"); break;
                     case 3:
-                        SelectSarttime = Convert.ToDateTime(year + "-7-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-7-1 00:00");
                         SelectEndtime = Convert.ToDateTime(year + "-10-1 00:00"); break;
                     case 4:
-                        SelectSarttime = Convert.ToDateTime(year + "-10-1 00:00");
+                        SelectStarttime = Convert.ToDateTime(year + "-10-1 00:00");
                         SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00"); break;
                     default: break;
                 }
@@ -192,19 +192,19 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             {
                 if (int.Parse(period) == 12)
                 {
-                    SelectSarttime = Convert.ToDateTime(year + "-12-1 00:00");
+                    SelectStarttime = Convert.ToDateTime(year + "-12-1 00:00");
                     SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00");
                 }
                 else
                 {
 
-                    SelectSarttime = Convert.ToDateTime(year + "-" + period + "-1 00:00");
+                    SelectStarttime = Convert.ToDateTime(year + "-" + period + "-1 00:00");
                     SelectEndtime = Convert.ToDateTime(year + "-" + (int.Parse(period) + 1) + "-1 00:00");
                 }
             }
             if (type == 3)
             {
-                SelectSarttime = Convert.ToDateTime(year + "-1-1 00:00");
+                SelectStarttime = Convert.ToDateTime(year + "-1-1 00:00");
                 SelectEndtime = Convert.ToDateTime((int.Parse(year) + 1).ToString() + "-1-1 00:00");
             }
 
@@ -215,7 +215,7 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                 {
                     string ir = i + "4";
 
-                    DataTable dt = Select2015GovPurContract(ir, SelectSarttime, SelectEndtime, pUnit.PurUnitId, execType, isAll);
+                    DataTable dt = Select2015GovPurContract(ir, SelectStarttime, SelectEndtime, pUnit.PurUnitId, execType, isAll);
 
                     // This synthetic row collects the small and micro enterprise rows into one
                     // "小微企业" line. Every numeric cell starts at 0 so the running sums below can
