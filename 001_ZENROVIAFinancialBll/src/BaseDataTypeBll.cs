@@ -64,12 +64,12 @@ namespace ZENROVIA.Financial.Bll
         /// <summary>
         /// 根据目录类型编码查找字典类型
         /// </summary>
-        /// <param name="pDirdTypeCode">目录类型编码</param>
+        /// <param name="pDirTypeCode">目录类型编码</param>
         /// <param name="pDirVersion">目录版本</param>
         /// <returns></returns>
-        public List<BaseDataTypeModel> SelectBaseDataTypeByDirdTypeCodeAndDirVersion(string pDirdTypeCode, string pDirVersion)
+        public List<BaseDataTypeModel> SelectBaseDataTypeByDirdTypeCodeAndDirVersion(string pDirTypeCode, string pDirVersion)
         {
-            return _baseDataTypeDal.SelectBaseDataTypeByDirTypeCodeAndDirVersion(pDirdTypeCode, pDirVersion);
+            return _baseDataTypeDal.SelectBaseDataTypeByDirTypeCodeAndDirVersion(pDirTypeCode, pDirVersion);
         }
         /// <summary>
         /// 查找所有信息
@@ -83,15 +83,15 @@ namespace ZENROVIA.Financial.Bll
         /// 根据目录类型编码查找字典表的字典项
         /// </summary>
         /// <param name="pBaseDataTypeId">字典类型ID</param>
-        /// <param name="pDirdTypeCode">目录类型编码</param>
+        /// <param name="pDirTypeCode">目录类型编码</param>
         /// <param name="pDirVersion">目录版本</param>
         /// <returns></returns>
-        public List<BaseDataModel> SelectBaseDataByDirTypeCodeAndDirVersion(string pBaseDataTypeId, string pDirdTypeCode, string pDirVersion)
+        public List<BaseDataModel> SelectBaseDataByDirTypeCodeAndDirVersion(string pBaseDataTypeId, string pDirTypeCode, string pDirVersion)
         {
             // This uses a fresh BaseDataDal per call, not the type DAL held by this class, because
             // the items live in the dictionary value table.
             BaseDataDal _baseDataDal = new BaseDataDal();
-            return _baseDataDal.SelectBaseDataByDirTypeCodeAndDirVersion(pBaseDataTypeId, pDirdTypeCode, pDirVersion);
+            return _baseDataDal.SelectBaseDataByDirTypeCodeAndDirVersion(pBaseDataTypeId, pDirTypeCode, pDirVersion);
         }
         #endregion
 

@@ -102,19 +102,19 @@ namespace ZENROVIA.Financial.Bll
         /// Only the type code is passed. Despite the name, no version argument is sent, so the data
         /// layer chooses the version.
         /// </summary>
-        public List<PolicyAttributeModel> SelectPolicyAttributeByDirdTypeCodeAndDirVersion(string pDirdTypeCode)
+        public List<PolicyAttributeModel> SelectPolicyAttributeByDirdTypeCodeAndDirVersion(string pDirTypeCode)
         {
-            return _policyAttributeDal.SelectPolicyAttributeByDirTypeCodeAndDirVersion(pDirdTypeCode);
+            return _policyAttributeDal.SelectPolicyAttributeByDirTypeCodeAndDirVersion(pDirTypeCode);
         }
 
         /// <summary>
         /// Uses AttributeItmeDal directly and skips AttributeItmeBll, so any logic in that class is
         /// not applied here.
         /// </summary>
-        public List<AttributeItmeModel> SelectAttributeItmeByDirTypeCodeAndDirVersion(string pPolicyAttributeId, string pDirdTypeCode)
+        public List<AttributeItmeModel> SelectAttributeItmeByDirTypeCodeAndDirVersion(string pPolicyAttributeId, string pDirTypeCode)
         {
             ZENROVIA.Financial.Access.AttributeItmeDal dal = new AttributeItmeDal();
-            return dal.SelectAttributeItmeByDirTypeCodeAndDirVersion(pPolicyAttributeId, pDirdTypeCode);
+            return dal.SelectAttributeItmeByDirTypeCodeAndDirVersion(pPolicyAttributeId, pDirTypeCode);
         }
         #endregion
     }
