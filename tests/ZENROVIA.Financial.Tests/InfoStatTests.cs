@@ -390,6 +390,51 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void EnvironmentSheetOfAReportWithFewerRowsThanItsSubtotalPositionsIsWrittenAsReturned()
+        {
+            // 导出 on the report list (CtrlReportInfo, Role=0) of a report whose 环保 table holds six
+            // rows: the 2015, 2016 and 2017 sheets write them from their first data row, untotalled
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            StaStatisticsCodeModel report = Period(unit, "1", "2015");
+            report.PurStatisticsCode = NewId();
+            report.DataLevel = ((int)SysEnum.DataLevel.UnitSingle).ToString();
+            report.State = 1;
+            Assert.True(new StaStatisticsCodeBll().Insert(report));
+            for (int i = 1; i <= 6; i++)
+            {
+                Assert.True(new StaGovBuyEnv2015Bll().Insert(new StaGovBuyEnv2015Model
+                {
+                    Id = NewId(), PurStatisticsCode = report.PurStatisticsCode, StatisticType = "1", SortInfo = i, ProjectName = "品目" + i,
+                    BuyCount = i, BuyFund = 100 * i, EnvBuyCount = 0, EnvBuyFund = 0, EnvBuyFundRotio = 0, EnvBuyCountRotio = 0,
+                }));
+            }
+            var list = new UserControls.InfoStat.CtrlReportInfo(new Dictionary<string, string> { { "Role", "0" }, { "Type", "1" } });
+            list.GetType().GetField("_purchaseUnitModel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(list, unit);
+            var sheets = new Dictionary<string, Func<string, StaStatisticsCodeModel, bool>>
+            {
+                { "信息统计模板2015央版.xls", list.Exp2015Report09 }, { "信息统计模板2016 - 13.xls", list.Exp2016Report10 }, { "信息统计模板2017 - 13.xls", list.Exp2017Report10 },
+            };
+            foreach (var sheet in sheets)
+            {
+                string file = Path.Combine(Path.GetTempPath(), "zf-infostat-" + NewId() + ".xls");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EXCEL", sheet.Key), file);
+                try
+                {
+                    Assert.True(sheet.Value(file, report));
+                    using (var stream = File.OpenRead(file))
+                    {
+                        var written = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(10);
+                        Assert.Equal(new[] { "1", "6" }, new[] { 5, 10 }.Select(r => written.GetRow(r).GetCell(3).StringCellValue));
+                    }
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
         public void AReportExportedWithItsBandsKeepsTheBandHeadersAboveTheRows()
         {
             // As 采购05表 exports its banded grid: a title band over two leaf bands of two rows.

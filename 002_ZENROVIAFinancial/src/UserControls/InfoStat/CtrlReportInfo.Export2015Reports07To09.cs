@@ -676,9 +676,9 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 }
                 else
                 {
-                    // With 4 or fewer rows no totals row is added, and the rows are written as the
+                    // With 12 or fewer rows no totals row is added, and the rows are written as the
                     // query returned them.
-                    if (dt.Rows.Count > 4)
+                    if (dt.Rows.Count > 12)
                     {
                         DataRow dr = dt.NewRow();
                         dr[0] = "合计";

@@ -125,7 +125,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                     return isTrue;
                 }
                 {
-                    if (dt.Rows.Count > 4)
+                    if (dt.Rows.Count > 12)
                     {
                         // The total row is filled from sums over every returned row. After that,
                         // the rows tested in the loop below are subtracted, so the total leaves

@@ -473,10 +473,10 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
                 }
                 else
                 {
-                    // A total row is built only when the query returns more than four rows. With
-                    // four rows or fewer, only the query rows are written, starting at sheet row
+                    // A total row is built only when the query returns more than eleven rows. With
+                    // eleven rows or fewer, only the query rows are written, starting at sheet row
                     // 5.
-                    if (dt.Rows.Count > 4)
+                    if (dt.Rows.Count > 11)
                     {
                         DataRow dr;
                         dr = dt.NewRow();
