@@ -672,6 +672,38 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ReturnedListOpensNoDetailForAPlanOfApplyTypeThreeAndStaysShown()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            PurchasePlanModel plan = NewPlan(unit);
+            plan.PurchasePlanId = NewId();
+            plan.ApplyType = "3";
+            plan.PurPlanState = ((int)ProcurePlanStateEnum.Back).ToString();
+            Assert.True(new PurchasePlanBll().Insert(plan));
+            PurchaseUnitModel before = Common.SysParam.CurrentPurchaseUnit;
+            Common.SysParam.CurrentPurchaseUnit = unit;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    // 查看 on the returned list (Role=0): like the other plan lists, no view for apply types 3 and 4
+                    var list = new UserControls.ProcurePlan.ProcurePlan.CtrlPlanWaitSendBacked(new Dictionary<string, string> { { "Role", "0" } });
+                    form.Controls.Add(list);
+                    form.Show();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.GetType().GetField("gvwPurPlanList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+                    int handle = Enumerable.Range(0, view.RowCount).Single(h => view.GetDataRow(h)["PURCHASE_PLAN_ID"].ToString() == plan.PurchasePlanId);
+                    list.GetType().GetMethod("ViewMethod", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { handle });
+                    Assert.True(list.Visible);
+                    Assert.Single(form.Controls.Cast<System.Windows.Forms.Control>());
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = before;
+            }
+        }
+
+        [Fact]
         public void PublicTenderLimitIsTheLowestLimitOfTheItemsKinds()
         {
             var bll = new SysLimitConditionBll();

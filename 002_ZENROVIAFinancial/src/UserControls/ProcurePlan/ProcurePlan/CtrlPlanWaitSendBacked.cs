@@ -288,9 +288,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             }
             else if (applyType == "3" || applyType == "4")
             {
-                control.Dock = DockStyle.Fill;
-                control.Disposed += new EventHandler(CtrlPlanWaitSendBacked_Disposed);
-                this.Parent.Controls.Add(control);
+                // 此类申请不打开明细: no detail control exists for these apply types, as on the
+                // other plan lists, so the list stays visible.
+                return;
             }
             else
             {
