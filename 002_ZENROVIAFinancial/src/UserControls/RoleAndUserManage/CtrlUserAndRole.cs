@@ -166,8 +166,8 @@ namespace ZENROVIA.Financial.UserControls.RoleAndUserManage
 
             if (isAll)
             {
-                ckSelAll.CheckState = CheckState.Unchecked;
                 m_cklUsers = true;
+                ckSelAll.CheckState = CheckState.Unchecked;
             }
             else
             {
