@@ -4,11 +4,11 @@ namespace ZENROVIA.Financial.Bll
 {
     public class DbTest
     {
-        private DbTest _dbTest;
+        private Access.DbTest _dbTest;
 
         public DbTest()
         {
-            _dbTest = new DbTest();
+            _dbTest = new Access.DbTest();
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace ZENROVIA.Financial.Bll
         public bool CanOpenDb()
         {
             bool i = true;
-            if (!_dbTest.CanOpenDb())
+            if (!_dbTest.CanOpenConnection())
             {
                 i = false;
             }

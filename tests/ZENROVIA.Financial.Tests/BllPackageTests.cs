@@ -45,5 +45,11 @@ namespace ZENROVIA.Financial.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void DatabaseCheckOpensTheConfiguredDatabase()
+        {
+            Assert.True(new DbTest().CanOpenDb());
+        }
     }
 }
