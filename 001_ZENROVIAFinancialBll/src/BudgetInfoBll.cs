@@ -581,9 +581,9 @@ namespace ZENROVIA.Financial.Bll
                                             // and saved when none exists.
                                             model.BudgetType = "zblx001";
                                             BudgetInfoModel m = dal.SelectOneByFourCondition(model);
+                                            model.BudgetType = "zblx002";
                                             if (m == null)//没有主体预算的详情
                                             {
-                                                model.BudgetType = "zblx002";
                                                 //判断采购计划是否删除过（确定实际已使用的额度）
 
                                                 #region 重新计算金额

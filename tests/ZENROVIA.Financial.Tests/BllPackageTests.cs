@@ -47,6 +47,24 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void CombinedBudgetImportedBesideItsMainBudgetStaysCombined()
+        {
+            string id = Guid.NewGuid().ToString("N");
+            var unit = new PurchaseUnitModel { PurUnitId = id, OrgCode = id.Substring(0, 9), Orgsign = id.Substring(0, 6), UnitName = "预算单位" };
+            Assert.True(new PurchaseUnitBll().Insert(unit));
+            BudgetInfoModel main = PlanTests.NewBudget(unit, "zjxz001", 1000);
+            // the finance package brings a combined budget under the main budget's four conditions
+            BudgetInfoModel combined = main.Copy();
+            combined.BudgetCode = Guid.NewGuid().ToString("N");
+            combined.BudgetType = "zblx002";
+            var bll = new BudgetInfoBll();
+            bll.ImportData(new BudgetInfoData { BudgetInfoList = { combined } }, unit, SysEnum.ImpExpType.BudgetInfoImp);
+
+            Assert.Equal("zblx002", bll.SelectOneByPrimary(combined.BudgetCode).BudgetType);
+            Assert.Equal("1", bll.SelectOneByPrimary(main.BudgetCode).DataSign);
+        }
+
+        [Fact]
         public void DatabaseCheckOpensTheConfiguredDatabase()
         {
             Assert.True(new DbTest().CanOpenDb());
