@@ -193,6 +193,12 @@ namespace ZENROVIA.Financial.Tests
                 var exp = new GatPurPlanExp(waiting, Admin, unit, parent.PurUnitId, "1") { ImpExpType = ImpExpType.BatchRec };
                 Assert.True(exp.Export(file), exp.ErrorMsg);
                 Assert.True(new FileInfo(file).Length > 0);
+
+                // the same package by the plan's order (its link as 上报 writes it)
+                string orderId = NewId();
+                Assert.True(new PurordPurplanBll().Insert(new PurordPurplanModel { RelationId = NewId(), PurOrdersId = orderId, PurchasePlanId = id, PurPlanType = "1", State = "1", LineNum = 1 }));
+                exp = new GatPurPlanExp(new List<string> { orderId }, Admin, unit, parent.PurUnitId, "1") { ImpExpType = ImpExpType.BatchRec };
+                Assert.True(exp.Export(file), exp.ErrorMsg);
             }
             finally
             {

@@ -5,6 +5,8 @@ using ZENROVIA.Financial.ImpExp.Model;
 using ZENROVIA.Comm;
 using System.IO;
 using System.Data;
+using ZENROVIA.Financial.Access;
+using ZENROVIA.Comm.Enums;
 
 namespace ZENROVIA.Financial.Bll.ImpExp
 {
@@ -18,8 +20,8 @@ namespace ZENROVIA.Financial.Bll.ImpExp
         private List<DataRow> waitReportedList = null;
 
         /// <summary>
-        /// With this constructor waitReportedList stays null, and BuildBody passes only
-        /// waitReportedList; orderIds is not read by BuildBody.
+        /// With this constructor waitReportedList stays null, and BuildBody takes its rows from
+        /// the orders' available plan links.
         /// </summary>
         public GatPurPlanExp(List<String> pOrderIds, UsersModel pUsersModel, PurchaseUnitModel pReportUnit, String pAcceptUnitID, String pSystem)
             : base(SysEnum.ImpExpType.PUR_PLAN_GATPURPLAN_DATA, pUsersModel, pReportUnit, pAcceptUnitID, pSystem)
@@ -36,6 +38,22 @@ namespace ZENROVIA.Financial.Bll.ImpExp
         {
             GatPurPlanBll gatPurPlanBll = new GatPurPlanBll();
             GatPurPlanData gatpurplanData = new GatPurPlanData();
+            if (this.waitReportedList == null)
+            {
+                // An order's link keeps the list row's PURCHASE_PLAN_ID and its STATE as
+                // PUR_PLAN_TYPE ("1" a plan, "2" a pooled plan).
+                DataTable links = new DataTable();
+                links.Columns.Add("PURCHASE_PLAN_ID");
+                links.Columns.Add("STATE");
+                this.waitReportedList = new List<DataRow>();
+                foreach (String orderId in this.orderIds)
+                {
+                    foreach (PurordPurplanModel link in new PurordPurplanDal().SelectAll(orderId, PurPlanOrderRelationState.AVAILABLE) ?? new List<PurordPurplanModel>())
+                    {
+                        this.waitReportedList.Add(links.Rows.Add(link.PurchasePlanId, link.PurPlanType));
+                    }
+                }
+            }
             // Each list from the query is copied into a fresh package only when it is non-null, so
             // a missing table becomes an empty list rather than a null.
             GatPurPlanData purplanData = gatPurPlanBll.SelectExportData(this.waitReportedList);
