@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using Xunit;
+using ZENROVIA.Comm;
+using ZENROVIA.Financial.Bll.Report;
 using ZENROVIA.Financial.ImpExp;
+using ZENROVIA.Financial.Model;
 
 namespace ZENROVIA.Financial.Tests
 {
@@ -30,6 +33,31 @@ namespace ZENROVIA.Financial.Tests
             finally
             {
                 Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void StatisticsPackageReachesTheChosenFileWithEncryptionOff()
+        {
+            // 系统参数配置 with 加密 off (App.config beside the program), put back afterwards
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App.config");
+            string saved = File.ReadAllText(config);
+            DateTime time = File.GetLastWriteTimeUtc(config);
+            string target = Path.Combine(Path.GetTempPath(), "zf-report-" + Guid.NewGuid().ToString("N") + ".zip");
+            try
+            {
+                File.WriteAllText(config, saved.Replace("key=\"IsEncryption\" value=\"true\"", "key=\"IsEncryption\" value=\"false\""));
+                File.SetLastWriteTimeUtc(config, time.AddSeconds(1));
+                Assert.False(SysConfig.IsEncryption);
+                var unit = new PurchaseUnitModel { PurUnitId = Guid.NewGuid().ToString("N") };
+                new ReportImpExp().Export(target, null, null, null, null, null, null, null, unit, new UsersModel { OperatorCode = "admin" }, "1");
+                Assert.True(File.Exists(target));
+            }
+            finally
+            {
+                File.WriteAllText(config, saved);
+                File.SetLastWriteTimeUtc(config, time);
+                File.Delete(target);
             }
         }
     }
