@@ -151,6 +151,19 @@ namespace ZENROVIA.Financial.Tests
             Assert.Equal("容量", elementBll.SelectOneByPrimary(memory.ItemElementCode).RemarkInfo);
             Assert.True(elementBll.DeleteByPrimary(memory.ItemElementCode));
             Assert.Equal(1, elementBll.SelectAllByPurItem2(item, null).Rows.Count);
+
+            // The element picker (FrmElementSelect) lists CPU, then a name that matches nothing
+            // leaves nothing to confirm.
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var picker = new Forms.BaseDataManage.FrmElementSelect(new PurchaseItemsModel { PurItemCode = item }))
+            {
+                picker.Show();
+                var grid = (DevExpress.XtraGrid.GridControl)typeof(Forms.BaseDataManage.FrmElementSelect).GetField("gdcPurPlanList", flags).GetValue(picker);
+                Assert.Equal(1, ((System.Data.DataTable)grid.DataSource).Rows.Count);
+                ((System.Windows.Forms.Control)typeof(Forms.BaseDataManage.FrmElementSelect).GetField("txtItemName", flags).GetValue(picker)).Text = "无此要素";
+                typeof(Forms.BaseDataManage.FrmElementSelect).GetMethod("btnQuery_Click", flags).Invoke(picker, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0, ((System.Data.DataTable)grid.DataSource).Rows.Count);
+            }
         }
 
         [Fact]

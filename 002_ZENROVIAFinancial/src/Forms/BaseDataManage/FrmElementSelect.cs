@@ -56,9 +56,9 @@ namespace ZENROVIA.Financial.Forms.BaseDataManage
         { 
             ItemElementBll _itemElementBll = new ItemElementBll();
             DataTable _dataTable = _itemElementBll.SelectAllByPurItem2( _purchaseItemsModel.PurItemCode, txtItemName.Text);
-            // A null or empty result leaves the grid bound to the previous rows, so a filter that
-            // matches nothing still shows the earlier list.
-            if (_dataTable != null && _dataTable.Rows.Count > 0)
+            // An empty result is bound too, so a filter that matches nothing clears the earlier
+            // list; only a null result leaves the grid as it was.
+            if (_dataTable != null)
             {
                 gdcPurPlanList.DataSource = _dataTable;
             }
