@@ -335,6 +335,38 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ExecutionQueryWithoutARoleQueriesTheUnitPickedInItsTree()
+        {
+            // 执行情况查询 (CtrlExecuteQuery) opened with no Role shows the budget-unit tree
+            PurchaseUnitModel parent = NewUnit();
+            parent.ParentUnitId = parent.PurUnitId;
+            parent.BugRalTreeCode = "x" + parent.PurUnitId.Substring(0, 8);
+            Assert.True(new PurchaseUnitBll().Update(parent));
+            string childId = NewId();
+            Assert.True(new PurchaseUnitBll().Insert(new PurchaseUnitModel { PurUnitId = childId, ParentUnitId = parent.PurUnitId, OrgCode = childId.Substring(0, 9), UnitName = "下级" + childId.Substring(0, 4), OrgGrade = "2", BugRalTreeCode = parent.BugRalTreeCode + "001" }));
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            PurchaseUnitModel currentUnit = Common.SysParam.CurrentPurchaseUnit;
+            Common.SysParam.CurrentPurchaseUnit = parent;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var query = new UserControls.ProcureExecute.CtrlExecuteQuery(new Dictionary<string, string>());
+                    form.Controls.Add(query);
+                    form.Show();
+                    object budgetTree = typeof(UserControls.ProcureExecute.CtrlExecuteQuery).GetField("ctrlBudgetUnitTree", flags).GetValue(query);
+                    var units = (UserControls.BaseDataManage.General.CtrlPurUnitTree)budgetTree.GetType().GetField("ctrlPurUnitTree1", flags).GetValue(budgetTree);
+                    units.tlExplorer.FocusedNode = units.tlExplorer.Nodes[0].Nodes[0];
+                    Assert.Equal(childId, ((PurchaseUnitModel)typeof(UserControls.ProcureExecute.CtrlExecuteQuery).GetField("purUnit", flags).GetValue(query)).PurUnitId);
+                }
+            }
+            finally
+            {
+                Common.SysParam.CurrentPurchaseUnit = currentUnit;
+            }
+        }
+
+        [Fact]
         public void UsedAmountsOfAPlanCountOtherExecutionsButNotTheOneBeingEdited()
         {
             PurchaseUnitModel unit = NewUnit();

@@ -692,6 +692,7 @@ namespace ZENROVIA.Financial.UserControls.ProcureExecute
             this.ctrlBudgetUnitTree.Name = "ctrlBudgetUnitTree";
             this.ctrlBudgetUnitTree.Size = new System.Drawing.Size(180, 500);
             this.ctrlBudgetUnitTree.TabIndex = 0;
+            this.ctrlBudgetUnitTree.PurchaseUnitNodeClick += new DelPurchaseUnitNodeClick(this.PurUnit_SelectedChanged);
             // 
             // xtraScrollableControlList
             // 
