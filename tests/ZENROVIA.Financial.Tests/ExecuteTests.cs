@@ -243,6 +243,26 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ChoosingQuarterlyInTheExecutionReportPeriodShowsTheQuarterItReads()
+        {
+            // 执行情况报表's period (ProcureExecute.Report.CtrlStatCondation): the user clicks 季报
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var type = typeof(UserControls.ProcureExecute.Report.CtrlStatCondation);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var panel = new UserControls.ProcureExecute.Report.CtrlStatCondation(new Dictionary<string, string> { { "Role", "0" }, { "Type", "1" } });
+                form.Controls.Add(panel);
+                form.Show();
+                var period = (DevExpress.XtraEditors.RadioGroup)type.GetField("rdgTime", flags).GetValue(panel);
+                period.Controls[0].Controls.OfType<System.Windows.Forms.RadioButton>().ElementAt(1).PerformClick();
+                Assert.Equal(1, period.SelectedIndex);
+                Assert.True(((System.Windows.Forms.Control)type.GetField("imgcboQuarter", flags).GetValue(panel)).Visible);
+                Assert.False(((System.Windows.Forms.Control)type.GetField("timeMonths", flags).GetValue(panel)).Visible);
+                Assert.Equal("季度：", ((System.Windows.Forms.Control)type.GetField("lblMonth", flags).GetValue(panel)).Text);
+            }
+        }
+
+        [Fact]
         public void CentralizedSummaryOfPublicFundsCountsTheUnitsCentralizedPurchases()
         {
             // 集中采购执行情况汇总表 (政府性资金) of CtrlReportList: a centralized and a decentralized purchase
