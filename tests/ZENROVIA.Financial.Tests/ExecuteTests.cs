@@ -243,22 +243,30 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
-        public void ChoosingQuarterlyInTheExecutionReportPeriodShowsTheQuarterItReads()
+        public void ChoosingQuarterlyInTheExecutionOrPlanReportPeriodShowsTheQuarterItReads()
         {
-            // 执行情况报表's period (ProcureExecute.Report.CtrlStatCondation): the user clicks 季报
+            // 执行情况报表 and 采购计划生成报表 period panels: the user clicks 季报 (and, on the plan's, 年报)
             var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            var type = typeof(UserControls.ProcureExecute.Report.CtrlStatCondation);
+            var args = new Dictionary<string, string> { { "Role", "0" }, { "Type", "1" } };
+            foreach (System.Windows.Forms.Control panel in new System.Windows.Forms.Control[] {
+                new UserControls.ProcureExecute.Report.CtrlStatCondation(args), new UserControls.ProcurePlan.Report.CtrlStatCondation(args) })
             using (var form = new System.Windows.Forms.Form())
             {
-                var panel = new UserControls.ProcureExecute.Report.CtrlStatCondation(new Dictionary<string, string> { { "Role", "0" }, { "Type", "1" } });
+                var type = panel.GetType();
                 form.Controls.Add(panel);
                 form.Show();
                 var period = (DevExpress.XtraEditors.RadioGroup)type.GetField("rdgTime", flags).GetValue(panel);
-                period.Controls[0].Controls.OfType<System.Windows.Forms.RadioButton>().ElementAt(1).PerformClick();
+                var options = period.Controls[0].Controls.OfType<System.Windows.Forms.RadioButton>().ToList();
+                options[1].PerformClick();
                 Assert.Equal(1, period.SelectedIndex);
                 Assert.True(((System.Windows.Forms.Control)type.GetField("imgcboQuarter", flags).GetValue(panel)).Visible);
                 Assert.False(((System.Windows.Forms.Control)type.GetField("timeMonths", flags).GetValue(panel)).Visible);
                 Assert.Equal("季度：", ((System.Windows.Forms.Control)type.GetField("lblMonth", flags).GetValue(panel)).Text);
+                if (options.Count > 2)
+                {
+                    options[2].PerformClick();
+                    Assert.False(((System.Windows.Forms.Control)type.GetField("lblMonth", flags).GetValue(panel)).Visible);
+                }
             }
         }
 

@@ -131,15 +131,16 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Report
             // rdgTime
             // 
             this.rdgTime.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.rdgTime.EditValue = 0;
             this.rdgTime.Location = new System.Drawing.Point(177, 29);
             this.rdgTime.Name = "rdgTime";
             this.rdgTime.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "月报"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "季报"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "年报")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "月报"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "季报"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "年报")});
             this.rdgTime.Size = new System.Drawing.Size(147, 34);
             this.rdgTime.TabIndex = 0;
-            this.rdgTime.Click += new System.EventHandler(this.radioGroup1_Click);
+            this.rdgTime.SelectedIndexChanged += new System.EventHandler(this.radioGroup1_Click);
             // 
             // CtrlStatCondation
             // 

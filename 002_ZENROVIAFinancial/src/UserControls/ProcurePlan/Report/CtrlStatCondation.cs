@@ -129,7 +129,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Report
                 this.timeMonths.Visible = true;
                 this.imgcboQuarter.Visible = false;
             }
-            else if (rdgTime.SelectedIndex == 1)
+            else if (rdgTime.SelectedIndex == 2)
             {
                 this.lblMonth.Visible = false;
                 this.timeMonths.Visible = false;
