@@ -214,7 +214,7 @@ namespace ZENROVIA.Financial.Access
 			// Each column is set from the parameter of the same name, so the parameter list below
 			// must cover all fourteen.
 			string colNameAndValue = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[LINE_NUMBER]=@LINE_NUMBER,[BRAND_ZH_NAME]=@BRAND_ZH_NAME,[COMPUTER_COUNT]=@COMPUTER_COUNT,[COMPUTER_FUND]=@COMPUTER_FUND,[SERVER_COUNT]=@SERVER_COUNT,[SERVER_FUND]=@SERVER_FUND,[PERSON_COUNT]=@PERSON_COUNT,[PERSON_FUND]=@PERSON_FUND,[MINI_COUNT]=@MINI_COUNT,[MINI_FUND]=@MINI_FUND,[TOTAL_COUNT]=@TOTAL_COUNT,[TOTAL_FUND]=@TOTAL_FUND,[STATISTIC_TYPE]=@STATISTIC_TYPE";
-			string condation = "";
+			string condation = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE and [STATISTIC_TYPE]=@STATISTIC_TYPE and [LINE_NUMBER]=@LINE_NUMBER";
 			try
 			{
 				switch (PersistenceProperty.DatabaseType)
