@@ -192,7 +192,7 @@ namespace ZENROVIA.Financial.Access
             // This set clause also assigns ID, so any change to a record's ID goes through this
             // list together with the other columns.
             string tmpColNames = "[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[PROJECT_NAME]=@PROJECT_NAME,[PROJECT_TYPE]=@PROJECT_TYPE,[STATISTIC_TYPE]=@STATISTIC_TYPE,[SORT_INFO]=@SORT_INFO,[GOODS_FUND]=@GOODS_FUND,[ENGINEERING_FUND]=@ENGINEERING_FUND,[SERVE_FUND]=@SERVE_FUND,[GOODS_COUNT]=@GOODS_COUNT,[ENGINEERING_COUNT]=@ENGINEERING_COUNT,[SERVE_COUNT]=@SERVE_COUNT";
-            string tmpCondition = "";
+            string tmpCondition = "[ID]=@ID";
             try
             {
                 switch (PersistenceProperty.DatabaseType)

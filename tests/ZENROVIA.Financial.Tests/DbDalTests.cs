@@ -98,6 +98,32 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void StatisticsDetailUpdateChangesOnlyTheRowOfItsKey()
+        {
+            string code = NewCode();
+            var byCode = new QueryParameterCollection();
+            byCode.Add("@PUR_STATISTICS_CODE", code);
+            var funds = new StaGovBuyFundDal();
+            foreach (string key in new[] { "01:1", "01:2", "11:2" })
+            {
+                Assert.True(funds.Insert(new StaGovBuyFundModel { PurStatisticsCode = code, StatisticType = key.Split(':')[0], LineNumber = int.Parse(key.Split(':')[1]), BuyTotalFund = 10 }));
+            }
+            Assert.True(funds.Update(new StaGovBuyFundModel { PurStatisticsCode = code, StatisticType = "01", LineNumber = 2, BuyTotalFund = 99 }));
+            Assert.Equal(new[] { "01:1:10", "01:2:99", "11:2:10" }, funds.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", byCode).Rows.Cast<DataRow>()
+                .Select(r => r["STATISTIC_TYPE"] + ":" + r["LINE_NUMBER"] + ":" + r["BUY_TOTAL_FUND"]).OrderBy(s => s));
+
+            var rows = new StaGovBuyStatistics2015Dal();
+            string[] ids = { "A" + NewCode(), "B" + NewCode() };
+            foreach (string id in ids)
+            {
+                Assert.True(rows.Insert(new StaGovBuyStatistics2015Model { Id = id, PurStatisticsCode = code, GoodsFund = 10 }));
+            }
+            Assert.True(rows.Update(new StaGovBuyStatistics2015Model { Id = ids[0], PurStatisticsCode = code, GoodsFund = 99 }));
+            Assert.Equal(new[] { ids[0] + ":99", ids[1] + ":10" }, rows.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", byCode).Rows.Cast<DataRow>()
+                .Select(r => r["ID"] + ":" + r["GOODS_FUND"]).OrderBy(s => s));
+        }
+
+        [Fact]
         public void RolledBackTransactionLeavesNoRow()
         {
             var dal = new ContractinfoDal();
