@@ -188,7 +188,7 @@ namespace ZENROVIA.Financial.Access
                 // completely overwritten with the model's values.
                 updateData = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[LINE_NUMBER]=@LINE_NUMBER,[PROJECT_TYPE]=@PROJECT_TYPE,[PROJECT_NAME]=@PROJECT_NAME,[GOODS_FUND]=@GOODS_FUND,[ENGINEERING_FUND]=@ENGINEERING_FUND,[SERVE_FUND]=@SERVE_FUND,[GOODS_COUNT]=@GOODS_COUNT,[ENGINEERING_COUNT]=@ENGINEERING_COUNT,[SERVE_COUNT]=@SERVE_COUNT,[TOTAL_COUNT]=@TOTAL_COUNT,[CODE]=@CODE,[TOTAL]=@TOTAL,[STATISTIC_TYPE]=@STATISTIC_TYPE";
                 string condition;
-                condition = "";
+                condition = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE and [STATISTIC_TYPE]=@STATISTIC_TYPE and [LINE_NUMBER]=@LINE_NUMBER";
 
                 if (ZENROVIA.Financial.DBUtility.PersistenceProperty.DatabaseType == ZENROVIA.Financial.DBUtility.DatabaseType.SqlServer)
                 {
