@@ -288,7 +288,7 @@ namespace ZENROVIA.Financial.Access
                                  + "[TOTAL]=@TOTAL,[STATE]=@STATE,[RELATION_GRADE]=@RELATION_GRADE,[EXECUTESIT_PERIOD]=@EXECUTESIT_PERIOD,[EXECUTESIT_YEAR]=@EXECUTESIT_YEAR,"
                                  + "[TYPE]=@TYPE,[CREATE_USER]=@CREATE_USER,[CREATE_DATATIME]=@CREATE_DATATIME,[OPERATOR_CODE]=@OPERATOR_CODE,[PUR_UNIT_CODE]=@PUR_UNIT_CODE,"
                                  + "[PUR_UNIT_ID]=@PUR_UNIT_ID,[IS_SUM]=@IS_SUM,[IS_RE]=@IS_RE,[TAKEN_EXPERT_NUMBER]=@TAKEN_EXPERT_NUMBER,[EXTRACT_EXPERT_NUMBER]=@EXTRACT_EXPERT_NUMBER";
-            string lwhere = "";
+            string lwhere = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE";
             try
             {
 
