@@ -195,7 +195,7 @@ namespace ZENROVIA.Financial.Access
             // Every column, including PUR_STATISTICS_CODE and LINE_NUMBER, is in the set list, so
             // all stored values are overwritten from the model.
             string strValue = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[LINE_NUMBER]=@LINE_NUMBER,[PROJECT_NAME]=@PROJECT_NAME,[BUY_COUNT]=@BUY_COUNT,[BUY_FUND]=@BUY_FUND,[ENV_BUY_COUNT]=@ENV_BUY_COUNT,[ENV_BUY_FUND]=@ENV_BUY_FUND,[ENV_BUY_ROTIO]=@ENV_BUY_ROTIO,[PRO_PROPERTY]=@PRO_PROPERTY,[STATISTIC_TYPE]=@STATISTIC_TYPE,[ENV_BUY_COUNT_ROTIO]=@ENV_BUY_COUNT_ROTIO";
-            string strWhere = "";
+            string strWhere = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE and [STATISTIC_TYPE]=@STATISTIC_TYPE and [LINE_NUMBER]=@LINE_NUMBER";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)
