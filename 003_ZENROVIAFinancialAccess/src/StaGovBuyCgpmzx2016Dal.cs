@@ -264,7 +264,7 @@ namespace ZENROVIA.Financial.Access
             // The name of every parameter here must match a name added to vCollection below. A
             // parameter that is renamed on one side and not the other fails at execution time.
             string vColNames = string.Format("[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[SORT_INFO]=@SORT_INFO,[PUR_ITEM_NAME]=@PUR_ITEM_NAME,[PUR_ITEM_CODE]=@PUR_ITEM_CODE,[VERSION]=@VERSION,[MEASURE_UNIT]=@MEASURE_UNIT,[PL_PURCHASE_COUNT]=@PL_PURCHASE_COUNT,[FPL_PURCHASE_COUNT]=@FPL_PURCHASE_COUNT,[PL_PURCHASE_SUM]=@PL_PURCHASE_SUM,[FPL_PURCHASE_COUNT_SUM]=@FPL_PURCHASE_COUNT_SUM,[GKZB_TYPE]=@GKZB_TYPE,[YQZB_TYPE]=@YQZB_TYPE,[JZXTP_TYPE]=@JZXTP_TYPE,[JZXCS_TYPE]=@JZXCS_TYPE,[DYLYCG_TYPE]=@DYLYCG_TYPE,[XJ_TYPE]=@XJ_TYPE,[REMARKS]=@REMARKS,[PUR_ITEM_VERSION]=@PUR_ITEM_VERSION,[EXEC_STATE]=@EXEC_STATE,[V_START_DATE]=@V_START_DATE,[V_END_DATE]=@V_END_DATE,[STATISTIC_TYPE]=@STATISTIC_TYPE");
-            string vCondation = "";
+            string vCondation = "[ID]=@ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.MsSql)

@@ -202,7 +202,7 @@ namespace ZENROVIA.Financial.Access
             // ID is part of the SET list, so the Id on the model is written back together with the
             // other columns.
             string strCol = "[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[HJ_CENTRALIZED_PUR]=@HJ_CENTRALIZED_PUR,[HJ_DEP_CENTRALIZED_PUR]=@HJ_DEP_CENTRALIZED_PUR,[HW_CENTRALIZED_PUR]=@HW_CENTRALIZED_PUR,[HW_DEP_CENTRALIZED_PUR]=@HW_DEP_CENTRALIZED_PUR,[GC_CENTRALIZED_PUR]=@GC_CENTRALIZED_PUR,[GC_DEP_CENTRALIZED_PUR]=@GC_DEP_CENTRALIZED_PUR,[FW_CENTRALIZED_PUR]=@FW_CENTRALIZED_PUR,[FW_DEP_CENTRALIZED_PUR]=@FW_DEP_CENTRALIZED_PUR,[SORT_INFO]=@SORT_INFO,[PROJECT_NAME]=@PROJECT_NAME,[STATISTIC_TYPE]=@STATISTIC_TYPE,[PROJECT_TYPE]=@PROJECT_TYPE";
-            string strWhere = "";
+            string strWhere = "[ID]=@ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.SqlDatabase)

@@ -227,10 +227,9 @@ namespace ZENROVIA.Financial.Access
             // Every column, including ID, is assigned from the model, so the statement writes the
             // whole record at once rather than only the changed fields.
             const string Sets = "[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[BRAND_ZH_NAME]=@BRAND_ZH_NAME,[STATISTIC_TYPE]=@STATISTIC_TYPE,[SORT_INFO]=@SORT_INFO,[COMPUTER_COUNT]=@COMPUTER_COUNT,[COMPUTER_FUND]=@COMPUTER_FUND,[SERVER_COUNT]=@SERVER_COUNT,[SERVER_FUND]=@SERVER_FUND,[PERSON_COUNT]=@PERSON_COUNT,[PERSON_FUND]=@PERSON_FUND,[TOTAL_COUNT]=@TOTAL_COUNT,[TOTAL_FUND]=@TOTAL_FUND,[MINI_PC_COUNT]=@MINI_PC_COUNT,[MINI_PC_FUND]=@MINI_PC_FUND";
-            // The where clause is built from this constant and no parameter in the collection is
-            // keyed to a row, so the condition the statement applies depends entirely on this
-            // value.
-            const string Condation = "";
+            // The row is found by [ID], reusing the @ID that the SET list binds, so the key
+            // itself never changes through Update.
+            const string Condation = "[ID]=@ID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.PostgreSql)

@@ -204,7 +204,7 @@ namespace ZENROVIA.Financial.Access
 			bool result = false;
 			string sqlCmd = string.Empty;
 			string strColumnValue = "[ID]=@ID,[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[PROJECT_NAME]=@PROJECT_NAME,[STATISTIC_TYPE]=@STATISTIC_TYPE,[SORT_INFO]=@SORT_INFO,[BUY_FUND]=@BUY_FUND,[ENV_BUY_FUND]=@ENV_BUY_FUND,[ENV_BUY_FUND_ROTIO]=@ENV_BUY_FUND_ROTIO,[BUY_COUNT]=@BUY_COUNT,[ENV_BUY_COUNT]=@ENV_BUY_COUNT,[ENV_BUY_COUNT_ROTIO]=@ENV_BUY_COUNT_ROTIO";
-			string strCondation = "";
+			string strCondation = "[ID]=@ID";
 			try
 			{
 				

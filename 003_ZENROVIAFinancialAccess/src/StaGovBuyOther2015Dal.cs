@@ -256,7 +256,7 @@ namespace ZENROVIA.Financial.Access
 			// Every column is assigned, including ID, so the model must carry all values. A
 			// property left at its default overwrites the stored one.
 			string strColNameValues = "[PUR_STATISTICS_CODE]=@PUR_STATISTICS_CODE,[PUR_MONEY_TOTAL]=@PUR_MONEY_TOTAL,[CENTRALIZED_PUR]=@CENTRALIZED_PUR,[DEP_CENTRALIZED_PUR]=@DEP_CENTRALIZED_PUR,[DISPERSION_PUR]=@DISPERSION_PUR,[PUB_TENDER]=@PUB_TENDER,[INVITE_TENDER]=@INVITE_TENDER,[COMPETE_NEGO]=@COMPETE_NEGO,[SINGLE_SOURCE]=@SINGLE_SOURCE,[INQUIRY_PRICE]=@INQUIRY_PRICE,[PROJECT_NAME]=@PROJECT_NAME,[STATISTIC_TYPE]=@STATISTIC_TYPE,[ID]=@ID,[SORT_INFO]=@SORT_INFO,[FIX_POIN_TPUR]=@FIX_POIN_TPUR,[AGREE_ONLINE_BIND]=@AGREE_ONLINE_BIND,[COMPETE_CONSULT]=@COMPETE_CONSULT";
-			string strCondation = "";
+			string strCondation = "[ID]=@ID";
             
             #endregion 声明变量
 
