@@ -200,7 +200,7 @@ using ZENROVIA.Financial.DBUtility;
             // Every column, ID included, is written from the model, so all four values must be set
             // on the model even when only one changes.
             string partSql ="[ID]=@ID,[CEN_ORG_NAME]=@CEN_ORG_NAME,[CEN_ORG_TYPE]=@CEN_ORG_TYPE,[ORG_CODE]=@ORG_CODE";
-            string whereStr ="";
+            string whereStr ="[ID]=@ID";
             try
             {
               if(PersistenceProperty.DatabaseType==DatabaseType.SqlServer)

@@ -248,7 +248,7 @@ namespace ZENROVIA.Financial.Access
             string sql = String.Empty;
             // The set list includes PLAN_RELA_UUID and follows the same column order as Insert.
             string set = "[PLAN_RELA_UUID]=@PLAN_RELA_UUID,[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[PROJ_UUID]=@PROJ_UUID,[APPLY_TYPE]=@APPLY_TYPE";
-            string where = "";
+            string where = "[PLAN_RELA_UUID]=@PLAN_RELA_UUID";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)

@@ -219,7 +219,7 @@ namespace ZENROVIA.Financial.Access
             bool isSucceed = false;
             string sql = String.Empty;
             string setClause = "[UUID]=@UUID,[ITEM_CODE]=@ITEM_CODE,[SERVICE_TYPE]=@SERVICE_TYPE,[ITEM_NAME]=@ITEM_NAME,[VERSION]=@VERSION";
-            string whereClause = "";
+            string whereClause = "[UUID]=@UUID";
             try
             {
                 // 这种判断是指当数据库类型为Access时                

@@ -191,7 +191,7 @@ namespace ZENROVIA.Financial.Access
 			// The record id is also in the set list, so the model's id is assigned along with the
 			// other fields.
 			string colSet = "[STA_BASE_DATA_ID]=@STA_BASE_DATA_ID,[STA_BASE_DATA_TYPE_ID]=@STA_BASE_DATA_TYPE_ID,[DATA_NAME]=@DATA_NAME,[DATA_CODE]=@DATA_CODE,[IS_AVAILABLE]=@IS_AVAILABLE";
-			string sqlCondition = "";
+			string sqlCondition = "[STA_BASE_DATA_ID]=@STA_BASE_DATA_ID";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Access)

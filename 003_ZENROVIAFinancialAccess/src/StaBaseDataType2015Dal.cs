@@ -193,7 +193,7 @@ namespace ZENROVIA.Financial.Access
 			string sql = string.Empty;
 			// The set list includes the id column, so the id in the model is also written back.
 			string colSet = "[STA_BASE_DATA_TYPE_ID]=@STA_BASE_DATA_TYPE_ID,[STA_BASE_DATA_TYPE_NAME]=@STA_BASE_DATA_TYPE_NAME,[STA_BASE_DATA_TYPE_CODE]=@STA_BASE_DATA_TYPE_CODE,[REMARK_INFO]=@REMARK_INFO";
-			string sqlCondition = "";
+			string sqlCondition = "[STA_BASE_DATA_TYPE_ID]=@STA_BASE_DATA_TYPE_ID";
 			try
 			{
 				if (PersistenceProperty.DatabaseType == DatabaseType.Access)
