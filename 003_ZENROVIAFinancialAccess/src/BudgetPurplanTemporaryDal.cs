@@ -244,7 +244,7 @@ string colName = "@relation_code,@budget_code,@purchase_plan_id,@fund_type,@make
 			string sql = string.Empty;
 			#region column and param
 			string colName = "[relation_code]=@relation_code,[budget_code]=@budget_code,[purchase_plan_id]=@purchase_plan_id,[fund_type]=@fund_type,[make_amount]=@make_amount,[pur_plan_type]=@pur_plan_type,[make_project_type]=@make_project_type,[make_goods_type]=@make_goods_type,[make_service_type]=@make_service_type,[is_over_budget]=@is_over_budget,[index_count]=@index_count";
-			string colPK = "";
+			string colPK = "[relation_code]=@relation_code and [index_count]=@index_count";
 			#endregion
 			try
 			{

@@ -242,7 +242,7 @@ namespace ZENROVIA.Financial.Access
             // The set list covers every column, PURCHASE_PLAN_ID included, in the same order as
             // Insert.
             string set = "[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID,[UPDATE_PERSON_ID]=@UPDATE_PERSON_ID,[UPDATE_PRESON_NAME]=@UPDATE_PRESON_NAME,[STATE]=@STATE,[UPDATE_DATE]=@UPDATE_DATE,[IS_EXPORT]=@IS_EXPORT,[BUGET_YEAR]=@BUGET_YEAR,[INDEX_COUNT]=@INDEX_COUNT,[DATA_SOURCES]=@DATA_SOURCES";
-            string where = "";
+            string where = "[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID and [INDEX_COUNT]=@INDEX_COUNT";
             try
             {
                 if (PersistenceProperty.DatabaseType == DatabaseType.Oracle)

@@ -255,7 +255,7 @@ namespace ZENROVIA.Financial.Access
                + "[UPDATE_PRESON_NAME]=@UPDATE_PRESON_NAME,[STATE]=@STATE,"
                + "[UPDATE_DATE]=@UPDATE_DATE,[IS_EXPORT]=@IS_EXPORT,[BUGET_YEAR]=@BUGET_YEAR,[INDEX_COUNT]=@INDEX_COUNT,"
                + "[DATA_SOURCES]=@DATA_SOURCES";
-           string condition = "";
+           string condition = "[PURCHASE_PLAN_ID]=@PURCHASE_PLAN_ID and [INDEX_COUNT]=@INDEX_COUNT";
 
            try
            {
