@@ -99,7 +99,7 @@ namespace ZENROVIA.Financial.Model
                     return 0;
                 }
                 // The other item is optional and this one is required, so this item sorts first.
-                return 1;
+                return -1;
 
             }
             else
@@ -108,7 +108,7 @@ namespace ZENROVIA.Financial.Model
                 {
                     // This item is optional and the other is required, so this item sorts after
                     // it.
-                    return -1;
+                    return 1;
                 }
                 return 0;
             }

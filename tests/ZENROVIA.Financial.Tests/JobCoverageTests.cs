@@ -72,6 +72,15 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void TemplateAttachmentRelationsSortRequiredBeforeOptional()
+        {
+            // the relation rows' own order, as SelectAllByTemplateCode's IS_REQUIRED desc gives it
+            var relations = new List<TemplateItemRelationModel> { new TemplateItemRelationModel { IsRequired = "0" }, new TemplateItemRelationModel { IsRequired = "1" }, new TemplateItemRelationModel { IsRequired = "0" } };
+            relations.Sort();
+            Assert.Equal(new[] { "1", "0", "0" }, relations.Select(r => r.IsRequired));
+        }
+
+        [Fact]
         public void SummarizedPlanIsFoundByTheQueryScreenByItsCode()
         {
             // 汇总采购申请查询 (CtrlCollectPlanQuery): own unit and code, the month left empty as the
