@@ -76,13 +76,19 @@ namespace ZENROVIA.Financial.Access
                 // a FormatException before any query runs.
                 sql.Append(" and (PROJECT_YEAR = '" + (int.Parse(model.ProjectYear)-1) + "'  or PROJECT_YEAR = '" + (int.Parse(model.ProjectYear)-2) + "')  ");//项目年度
             }
-            // The dates are written between # marks as the default string form of the DateTime.
+            // The dates are bound as parameters, after the others in placeholder order.
             // The start bound is inclusive and the end bound exclusive, so an end date of midnight
             // excludes that whole day.
             if (dtS.HasValue)
-                sql.Append(" AND CREATE_DATE >=  #" + dtS + "#");
+            {
+                sql.Append(" AND CREATE_DATE >= @CREATE_DATE_S");
+                lCollection.Add("@CREATE_DATE_S", dtS.Value);
+            }
             if (dtE.HasValue)
-                sql.Append(" AND CREATE_DATE < #" + dtE + "#");
+            {
+                sql.Append(" AND CREATE_DATE < @CREATE_DATE_E");
+                lCollection.Add("@CREATE_DATE_E", dtE.Value);
+            }
             DataSet ds = null;
             try
             {
