@@ -960,9 +960,9 @@ namespace ZENROVIA.Financial.Access
             QueryParameterCollection coll = new QueryParameterCollection();
             if (PersistenceProperty.DatabaseType == DatabaseType.SQLServer)
             {
-                // For SQL Server this method always returns null, in the same way as
-                // SelectInfoByModel.
-                return null;
+                // SQL Server runs the same plain select of the table as the branch below.
+                strSql = string.Format("select {0} from {1} where {2}", "*", TableName, this.GetConditionByModel(model, coll));
+                dt = this.DataAccess.ExecuteDataset(strSql, coll).Tables[0];
             }
             else
             {
