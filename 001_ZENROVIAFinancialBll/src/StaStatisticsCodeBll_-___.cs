@@ -489,6 +489,17 @@ namespace ZENROVIA.Financial.Bll
                     _staStatisticsCodeDal.DataAccess.ExecuteNonQuery(sqlstr);
                     sqlstr = string.Format("DELETE * FROM STA_GOV_BUY_XYDDZX_2016 WHERE PUR_STATISTICS_CODE In({0}) ", StaStatisticsCodeList.ToString());
                     _staStatisticsCodeDal.DataAccess.ExecuteNonQuery(sqlstr);
+                    // The PPP mode, buyer, expand and supplier rows are replaced the same way, one
+                    // imported report code at a time.
+                    foreach (StaStatisticsCodeModel model in data.StaStatisticsCodeList)
+                    {
+                        QueryParameterCollection codeCol = new QueryParameterCollection();
+                        codeCol.Add("@PUR_STATISTICS_CODE", model.PurStatisticsCode);
+                        staPppMode2015Dal.DeleteByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol);
+                        staPurBuyerinfo2015Dal.DeleteByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol);
+                        staPurExpandinfo2015Dal.DeleteByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol);
+                        staPurSupplier2015Dal.DeleteByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol);
+                    }
 
                     // Each detail block starts only while success is still true. Null lists and
                     // null entries, as judged by ObjectExtra.IsNullOrDBNull, are skipped, not

@@ -65,6 +65,27 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void StatisticsReportImportedTwiceKeepsOneCopyOfItsPppBuyerExpandAndSupplierRows()
+        {
+            string code = Guid.NewGuid().ToString("N");
+            var data = new ZENROVIA.Financial.ImpExp.Model.ReportData();
+            data.StaStatisticsCodeList.Add(new StaStatisticsCodeModel { PurStatisticsCode = code, PurStatisticsName = "2015年度统计", ExecutesitYear = "2015" });
+            data.StaPppMode2015List.Add(new StaPppMode2015Model { PppStatisticsCode = Guid.NewGuid().ToString("N"), PurStatisticsCode = code, ProjectName = "污水处理厂" });
+            data.StaPurBuyerinfo2015List.Add(new StaPurBuyerinfo2015Model { PurStatisticsCode = code, SetedNumber = 3 });
+            data.StaPurExpandinfo2015List.Add(new StaPurExpandinfo2015Model { PurStatisticsCode = code });
+            data.StaPurSupplier2015List.Add(new StaPurSupplier2015Model { PurStatisticsCode = code });
+            // the report package's 导入 (ReportImp), taken in a second time
+            var bll = new StaStatisticsCodeBll();
+            Assert.True(bll.ImportReportData(data));
+            Assert.True(bll.ImportReportData(data));
+
+            Assert.Single(new StaPppMode2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
+            Assert.Single(new StaPurBuyerinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
+            Assert.Single(new StaPurExpandinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
+            Assert.Single(new StaPurSupplier2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
+        }
+
+        [Fact]
         public void DatabaseCheckOpensTheConfiguredDatabase()
         {
             Assert.True(new DbTest().CanOpenDb());
