@@ -843,6 +843,7 @@ namespace ZENROVIA.Financial.Bll
                     T2AttachFilesDal attachFilesDal = new T2AttachFilesDal(_t2ApplyMainDal.DataAccess);
                     ApprovalFileDal appFileDal = new ApprovalFileDal(_t2ApplyMainDal.DataAccess);
                     AuditInfoDal auditInfoDal = new AuditInfoDal(_t2ApplyMainDal.DataAccess);
+                    List<String> skipIds = new List<String>();
 
                     foreach (T2ApplyMainModel model in data.T2ApplyMainList)
                     {
@@ -852,6 +853,7 @@ namespace ZENROVIA.Financial.Bll
                         // the result check, so skipped rows never stop the loop.
                         if (modelOld != null && modelOld.EditOrImport.ToString().Equals("0") && !model.State.Equals("6"))
                         {
+                            skipIds.Add(model.Id);
                             continue;
                         }
                         if (!result)
@@ -911,10 +913,20 @@ namespace ZENROVIA.Financial.Bll
                     // This opens a second transaction for the child rows. The closing Commit or
                     // Rollback applies only to this second transaction.
                     st.Begin();
+                    // The children of a skipped application are skipped with it: its groups, their
+                    // project applications and those applications' infos, down to the attachments.
+                    if (!data.T2ApplyGroupsList.IsNullOrDBNull())
+                        skipIds.AddRange(data.T2ApplyGroupsList.FindAll(m => !m.IsNullOrDBNull() && skipIds.Contains(m.ApplyMainId)).ConvertAll(m => m.Id));
+                    if (!data.ApprovalApplicationList.IsNullOrDBNull())
+                        skipIds.AddRange(data.ApprovalApplicationList.FindAll(m => !m.IsNullOrDBNull() && skipIds.Contains(m.ApplyGroupId)).ConvertAll(m => m.ApplicationCode));
+                    if (!data.ApplicationInfoList.IsNullOrDBNull())
+                        skipIds.AddRange(data.ApplicationInfoList.FindAll(m => !m.IsNullOrDBNull() && skipIds.Contains(m.ApplicationCode)).ConvertAll(m => m.AppInfoCode));
                     if (result && !data.T2ApplyGroupsList.IsNullOrDBNull())
                     {
                         foreach (T2ApplyGroupsModel model in data.T2ApplyGroupsList)
                         {
+                            if (skipIds.Contains(model.ApplyMainId))
+                                continue;
                             T2ApplyGroupsBll tagBll = new T2ApplyGroupsBll();
                             // A group is inserted only when its main id returns no groups.
                             // Otherwise it is updated.
@@ -932,6 +944,8 @@ namespace ZENROVIA.Financial.Bll
                     {
                         foreach (T2AttachFilesModel model in data.T2AttachFilesList)
                         {
+                            if (skipIds.Contains(model.AppInfoCode))
+                                continue;
                             // Only the file name after the last '/' is kept. For example,
                             // "up/2/a.doc" becomes "a.doc". A path without '/' is kept as it is.
                             Int32 lastIndex = model.FilePath.LastIndexOf('/');
@@ -954,6 +968,8 @@ namespace ZENROVIA.Financial.Bll
 
                         foreach (ApplicationInfoModel model in data.ApplicationInfoList)
                         {
+                            if (skipIds.Contains(model.ApplicationCode))
+                                continue;
                             ApplicationInfoBll appInfoBll=new ApplicationInfoBll();
                             if (!model.IsNullOrDBNull() && appInfoBll.SelectOneByPrimary(model.AppInfoCode) == null)
                                 appInfoDal.Insert(model);
@@ -967,6 +983,8 @@ namespace ZENROVIA.Financial.Bll
 
                         foreach (ApprovalApplicationModel model in data.ApprovalApplicationList)
                         {
+                            if (skipIds.Contains(model.ApplyGroupId))
+                                continue;
                             ApprovalApplicationBll appAppBll = new ApprovalApplicationBll();
                             if (!model.IsNullOrDBNull() && appAppBll.SelectOneByPrimary(model.ApplicationCode) == null)
                                 appAppDal.Insert(model);
@@ -980,6 +998,8 @@ namespace ZENROVIA.Financial.Bll
 
                         foreach (ApprovalFileModel model in data.ApprovalFileList)
                         {
+                            if (skipIds.Contains(model.ApplyMainId))
+                                continue;
                             ApprovalFileBll appFileBll = new ApprovalFileBll();
                             if (!model.IsNullOrDBNull() && appFileBll.SelectOneByPrimary(model.Id) == null)
                                 appFileDal.Insert(model);

@@ -257,7 +257,11 @@ namespace ZENROVIA.Financial.Tests
         {
             PurchaseUnitModel parent = NewUnit(null, "1");
             PurchaseUnitModel unit = NewUnit(parent.PurUnitId, "2");
-            T2ApplyMainModel apply = SaveApplication(unit, NewPlan(unit), ApplyTypeEnum.modify);
+            PurchasePlanModel plan = NewPlan(unit);
+            T2ApplyMainModel apply = SaveApplication(unit, plan, ApplyTypeEnum.modify);
+            var groups = new T2ApplyGroupsBll();
+            var group = new T2ApplyGroupsModel { Id = groups.GeneratePrimarykey(), ApplyMainId = apply.Id, GroupName = "第一包", PurMet = "cgfs003", IsImport = "0", GroupNum = 1, CreateDate = DateTime.Now };
+            Assert.True(groups.SaveGroupInfo(OperEnum.Add, apply, group, null, null, null, new List<T2AttachFilesModel>(), plan));
             var bll = new T2ApplyMainBll();
             var ids = new List<string> { apply.Id };
             Assert.True(bll.UpdateApplyState(ids, ProcurePlanStateEnum.Audit, ProcurePlanOperEnum.DeclareProcurePlans, parent.PurUnitId, false, true, DateTime.Now, null, false));
@@ -274,15 +278,20 @@ namespace ZENROVIA.Financial.Tests
             {
                 // back at the unit, whose own copy is still the reported one
                 Assert.True(bll.UpdateApplyState(ids, ProcurePlanStateEnum.Audit, ProcurePlanOperEnum.DeclareProcurePlans, parent.PurUnitId, false, true, DateTime.Now, null, false));
+                group.GroupName = "第一包（改）";
+                Assert.True(groups.SaveGroupInfo(OperEnum.Edit, apply, group, null, null, null, new List<T2AttachFilesModel>(), plan));
                 var imp = new T2ApplyMainImp(unit) { ImpExpTypeEnum = ImpExpType.ApprovedPurchasePlan };
                 Assert.True(imp.Import(reported, out _), imp.ErrorMsg);
                 Assert.Equal(((int)ProcurePlanStateEnum.Check).ToString(), StateOf(apply.Id));
                 Assert.Equal(((int)EditOrImportEnum.Edit).ToString(), bll.SelectOneByPrimary(apply.Id).EditOrImport);
+                // the skipped application's packages keep the unit's own edits too
+                Assert.Equal("第一包（改）", groups.SelectOneByPrimary(group.Id).GroupName);
 
                 imp = new T2ApplyMainImp(unit) { ImpExpTypeEnum = ImpExpType.ApprovedPurchasePlan };
                 Assert.True(imp.Import(approved, out _), imp.ErrorMsg);
                 T2ApplyMainModel imported = bll.SelectOneByPrimary(apply.Id);
                 Assert.Equal(((int)EditOrImportEnum.Import).ToString(), imported.EditOrImport);
+                Assert.Equal("第一包", groups.SelectOneByPrimary(group.Id).GroupName);
                 // 已批复 lists it with its 导入日期
                 DataRow row = Assert.Single(ListOf(TListType.Approved, unit, false, apply.Id));
                 Assert.NotNull(imported.ImportDate);
