@@ -128,6 +128,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void EditingAConfigurationWithNoElementToSelectOpensAndKeepsItsSummary()
+        {
+            // 修改 on 采购品目管理 for a configuration of an item that has no elements
+            var config = new ItmeConfigModel { ConfigName = "标准配置", PurItemCode = NewCode(), PurItemVersion = "2016", Orgsign = NewCode(), IsAvailable = Draft, ConfigType = "bmpzfl001", RemarkInfo = "CPU:i5" };
+            Assert.True(new ItmeConfigBll().InsertOrUpdate(config, new List<ItemConfigDetailModel>()));
+            var type = typeof(UserControls.BaseDataManage.CtrlPurItemConfigDetailDept);
+            using (var editor = new UserControls.BaseDataManage.CtrlPurItemConfigDetailDept(config, SysEnum.OperEnum.Edit, new PurchaseItemsModel { PurItemCode = config.PurItemCode }, config.ConfigType))
+            {
+                type.GetMethod("CtrlPurItemConfigDetailDept_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(editor, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal("CPU:i5", new ItmeConfigBll().SelectOneByPrimary(config.ConfigCode).RemarkInfo);
+        }
+
+        [Fact]
         public void AnItemsElementsAreListedForItAndADepartmentConfigurationOffersTheCentralAndCommonParameters()
         {
             string item = NewCode();

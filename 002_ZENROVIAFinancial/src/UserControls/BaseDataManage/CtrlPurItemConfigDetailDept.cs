@@ -582,6 +582,9 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     }
 
                     string remark = sb.ToString();
+                    // With no element selected there is no summary, and the stored remark is kept,
+                    // as Save keeps no empty summary either.
+                    if (remark.Length == 0) return;
                     // Drops the trailing separator. For example, "颜色:红;尺寸:大;" becomes "颜色:红;尺寸:大".
                     pItmeConfigModel.RemarkInfo = remark.Substring(0, remark.LastIndexOf(";"));
                     itmeConfigBll.Update(pItmeConfigModel);
