@@ -143,6 +143,18 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void AttachmentSlotBindsAStoredFileGivenWithoutItsEntry()
+        {
+            using (var slot = new UserControls.BaseDataManage.CtrlTemplateAttach())
+            {
+                slot.BindData(null, new T2AttachFilesModel { AppInfoCode = "app1", FilePath = "报告_ab12.pdf" });
+                var file = slot.AttachFileInfoList.Single();
+                Assert.Equal("报告.pdf", file.FileName);
+                Assert.Equal("app1", file.ApplicationInfoCode);
+            }
+        }
+
+        [Fact]
         public void AnItemsElementsAreListedForItAndADepartmentConfigurationOffersTheCentralAndCommonParameters()
         {
             string item = NewCode();

@@ -206,9 +206,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage
                     appContent = pApplicationInfoModel.AppContent;
                 if (model != null && model.FilePath != null)
                     appContent = model.FilePath;
-                // Uses pApplicationInfoModel.AppInfoCode even when only model matched the
-                // condition, so the caller must pass a non-null pApplicationInfoModel.
-                List<AttachFileInfo> dataList = AttachFileInfo.StringToAttachFileInfo(appContent, pApplicationInfoModel.AppInfoCode);
+                // With no pApplicationInfoModel, the files take model's own AppInfoCode.
+                List<AttachFileInfo> dataList = AttachFileInfo.StringToAttachFileInfo(appContent, pApplicationInfoModel != null ? pApplicationInfoModel.AppInfoCode : model.AppInfoCode);
                 BindData(dataList);
             }
             // Always replaces the stored model, even when nothing was bound. A null here makes
