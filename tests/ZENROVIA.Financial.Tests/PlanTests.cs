@@ -748,6 +748,28 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ProjectEstimateBudgetOfAGoodsPlanTakesItsGoodsAmount()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplaceQuery(PurPlanTypeEnum.Normal, OperEnum.Add, NewId(), null, unit, "A02010104", false, false))
+            {
+                // a budget row chosen for a plan of goods opens its goods amount for editing
+                form.Show();
+                Type type = form.GetType();
+                type.GetMethod("AddBudgetPurplan", flags).Invoke(form, new object[] { budget, OperEnum.Add });
+                type.GetMethod("BindData", flags).Invoke(form, null);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)type.GetField("gridView1", flags).GetValue(form);
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = (DevExpress.XtraGrid.Columns.GridColumn)type.GetField("colGoodsMakeMoney", flags).GetValue(form);
+                var showing = new System.ComponentModel.CancelEventArgs();
+                type.GetMethod("gridView1_ShowingEditor_1", flags).Invoke(form, new object[] { view, showing });
+                Assert.False(showing.Cancel);
+            }
+        }
+
+        [Fact]
         public void NewCentralizedPlanTakesTheAgencyOfItsDepartmentsCategory()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");

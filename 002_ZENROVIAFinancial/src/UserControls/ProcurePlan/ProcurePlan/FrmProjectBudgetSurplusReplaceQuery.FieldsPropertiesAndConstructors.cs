@@ -90,24 +90,24 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     if (Codes.IndexOf("A") >= 0)
                     {
                         temp++;
-                        this.IsSelectGoods = false;
+                        this.IsSelectGoods = true;
                     }
 
                     if (Codes.IndexOf("B") >= 0)
                     {
                         temp++;
-                        this.IsSelectProject = false;
+                        this.IsSelectProject = true;
                     }
 
                     if (Codes.IndexOf("C") >= 0)
                     {
                         temp++;
-                        this.IsSelectService = false;
+                        this.IsSelectService = true;
                     }
 
                     if (temp > 1)
                     {
-                        this._isMultiPurItem = false;
+                        this._isMultiPurItem = true;
                     }
                 }
                 else
