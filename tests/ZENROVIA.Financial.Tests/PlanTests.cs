@@ -770,6 +770,22 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void CatalogueTypesForcedChoicesShowTheStoredAttribute()
+        {
+            string typeId = NewId(), dirType = NewId();
+            Assert.True(new BaseDataTypeBll().Insert(new BaseDataTypeModel { BaseDataTypeId = typeId, TypeName = "采购方式", TypeCode = typeId, IsControlPoint = "1" }));
+            Assert.True(new BaseDataBll().Insert(new BaseDataModel { BaseDataId = NewId(), BaseDataTypeId = typeId, DataName = "公开招标", DataCode = "1", SortInfo = 1, IsAvailable = "1" }));
+            Assert.True(new DirAttrBll().Insert(new DirAttrModel { DirAttrCode = NewId(), DirCode = dirType, ControlPoint = typeId, IsRadio = "1", IsForce = "1" }));
+            using (var types = new UserControls.ProcurePlan.Template.CtrlBaseDataType())
+            {
+                types.LoadCheckEdit(dirType);
+                Assert.Equal("1", ((DevExpress.XtraEditors.RadioGroup)types.Controls["rg" + typeId + "0"]).EditValue);
+                types.LoadCheckEdit(NewId());
+                Assert.Equal("2", ((DevExpress.XtraEditors.RadioGroup)types.Controls["rg" + typeId + "0"]).EditValue);
+            }
+        }
+
+        [Fact]
         public void NewCentralizedPlanTakesTheAgencyOfItsDepartmentsCategory()
         {
             PurchaseUnitModel unit = NewUnit(null, "1");

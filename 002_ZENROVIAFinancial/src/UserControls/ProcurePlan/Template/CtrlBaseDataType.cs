@@ -179,7 +179,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
         }
 
         /// <summary>
-        /// 加载所选类型的强制复选框
+        /// 加载所选类型的强制单选组
         /// </summary>
         /// <param name="pDirTypeCode">目录类型代码</param>
         public void LoadCheckEdit(string pDirTypeCode)
@@ -192,21 +192,22 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 foreach (object ctrl in this.Controls)
                 {
                     object obj = ctrl;
-                    if (obj is CheckEdit)
+                    if (obj.GetType().Equals(typeof(RadioGroup)))
                     {
-                        CheckEdit ctrlCheckEdit = obj as CheckEdit;
+                        RadioGroup forceChkRg = obj as RadioGroup;
                         foreach (DirAttrModel dirAttrModel in dirAttrModelList)
                         {
-                            // A box is checked only when a matching attribute has IsForce "1"; the
-                            // break keeps later attributes from unchecking it again.
-                            if (ctrlCheckEdit.Name == "cb" + dirAttrModel.ControlPoint +"0" && dirAttrModel.IsForce == "1")
+                            // A row's forced-choice group takes the IsForce of its attribute ("1"
+                            // 强制, "0" 建议); the break keeps later attributes from setting it
+                            // back to its first item, "2" (未用).
+                            if (forceChkRg.Name == "rg" + dirAttrModel.ControlPoint +"0")
                             {
-                                ctrlCheckEdit.Checked = true;
+                                forceChkRg.EditValue = dirAttrModel.IsForce;
                                 break;
                             }
                             else
                             {
-                                ctrlCheckEdit.Checked = false;
+                                forceChkRg.SelectedIndex = 0;
                             }
                         }
                     }
@@ -214,14 +215,14 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
             }
             else
             {
-                // With no attributes for the type code, every check box is cleared.
+                // With no attributes for the type code, every forced-choice group is set to 未用.
                 foreach (object ctrl in this.Controls)
                 {
                     object obj = ctrl;
-                    if (obj is CheckEdit)
+                    if (obj.GetType().Equals(typeof(RadioGroup)))
                     {
-                        CheckEdit ctrlCheckEdit = obj as CheckEdit;
-                        ctrlCheckEdit.Checked = false;
+                        RadioGroup forceChkRg = obj as RadioGroup;
+                        forceChkRg.SelectedIndex = 0;
                     }
                 }
             }

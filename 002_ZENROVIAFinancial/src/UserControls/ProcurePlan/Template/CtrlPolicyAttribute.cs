@@ -514,7 +514,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
 
         /// <summary>
         /// Narrows every group to the items valid for the given catalogue type, clearing groups
-        /// that have none, and then syncs the check boxes.
+        /// that have none, and then syncs the forced-choice groups.
         /// </summary>
         public void CheckDirAttribute(string pDirTypeCode)
         {
@@ -590,8 +590,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 }
             }
 
-            // Runs in both branches, after the groups are reloaded, so the check boxes follow the
-            // same catalogue type.
+            // Runs in both branches, after the groups are reloaded, so the forced-choice groups
+            // follow the same catalogue type.
             LoadCheckEdit(pDirTypeCode);
         }
 
@@ -605,20 +605,20 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 foreach (Control ctl in Controls)
                 {
                     object o = ctl;
-                    if (o is CheckEdit)
+                    if (o.GetType().Equals(typeof(RadioGroup)))
                     {
-                        CheckEdit ck = o as CheckEdit;
+                        RadioGroup rg = o as RadioGroup;
                         foreach (var tDirAttrModel in dam)
                         {
-                            // Only a control named "cb" + ControlPoint + "1" with IsForce "1" ends
-                            // up checked; every non-matching entry unchecks it again before the
-                            // loop moves on, and the break keeps the tick.
-                            if (ck.Name == "cb" + tDirAttrModel.ControlPoint + "1" && tDirAttrModel.IsForce == "1")
+                            // The group named "rg" + ControlPoint + "1" takes the IsForce of that
+                            // attribute ("1" 强制, "0" 建议); every non-matching entry sets it back
+                            // to its first item, 未用, and the break keeps the match.
+                            if (rg.Name == "rg" + tDirAttrModel.ControlPoint + "1")
                             {
-                                ck.Checked = true;
+                                rg.EditValue = tDirAttrModel.IsForce;
                                 break;
                             }
-                            ck.Checked = false;
+                            rg.SelectedIndex = 0;
                         }
                     }
                 }
@@ -628,10 +628,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 foreach (Control ctrl in Controls)
                 {
                     object o = ctrl;
-                    if (o is CheckEdit)
+                    if (o.GetType().Equals(typeof(RadioGroup)))
                     {
-                        CheckEdit ck = o as CheckEdit;
-                        ck.Checked = false;
+                        RadioGroup rg = o as RadioGroup;
+                        rg.SelectedIndex = 0;
                     }
                 }
             }
