@@ -43,9 +43,8 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
         [Category("ZENROVIA")]//次项表示属性出现在Non-Alphabetic的ICSS类别下
         public string MoneyText 
         {
-            // Reading the value converts the display back to yuan and writes that back into Text,
-            // so reading twice multiplies twice, e.g. 1.5 in ten-thousands gives 15000 and then
-            // 150000000.
+            // Reading the value converts the display back to yuan and leaves Text as shown, e.g.
+            // 1.5 in ten-thousands reads as 15000 each time.
             get
             {
                 // Empty text and "0" are returned unchanged; other non-numeric text throws in
@@ -56,12 +55,12 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
                     if (_enumMoneyUnit == MoneyUnitEnum.万元)
                     {
                         _dblText = _dblText * 10000;
-                        base.Text = _dblText.ToString();
+                        return _dblText.ToString();
                     }
                     else if (_enumMoneyUnit == MoneyUnitEnum.亿元)
                     {
                         _dblText = _dblText * 100000000;
-                        base.Text = _dblText.ToString();
+                        return _dblText.ToString();
                     }
                 }
                 return base.Text;
