@@ -43,6 +43,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             // present at that time.
             this.gpcPurSearchCondition.Text = this.Text;
            this. BindData();
+            if (IsDisposed) return;
 
             SetSheetStyle();
         }
@@ -140,8 +141,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             else
             {
                 SysMessageBox.ShowInformation(this, "无可显示数据！请先录入");
-                // The control disposes itself after the message, so the steps after BindData in
-                // the load handler run against a disposed control.
+                // The control disposes itself after the message; the load handler stops there.
                 this.Dispose();
             }
         }

@@ -58,6 +58,7 @@ namespace ZENROVIA.Financial.UserControls.InfoStat
             // 标题
             this.gpcPurSearchCondition.Text = this.Text;
             BindData();
+            if (IsDisposed) return;
             SetSheetStyle();
         }
 
