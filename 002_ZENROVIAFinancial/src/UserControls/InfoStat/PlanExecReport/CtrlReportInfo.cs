@@ -179,9 +179,13 @@ namespace ZENROVIA.Financial.UserControls.InfoStat.PlanExecReport
                     //待上报数据和被退回数据上报
                     staModel.State = "2";
                     // The state is saved as submitted before the export question, so declining or
-                    // failing the export does not undo the submission. The Update result is not
-                    // checked.
-                    _staticInfoStateBll.Update(staModel);           //更改报表状态
+                    // failing the export does not undo the submission. A failed update is reported
+                    // and nothing is submitted.
+                    if (!_staticInfoStateBll.Update(staModel))           //更改报表状态
+                    {
+                        MessageBox.SysMessageBox.ShowInformation(this, Resources.SYS_REPORT_FAILED);
+                        return;
+                    }
 
                     //提示是否要上报
                     Report(true, staModel);
