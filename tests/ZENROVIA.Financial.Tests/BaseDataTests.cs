@@ -155,6 +155,17 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void AMoneyBoxInTenThousandsReadsTheSameYuanFigureEachTimeAndKeepsItsText()
+        {
+            using (var box = new UserControls.BaseDataManage.General.CtrlZenroviaMoney(SysEnum.MoneyUnitEnum.万元, false) { Text = "1.5" })
+            {
+                Assert.Equal("15000", box.MoneyText);
+                Assert.Equal("15000", box.MoneyText);
+                Assert.Equal("1.5", box.Text);
+            }
+        }
+
+        [Fact]
         public void AnItemsElementsAreListedForItAndADepartmentConfigurationOffersTheCentralAndCommonParameters()
         {
             string item = NewCode();
