@@ -158,8 +158,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         #endregion
         /// <summary>
         /// Clears rows of types 4, 5 and 6 for this report, then inserts one row per group from the
-        /// query. The delete runs after the query and is not in a transaction, so a failure during
-        /// the inserts leaves the report with its old rows removed and only some new rows written.
+        /// query. The delete runs after the query, inside the transaction of the caller
+        /// (StaStatisticsCodeDal.AddAutoReportByModel), which rolls it back if an insert fails.
         /// </summary>
         public bool Add2016GovMainInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {

@@ -405,9 +405,9 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             string deletesql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
             QueryParameterCollection parametersdel = new QueryParameterCollection();
             parametersdel.Add("@purStatisticsCode", purStatisticsCode);
-            // The delete runs once the query has returned its table and outside any transaction,
-            // so if an insert fails afterwards, the old rows for project types 7, 8 and 9 are
-            // already gone.
+            // The delete runs once the query has returned its table, inside the caller's
+            // transaction, so if an insert fails afterwards, the rollback brings back the old rows
+            // for project types 7, 8 and 9.
             try
             {
                 // Only k = 0 runs, so fundKind is always "04" (actual purchase amounts) and

@@ -399,8 +399,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
                     }
                     //清空该单位数据
                     string sql = @" delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=1 or PROJECT_TYPE=2 or PROJECT_TYPE=3)";
-                    // The delete runs only after the query returns a table, and in no shared
-                    // transaction. If a later insert throws, the old rows are already gone.
+                    // The delete runs only after the query returns a table, inside the caller's
+                    // transaction. If a later insert throws, the rollback brings the old rows back.
                     QueryParameterCollection parms1 = new QueryParameterCollection();
                     parms1.Add("@purStatisticsCode", purStatisticsCode);
                     DataAccess.ExecuteNonQuery(sql, parms1);

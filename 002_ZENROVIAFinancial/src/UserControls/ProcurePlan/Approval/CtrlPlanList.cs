@@ -926,9 +926,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
             List<AuditInfoModel> auditInfoList = new List<AuditInfoModel>();
             foreach (DataRow row in lsList)
             {
-                // Each row is given the same AuditInfoModel instance, so after the loop every
-                // entry carries the id of the last row; the list holds as many references as there
-                // are selected rows.
+                // Each read of frmaudit.AuditInfoModel builds a new record with a new id, so each
+                // row gets its own entry.
                 AuditInfoModel auditInfoModel = frmaudit.AuditInfoModel;
                 auditInfoModel.PurchasePlanId = row["ID"].ToString();
                 auditInfoModel.PurPlanType = "1";
