@@ -404,15 +404,14 @@ namespace ZENROVIA.Financial.Access
         /// <returns></returns>
         public int SelectSumQuarter(string year, string unitId)
         {
-            // This returns the highest period among yearly-type rows ('1') in states 2, 5 or 6 for
-            // this unit and year. If no row matches, Max yields NULL, and int.Parse then throws on
-            // the empty string.
+            // This returns the highest period among quarterly rows ('1') in states 2, 5 or 6 for
+            // this unit and year. If no row matches, Max yields NULL and 0 is returned.
             string sqlText = "select Max(t.period) from static_info_state t where t.type='1' and t.state in ('2','5','6')  AND t.PUR_UNIT_ID =@PurUnitId and t.year=@Year";
             QueryParameterCollection coll = new QueryParameterCollection();
             coll.Add("@PurUnitId", unitId);
             coll.Add("@Year", year);
             DataTable tb = this.DataAccess.ExecuteDataset(sqlText, coll).Tables[0];
-            return int.Parse(tb.Rows[0][0].ToString());
+            return Convert.IsDBNull(tb.Rows[0][0]) ? 0 : int.Parse(tb.Rows[0][0].ToString());
         }
 
         /// <summary>

@@ -124,6 +124,12 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ReportedQuarterOfAUnitWithNoReportedRowIsZero()
+        {
+            Assert.Equal(0, new StaticInfoStateDal().SelectSumQuarter("2026", NewCode()));
+        }
+
+        [Fact]
         public void RolledBackTransactionLeavesNoRow()
         {
             var dal = new ContractinfoDal();
