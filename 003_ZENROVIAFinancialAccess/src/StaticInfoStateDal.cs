@@ -938,6 +938,7 @@ namespace ZENROVIA.Financial.Access
                 catch (Exception exp)
                 {
                     DalBase.Log.Error(string.Format("{0}->SelectInfoByModel:{1}\nSQL:{2}", this.GetType().Name, exp.Message, strSql));
+                    throw;
                 }
                 finally
                 {
@@ -983,6 +984,7 @@ namespace ZENROVIA.Financial.Access
                 catch (Exception exp)
                 {
                     DalBase.Log.Error(string.Format("{0}->SelectInfoByModel:{1}\nSQL:{2}", this.GetType().Name, exp.Message, strSql));
+                    throw;
                 }
                 finally
                 {

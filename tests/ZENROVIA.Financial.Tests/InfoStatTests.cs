@@ -303,6 +303,19 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ReportListWhoseQueryFailsSaysSoInsteadOfAddingItsPeriodsAgain()
+        {
+            var unit = NewUnit(NewUnit(null, "1"), "2");
+            // IS_SUM is a column of the table but not of the list's select, so the query fails.
+            var model = new StaticInfoStateModel { DataType = "0", OrgCode = unit.OrgCode, IsSum = "0", ExecType = ExecType, OperatorCode = "admin", RoleCode = "jccgr", Type = 1, Year = Year };
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.ThrowsAny<Exception>(() => new StaticInfoStateBll().SelectInfoListByModel(model, unit, false));
+            }
+            Assert.Empty(new StaticInfoStateBll().SelectAll().Where(s => s.OrgCode == unit.OrgCode));
+        }
+
+        [Fact]
         public void UnitsAnnualReportFrom2016OpensTheFundsTableOfItsTree()
         {
             // A unit's year report (period 0) viewed from the received list: from 2016 on its tree is the 2015 one,
