@@ -209,7 +209,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         public bool Add2017GovMainInfo(string purStatisticsCode, string period, string year, int? type, PurchaseUnitModel pUnit, string execType, bool isAll)
         {
             // Rows of types 4, 5 and 6 for this code are cleared before the new rows go in. The
-            // delete runs outside the try and is not undone if a later insert fails.
+            // delete runs inside the caller's transaction (StaStatisticsCodeDal.AddAutoReportByModel),
+            // which rolls it back if a later insert fails.
             string sqlText01 = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=4 or PROJECT_TYPE=5 or PROJECT_TYPE=6)";
 
             QueryParameterCollection pc = new QueryParameterCollection();

@@ -463,7 +463,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             //先删除 报表政府采购合同信息
             string delSql = " delete from STA_GOV_BUY_STATISTICS_2015  where PUR_STATISTICS_CODE=@purStatisticsCode and (PROJECT_TYPE=7 or PROJECT_TYPE=8 or PROJECT_TYPE=9)";
             // The old rows for project types 7, 8 and 9 are deleted once the query has returned
-            // its table. This delete is not rolled back if a later step throws.
+            // its table, inside the caller's transaction, which rolls the delete back if a later
+            // step throws.
             QueryParameterCollection delparm = new QueryParameterCollection();
             delparm.Add("@purStatisticsCode", purStatisticsCode);
             try
@@ -589,8 +590,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
             }
             catch (Exception)
             {
-                // Exceptions are rethrown unchanged. If one happens, the delete and any inserts
-                // already run stay in place.
+                // Exceptions are rethrown unchanged. If one happens, the caller's rollback undoes
+                // the delete and any inserts already run.
                 throw;
             }
             return true;

@@ -256,8 +256,8 @@ namespace ZENROVIA.Financial.Access.StateInfoReport
         {
             // Existing rows for this form are removed first, so re-running replaces the totals
             // instead of duplicating them. The delete runs outside the try, so its failure
-            // propagates to the caller. Rows already written are not restored if a later insert
-            // fails.
+            // propagates to the caller. If a later insert fails, the false returned makes the
+            // caller's transaction roll the delete back.
             // The totals are read before the delete, so a failed read keeps the existing rows.
             DataTable fundTable = SelectGovPurFunsInfo("01", period, year, type, pUnit.PurUnitId, execType, isAll);
             if (fundTable == null)
