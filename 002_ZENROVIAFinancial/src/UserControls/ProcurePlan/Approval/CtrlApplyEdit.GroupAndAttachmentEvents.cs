@@ -425,9 +425,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Approval
                         approvalFileBll.Update(approvalFileModel);
                     }
                 }
-                // Unlike the package-group path, this sets Edit unconditionally. An application in
-                // Increment mode therefore leaves Increment once an attachment is added.
-                _operEnum = OperEnum.Edit;  //用此变量标识已保存
+                // As on the package-group path, only a new application becomes an edit after this
+                // first save. Increment and Audit keep their mode.
+                if (_operEnum == OperEnum.New) _operEnum = OperEnum.Edit;  //用此变量标识已保存
 
                 #endregion
 
