@@ -47,11 +47,12 @@ namespace ZENROVIA.Financial.UserControls.BaseDataManage.General
             // 1.5 in ten-thousands reads as 15000 each time.
             get
             {
-                // Empty text and "0" are returned unchanged; other non-numeric text throws in
-                // double.Parse.
+                // Empty text and "0" are returned unchanged; text that is no number, such as a
+                // lone "-" or "." the mask accepts, reads as empty.
                 if (!string.IsNullOrEmpty(base.Text.Trim()) && base.Text.Trim() != "0")
                 {
-                    double _dblText = double.Parse(base.Text.Trim());
+                    double _dblText;
+                    if (!double.TryParse(base.Text.Trim(), out _dblText)) return string.Empty;
                     if (_enumMoneyUnit == MoneyUnitEnum.万元)
                     {
                         _dblText = _dblText * 10000;
