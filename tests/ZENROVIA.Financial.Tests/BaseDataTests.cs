@@ -166,6 +166,18 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void AMoneyBoxLeftWithOnlyASignOrAPointReadsAsEmpty()
+        {
+            foreach (string text in new[] { "-", "." })
+            {
+                using (var box = new UserControls.BaseDataManage.General.CtrlZenroviaMoney(SysEnum.MoneyUnitEnum.元, true) { Text = text })
+                {
+                    Assert.Equal("", box.MoneyText);
+                }
+            }
+        }
+
+        [Fact]
         public void AnItemsElementsAreListedForItAndADepartmentConfigurationOffersTheCentralAndCommonParameters()
         {
             string item = NewCode();
