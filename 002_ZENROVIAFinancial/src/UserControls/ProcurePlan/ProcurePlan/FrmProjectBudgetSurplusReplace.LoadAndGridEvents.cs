@@ -244,10 +244,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                                 double servicetype = ObjectExtra.IsNullOrDBNull(row["SERVICE_TYPE"]) ? double.NaN : double.Parse(row["SERVICE_TYPE"].ToString());
                                 double makeservicetype = ObjectExtra.IsNullOrDBNull(row["MAKE_SERVICE_TYPE"]) ? 0 : double.Parse(row["MAKE_SERVICE_TYPE"].ToString());
                                 double usableservicetype = ObjectExtra.IsNullOrDBNull(row["USABLE_SERVICE_TYPE"]) ? double.NaN : double.Parse(row["USABLE_SERVICE_TYPE"].ToString());
-                                // Only the service branch writes the parsed usable value back.
-                                // When the source is null, USABLE_SERVICE_TYPE then holds NaN
-                                // instead of DBNull.
-                                row["USABLE_SERVICE_TYPE"] = usableservicetype;
+                                // Only the service branch writes the parsed usable value back;
+                                // a null source stays DBNull.
+                                row["USABLE_SERVICE_TYPE"] = double.IsNaN(usableservicetype) ? (object)DBNull.Value : usableservicetype;
                                 double usable = double.IsNaN(usableservicetype) ? servicetype : usableservicetype + makeservicetype;
                                 row["_usable_service"] = usable;
                             }
