@@ -770,6 +770,24 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ProjectEstimateFormOfAPlanWhoseBudgetHasNoUsableServiceAmountLeavesItEmpty()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            budget.UsableServiceType = null;
+            Assert.True(new BudgetInfoBll().Update(budget));
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400));
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplace(PurPlanTypeEnum.PurchasePlan, OperEnum.Modify, id, null, unit, "A020201", false, false))
+            {
+                // the plan's budget rows are loaded as the form opens
+                form.Show();
+                var table = (DataTable)form.GetType().GetField("_tableBudgetInfo", flags).GetValue(form);
+                Assert.Equal(DBNull.Value, table.Rows.Cast<DataRow>().Single()["USABLE_SERVICE_TYPE"]);
+            }
+        }
+
+        [Fact]
         public void CatalogueTypesForcedChoicesShowTheStoredAttribute()
         {
             string typeId = NewId(), dirType = NewId();
