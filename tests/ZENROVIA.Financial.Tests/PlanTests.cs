@@ -780,10 +780,26 @@ namespace ZENROVIA.Financial.Tests
             var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             using (var form = new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplace(PurPlanTypeEnum.PurchasePlan, OperEnum.Modify, id, null, unit, "A020201", false, false))
             {
-                // the plan's budget rows are loaded as the form opens
+                // the plan's budget rows are shown in the grid of its budgets as the form opens
                 form.Show();
-                var table = (DataTable)form.GetType().GetField("_tableBudgetInfo", flags).GetValue(form);
-                Assert.Equal(DBNull.Value, table.Rows.Cast<DataRow>().Single()["USABLE_SERVICE_TYPE"]);
+                var grid = (DevExpress.XtraGrid.GridControl)form.GetType().GetField("gridControl1", flags).GetValue(form);
+                Assert.Equal(DBNull.Value, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single()["USABLE_SERVICE_TYPE"]);
+            }
+        }
+
+        [Fact]
+        public void ProjectEstimateFormOfAPlanNotYetApprovedListsItsBudgetRows()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            string id = SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400));
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplace(PurPlanTypeEnum.PurchasePlan, OperEnum.Look, id, null, unit, "A020201", false, false))
+            {
+                form.Show();
+                var grid = (DevExpress.XtraGrid.GridControl)form.GetType().GetField("gridControl1", flags).GetValue(form);
+                Assert.NotNull(grid.DataSource);
+                Assert.Equal(budget.BudgetCode, Assert.Single(((DataTable)grid.DataSource).Rows.Cast<DataRow>())["BUDGET_CODE"]);
             }
         }
 

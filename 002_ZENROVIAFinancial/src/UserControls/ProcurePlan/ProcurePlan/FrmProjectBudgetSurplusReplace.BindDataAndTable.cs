@@ -103,9 +103,10 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
             List<BudgetPurplanModel> purplanList = purplanBll.SelectByApprovedPrePurchasePlanId(_purPlanId);
             //修正补助增加量
             double addAmount = 0;
-            foreach (var item in purplanList)
-                if (item.FundType.Equals("zjxz005"))
-                    addAmount += item.MakeAmount.Value;
+            if (purplanList != null)
+                foreach (var item in purplanList)
+                    if (item.FundType.Equals("zjxz005"))
+                        addAmount += item.MakeAmount.Value;
 
             //项目内部调剂相关采购计划使用金额
             ProjExtVerifInfoBll verifInfoBll = new ProjExtVerifInfoBll();
