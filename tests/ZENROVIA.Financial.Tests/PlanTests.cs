@@ -804,6 +804,35 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void ManagersRecalculationOfASupplementLeavesTheUsableAmountsABudgetHasNotEmpty()
+        {
+            PurchaseUnitModel unit = NewUnit(null, "1");
+            BudgetInfoModel budget = NewBudget(unit, "zjxz001", 1000);
+            budget.UsableProjectType = budget.UsableServiceType = null;
+            Assert.True(new BudgetInfoBll().Update(budget));
+            string pre = SavePlan(unit, OperEnum.Add, NewPlan(unit), false);
+            PurchasePlanModel supplement = PlanOf(SavePlan(unit, OperEnum.Add, NewPlan(unit), false, Use(budget, OperEnum.Add.ToString(), 400)));
+            supplement.PrePurchasePlanId = pre;
+            Assert.True(new PurchasePlanBll().Update(supplement));
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var forms = new System.Windows.Forms.Form[]
+            {
+                new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplace(PurPlanTypeEnum.Supplement, OperEnum.Add, NewId(), pre, unit, "A020201", false, true),
+                new UserControls.ProcurePlan.ProcurePlan.FrmProjectBudgetSurplusReplaceQuery(PurPlanTypeEnum.Supplement, OperEnum.Add, NewId(), pre, unit, "A020201", false, true),
+            };
+            foreach (var form in forms)
+            {
+                using (form)
+                {
+                    form.Show();
+                    form.GetType().GetMethod("SubAll").Invoke(form, null);
+                    DataRow row = ((DataTable)form.GetType().GetField("_tableBudgetInfo", flags).GetValue(form)).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { DBNull.Value, DBNull.Value }, new[] { row["USABLE_PROJECT_TYPE"], row["USABLE_SERVICE_TYPE"] });
+                }
+            }
+        }
+
+        [Fact]
         public void CatalogueTypesForcedChoicesShowTheStoredAttribute()
         {
             string typeId = NewId(), dirType = NewId();

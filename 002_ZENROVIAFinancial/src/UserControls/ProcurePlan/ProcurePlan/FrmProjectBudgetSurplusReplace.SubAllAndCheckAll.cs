@@ -194,7 +194,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     {
                         dbVal = ObjectExtra.IsNullOrDBNull(r["USABLE_GOODS_TYPE"]) ? double.NaN :
                             (double.Parse(r["USABLE_GOODS_TYPE"].ToString()) - goodsNoBudget);//可用于后代录入品目的采购预算额度 - 该条录入可采购预算 UsableBudget      
-                        r["USABLE_GOODS_TYPE"] = dbVal;
+                        r["USABLE_GOODS_TYPE"] = double.IsNaN(dbVal) ? (object)DBNull.Value : dbVal;
                     }
                     else
                     {
@@ -225,7 +225,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         // usable amount and written back, as for goods.
                         dbVal = ObjectExtra.IsNullOrDBNull(r["USABLE_PROJECT_TYPE"]) ? double.NaN :
                             (double.Parse(r["USABLE_PROJECT_TYPE"].ToString()) - projectNoBudget);//可用于后代录入品目的采购预算额度 - 该条录入可采购预算 UsableBudget      
-                        r["USABLE_PROJECT_TYPE"] = dbVal;
+                        r["USABLE_PROJECT_TYPE"] = double.IsNaN(dbVal) ? (object)DBNull.Value : dbVal;
                     }
                     else
                     {
@@ -256,7 +256,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     }
                     // As for goods and works, USABLE_SERVICE_TYPE is written back only in edit
                     // mode.
-                    if (this._isManagerEdit) r["USABLE_SERVICE_TYPE"] = dbVal;
+                    if (this._isManagerEdit) r["USABLE_SERVICE_TYPE"] = double.IsNaN(dbVal) ? (object)DBNull.Value : dbVal;
                     var result = double.IsNaN(dbVal) ? calcServiceBudget : dbVal + serviceNoBudget;
                     r["_usable_service"] = result;
                     if (!ObjectExtra.IsNullOrDBNull(r["MAKE_SERVICE_TYPE"])) r["MAKE_SERVICE_TYPE"] = -double.Parse(r["MAKE_SERVICE_TYPE"].ToString());

@@ -185,7 +185,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                         // USABLE 500 and MAKE 100, the stored USABLE becomes 600 and _usable_goods
                         // is 500. Outside manager edit, USABLE stays 500 and _usable_goods is 400.
                         _usable_goods_type = dr["USABLE_GOODS_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_GOODS_TYPE"].ToString()) - _make_goods_type;
-                        dr["USABLE_GOODS_TYPE"] = _usable_goods_type;
+                        dr["USABLE_GOODS_TYPE"] = double.IsNaN(_usable_goods_type) ? (object)DBNull.Value : _usable_goods_type;
                     }
                     else
                         _usable_goods_type = dr["USABLE_GOODS_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_GOODS_TYPE"].ToString());
@@ -207,7 +207,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     if (_isManagerEdit)
                     {
                         _usable_project_type = dr["USABLE_PROJECT_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_PROJECT_TYPE"].ToString()) - _make_project_type;
-                        dr["USABLE_PROJECT_TYPE"] = _usable_project_type;
+                        dr["USABLE_PROJECT_TYPE"] = double.IsNaN(_usable_project_type) ? (object)DBNull.Value : _usable_project_type;
                     }
                     else
                         _usable_project_type = dr["USABLE_PROJECT_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_PROJECT_TYPE"].ToString());
@@ -233,9 +233,9 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.ProcurePlan
                     else
                         _usable_service_type = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? Double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString());
                     // Unlike goods and works, the service usable value is written back in both
-                    // modes. Outside manager edit it is rewritten with the value just read, or NaN
-                    // when it was empty.
-                    dr["USABLE_SERVICE_TYPE"] = _usable_service_type;
+                    // modes. Outside manager edit it is rewritten with the value just read, and an
+                    // empty one stays empty.
+                    dr["USABLE_SERVICE_TYPE"] = double.IsNaN(_usable_service_type) ? (object)DBNull.Value : _usable_service_type;
                     double _usable_service = double.IsNaN(_usable_service_type) ? _service_type : _usable_service_type + _make_service_type;
                     dr["_usable_service"] = _usable_service;
                     if (!dr["MAKE_SERVICE_TYPE"].IsNullOrDBNull()) dr["MAKE_SERVICE_TYPE"] = -double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
