@@ -785,6 +785,14 @@ namespace ZENROVIA.Financial.Tests
                 var grid = (DevExpress.XtraGrid.GridControl)form.GetType().GetField("gridControl1", flags).GetValue(form);
                 Assert.Equal(DBNull.Value, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single()["USABLE_SERVICE_TYPE"]);
             }
+            using (var host = new System.Windows.Forms.Form())
+            {
+                // and so does the plan editor's own budget list
+                var list = new UserControls.ProcurePlan.Template.CtrlBudgetList(PurPlanTypeEnum.PurchasePlan, OperEnum.Modify, id, null, unit, "A020201", false, false);
+                host.Controls.Add(list);
+                host.Show();
+                Assert.Equal(DBNull.Value, ((DataTable)list.GetType().GetField("_tableBudgetInfo", flags).GetValue(list)).Rows.Cast<DataRow>().Single()["USABLE_SERVICE_TYPE"]);
+            }
         }
 
         [Fact]

@@ -1240,7 +1240,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     if (_isManagerEdit)
                     {
                         ugoods = dr["USABLE_GOODS_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_GOODS_TYPE"].ToString()) - mgoods;
-                        dr["USABLE_GOODS_TYPE"] = ugoods;
+                        dr["USABLE_GOODS_TYPE"] = double.IsNaN(ugoods) ? (object)DBNull.Value : ugoods;
                     }
                     else
                     {
@@ -1266,7 +1266,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     if (_isManagerEdit)
                     {
                         ugoods = dr["USABLE_PROJECT_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_PROJECT_TYPE"].ToString()) - mgoods;
-                        dr["USABLE_PROJECT_TYPE"] = ugoods;
+                        dr["USABLE_PROJECT_TYPE"] = double.IsNaN(ugoods) ? (object)DBNull.Value : ugoods;
                     }
                     else
                     {
@@ -1280,7 +1280,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                 }
             }
             // Unlike the goods and works blocks, USABLE_SERVICE_TYPE is written back in both
-            // branches. Outside manager edit, a null service usable becomes NaN.
+            // branches. A null service usable stays null.
             if (!_tableBudgetInfo.Columns.Contains("_usable_service"))
             {
                 _tableBudgetInfo.Columns.Add(new DataColumn("_usable_service"));
@@ -1299,7 +1299,7 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                     {
                         ugoods = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString());
                     }
-                    dr["USABLE_SERVICE_TYPE"] = ugoods;
+                    dr["USABLE_SERVICE_TYPE"] = double.IsNaN(ugoods) ? (object)DBNull.Value : ugoods;
                     // Same fallback.
                     double usable = double.IsNaN(ugoods) ? tgoods : ugoods + mgoods;
                     dr["_usable_service"] = usable;
@@ -1833,8 +1833,8 @@ namespace ZENROVIA.Financial.UserControls.ProcurePlan.Template
                             double tgoods = dr["SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["SERVICE_TYPE"].ToString());
                             double mgoods = dr["MAKE_SERVICE_TYPE"].IsNullOrDBNull() ? 0 : double.Parse(dr["MAKE_SERVICE_TYPE"].ToString());
                             double ugoods = dr["USABLE_SERVICE_TYPE"].IsNullOrDBNull() ? double.NaN : double.Parse(dr["USABLE_SERVICE_TYPE"].ToString());
-                            // As in SubAll, a null service usable is written back as NaN.
-                            dr["USABLE_SERVICE_TYPE"] = ugoods;
+                            // As in SubAll, a null service usable is written back as null.
+                            dr["USABLE_SERVICE_TYPE"] = double.IsNaN(ugoods) ? (object)DBNull.Value : ugoods;
                             // Same formula.
                             double usable = double.IsNaN(ugoods) ? tgoods : ugoods + mgoods;
                             dr["_usable_service"] = usable;
