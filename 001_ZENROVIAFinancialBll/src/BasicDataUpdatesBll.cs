@@ -667,9 +667,8 @@ namespace ZENROVIA.Financial.Bll
 
                     //预算项目配置
                     ItmeConfigDal tItmeConfigDal = new ItmeConfigDal(_basicDataUpdatesDal.DataAccess);
-                    // This snapshot is read before the import writes anything. The detail delete
-                    // below uses it, so only detail rows of configs that already existed are
-                    // deleted.
+                    // This snapshot is read before the import writes anything; it tells which
+                    // configs of the package are updated and which inserted.
                     List<ItmeConfigModel> tItmeConfigModelList = tItmeConfigDal.SelectAll();
                     //预算项目配置
                     if (pBaseData.ItmeConfigModelList != null && pBaseData.ItmeConfigModelList.Count > 0)
@@ -697,13 +696,11 @@ namespace ZENROVIA.Financial.Bll
                     {
                         ItemConfigDetailDal tItemConfigDetailDal = new ItemConfigDetailDal(_basicDataUpdatesDal.DataAccess);
                         //删除原有的数据
-                        if (tItmeConfigModelList != null)
+                        if (pBaseData.ItmeConfigModelList != null)
                         {
-                            // Details are deleted for every config that was already stored, not
-                            // only for those in the package. After this step the detail table
-                            // holds only the imported rows, plus rows of configs that are not in
-                            // the snapshot.
-                            foreach (ItmeConfigModel model in tItmeConfigModelList)
+                            // Details are replaced only for the configs in the package; other
+                            // stored configs, such as the common ones, keep theirs.
+                            foreach (ItmeConfigModel model in pBaseData.ItmeConfigModelList)
                             {
                                 tItemConfigDetailDal.DeleteByConfigCode(model.ConfigCode);
                             }
