@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 using ZENROVIA.Comm;
 using ZENROVIA.Financial.Bll;
@@ -83,6 +85,28 @@ namespace ZENROVIA.Financial.Tests
             Assert.Single(new StaPurBuyerinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
             Assert.Single(new StaPurExpandinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
             Assert.Single(new StaPurSupplier2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
+        }
+
+        [Fact]
+        public void DepartmentBaseDataImportKeepsTheDetailsOfTheCommonConfigurations()
+        {
+            var configBll = new ItmeConfigBll();
+            // a common configuration (ORGSIGN "0") stored here with its details
+            var common = new ItmeConfigModel { ConfigName = "通用配置", PurItemCode = "A02010104", PurItemVersion = "2016", Orgsign = "0", IsAvailable = "1", ConfigType = "bmpzfl001" };
+            Assert.True(configBll.InsertOrUpdate(common, new List<ItemConfigDetailModel> { new ItemConfigDetailModel { ItemElementCode = Guid.NewGuid().ToString("N"), ConfigInfoValue = "i7" } }));
+            // the department's update package (CtrlSysUpdate 导入) brings its own configuration
+            string orgsign = Guid.NewGuid().ToString("N");
+            string code = Guid.NewGuid().ToString("N");
+            var data = new BaseData
+            {
+                BasicDataUpdatesModelList = new List<BasicDataUpdatesModel> { new BasicDataUpdatesModel { UpdatesId = Guid.NewGuid().ToString("N"), UpdatesName = "部门更新包", UpdatesVersion = "1", Orgsign = orgsign, CreatDate = DateTime.Now, PreviousUpdatesId = "0" } },
+                ItmeConfigModelList = new List<ItmeConfigModel> { new ItmeConfigModel { ConfigCode = code, ConfigName = "部门配置", PurItemCode = "A02010104", PurItemVersion = "2016", Orgsign = orgsign, IsAvailable = "1", ConfigType = "bmpzfl001" } },
+                ItemConfigDetailModelList = new List<ItemConfigDetailModel> { new ItemConfigDetailModel { ConfigDetailCode = Guid.NewGuid().ToString("N"), ConfigCode = code, ItemElementCode = Guid.NewGuid().ToString("N"), ConfigInfoValue = "i5" } },
+            };
+            Assert.True(new BasicDataUpdatesBll().ImportDeptBaseData(data, orgsign));
+
+            Assert.Equal("i5", new ItemConfigDetailBll().SelectListByConfigCode(code).Single().ConfigInfoValue);
+            Assert.Equal("i7", new ItemConfigDetailBll().SelectListByConfigCode(common.ConfigCode).Single().ConfigInfoValue);
         }
 
         [Fact]
