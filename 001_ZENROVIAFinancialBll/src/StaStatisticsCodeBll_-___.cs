@@ -314,6 +314,22 @@ namespace ZENROVIA.Financial.Bll
                 data.StaGovServiceItemHjList.Add(staGovServiceItemHjDal.DataRowToModel(dr));
             }
 
+            // The PPP mode, buyer, expand and supplier rows are read one selected report code at
+            // a time, as the import replaces them.
+            foreach (StaStatisticsCodeModel model in data.StaStatisticsCodeList)
+            {
+                QueryParameterCollection codeCol = new QueryParameterCollection();
+                codeCol.Add("@PUR_STATISTICS_CODE", model.PurStatisticsCode);
+                foreach (DataRow dr in staPppMode2015Dal.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE ORDER BY SORT_INFO", codeCol).Rows)
+                    data.StaPppMode2015List.Add(staPppMode2015Dal.DataRowToModel(dr));
+                foreach (DataRow dr in staPurBuyerinfo2015Dal.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol).Rows)
+                    data.StaPurBuyerinfo2015List.Add(staPurBuyerinfo2015Dal.DataRowToModel(dr));
+                foreach (DataRow dr in staPurExpandinfo2015Dal.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol).Rows)
+                    data.StaPurExpandinfo2015List.Add(staPurExpandinfo2015Dal.DataRowToModel(dr));
+                foreach (DataRow dr in staPurSupplier2015Dal.SelectByCondation("PUR_STATISTICS_CODE=@PUR_STATISTICS_CODE", codeCol).Rows)
+                    data.StaPurSupplier2015List.Add(staPurSupplier2015Dal.DataRowToModel(dr));
+            }
+
             sqlstr = string.Format("SELECT * FROM STA_GOV_BUY_CGPMZX_2016 WHERE PUR_STATISTICS_CODE In({0}) ORDER BY SORT_INFO", StaStatisticsCodeList.ToString());
             table = _staStatisticsCodeDal.DataAccess.ExecuteDataset(sqlstr).Tables[0];
             foreach (DataRow dr in table.Rows)
