@@ -220,7 +220,7 @@ namespace ZENROVIA.Financial.Bll
                 parameterCollection.Add(new QueryParameter("@GAT_PUR_PLAN_CODE", pGatPlanCode));
                 result = _gatPurPlanDal.DeleteByCondation("GAT_PUR_PLAN_CODE=@GAT_PUR_PLAN_CODE", parameterCollection);
             }
-            else///被引用了则删除汇总明细采购计划引用表及政策要求结果
+            else///被引用了则删除汇总明细采购计划引用表、政策要求及其结果和汇总采购计划
             {
                 SingleTransaction sTrans = new SingleTransaction(_gatPurPlanDal.DataAccess);
                 _gatPurPlanDal.DataAccess.Open();
@@ -260,7 +260,22 @@ namespace ZENROVIA.Financial.Bll
                                     return result;
                                 }
                             }
+                            //删除政策要求
+                            result = prodal.DeleteOneByPrimary(prp.PurPlanPolicyReqCode);
+                            if (!result)
+                            {
+                                sTrans.Rollback();
+                                return result;
+                            }
                         }
+                    }
+                    //删除汇总采购计划: the relations above were found by its GAT_PUR_PLAN_ID, so the
+                    // plan row is deleted by that id.
+                    result = _gatPurPlanDal.DeleteOneByPrimary(pGatPlanCode);
+                    if (!result)
+                    {
+                        sTrans.Rollback();
+                        return result;
                     }
                     sTrans.Commit();
                 }
