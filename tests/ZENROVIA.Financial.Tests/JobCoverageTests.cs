@@ -100,6 +100,21 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
+        public void SummarizedPlanReferencedByADetailPlanIsDeletedWithItsRelation()
+        {
+            // DelGatPlan on a 汇总 plan that a detail plan still refers to
+            PurchaseUnitModel unit = NewUnit(null);
+            var gat = new GatPurPlanModel { GatPurPlanId = NewId(), GatPurPlanCode = "HZ" + NewId().Substring(0, 10), PurUnitId = unit.PurUnitId, UnitName = unit.UnitName, CurAccUnitId = unit.PurUnitId, GatTime = DateTime.Now, PurPlanState = "0" };
+            Assert.True(new GatPurPlanBll().Insert(gat));
+            var relation = new PurplanGatpurplanModel { RelationId = NewId(), GatPurPlanId = gat.GatPurPlanId, PurchasePlanId = NewId() };
+            Assert.True(new PurplanGatpurplanBll().Insert(relation));
+
+            Assert.True(new GatPurPlanBll().DelGatPlan(gat.GatPurPlanId));
+            Assert.Null(new PurplanGatpurplanBll().SelectOneByPrimary(relation.RelationId));
+            Assert.Null(new GatPurPlanBll().SelectOneByPrimary(gat.GatPurPlanId));
+        }
+
+        [Fact]
         public void ExecutionQueryListsTheExecutionsOfTheSupervisorsBranchOfItsKind()
         {
             // 执行情况查询 (CtrlExecuteQuery, Role=1, Type=1): the supervisor's branch by tree code
