@@ -74,9 +74,9 @@ namespace ZENROVIA.Financial.Access
     {
         List<PurPlanPolicyReqModel> m = null;
         QueryParameterCollection paraCollection = new QueryParameterCollection();
-        paraCollection.Add(new QueryParameter("@PURCHASE_PLAN_CODE", pPurchasePlanId));
+        paraCollection.Add(new QueryParameter("@PURCHASE_PLAN_ID", pPurchasePlanId));
         paraCollection.Add(new QueryParameter("@PUR_PLAN_TYPE", pPlanType));
-        DataTable table = SelectByCondation(" PURCHASE_PLAN_CODE=@PURCHASE_PLAN_CODE and PUR_PLAN_TYPE=@PUR_PLAN_TYPE", paraCollection);
+        DataTable table = SelectByCondation(" PURCHASE_PLAN_ID=@PURCHASE_PLAN_ID and PUR_PLAN_TYPE=@PUR_PLAN_TYPE", paraCollection);
         if (table != null && table.Rows.Count >0)
         {
             m=new List<PurPlanPolicyReqModel>();

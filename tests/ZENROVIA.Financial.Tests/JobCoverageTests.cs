@@ -108,9 +108,12 @@ namespace ZENROVIA.Financial.Tests
             Assert.True(new GatPurPlanBll().Insert(gat));
             var relation = new PurplanGatpurplanModel { RelationId = NewId(), GatPurPlanId = gat.GatPurPlanId, PurchasePlanId = NewId() };
             Assert.True(new PurplanGatpurplanBll().Insert(relation));
+            var policy = new PurPlanPolicyReqModel { PurPlanPolicyReqCode = NewId(), PolicyAttributeId = "gysgm", PurchasePlanId = gat.GatPurPlanId, PurPlanType = "2" };
+            Assert.True(new PurPlanPolicyReqBll().Insert(policy));
 
             Assert.True(new GatPurPlanBll().DelGatPlan(gat.GatPurPlanId));
             Assert.Null(new PurplanGatpurplanBll().SelectOneByPrimary(relation.RelationId));
+            Assert.Null(new PurPlanPolicyReqBll().SelectOneByPrimary(policy.PurPlanPolicyReqCode));
             Assert.Null(new GatPurPlanBll().SelectOneByPrimary(gat.GatPurPlanId));
         }
 
