@@ -67,7 +67,7 @@ namespace ZENROVIA.Financial.Tests
         }
 
         [Fact]
-        public void StatisticsReportImportedTwiceKeepsOneCopyOfItsPppBuyerExpandAndSupplierRows()
+        public void StatisticsReportPackageCarriesOneCopyOfItsPppBuyerExpandAndSupplierRows()
         {
             string code = Guid.NewGuid().ToString("N");
             var data = new ZENROVIA.Financial.ImpExp.Model.ReportData();
@@ -85,30 +85,18 @@ namespace ZENROVIA.Financial.Tests
             Assert.Single(new StaPurBuyerinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
             Assert.Single(new StaPurExpandinfo2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
             Assert.Single(new StaPurSupplier2015Bll().SelectAll(), m => m.PurStatisticsCode == code);
-        }
 
-        [Fact]
-        public void StatisticsReportExportCarriesItsPppBuyerExpandAndSupplierRows()
-        {
-            string code = Guid.NewGuid().ToString("N");
-            var stored = new ZENROVIA.Financial.ImpExp.Model.ReportData();
-            stored.StaStatisticsCodeList.Add(new StaStatisticsCodeModel { PurStatisticsCode = code, PurStatisticsName = "2015年度统计", ExecutesitYear = "2015" });
-            stored.StaPppMode2015List.Add(new StaPppMode2015Model { PppStatisticsCode = Guid.NewGuid().ToString("N"), PurStatisticsCode = code, ProjectName = "污水处理厂" });
-            stored.StaPurBuyerinfo2015List.Add(new StaPurBuyerinfo2015Model { PurStatisticsCode = code, SetedNumber = 3 });
-            stored.StaPurExpandinfo2015List.Add(new StaPurExpandinfo2015Model { PurStatisticsCode = code });
-            stored.StaPurSupplier2015List.Add(new StaPurSupplier2015Model { PurStatisticsCode = code });
-            Assert.True(new StaStatisticsCodeBll().ImportReportData(stored));
-            // the report list's 导出 (ReportExp) with this report selected
+            // the report list's 导出 (ReportExp) with this report selected carries them on
             var selected = new System.Data.DataTable();
             selected.Columns.Add("PUR_STATISTICS_CODE");
             selected.Rows.Add(code);
-            var data = new ZENROVIA.Financial.ImpExp.Model.ReportData();
-            new StaStatisticsCodeBll().SelectExpData(data, selected.Rows);
+            var exported = new ZENROVIA.Financial.ImpExp.Model.ReportData();
+            bll.SelectExpData(exported, selected.Rows);
 
-            Assert.Equal("污水处理厂", Assert.Single(data.StaPppMode2015List).ProjectName);
-            Assert.Equal(3, Assert.Single(data.StaPurBuyerinfo2015List).SetedNumber);
-            Assert.Single(data.StaPurExpandinfo2015List);
-            Assert.Single(data.StaPurSupplier2015List);
+            Assert.Equal("污水处理厂", Assert.Single(exported.StaPppMode2015List).ProjectName);
+            Assert.Equal(3, Assert.Single(exported.StaPurBuyerinfo2015List).SetedNumber);
+            Assert.Single(exported.StaPurExpandinfo2015List);
+            Assert.Single(exported.StaPurSupplier2015List);
         }
 
         [Fact]
