@@ -269,8 +269,8 @@ namespace ZENROVIA.Financial.Bll
                             }
                         }
                     }
-                    //删除汇总采购计划: the relations above were found by its GAT_PUR_PLAN_ID, so the
-                    // plan row is deleted by that id.
+                    //删除汇总采购计划
+                    // The relations above were found by its GAT_PUR_PLAN_ID, so the row is deleted by that id.
                     result = _gatPurPlanDal.DeleteOneByPrimary(pGatPlanCode);
                     if (!result)
                     {
